@@ -1,0 +1,181 @@
+using System;
+using System.Web;
+using System.Data;
+using Ixmefen.Model;
+using Ixmefen.ReportHelper;
+using System.Web.UI;
+using Ixmefen.Common;
+namespace Ixmefen.FormHelper
+{
+	public partial class FormPublish
+	{
+		/// <summary>
+		/// 替换出报表中字段为新实体中字段（考虑出报表数据集与实体对应关系）
+		/// </summary>
+		/// <param name="ds">出报表数据集</param>
+		/// <param name="oldMenuId">原目录id</param>
+		/// <param name="newMenuId">新目录id</param>
+		/// <param name="oldEntId">原实体id</param>
+		/// <param name="newEntId">新实体id</param>
+		/// <param name="ixmefenObj">表单字段关系</param>
+		public static void ReplaceReportFieldMain(ref DataSet ds, int oldMenuId, int newMenuId, int oldEntId, int newEntId, IxmefenReturn ixmefenObj)
+		{
+			// A null dataset, one with no tables or an empty first table is left as it is.
+			if (ds != null && ds.Tables.Count >= 1 && ds.Tables[0].Rows.Count >= 1)
+			{
+				for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+				{
+					// Batches the changes so they are applied to the row together at EndEdit.
+					ds.Tables[0].Rows[i].BeginEdit();
+					ds.Tables[0].Rows[i]["guid"] = Guid.NewGuid();
+					ds.Tables[0].Rows[i]["pmId"] = newEntId;
+					int entType = TypeConverter.StrToInt(ds.Tables[0].Rows[i]["entType"].ToString());
+					for (int j = 0; j < ixmefenObj.NewEnt.Count; j++)
+					{
+						// The first pair whose o matches decides the new type; a type with no
+						// matching pair keeps its value.
+						if (entType == ixmefenObj.NewEnt[j].o)
+						{
+							ds.Tables[0].Rows[i]["entType"] = ixmefenObj.NewEnt[j].n;
+							break;
+						}
+					}
+
+					ReplaceReportFieldMain(ref ds, oldEntId.ToString(), newEntId.ToString(), i);
+					// Replacements run in order on text already rewritten, so a later pass also
+					// catches values that an earlier one produced. For example, with entity 5→7
+					// and then catalog 7→9, an id first changed to 7 ends up as 9.
+					ReplaceReportFieldMain(ref ds, oldMenuId.ToString(), newMenuId.ToString(), i);
+					for (int j = 0; j < ixmefenObj.NewEnt.Count; j++)
+					{
+						// Only the first pair owned by the new entity has its o→n ids swapped in
+						// the text. The type mapping above ignores p.
+						if (newEntId == ixmefenObj.NewEnt[j].p)
+						{
+							ReplaceReportFieldMain(ref ds, ixmefenObj.NewEnt[j].o.ToString(), ixmefenObj.NewEnt[j].n.ToString(), i);
+							break;
+						}
+					}
+
+					ds.Tables[0].Rows[i].EndEdit();
+				}
+			}
+		}
+
+		/// <summary>
+		/// 替换出报表中字段值
+		/// </summary>
+		/// <param name="ds">数据集</param>
+		/// <param name="oldValue">原值</param>
+		/// <param name="newValue">新值</param>
+		/// <param name="dsRowIndex">数据行索引</param>
+		public static void ReplaceReportFieldMain(ref DataSet ds, string oldValue, string newValue, int dsRowIndex)
+		{
+			// String.Replace swaps every substring match, so old id 12 with new id 34 turns
+			// "id=120" into "id=340". A null cell reads as an empty string through DBNull.ToString
+			// and is written back as empty.
+			ds.Tables[0].Rows[dsRowIndex]["cacheSql"] = ds.Tables[0].Rows[dsRowIndex]["cacheSql"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+			ds.Tables[0].Rows[dsRowIndex]["domAttribute2"] = ds.Tables[0].Rows[dsRowIndex]["domAttribute2"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+			ds.Tables[0].Rows[dsRowIndex]["entUrl"] = ds.Tables[0].Rows[dsRowIndex]["entUrl"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+			ds.Tables[0].Rows[dsRowIndex]["letterTag"] = ds.Tables[0].Rows[dsRowIndex]["letterTag"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+			ds.Tables[0].Rows[dsRowIndex]["typeId"] = ds.Tables[0].Rows[dsRowIndex]["typeId"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+		}
+
+		/// <summary>
+		/// 替换出报表主表字段为新实体中字段（考虑出报表数据集与实体对应关系）
+		/// </summary>
+		/// <param name="ds">出报表数据集</param>
+		/// <param name="oldMenuId">原目录id</param>
+		/// <param name="newMenuId">新目录id</param>
+		/// <param name="oldEntId">原实体id</param>
+		/// <param name="newEntId">新实体id</param>
+		/// <param name="ixmefenObj">表单字段关系</param>
+		public static void ReplaceOutPutMain(ref DataSet ds, int oldMenuId, int newMenuId, int oldEntId, int newEntId, int userId, string userName, IxmefenReturn ixmefenObj)
+		{
+			if (ds != null && ds.Tables.Count >= 1 && ds.Tables[0].Rows.Count >= 1)
+			{
+				// Only the first row is rewritten; any further rows keep their values.
+				ds.Tables[0].Rows[0].BeginEdit();
+				ds.Tables[0].Rows[0]["pmId"] = Guid.NewGuid();
+				ds.Tables[0].Rows[0]["entId"] = newEntId;
+				ReplaceOutPutMain(ref ds, oldEntId.ToString(), newEntId.ToString(), 0);
+				ReplaceOutPutMain(ref ds, oldMenuId.ToString(), newMenuId.ToString(), 0);
+				ds.Tables[0].Rows[0]["menuId"] = userId;
+				ds.Tables[0].Rows[0]["petName"] = userId;
+				ds.Tables[0].Rows[0]["addtime"] = DateTime.Now;
+				ds.Tables[0].Rows[0]["updatetime"] = DateTime.Now;
+				for (int i = 0; i < ixmefenObj.NewEnt.Count; i++)
+				{
+					// Pairs with p of zero or less are never used here, even when newEntId is
+					// itself zero or negative.
+					if (ixmefenObj.NewEnt[i].p > 0 && newEntId == ixmefenObj.NewEnt[i].p)
+					{
+						ReplaceOutPutMain(ref ds, ixmefenObj.NewEnt[i].o.ToString(), ixmefenObj.NewEnt[i].n.ToString(), 0);
+						break;
+					}
+				}
+
+				ds.Tables[0].Rows[0].EndEdit();
+			}
+		}
+
+		/// <summary>
+		/// 替换出报表主表中字段值
+		/// </summary>
+		/// <param name="ds">数据集</param>
+		/// <param name="oldValue">原值</param>
+		/// <param name="newValue">新值</param>
+		/// <param name="dsRowIndex">数据行索引</param>
+		public static void ReplaceOutPutMain(ref DataSet ds, string oldValue, string newValue, int dsRowIndex)
+		{
+			ds.Tables[0].Rows[dsRowIndex]["adUrl"] = ds.Tables[0].Rows[dsRowIndex]["adUrl"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+			ds.Tables[0].Rows[dsRowIndex]["cacheSql"] = ds.Tables[0].Rows[dsRowIndex]["cacheSql"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+		}
+
+		/// <summary>
+		/// 替换出报表字段为新实体中字段（考虑出报表数据集与实体对应关系）
+		/// </summary>
+		/// <param name="ds">出报表数据集</param>
+		/// <param name="oldMenuId">原目录id</param>
+		/// <param name="newMenuId">新目录id</param>
+		/// <param name="oldEntId">原实体id</param>
+		/// <param name="newEntId">新实体id</param>
+		/// <param name="ixmefenObj">表单字段关系</param>
+		public static void ReplaceOutPutFieldMain(ref DataSet ds, int oldMenuId, int newMenuId, int oldEntId, int newEntId, IxmefenReturn ixmefenObj)
+		{
+			if (ds != null && ds.Tables.Count >= 1 && ds.Tables[0].Rows.Count >= 1)
+			{
+				for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+				{
+					// Same steps and order as the report rows, applied to the output field
+					// columns.
+					ds.Tables[0].Rows[i].BeginEdit();
+					ds.Tables[0].Rows[i]["guid"] = Guid.NewGuid();
+					ds.Tables[0].Rows[i]["pmId"] = newEntId;
+					int entType = TypeConverter.StrToInt(ds.Tables[0].Rows[i]["entType"].ToString());
+					for (int j = 0; j < ixmefenObj.NewEnt.Count; j++)
+					{
+						if (entType == ixmefenObj.NewEnt[j].o)
+						{
+							ds.Tables[0].Rows[i]["entType"] = ixmefenObj.NewEnt[j].n;
+							break;
+						}
+					}
+
+					ReplaceOutPutFieldMain(ref ds, oldEntId.ToString(), newEntId.ToString(), i);
+					ReplaceOutPutFieldMain(ref ds, oldMenuId.ToString(), newMenuId.ToString(), i);
+					for (int j = 0; j < ixmefenObj.NewEnt.Count; j++)
+					{
+						if (newEntId == ixmefenObj.NewEnt[j].p)
+						{
+							ReplaceOutPutFieldMain(ref ds, ixmefenObj.NewEnt[j].o.ToString(), ixmefenObj.NewEnt[j].n.ToString(), i);
+							break;
+						}
+					}
+
+					ds.Tables[0].Rows[i].EndEdit();
+				}
+			}
+		}
+	}
+}

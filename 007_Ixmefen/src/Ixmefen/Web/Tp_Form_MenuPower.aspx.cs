@@ -1,0 +1,54 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using Ixmefen.Common;
+using Ixmefen.BLL;
+using Ixmefen.ReportHelper;
+using Ixmefen.Common.Generic;
+
+namespace Ixmefen.Web
+{
+    public partial class Tp_Form_MenuPower : Ixmefen.BLL.PageBase
+    {
+
+        protected global::System.Web.UI.HtmlControls.HtmlHead Head1;
+
+
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            Dictionary<int, string> list_JsLink = new Dictionary<int, string>();
+            
+            list_JsLink.Add((int)JsLinkList.搜索框相关, "<link rel=\"stylesheet\" type=\"text/css\" href=\"/Css/style/default/module/search/search_002.css\"  media=\"all\" />\n");
+            list_JsLink.Add((int)JsLinkList.列表框相关, "<link rel=\"stylesheet\" type=\"text/css\" href=\"/Css/style/default/module/listReport/listreport_001.css\"  media=\"all\" />\n");
+            list_JsLink.Add((int)JsLinkList.表单框静态相关, "<link rel=\"stylesheet\" type=\"text/css\" href=\"/Css/style/default/module/defaultForm/p-defaultform008.css\"  media=\"all\" />\n");
+            list_JsLink.Add((int)JsLinkList.表单框动态相关, "<link rel=\"stylesheet\" type=\"text/css\" href=\"/Css/style/default/module/ajaxForm/p-ajaxform008.css\"  media=\"all\" />\n");
+
+                
+            if (!Ixmefen.BLL.Ixmefen_User.IsSystemMnger(Ixmefen.Common.GalroliaHelper.GetUserId_FromSession()))
+            {
+                HttpContext.Current.Response.Write("您无权限进行操作。");
+                HttpContext.Current.Response.End();
+            }
+
+            templateObj = new Template();
+            //需特殊指定
+            templateObj.OperateType_Out = 1;
+            templateObj.MKeyFieldValue_Out = null;
+            templateObj.EntId_Out = 2029;
+            templateObj.MenuId_Out = 3288;
+
+            string strError1 = "";
+            if (!templateObj.Main(true, true, list_JsLink,ref strError1))
+            {
+                HttpContext.Current.Response.Write(strError1);
+                HttpContext.Current.Response.End();
+            }
+        }
+        protected Template templateObj = new Template();
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Data.SqlClient;
+using Ixmefen.Common;
+using Ixmefen.BLL;
+using Ixmefen.Common.Generic;
+
+namespace Ixmefen.Web
+{
+    public partial class Tp_ListReport_EmployeeMng : Ixmefen.BLL.PageBase
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            Dictionary<int, string> list_JsLink = new Dictionary<int, string>();
+            if (!Ixmefen.BLL.Ixmefen_User.IsSystemMnger(Ixmefen.Common.GalroliaHelper.GetUserId_FromSession()))
+            {
+                HttpContext.Current.Response.Write("您无权限进行操作。");
+                HttpContext.Current.Response.End();
+            }
+
+            templateObj = new Template();
+            string strError1 = "";
+            if (!templateObj.Main(true, true, list_JsLink, ref strError1))
+            {
+                HttpContext.Current.Response.Write(strError1);
+                HttpContext.Current.Response.End();
+            }
+
+        }
+        protected Template templateObj = new Template();
+    }
+}
