@@ -6,6 +6,7 @@ using System.ComponentModel;
 using Resources2;
 namespace ChineseNumerals
 {
+    using StringTable = Resources2.StringTable;
     [LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
     partial class ChineseNumeralConverter
     {

@@ -1,5 +1,4 @@
 using Ixmefen.Common;
-using Ixmefen.Model;
 using Ixmefen.Config;
 using System.Web.UI.HtmlControls;
 using System.Management;

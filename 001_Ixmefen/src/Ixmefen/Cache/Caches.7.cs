@@ -5,8 +5,6 @@ using System.Text.RegularExpressions;
 
 namespace Ixmefen.Cache
 {
-    [Serializable]
-    [LicenseProvider(typeof(Licensing.CacheLicenseProvider))]
     public partial class Caches
     {
         /// <summary>

@@ -20,11 +20,11 @@ namespace Ixmefen.Common
             StringBuilder sb = null;
             string _returnSql = null;
 
-            if (!IsNullOrEmptyString(strSql))
+            if (!Utils.StrIsNullOrEmpty(strSql))
             {
                 // Matching below uses IndexOf on the lowered text, which is case-sensitive, so
                 // only fragments stored in lowercase can ever match.
-                strSql = (string)ToLowerString(strSql);
+                strSql = (string)ControlHelper.ToLowerString(strSql);
 
                 sb = (StringBuilder)ProcessString(strSql);
 
@@ -52,9 +52,9 @@ namespace Ixmefen.Common
             StringBuilder sb = null;
 
             string _returnSql = null;
-            if (!IsNullOrEmptyString(strSql))
+            if (!Utils.StrIsNullOrEmpty(strSql))
             {
-                strSql = (string)ToLowerString(strSql);
+                strSql = (string)ControlHelper.ToLowerString(strSql);
 
                 // Append is called on this builder before any null check, so ProcessString must
                 // return a builder rather than null.
@@ -103,7 +103,7 @@ namespace Ixmefen.Common
 
             if (!Utils.StrIsNullOrEmpty(strSql))
             {
-                strSql = (string)ToLowerString(strSql);
+                strSql = (string)ControlHelper.ToLowerString(strSql);
 
                 // The result must not be null: the appends below run before the null test at the
                 // end.
@@ -172,7 +172,7 @@ namespace Ixmefen.Common
         /// <param name="e"></param>
         /// <returns></returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static StringBuilder CollectMatches(string e)
+        private static StringBuilder ProcessString(string e)
         {
             StringBuilder m = new StringBuilder();
 
@@ -239,7 +239,7 @@ namespace Ixmefen.Common
             // null.
             string rSql = "";
 
-            if (!IsNullOrEmptyString(strSql))
+            if (!Utils.StrIsNullOrEmpty(strSql))
             {
                 // Each pattern is a regular expression run on the output of the one before.
                 // Removing one fragment can join its neighbours into text that only a later

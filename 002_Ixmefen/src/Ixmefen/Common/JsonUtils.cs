@@ -1,4 +1,3 @@
-using Ixmefen.Model;
 using System;
 using System.ComponentModel;
 using System.Collections;

@@ -7,6 +7,7 @@ using Resources2;
 
 namespace dallavan.Common
 {
+    using StringTable = Resources2.StringTable;
     [LicenseProvider(typeof(Licensing.LicenseKeyProvider))]
     public partial class ShortMsg
     {

@@ -1,0 +1,110 @@
+namespace Ixmefen.Cache
+{
+    /// <summary>
+    /// Caches.3 重置缓存所用的键: 每个键是 ReSet_X 方法所重置的表在 CacheKeys 中的同名键 (CacheKeys.X, "/" + 表名),
+    /// 即数据层缓存该表时所用的键.
+    /// </summary>
+    public class SqlStatements
+    {
+        public const string s_SelIxmefen_Analysisforcache = CacheKeys.Ixmefen_Analysis;
+        public const string s_SelIxmefen_Analysis_Chart = CacheKeys.Ixmefen_Analysis_Chart;
+        public const string s_SelIxmefen_Analysis_Condition = CacheKeys.Ixmefen_Analysis_Condition;
+        public const string s_SelIxmefen_Analysis_Detail = CacheKeys.Ixmefen_Analysis_Field;
+        public const string s_Sel_Analysis_Choice_Type = CacheKeys.Ixmefen_Analysis_Type;
+        public const string s_Sel_Ixmefen_Analysis_folder = CacheKeys.Ixmefen_Analysis_Folder;
+        public const string s_SelIxmefen_DBTable = CacheKeys.Ixmefen_DBTable;
+        public const string s_SelIxmefen_DBTable_Field = CacheKeys.Ixmefen_DBTableField;
+        public const string s_SelIxmefen_DBTable_View = CacheKeys.Ixmefen_DBTableView;
+        public const string s_SelIxmefen_DBTable_FieldView = CacheKeys.Ixmefen_DBTableFieldView;
+        public const string s_SelIxmefen_DBTableType = CacheKeys.Ixmefen_DBTableType;
+        public const string s_SelIxmefen_DBTable_Example = CacheKeys.Ixmefen_DBTableExample;
+        public const string s_SelIxmefen_DBTable_Chang = CacheKeys.Ixmefen_DBTableLog;
+        public const string s_SelIxmefen_DBTable_Field_Example = CacheKeys.Ixmefen_DBTableFieldExample;
+        public const string s_SelIxmefen_Entity = CacheKeys.Ixmefen_Entity;
+        public const string s_SelIxmefen_SQLParameter = CacheKeys.Ixmefen_SQLParameter;
+        public const string s_SelIxmefen_EntityLefttree = CacheKeys.Ixmefen_EntityLeftTree;
+        public const string s_SelIxmefen_EntityTask = CacheKeys.Ixmefen_EntityTask;
+        public const string s_SelIxmefen_Output_Design = CacheKeys.Ixmefen_OutPut_Design;
+        public const string s_SelIxmefen_Output_FieldDesign = CacheKeys.Ixmefen_OutPutField_Design;
+        public const string s_SelIxmefen_Sales = CacheKeys.Ixmefen_Sales;
+        public const string s_SelIxmefen_Bank = CacheKeys.Ixmefen_Bank;
+        public const string s_SelIxmefen_Recharge = CacheKeys.Ixmefen_Recharge;
+        public const string s_SelIxmefen_JournalAccount = CacheKeys.Ixmefen_JournalAccount;
+        public const string s_SelDataSources = CacheKeys.FormDataSource;
+        public const string s_Sel_Formtab = CacheKeys.Ixmefen_FormTab;
+        public const string s_SelIxmefen_DefaultForm_Design = CacheKeys.Ixmefen_DefaultForm_Design;
+        public const string s_SelIxmefen_DefaultFormField_Design = CacheKeys.Ixmefen_DefaultFormField_Design;
+        public const string s_SelIxmefen_DefaultForm_CtrlValidate = CacheKeys.Ixmefen_DefaultForm_CtrlValidate;
+        public const string s_SelIxmefen_SubForm_Design = CacheKeys.Ixmefen_ListForm_Design;
+        public const string s_SelIxmefen_SubFormField_Design = CacheKeys.Ixmefen_ListFormField_Design;
+        public const string s_SelIxmefen_SubForm_CtrlValidate = CacheKeys.Ixmefen_ListForm_CtrlValidate;
+        public const string s_SelIxmefen_AjaxForm_Design = CacheKeys.Ixmefen_AjaxForm_Design;
+        public const string s_SelIxmefen_AjaxFormField_Design = CacheKeys.Ixmefen_AjaxFormField_Design;
+        public const string s_SelIxmefen_AjaxForm_CtrlValidate = CacheKeys.Ixmefen_AjaxForm_CtrlValidate;
+        public const string s_SelIxmefen_SearchForm_Design = CacheKeys.Ixmefen_SearchForm_Design;
+        public const string s_SelIxmefen_SearchFormField_Design = CacheKeys.Ixmefen_SearchFormField_Design;
+        public const string s_SelIxmefen_SearchForm_CtrlValidate = CacheKeys.Ixmefen_SearchForm_CtrlValidate;
+        public const string s_SelIxmefen_AjaxFormField_Merge = CacheKeys.Ixmefen_AjaxFormField_Merge;
+        public const string s_SelIxmefen_SubFormField_Merge = CacheKeys.Ixmefen_ListFormField_Merge;
+        public const string s_SelIxmefen_Menu = CacheKeys.Ixmefen_Menu;
+        public const string s_SelIxmefen_MenuType = CacheKeys.Ixmefen_MenuType;
+        public const string s_SelIxmefen_MenuExample = CacheKeys.Ixmefen_MenuExample;
+        public const string s_SelIxmefen_MenuLog = CacheKeys.Ixmefen_MenuLog;
+        public const string s_SelIxmefen_UI = CacheKeys.Ixmefen_UI;
+        public const string s_SelIxmefen_UICell = CacheKeys.Ixmefen_UICell;
+        public const string s_Sel_Reporttab = CacheKeys.Ixmefen_ReportTab;
+        public const string s_SelIxmefen_DesignedModule = CacheKeys.Ixmefen_DesignedModule;
+        public const string s_SelIxmefen_BrowseReport_Design = CacheKeys.Ixmefen_BrowseReport_Design;
+        public const string s_SelIxmefen_BrowseReportField_Design = CacheKeys.Ixmefen_BrowseReportField_Design;
+        public const string s_SelIxmefen_BrowseReport_Merge = CacheKeys.Ixmefen_BrowseReport_Merge;
+        public const string s_SelIxmefen_BlockList_Design = CacheKeys.Ixmefen_BlockList_Design;
+        public const string s_SelIxmefen_BlockListField_Design = CacheKeys.Ixmefen_BlockListField_Design;
+        public const string s_SelIxmefen_CrossReport_Design = CacheKeys.Ixmefen_CrossReport_Design;
+        public const string s_SelIxmefen_CrossReportField_Design = CacheKeys.Ixmefen_CrossReportField_Design;
+        public const string s_SelIxmefen_CrossReport_Merge = CacheKeys.Ixmefen_CrossReport_Merge;
+        public const string s_SelIxmefen_DefaultBrowse_Design = CacheKeys.Ixmefen_DefaultBrowse_Design;
+        public const string s_SelIxmefen_DefaultBrowseField_Design = CacheKeys.Ixmefen_DefaultBrowseField_Design;
+        public const string s_SelIxmefen_GroupInterface_Design = CacheKeys.Ixmefen_GroupInterface_Design;
+        public const string s_SelIxmefen_GroupInterfaceField_Design = CacheKeys.Ixmefen_GroupInterfaceField_Design;
+        public const string s_SelIxmefen_GroupInterface_Merge = CacheKeys.Ixmefen_GroupInterface_Merge;
+        public const string s_SelIxmefen_GroupReport_Design = CacheKeys.Ixmefen_GroupReport_Design;
+        public const string s_SelIxmefen_GroupReportField_Design = CacheKeys.Ixmefen_GroupReportField_Design;
+        public const string s_SelIxmefen_GroupReport_Merge = CacheKeys.Ixmefen_GroupReport_Merge;
+        public const string s_SelIxmefen_ImgSummyList_Design = CacheKeys.Ixmefen_ImgSummyList_Design;
+        public const string s_SelIxmefen_ImgSummyListField_Design = CacheKeys.Ixmefen_ImgSummyListField_Design;
+        public const string s_SelIxmefen_ListReport_Design = CacheKeys.Ixmefen_ListReport_Design;
+        public const string s_SelIxmefen_ListReportField_Design = CacheKeys.Ixmefen_ListReportField_Design;
+        public const string s_SelIxmefen_ListReport_Merge = CacheKeys.Ixmefen_ListReport_Merge;
+        public const string s_SelIxmefen_SummaryList_Design = CacheKeys.Ixmefen_SummaryList_Design;
+        public const string s_SelIxmefen_SummaryListField_Design = CacheKeys.Ixmefen_SummaryListField_Design;
+        public const string s_SelIxmefen_TitleList_Design = CacheKeys.Ixmefen_TitleList_Design;
+        public const string s_SelIxmefen_TitleListField_Design = CacheKeys.Ixmefen_TitleListField_Design;
+        public const string s_SelIxmefen_FilterView_Design = CacheKeys.Ixmefen_FilterView_Design;
+        public const string s_SelIxmefen_FilterViewCondition_Design = CacheKeys.Ixmefen_FilterViewCondition_Design;
+        public const string s_SelIxmefen_Tree_Design = CacheKeys.Ixmefen_Tree_Design;
+        public const string s_SelIxmefen_Tree_DesignView = CacheKeys.Ixmefen_Tree_DesignView;
+        public const string s_SelIxmefen_TreeCell_Design = CacheKeys.Ixmefen_TreeCell_Design;
+        public const string s_SelIxmefen_DevelopDiary = CacheKeys.Ixmefen_DevelopDiary;
+        public const string s_SelIxmefen_SiteDocument = CacheKeys.Ixmefen_SiteDocument;
+        public const string s_SelIxmefen_SiteDocumentDownLoad = CacheKeys.Ixmefen_SiteDocumentDownLoad;
+        public const string s_SelIxmefen_SiteDocumentType = CacheKeys.Ixmefen_SiteDocumentType;
+        public const string s_SelIxmefen_SiteDocumentTypeGroup = CacheKeys.Ixmefen_SiteDocumentTypeGroup;
+        public const string s_SelIxmefen_Problem = CacheKeys.Ixmefen_Problem;
+        public const string s_SelIxmefen_ProblemType = CacheKeys.Ixmefen_ProblemType;
+        public const string s_SelIxmefen_ProblemTypeGroup = CacheKeys.Ixmefen_ProblemTypeGroup;
+        public const string s_SelIxmefen_Question = CacheKeys.Ixmefen_Question;
+        public const string s_SelIxmefen_QuestionAnwser = CacheKeys.Ixmefen_QuestionAnwser;
+        public const string s_SelIxmefen_SiteVisit = CacheKeys.Ixmefen_SiteVisit;
+        public const string s_SelIxmefen_SystemPublish = CacheKeys.Ixmefen_SystemPublish;
+        public const string s_SelIxmefen_SystemDownLoad = CacheKeys.Ixmefen_SystemDownLoad;
+        public const string s_SelIxmefen_UpgradePlant = CacheKeys.Ixmefen_UpgradePlant;
+        public const string s_SelIxmefen_Video = CacheKeys.Ixmefen_Video;
+        public const string s_SelIxmefen_VideoType = CacheKeys.Ixmefen_VideoType;
+        public const string s_SelIxmefen_VideoTypeGroup = CacheKeys.Ixmefen_VideoTypeGroup;
+        public const string s_SelIxmefen_VideoView = CacheKeys.Ixmefen_VideoView;
+        public const string s_Sel_Ixmefen_SysControlType = CacheKeys.Ixmefen_SysControlType;
+        public const string s_SelIxmefen_Systems = CacheKeys.Ixmefen_Systems;
+        public const string s_SelIxmefen_Fieldtypes = CacheKeys.Ixmefen_SysFieldType;
+        public const string s_SelIxmefen_Ixmefen_SysFreUsedTree = CacheKeys.Ixmefen_SysFreUsedTree;
+    }
+}

@@ -1,0 +1,47 @@
+using System.Web;
+
+namespace Ixmefen.Common
+{
+    /// <summary>
+    /// 当前Http请求的取值
+    /// </summary>
+    public class Request
+    {
+        /// <summary>
+        /// 客户端IP地址（无Http上下文时为127.0.0.1）
+        /// </summary>
+        public static string GetIP()
+        {
+            string result = null;
+            if (HttpContext.Current != null)
+            {
+                result = HttpContext.Current.Request.UserHostAddress;
+            }
+            if (string.IsNullOrEmpty(result))
+            {
+                result = "127.0.0.1";
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 取URL参数strName的int值，缺少或不是整数时返回defValue
+        /// </summary>
+        public static int GetQueryInt(string strName, int defValue)
+        {
+            if (HttpContext.Current == null)
+            {
+                return defValue;
+            }
+            return TypeConverter.StrToInt(HttpContext.Current.Request.QueryString[strName], defValue);
+        }
+
+        /// <summary>
+        /// URL参数DBConnectId（数据库连接编号），缺少时返回-1
+        /// </summary>
+        public static int GetDbConnectId()
+        {
+            return GetQueryInt("DBConnectId", -1);
+        }
+    }
+}

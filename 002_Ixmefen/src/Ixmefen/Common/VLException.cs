@@ -1,0 +1,18 @@
+using System;
+
+namespace Ixmefen.Common
+{
+    /// <summary>
+    /// 系统异常的基类
+    /// </summary>
+    public class VLException : Exception
+    {
+        public VLException()
+        {
+        }
+
+        public VLException(string message) : base(message)
+        {
+        }
+    }
+}

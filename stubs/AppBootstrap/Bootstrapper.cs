@@ -1,0 +1,15 @@
+// Stand-in for AppBootstrap.Bootstrapper, the obfuscator's start-up hook of part 004 (App.Cryptography, CustomMessageBox).
+// Empty: it does nothing.
+namespace AppBootstrap
+{
+    public static class Bootstrapper
+    {
+        public static void Initialize()
+        {
+        }
+
+        public static void Ae2gUpOzlohnv()
+        {
+        }
+    }
+}

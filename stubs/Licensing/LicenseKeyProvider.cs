@@ -1,0 +1,15 @@
+// Stand-in for Licensing.LicenseKeyProvider, the obfuscator's licence provider named in [LicenseProvider] attributes of part 002.
+// It grants no licence: GetLicense returns null, so LicenseManager.Validate throws LicenseException.
+using System;
+using System.ComponentModel;
+
+namespace Licensing
+{
+    public class LicenseKeyProvider : LicenseProvider
+    {
+        public override License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions)
+        {
+            return null;
+        }
+    }
+}

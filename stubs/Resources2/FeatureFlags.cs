@@ -1,0 +1,22 @@
+// Stand-in for Resources2.FeatureFlags, the obfuscator's string and flag table of part 006 (hidden values looked up by index).
+// It holds no strings and decodes nothing: every string lookup answers string.Empty, every yes/no lookup false.
+namespace Resources2
+{
+    public static class FeatureFlags
+    {
+        public static string fy(int index)
+        {
+            return string.Empty;
+        }
+
+        public static bool IsEnabled(int index)
+        {
+            return false;
+        }
+
+        public static bool v2o5MyA7w(int index)
+        {
+            return false;
+        }
+    }
+}
