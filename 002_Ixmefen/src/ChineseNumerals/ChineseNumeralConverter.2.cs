@@ -1,7 +1,7 @@
 namespace ChineseNumerals
 {
-    // Stands in for the piece of ChineseNumeralConverter that the obfuscator's output lost: it held the per-class
-    // start-up hook Initialize(this) that the constructor calls. Per the design it is empty.
+    // Stands in for the lost partial piece of ChineseNumeralConverter that held the per-class start-up
+    // hook Initialize(this) called by the constructor; as the design says, it is empty.
     partial class ChineseNumeralConverter
     {
         static void Initialize(object instance)

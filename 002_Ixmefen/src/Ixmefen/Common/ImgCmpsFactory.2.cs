@@ -1,7 +1,7 @@
 namespace Ixmefen.Common
 {
-    // Stands in for the piece of ImgCmpsFactory that the obfuscator's output lost: it held the per-class
-    // start-up hook ed(this) that the constructor calls. Per the design it is empty.
+    // Stands in for the lost partial piece of ImgCmpsFactory that held the per-class start-up
+    // hook ed(this) called by the constructor; as the design says, it is empty.
     public partial class ImgCmpsFactory
     {
         static void ed(object instance)

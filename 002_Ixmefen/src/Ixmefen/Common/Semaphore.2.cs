@@ -1,7 +1,7 @@
 namespace Ixmefen.Common
 {
-    // Stands in for the piece of Semaphore that the obfuscator's output lost: it held the per-class
-    // start-up hook sh(this) that the constructor calls. Per the design it is empty.
+    // Stands in for the lost partial piece of Semaphore that held the per-class start-up
+    // hook sh(this) called by the constructor; as the design says, it is empty.
     public partial class Semaphore
     {
         static void sh(object instance)

@@ -1,7 +1,7 @@
 namespace dallavan.Common
 {
-    // Stands in for the piece of ShortMsg that the obfuscator's output lost: it held the per-class
-    // start-up hook mu(this) that the constructor calls. Per the design it is empty.
+    // Stands in for the lost partial piece of ShortMsg that held the per-class start-up
+    // hook mu(this) called by the constructor; as the design says, it is empty.
     public partial class ShortMsg
     {
         static void mu(object instance)
