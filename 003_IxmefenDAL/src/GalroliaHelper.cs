@@ -10,7 +10,7 @@ using Ixmefen.Model;
 
 namespace Ixmefen.DAL
 {
-    public class GalroliaHelper
+    public class GalroliaHelper : Ixmefen.Common.GalroliaHelper
     {
 
         public static SqlParameter[] GetSqlParameterList(List<SqlParam> SqlParamList)
@@ -1268,6 +1268,23 @@ namespace Ixmefen.DAL
             tparameter[8].Value = DateTime.Now;
 
             DbHelperSQL.ExecuteNonQuery(sql, tparameter);
+        }
+
+        /// <summary>
+        /// 取各行某字段的值，以逗号分隔（如 "1,3,5"）；没有行时返回空字符串
+        /// </summary>
+        public static string GetFieldValues(string FieldName, DataRow[] Drs)
+        {
+            string values = "";
+            if (Drs == null)
+                return values;
+            foreach (DataRow dr in Drs)
+            {
+                if (values != "")
+                    values += ",";
+                values += dr[FieldName].ToString();
+            }
+            return values;
         }
     }
 }

@@ -126,7 +126,7 @@ namespace Ixmefen.DAL
 		public static bool Exists(string strWhere)
 		{
 		    strWhere=GalroliaHelper.RemoveUnSafeOfSql(strWhere);
-		    return Ixmefen.DBUtility.DbHelperSQL.Exists(strWhere,TableName,Ixmefen.DBUtility.ConnectString.GetConnectionString_ByWebConfig());
+		    return Ixmefen.DBUtility.DbHelperSQL.Exists(strWhere,TableName,Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
 		}
 		
 		#region dataRow 转换成Object

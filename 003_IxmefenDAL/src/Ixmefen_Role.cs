@@ -98,7 +98,7 @@ namespace Ixmefen.DAL
                                                                                    		 	new SqlParameter("@userId", SqlDbType.Int,4)
                                                                                    		 };
 			parameters[0].Value = userId;
-			DataSet ds = DbHelperSQL.RunProcedure("IxmefenRun_User_GetUserRolesById", parameters, userId.ToString(), Ixmefen.DAL.ConnectString.GetConnectionString_ByWebConfig());
+			DataSet ds = DbHelperSQL.RunProcedure("IxmefenRun_User_GetUserRolesById", parameters, userId.ToString(), Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
 			if (ds == null || ds.Tables.Count < 1)
 			{
 				return null;

@@ -103,7 +103,7 @@ namespace Ixmefen.DAL
             param[0].Value = userId;
             param[1].Value = wId;
             int re = -1;
-            DataSet ds = DbHelperSQL.RunProcedure("IxmefenRun_WeiBo_Delete", param, out re, ConnectString.GetConnectionString_ByWebConfig());
+            DbHelperSQL.RunProcedure("IxmefenRun_WeiBo_Delete", param, out re, ConnectString.GetConnectionString_ByWebConfig());
             if (re > 0) return true;
             return false;
         }
@@ -121,7 +121,7 @@ namespace Ixmefen.DAL
             };
             param[0].Value = userId;
             int re = -1;
-            DataSet ds = DbHelperSQL.RunProcedure("IxmefenRun_WeiBo_DeleteAll", param, out re, ConnectString.GetConnectionString_ByWebConfig());
+            DbHelperSQL.RunProcedure("IxmefenRun_WeiBo_DeleteAll", param, out re, ConnectString.GetConnectionString_ByWebConfig());
             if (re > 0) return true;
             return false;
         }

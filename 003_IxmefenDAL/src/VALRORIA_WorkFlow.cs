@@ -27,7 +27,7 @@ namespace Ixmefen.DAL
         {
             MyConnectionStr = Ixmefen.DBUtility.SqlHelper.ConnectionString;
             if (MyConnectionStr == null || MyConnectionStr.Trim() == "")
-                MyConnectionStr = DAL.ConnectString.GetConnectionString_ByWebConfig();
+                MyConnectionStr = Ixmefen.ConnectString.GetConnectionString_ByWebConfig();
         }
         #region "创建工作流表单模块"
         //获取表的名称，所有字段

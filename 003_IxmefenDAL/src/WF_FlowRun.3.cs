@@ -332,7 +332,7 @@ namespace Ixmefen.DAL
         /// </summary>
         public DataSet Query(int start, int limit, string strWhere)
         {
-            return this.Query(start, limit, strWhere, this.ConnectionString);
+            return Query(start, limit, strWhere, this.ConnectionString);
         }
 
         /// <summary>

@@ -12,12 +12,8 @@ namespace Ixmefen.DAL
     /// Static members work either on a connection and transaction the caller owns or on the
     /// web.config connection string; instance members use MyConnectionStr.
     /// </summary>
-    public class WF_FlowRun
+    public partial class WF_FlowRun
     {
-       /// <summary>
-       /// Must be set before any instance method is called; the static methods never read it.
-       /// </summary>
-       public string MyConnectionStr;
 
 
 

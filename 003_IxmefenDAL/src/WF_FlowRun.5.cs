@@ -496,7 +496,7 @@ SELECT PositionDept
 
                         Microsoft.Practices.EnterpriseLibrary.Data.Database db = Microsoft.Practices.EnterpriseLibrary.Data.DatabaseFactory.CreateDatabase();
                         System.Data.Common.DbConnection conn = db.CreateConnection();
-                        conn.ConnectionString = Ixmefen.Common.ConnectString.GetConnectionString();
+                        conn.ConnectionString = Ixmefen.ConnectString.GetConnectionString();
                         conn.Open();
                         System.Data.Common.DbTransaction trans = conn.BeginTransaction();
 

@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// BlockListRun
+	/// </summary>
+	[Serializable]
+	public class BlockListRun
+	{
+	}
+}

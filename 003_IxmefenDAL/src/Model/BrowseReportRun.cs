@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// BrowseReportRun
+	/// </summary>
+	[Serializable]
+	public class BrowseReportRun
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// DbTableRun
+	/// </summary>
+	[Serializable]
+	public class DbTableRun
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// DefaultBrowseRun
+	/// </summary>
+	[Serializable]
+	public class DefaultBrowseRun
+	{
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// ENoteInfo
+	/// </summary>
+	[Serializable]
+	public class ENoteInfo
+	{
+		public DateTime Cdate { get; set; }
+		public string Content { get; set; }
+		public int NoteId { get; set; }
+		public string StaffId { get; set; }
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// EntityDataMsg
+	/// </summary>
+	[Serializable]
+	public class EntityDataMsg
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// EntityMenuList
+	/// </summary>
+	[Serializable]
+	public class EntityMenuList
+	{
+	}
+}

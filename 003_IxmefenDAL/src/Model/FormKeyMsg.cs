@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// FormKeyMsg
+	/// </summary>
+	[Serializable]
+	public class FormKeyMsg
+	{
+	}
+}

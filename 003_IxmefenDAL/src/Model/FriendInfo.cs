@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// FriendInfo
+	/// </summary>
+	[Serializable]
+	public class FriendInfo
+	{
+	}
+}

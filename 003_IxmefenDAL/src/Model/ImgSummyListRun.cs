@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// ImgSummyListRun
+	/// </summary>
+	[Serializable]
+	public class ImgSummyListRun
+	{
+	}
+}

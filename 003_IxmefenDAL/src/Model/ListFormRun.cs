@@ -1,0 +1,23 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// 可编辑列表发布对象
+	/// </summary>
+	[Serializable]
+	public class ListFormRun
+	{
+		public Ixmefen_ListForm_Run MainObj;
+		public Ixmefen.Common.Generic.List<Ixmefen_ListFormField_Run> FieldListObj;
+		public string PublishCode { get; set; }
+		public string VerifyMD5 { get; set; }
+		public string Sign { get; set; }
+		public int SystemId { get; set; }
+		public string SystemName { get; set; }
+		public string UserName { get; set; }
+		public int CreatorId { get; set; }
+		public int EntId { get; set; }
+		public int MenuId { get; set; }
+	}
+}

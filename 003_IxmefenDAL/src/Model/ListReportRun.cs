@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// ListReportRun
+	/// </summary>
+	[Serializable]
+	public class ListReportRun
+	{
+	}
+}

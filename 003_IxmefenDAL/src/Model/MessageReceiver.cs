@@ -1,0 +1,16 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// MessageReceiver
+	/// </summary>
+	[Serializable]
+	public class MessageReceiver
+	{
+		public string DeptIds { get; set; }
+		public string RoleIds { get; set; }
+		public string UserIds { get; set; }
+		public string UserNames { get; set; }
+	}
+}

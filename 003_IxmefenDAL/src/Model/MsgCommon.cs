@@ -1,0 +1,18 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// MsgCommon
+	/// </summary>
+	[Serializable]
+	public class MsgCommon
+	{
+		public string FileJson { get; set; }
+		public string MsgContent { get; set; }
+		public int MsgId { get; set; }
+		public int RcvId { get; set; }
+		public int TagId { get; set; }
+		public string Title { get; set; }
+	}
+}

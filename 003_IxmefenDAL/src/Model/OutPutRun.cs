@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// OutPutRun
+	/// </summary>
+	[Serializable]
+	public class OutPutRun
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// SummaryListRun
+	/// </summary>
+	[Serializable]
+	public class SummaryListRun
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// TitleListRun
+	/// </summary>
+	[Serializable]
+	public class TitleListRun
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// TreeRun
+	/// </summary>
+	[Serializable]
+	public class TreeRun
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// ViewRun
+	/// </summary>
+	[Serializable]
+	public class ViewRun
+	{
+	}
+}

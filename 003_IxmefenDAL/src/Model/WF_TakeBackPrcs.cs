@@ -1,0 +1,22 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// 实体类WF_TakeBackPrcs
+	/// </summary>
+	[Serializable]
+	public class WF_TakeBackPrcs
+	{
+		public int Id { get; set; }
+		public int FlowId { get; set; }
+		public string FlowName { get; set; }
+		public int RunId { get; set; }
+		public string RunName { get; set; }
+		public int PrcsId { get; set; }
+		public string PrcsName { get; set; }
+		public int CreatorId { get; set; }
+		public DateTime CreateDate { get; set; }
+		public string Remark { get; set; }
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace Ixmefen.Model
+{
+	/// <summary>
+	/// WMailRcvMain
+	/// </summary>
+	[Serializable]
+	public class WMailRcvMain
+	{
+		public Ixmefen.Common.Generic.List<Ixmefen_WMailRcv> List { get; set; }
+		public int MsgCount { get; set; }
+		public Ixmefen.Common.Generic.List<Ixmefen_WMailRcv> TopList { get; set; }
+	}
+}
