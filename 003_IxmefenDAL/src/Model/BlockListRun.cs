@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// BlockListRun
+	/// 块式列表发布对象
 	/// </summary>
 	[Serializable]
 	public class BlockListRun

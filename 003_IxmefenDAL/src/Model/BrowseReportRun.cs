@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// BrowseReportRun
+	/// 浏览列表发布对象
 	/// </summary>
 	[Serializable]
 	public class BrowseReportRun

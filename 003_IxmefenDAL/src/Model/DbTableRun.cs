@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// DbTableRun
+	/// 数据表发布对象
 	/// </summary>
 	[Serializable]
 	public class DbTableRun

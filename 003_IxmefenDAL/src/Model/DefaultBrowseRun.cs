@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// DefaultBrowseRun
+	/// 默认浏览界面发布对象
 	/// </summary>
 	[Serializable]
 	public class DefaultBrowseRun

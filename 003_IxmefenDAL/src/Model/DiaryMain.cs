@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// DiaryMain
+	/// 日志列表、置顶列表与条数
 	/// </summary>
 	[Serializable]
 	public class DiaryMain

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// ENoteInfo
+	/// 便签
 	/// </summary>
 	[Serializable]
 	public class ENoteInfo

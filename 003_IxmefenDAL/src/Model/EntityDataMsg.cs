@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// EntityDataMsg
+	/// 实体数据信息
 	/// </summary>
 	[Serializable]
 	public class EntityDataMsg

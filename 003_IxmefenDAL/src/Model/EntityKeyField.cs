@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// EntityKeyField
+	/// 实体主键字段
 	/// </summary>
 	[Serializable]
 	public class EntityKeyField

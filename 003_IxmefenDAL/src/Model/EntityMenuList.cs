@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// EntityMenuList
+	/// 实体与菜单列表
 	/// </summary>
 	[Serializable]
 	public class EntityMenuList

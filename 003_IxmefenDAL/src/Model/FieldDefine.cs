@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// FieldDefine
+	/// 字段定义
 	/// </summary>
 	[Serializable]
 	public class FieldDefine

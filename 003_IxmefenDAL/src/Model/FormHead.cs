@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// FormHead
+	/// 表单头信息
 	/// </summary>
 	[Serializable]
 	public class FormHead

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// FormKeyMsg
+	/// 表单主键信息
 	/// </summary>
 	[Serializable]
 	public class FormKeyMsg

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// FriendInfo
+	/// 好友信息
 	/// </summary>
 	[Serializable]
 	public class FriendInfo

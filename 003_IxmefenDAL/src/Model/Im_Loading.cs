@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// Im_Loading
+	/// 即时通讯首次加载信息
 	/// </summary>
 	[Serializable]
 	public class Im_Loading

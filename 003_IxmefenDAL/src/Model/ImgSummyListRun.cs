@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// ImgSummyListRun
+	/// 图片墙发布对象
 	/// </summary>
 	[Serializable]
 	public class ImgSummyListRun

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// Ixmefen_IMessage2
+	/// 即时消息(含群Id)
 	/// </summary>
 	[Serializable]
 	public class Ixmefen_IMessage2

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// Ixmefen_LinkManGroup
+	/// 联系人分组
 	/// </summary>
 	[Serializable]
 	public class Ixmefen_LinkManGroup

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// Ixmefen_MenuRelated
+	/// 实体类Ixmefen_MenuRelated
 	/// </summary>
 	[Serializable]
 	public class Ixmefen_MenuRelated

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// Ixmefen_Menu_Run_Simple
+	/// 菜单简要信息
 	/// </summary>
 	[Serializable]
 	public class Ixmefen_Menu_Run_Simple

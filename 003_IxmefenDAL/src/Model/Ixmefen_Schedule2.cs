@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// Ixmefen_Schedule2
+	/// 日程(简要)
 	/// </summary>
 	[Serializable]
 	public class Ixmefen_Schedule2

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// Ixmefen_User_Simple2
+	/// 用户简要信息
 	/// </summary>
 	[Serializable]
 	public class Ixmefen_User_Simple2

@@ -3,21 +3,21 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// Ixmefen_WeiBoFile
+	/// 实体类Ixmefen_WeiBoFile
 	/// </summary>
 	[Serializable]
 	public class Ixmefen_WeiBoFile
 	{
-		public DateTime CreateDate { get; set; }
+		public int FileId { get; set; }
+		public string FilePath { get; set; }
+		public string FileName { get; set; }
+		public string FileExt { get; set; }
+		public int FileTypeId { get; set; }
+		public int FileSize { get; set; }
+		public int DownLoadTimes { get; set; }
 		public int CreatorId { get; set; }
 		public string CreatorName { get; set; }
-		public int DownLoadTimes { get; set; }
-		public string FileExt { get; set; }
-		public int FileId { get; set; }
-		public string FileName { get; set; }
-		public string FilePath { get; set; }
-		public int FileSize { get; set; }
-		public int FileTypeId { get; set; }
+		public DateTime CreateDate { get; set; }
 		public int WId { get; set; }
 	}
 }

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// LinkManInfo
+	/// 联系人
 	/// </summary>
 	[Serializable]
 	public class LinkManInfo

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// LinkManTypeInfo
+	/// 联系人类别
 	/// </summary>
 	[Serializable]
 	public class LinkManTypeInfo

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// ListReportRun
+	/// 列表发布对象
 	/// </summary>
 	[Serializable]
 	public class ListReportRun

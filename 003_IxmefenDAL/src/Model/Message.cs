@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// Message
+	/// 待发送的消息
 	/// </summary>
 	[Serializable]
 	public class Message

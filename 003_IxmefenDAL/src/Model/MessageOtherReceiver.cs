@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// MessageOtherReceiver
+	/// 消息的其他接收范围
 	/// </summary>
 	[Serializable]
 	public class MessageOtherReceiver

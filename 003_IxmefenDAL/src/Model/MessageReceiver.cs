@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// MessageReceiver
+	/// 消息接收者
 	/// </summary>
 	[Serializable]
 	public class MessageReceiver

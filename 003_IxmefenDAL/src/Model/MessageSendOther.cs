@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// MessageSendOther
+	/// 消息的其他发送方式
 	/// </summary>
 	[Serializable]
 	public class MessageSendOther

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// MsgCommon
+	/// 消息公共信息
 	/// </summary>
 	[Serializable]
 	public class MsgCommon

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// NewsMain
+	/// 新闻列表、置顶列表与条数
 	/// </summary>
 	[Serializable]
 	public class NewsMain

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// OutPutRun
+	/// 输出文件发布对象
 	/// </summary>
 	[Serializable]
 	public class OutPutRun

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// ReturnValue
+	/// 返回值
 	/// </summary>
 	[Serializable]
 	public class ReturnValue

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// ScheduleInfo
+	/// 日程
 	/// </summary>
 	[Serializable]
 	public class ScheduleInfo

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// SummaryListRun
+	/// 日历列表发布对象
 	/// </summary>
 	[Serializable]
 	public class SummaryListRun

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// TreeRun
+	/// 树发布对象
 	/// </summary>
 	[Serializable]
 	public class TreeRun

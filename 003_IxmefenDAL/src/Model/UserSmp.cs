@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// UserSmp
+	/// 用户简要信息
 	/// </summary>
 	[Serializable]
 	public class UserSmp

@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// ViewRun
+	/// 量化视图发布对象
 	/// </summary>
 	[Serializable]
 	public class ViewRun

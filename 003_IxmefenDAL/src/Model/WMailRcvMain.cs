@@ -3,7 +3,7 @@ using System;
 namespace Ixmefen.Model
 {
 	/// <summary>
-	/// WMailRcvMain
+	/// 内部邮件列表、置顶列表与条数
 	/// </summary>
 	[Serializable]
 	public class WMailRcvMain

@@ -1,0 +1,19 @@
+using System;
+using System.Data;
+
+namespace Ixmefen.BLL
+{
+    /// <summary>
+    /// 业务逻辑类:Ixmefen_BlockList_Run
+    /// </summary>
+    public static class Ixmefen_BlockList_Run
+    {
+        /// <summary>
+        /// 获得数据集
+        /// </summary>
+        public static DataSet GetDataSet(int entId, string myConnectionString)
+        {
+            return Ixmefen.DAL.Ixmefen_BlockList_Run.GetDataSet(entId, UtilsBLL.GetConnectionString(myConnectionString));
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Data;
+
+namespace Ixmefen.BLL
+{
+    /// <summary>
+    /// 业务逻辑类:WF_FlowNodePrivilege
+    /// </summary>
+    public static class WF_FlowNodePrivilege
+    {
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        public static int Add(Ixmefen.Model.WF_FlowNodePrivilege model, string myConnectionString)
+        {
+            return Ixmefen.DAL.WF_FlowNodePrivilege.Add(model, UtilsBLL.GetConnectionString(myConnectionString));
+        }
+
+        /// <summary>
+        /// 获得数据集 - 根据NodeId
+        /// </summary>
+        public static DataSet GetDataSet_byNodeId(int nodeId, string myConnectionString)
+        {
+            return Ixmefen.DAL.WF_FlowNodePrivilege.GetDataSet_byNodeId(nodeId, UtilsBLL.GetConnectionString(myConnectionString));
+        }
+    }
+}
