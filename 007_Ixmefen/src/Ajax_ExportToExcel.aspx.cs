@@ -11,6 +11,7 @@ using Ixmefen.BLL;
 using Ixmefen.Common;
 using Ixmefen.DBUtility;
 using Ixmefen.ReportHelper;
+using GalroliaHelper = Ixmefen.Common.GalroliaHelper;
 
 /// <summary>
 /// 4/7/2014 【最终设计找到答案,不用再纠结】响应: 计数统计的导出

@@ -10,6 +10,7 @@ using Ixmefen.BLL;
 using Ixmefen.DBUtility;
 using System.Data;
 using Ixmefen.Model;
+using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
 
 /// <summary>
 /// AJAX:执行SQL语句返回

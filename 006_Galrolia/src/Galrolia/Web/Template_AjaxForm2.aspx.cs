@@ -13,6 +13,7 @@ using Ixmefen.ReportHelper;
 
 namespace Galrolia.Web
 {
+    using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     public class Template_AjaxForm2 : Ixmefen.BLL.PageBase
     {
         /// <summary>

@@ -16,6 +16,7 @@ using Ixmefen.FormHelper;
 
 namespace Galrolia.Web
 {
+    using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     /// <summary>
     /// Builds the tab strip, the script includes and the search, list-form and block-report HTML
     /// for one menu and record type. The page markup reads these protected fields.

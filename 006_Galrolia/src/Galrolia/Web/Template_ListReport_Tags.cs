@@ -10,6 +10,7 @@ using Ixmefen.FormHelper;
 
 namespace Galrolia.Web
 {
+    using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     /// <summary>
     /// Page that shows one menu's areas for a single chosen top-level business entity, with links
     /// to switch entity and, in design mode, an editing frame round each area.

@@ -8,6 +8,7 @@ using Ixmefen.Model;
 
 namespace Galrolia.Web
 {
+    using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     /// <summary>
     /// Page that shows a tree beside a list with a search form. It reads the same request values as
     /// the report list and adds a tree area.

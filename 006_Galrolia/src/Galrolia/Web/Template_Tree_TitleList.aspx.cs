@@ -16,6 +16,7 @@ using Ixmefen.DBUtility;
 
 namespace Galrolia.Web
 {
+    using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     /// <summary>
     /// Fills the head scripts, search form, record list and side tree builders from URL parameters;
     /// they stay empty when the parameters are missing.

@@ -1,5 +1,6 @@
 namespace Galrolia.Web
 {
+    using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     using System;
     using System.Text;
 

@@ -8,6 +8,7 @@ using Ixmefen.FormHelper;
 using Ixmefen.Common.Generic;
 namespace Ixmefen.Web
 {
+    using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     /// <summary>
     /// 综合选择界面
     /// 用来选择该界面里面应该显示什么样对象，字符串快速列表/列表报表/表单

@@ -13,6 +13,7 @@ using Ixmefen.BLL;
 using Ixmefen.ReportHelper;
 namespace Ixmefen.Web
 {
+    using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     /// <summary>
     /// 包含form,list,tree三部份
     /// </summary>

@@ -17,6 +17,7 @@ using Ixmefen.ReportHelper;
 
 namespace Ixmefen.Web
 {
+    using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     /// <summary>
     /// Builds one menu's screen: a tab for each top-level entity, then the areas of the current
     /// entity, their scripts, and designer wrappers around each area.

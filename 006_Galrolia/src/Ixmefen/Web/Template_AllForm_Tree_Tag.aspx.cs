@@ -1,5 +1,6 @@
 namespace Ixmefen.Web 
 {
+    using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     using System;
     using System.Web.UI;
     using System.Text;

@@ -7,6 +7,7 @@ using Ixmefen.FormHelper;
 using Ixmefen.ReportHelper;
 namespace Ixmefen.Web
 {
+    using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     /// <summary>
     /// Page that shows a report's title list under a search form. Page_Load fills the builders and
     /// then wraps each one in its designed layout area.

@@ -7,6 +7,7 @@ using Ixmefen.Model;
 
 namespace Ixmefen.Web.Services
 {
+    using GalroliaHelper = Ixmefen.Common.GalroliaHelper;
 
     /// <summary>
     ///     Entity_Run 的摘要说明

@@ -8,6 +8,7 @@ using Ixmefen.Common;
 
 namespace Ixmefen.Web.Services
 {
+    using GalroliaHelper = Ixmefen.Common.GalroliaHelper;
     /// <summary>
     /// 应用程序发布动作类
     /// </summary>
