@@ -12,7 +12,7 @@ namespace Ixmefen.Model
 		public string NewsContent { get; set; }
 		public int CreatorId { get; set; }
 		public string CreatorName { get; set; }
-		public DateTime CreateDate { get; set; }
+		public DateTime? CreateDate { get; set; }
 		public bool IsPublic { get; set; }
 		public int TagId { get; set; }
 		public string TagName { get; set; }
