@@ -1,12 +1,12 @@
 #!/usr/bin/env bash
-# Installs what the back end needs: Debian's Mono (mono-devel), fastcgi-mono-server4 and nginx-light,
+# Installs what the back end needs: Debian's Mono (mono-devel, with I18N.CJK for the Chinese collation), fastcgi-mono-server4 and nginx-light,
 # then restores the NuGet packages of the web project, the tests and the SQL Server stand-in.
 # Idempotent: apt-get runs only for packages that are missing.
 set -euo pipefail
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
 cd "$ROOT"
 
-PACKAGES="mono-devel mono-fastcgi-server4 nginx-light curl"
+PACKAGES="mono-devel libmono-i18n-cjk4.0-cil mono-fastcgi-server4 nginx-light curl"
 missing=""
 for p in $PACKAGES; do
   dpkg-query -W -f='${Status}' "$p" 2>/dev/null | grep -q "install ok installed" || missing="$missing $p"

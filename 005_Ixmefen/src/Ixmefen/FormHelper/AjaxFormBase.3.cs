@@ -9,6 +9,7 @@ using Ixmefen.Common;
 
 namespace Ixmefen.FormHelper
 {
+    using Utils = Ixmefen.Common.Utils;
     /// <summary>
     /// 执行Ajax 操作使用窗体基类
     /// </summary>

@@ -14,6 +14,7 @@ using Ixmefen.BLL;
 
 namespace Ixmefen.FormHelper
 {
+    using Utils = Ixmefen.Common.Utils;
     public partial class AjaxFormBase<Field, Form> : FormBase<Field, Form>
         where Field : Ixmefen.Model.IFormField_Run
         where Form : Ixmefen.Model.IForm_Run

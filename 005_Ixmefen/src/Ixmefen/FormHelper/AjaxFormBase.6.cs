@@ -19,6 +19,7 @@ using System.Runtime.CompilerServices;
 
 namespace Ixmefen.FormHelper
 {
+    using Utils = Ixmefen.Common.Utils;
     public partial class AjaxFormBase<Field, Form> : FormBase<Field, Form>
     where Field : Ixmefen.Model.IFormField_Run
     where Form : Ixmefen.Model.IForm_Run

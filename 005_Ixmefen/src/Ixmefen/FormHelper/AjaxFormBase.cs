@@ -17,6 +17,7 @@ using System.Runtime.CompilerServices;
 
 namespace Ixmefen.FormHelper
 {
+    using Utils = Ixmefen.Common.Utils;
     using GalroliaHelper = Ixmefen.Common.GalroliaHelper;
     [LicenseProvider(typeof(Licensing.FormLicenseProvider))]
     public partial class AjaxFormBase<Field, Form> : FormBase<Field, Form> where Field : IFormField_Run where Form : IForm_Run

@@ -14,6 +14,7 @@ using Ixmefen.Config;
 namespace Ixmefen.FormHelper
 
 {
+    using Utils = Ixmefen.Common.Utils;
     using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     /// <summary>
     /// 发布共用类

@@ -11,6 +11,7 @@ using Ixmefen.DBUtility;
 
 namespace Ixmefen.FormHelper
 {
+    using Utils = Ixmefen.Common.Utils;
     public partial class SumbitForm
     {
         private static void SendPendingMessages(object e, ElapsedEventArgs n)

@@ -19,6 +19,7 @@ using System.Runtime.CompilerServices;
 
 namespace Ixmefen.FormHelper
 {
+    using Utils = Ixmefen.Common.Utils;
     /// <summary>
     /// 提交数据表单
     /// </summary>

@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 
 namespace Ixmefen.FormHelper
 {
+    using Utils = Ixmefen.Common.Utils;
 	public partial class SumbitForm
 	{
 		/// <summary>

@@ -20,6 +20,7 @@ using System.Web.Script.Services;
 
 namespace Ixmefen.Web.Services
 {
+    using Utils = Ixmefen.Common.Utils;
     /// <summary>
     /// Comman 的摘要说明
     /// </summary>

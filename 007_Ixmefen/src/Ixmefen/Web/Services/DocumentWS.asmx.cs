@@ -11,6 +11,7 @@ using Ixmefen.DBUtility;
 using System.Data.SqlClient;
 
 namespace Ixmefen.Web.Services {
+    using Utils = Ixmefen.Common.Utils;
     /// <summary>
     /// DocumentWS 的摘要说明
     /// </summary>

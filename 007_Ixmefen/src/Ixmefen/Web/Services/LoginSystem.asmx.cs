@@ -10,6 +10,7 @@ using Ixmefen.Common;
 
 namespace Ixmefen.Web.Services
 {
+    using Utils = Ixmefen.Common.Utils;
     using GalroliaHelper = Ixmefen.Common.GalroliaHelper;
     /// <summary>
     /// 系统登录API, 已经成功登录才能使用

@@ -1,5 +1,6 @@
 namespace Ixmefen.Web.Services
 {
+    using Utils = Ixmefen.Common.Utils;
     using Ixmefen.BLL;
     using Ixmefen.Common;
     using Ixmefen.Common.Generic;

@@ -11,6 +11,7 @@ using System.Web.Script.Services;
 
 namespace Ixmefen.Web.Services
 {
+    using Utils = Ixmefen.Common.Utils;
     /// <summary>
     /// WebIM 的摘要说明
     /// </summary>

@@ -17,6 +17,7 @@ using Ixmefen.FormHelper;
 
 namespace Ixmefen.Web.Services
 {
+    using Utils = Ixmefen.Common.Utils;
     /// <summary>
     /// WeiBo 1.0 的摘要说明
     /// </summary>

@@ -1,0 +1,173 @@
+// Stands in for SQL Server: T-SQL built-in functions registered in SQLite under their own names, and value conversions.
+using System.Globalization;
+using Microsoft.Data.Sqlite;
+
+namespace SqlServerStandIn;
+
+static class Fn
+{
+    static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
+    public const string DateFmt = "yyyy-MM-dd HH:mm:ss.fff";
+
+    public static string Str(object v) => v switch
+    {
+        null => null,
+        double d => d.ToString("0.###############", Inv),
+        IFormattable f => f.ToString(null, Inv),
+        _ => v.ToString()
+    };
+
+    public static DateTime? ParseDate(object v)
+    {
+        switch (v)
+        {
+            case null: return null;
+            case DateTime dt: return dt;
+            case long l: return new DateTime(1900, 1, 1).AddDays(l);
+            case double d: return new DateTime(1900, 1, 1).AddDays(d);
+            default:
+                var s = v.ToString().Trim();
+                if (DateTime.TryParse(s, Inv, DateTimeStyles.None, out var r)) return r;
+                if (DateTime.TryParseExact(s, new[] { "yyyyMMdd", "yyyyMMdd HH:mm:ss" }, Inv, DateTimeStyles.None, out r)) return r;
+                return null;
+        }
+    }
+
+    public static string FmtDate(DateTime? d) => d?.ToString(DateFmt, Inv);
+
+    static object N(object o) => o is DBNull ? null : o;
+
+    /// <summary>The value as SQLite stores it (long, double, string, byte[] or null).</summary>
+    public static object ToDb(object v) => v switch
+    {
+        null or DBNull => null,
+        bool b => b ? 1L : 0L,
+        byte or short or int or long or sbyte or ushort or uint => Convert.ToInt64(v),
+        decimal m => (double)m,
+        float f => (double)f,
+        double => v,
+        DateTime d => FmtDate(d),
+        Guid g => g.ToString(),
+        byte[] => v,
+        _ => v.ToString()
+    };
+
+    /// <summary>Converts a stored value to a declared T-SQL type (assignment to a variable or parameter).</summary>
+    public static object Coerce(object v, string type)
+    {
+        v = ToDb(v); if (v == null || type == null) return v;
+        var t = TT.FromDecl(type);
+        if (t.Type == 0xE7 || t.Type == 0xA5) return t.Type == 0xA5 ? v : (v is byte[] ? v : Str(v));
+        if (v is string e && e.Trim().Length == 0 && (t.Type == 0x26 || t.Type == 0x68 || t.Type == 0x6F)) return t.Type == 0x6F ? "1900-01-01 00:00:00.000" : 0L;
+        var x = t.FromDb(v);
+        if (x == null)
+            throw new SqlError(245, $"Conversion failed when converting the value '{Str(v)}' to data type {type}.");
+        return ToDb(x);
+    }
+
+    static double Dbl(object v) => v is string s ? double.Parse(s.Trim(), Inv) : Convert.ToDouble(v, Inv);
+    static bool IsNum(object v) => v is long || v is double;
+
+    static object Add(object a, object b)
+    {
+        if (a == null || b == null) return null;
+        if (a is string sa && b is string sb) return sa + sb;
+        if (a is long la && b is long lb) return la + lb;
+        if (a is string && IsNum(b) || b is string && IsNum(a))
+        {
+            var o = a is string ? a : b; var n = a is string ? b : a;
+            if (!double.TryParse(o.ToString().Trim(), NumberStyles.Float, Inv, out var d))
+                throw new SqlError(245, $"Conversion failed when converting the varchar value '{o}' to data type int.");
+            if (n is long nl && d == Math.Floor(d)) return nl + (long)d;
+            return Dbl(n) + d;
+        }
+        return Dbl(a) + Dbl(b);
+    }
+
+    static DateTime AddPart(string part, long n, DateTime d) => part.ToLowerInvariant() switch
+    {
+        "year" or "yy" or "yyyy" => d.AddYears((int)n),
+        "quarter" or "qq" or "q" => d.AddMonths(3 * (int)n),
+        "month" or "mm" or "m" => d.AddMonths((int)n),
+        "week" or "wk" or "ww" => d.AddDays(7 * n),
+        "hour" or "hh" => d.AddHours(n),
+        "minute" or "mi" or "n" => d.AddMinutes(n),
+        "second" or "ss" or "s" => d.AddSeconds(n),
+        "millisecond" or "ms" => d.AddMilliseconds(n),
+        _ => d.AddDays(n)
+    };
+
+    static long Diff(string part, DateTime a, DateTime b) => part.ToLowerInvariant() switch
+    {
+        "year" or "yy" or "yyyy" => b.Year - a.Year,
+        "quarter" or "qq" or "q" => (b.Year - a.Year) * 4 + (b.Month - 1) / 3 - (a.Month - 1) / 3,
+        "month" or "mm" or "m" => (b.Year - a.Year) * 12 + b.Month - a.Month,
+        "week" or "wk" or "ww" => ((b.Date - a.Date).Days + (int)a.DayOfWeek - (int)b.DayOfWeek) / 7,
+        "hour" or "hh" => (long)(b.Date.AddHours(b.Hour) - a.Date.AddHours(a.Hour)).TotalHours,
+        "minute" or "mi" or "n" => (long)(b.Date.AddHours(b.Hour).AddMinutes(b.Minute) - a.Date.AddHours(a.Hour).AddMinutes(a.Minute)).TotalMinutes,
+        "second" or "ss" or "s" => (long)(b.AddTicks(-(b.Ticks % TimeSpan.TicksPerSecond)) - a.AddTicks(-(a.Ticks % TimeSpan.TicksPerSecond))).TotalSeconds,
+        "millisecond" or "ms" => (long)(b - a).TotalMilliseconds,
+        _ => (b.Date - a.Date).Days
+    };
+
+    static long Part(string part, DateTime d) => part.ToLowerInvariant() switch
+    {
+        "year" or "yy" or "yyyy" => d.Year,
+        "quarter" or "qq" or "q" => (d.Month - 1) / 3 + 1,
+        "month" or "mm" or "m" => d.Month,
+        "dayofyear" or "dy" or "y" => d.DayOfYear,
+        "weekday" or "dw" => (int)d.DayOfWeek + 1,
+        "week" or "wk" or "ww" => CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(d, CalendarWeekRule.FirstDay, DayOfWeek.Sunday),
+        "hour" or "hh" => d.Hour,
+        "minute" or "mi" or "n" => d.Minute,
+        "second" or "ss" or "s" => d.Second,
+        "millisecond" or "ms" => d.Millisecond,
+        _ => d.Day
+    };
+
+    /// <summary>Registers the T-SQL functions on a connection.</summary>
+    public static void Register(SqliteConnection c, Session s)
+    {
+        c.CreateFunction("getdate", () => FmtDate(DateTime.Now));
+        c.CreateFunction("getutcdate", () => FmtDate(DateTime.UtcNow));
+        c.CreateFunction("sysdatetime", () => FmtDate(DateTime.Now));
+        c.CreateFunction("newid", () => Guid.NewGuid().ToString());
+        c.CreateFunction("len", (object a) => N(a) == null ? null : (object)(long)Str(a).TrimEnd(' ').Length, true);
+        c.CreateFunction("datalength", (object a) => N(a) == null ? null : (object)(long)(a is byte[] b ? b.Length : Str(a).Length * 2), true);
+        c.CreateFunction("tsql_add", (object a, object b) => Add(N(a), N(b)), true);
+        c.CreateFunction("tsql_right", (object a, object n) => N(a) == null || N(n) == null ? null : Str(a).Length <= Convert.ToInt32(n) ? Str(a) : Str(a)[^Math.Max(0, Convert.ToInt32(n))..], true);
+        c.CreateFunction("tsql_date", (object a) => FmtDate(ParseDate(N(a))), true);
+        c.CreateFunction("tsql_datestyle", (object d, object st) =>
+        {
+            if (N(d) == null || ParseDate(d) is not DateTime x || d is long || d is double) return Str(N(d));
+            var f = Convert.ToInt32(st) switch
+            {
+                23 => "yyyy-MM-dd", 20 or 120 => "yyyy-MM-dd HH:mm:ss", 21 or 121 => DateFmt, 126 => "yyyy-MM-ddTHH:mm:ss.fff", 111 => "yyyy/MM/dd",
+                112 => "yyyyMMdd", 102 => "yyyy.MM.dd", 101 => "MM/dd/yyyy", 103 => "dd/MM/yyyy", 8 or 108 or 24 => "HH:mm:ss", _ => DateFmt
+            };
+            return x.ToString(f, Inv);
+        }, true);
+        c.CreateFunction("charindex", (object[] a) =>
+        {
+            if (N(a[0]) == null || N(a[1]) == null) return null;
+            int st = a.Length > 2 && N(a[2]) != null ? Math.Max(1, Convert.ToInt32(a[2])) : 1; var h = Str(a[1]);
+            return st > h.Length ? 0L : (object)(long)(h.IndexOf(Str(a[0]), st - 1, StringComparison.OrdinalIgnoreCase) + 1);
+        }, true);
+        c.CreateFunction("dateadd", (object p, object n, object d) => N(n) == null || ParseDate(N(d)) == null ? null : FmtDate(AddPart(Str(p), Convert.ToInt64(n), ParseDate(d).Value)), true);
+        c.CreateFunction("datediff", (object p, object a, object b) => ParseDate(N(a)) is DateTime x && ParseDate(N(b)) is DateTime y ? Diff(Str(p), x, y) : (object)null, true);
+        c.CreateFunction("datepart", (object p, object d) => ParseDate(N(d)) is DateTime x ? Part(Str(p), x) : (object)null, true);
+        c.CreateFunction("year", (object d) => ParseDate(N(d)) is DateTime x ? x.Year : (object)null, true);
+        c.CreateFunction("month", (object d) => ParseDate(N(d)) is DateTime x ? x.Month : (object)null, true);
+        c.CreateFunction("day", (object d) => ParseDate(N(d)) is DateTime x ? x.Day : (object)null, true);
+        c.CreateFunction("replicate", (object a, object n) => N(a) == null ? null : string.Concat(Enumerable.Repeat(Str(a), Math.Max(0, Convert.ToInt32(n)))), true);
+        c.CreateFunction("space", (object n) => new string(' ', Math.Max(0, Convert.ToInt32(n))), true);
+        c.CreateFunction("isnumeric", (object a) => N(a) != null && (IsNum(a) || double.TryParse(Str(a), NumberStyles.Float, Inv, out _)) ? 1L : 0L, true);
+        c.CreateFunction("ceiling", (object a) => N(a) == null ? null : (object)Math.Ceiling(Dbl(a)), true);
+        c.CreateFunction("floor", (object a) => N(a) == null ? null : (object)Math.Floor(Dbl(a)), true);
+        c.CreateFunction("error_message", () => s.LastError?.Message);
+        c.CreateFunction("error_number", () => (long?)s.LastError?.Number);
+        c.CreateFunction("error_severity", () => s.LastError == null ? null : (long?)16);
+        c.CreateFunction("object_id", (object[] a) => Catalog.ObjectId(s, Str(N(a[0]))));
+        foreach (var f in Catalog.ScalarFunctions()) s.RegisterUdf(f);
+    }
+}

@@ -1,0 +1,252 @@
+// Stands in for SQL Server: turns one T-SQL statement or expression (ScriptDom tree) into SQLite SQL text,
+// rewriting where the dialects differ (TOP, + on strings, @@IDENTITY, brackets, N'', hints, T-SQL functions, TVFs).
+using System.Text;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+
+namespace SqlServerStandIn;
+
+class Rewriter : TSqlFragmentVisitor
+{
+    readonly Session S; readonly Scope Sc;
+    IList<TSqlParserToken> T;
+    readonly Dictionary<int, List<TSqlFragment>> starts = new();
+    readonly HashSet<TSqlFragment> active = new();
+    public Rewriter(Session s, Scope sc) { S = s; Sc = sc; }
+
+    public static string Q(string id) => "\"" + id.Replace("\"", "\"\"") + "\"";
+
+    public string Sql(TSqlFragment f)
+    {
+        if (f == null) return "";
+        T = f.ScriptTokenStream; starts.Clear(); active.Clear();
+        f.Accept(this);
+        return Emit(f);
+    }
+
+    void Reg(TSqlFragment f)
+    {
+        if (f.FirstTokenIndex < 0) return;
+        if (!starts.TryGetValue(f.FirstTokenIndex, out var l)) starts[f.FirstTokenIndex] = l = new();
+        l.Add(f);
+    }
+    public override void Visit(QuerySpecification n) => Reg(n);
+    public override void Visit(BinaryExpression n) { if (n.BinaryExpressionType == BinaryExpressionType.Add) Reg(n); }
+    public override void Visit(GlobalVariableExpression n) => Reg(n);
+    public override void Visit(FunctionCall n) => Reg(n);
+    public override void Visit(LeftFunctionCall n) => Reg(n);
+    public override void Visit(RightFunctionCall n) => Reg(n);
+    public override void Visit(CastCall n) => Reg(n);
+    public override void Visit(ConvertCall n) => Reg(n);
+    public override void Visit(NamedTableReference n) => Reg(n);
+    public override void Visit(SchemaObjectFunctionTableReference n) => Reg(n);
+    public override void Visit(VariableTableReference n) => Reg(n);
+    public override void Visit(Identifier n) => Reg(n);
+    public override void Visit(ColumnReferenceExpression n) => Reg(n);
+    public override void Visit(SelectSetVariable n) => Reg(n);
+    public override void Visit(InsertSpecification n) => Reg(n);
+    public override void Visit(DeleteSpecification n) => Reg(n);
+    public override void Visit(TopRowFilter n) => Reg(n);
+    public override void Visit(AssignmentSetClause n) => Reg(n);
+
+    string Emit(TSqlFragment f)
+    {
+        if (f == null) return "";
+        if (active.Contains(f)) return Range(f.FirstTokenIndex, f.LastTokenIndex);
+        active.Add(f);
+        try { return Rewrite(f) ?? Range(f.FirstTokenIndex, f.LastTokenIndex); }
+        finally { active.Remove(f); }
+    }
+
+    string Range(int a, int b)
+    {
+        var sb = new StringBuilder();
+        for (int i = a; i <= b; i++)
+        {
+            if (starts.TryGetValue(i, out var l))
+            {
+                TSqlFragment best = null;
+                foreach (var n in l) if (!active.Contains(n) && n.LastTokenIndex <= b && (best == null || n.LastTokenIndex > best.LastTokenIndex)) best = n;
+                if (best != null) { sb.Append(' ').Append(Emit(best)).Append(' '); i = best.LastTokenIndex; continue; }
+            }
+            var t = T[i];
+            switch (t.TokenType)
+            {
+                case TSqlTokenType.WhiteSpace: case TSqlTokenType.SingleLineComment: case TSqlTokenType.MultilineComment: sb.Append(' '); break;
+                case TSqlTokenType.Semicolon: break;
+                case TSqlTokenType.QuotedIdentifier: sb.Append(Q(Unq(t.Text))); break;
+                case TSqlTokenType.UnicodeStringLiteral: sb.Append(t.Text[1..]); break;
+                case TSqlTokenType.HexLiteral: sb.Append("X'").Append(t.Text[2..]).Append('\''); break;
+                default: sb.Append(t.Text); break;
+            }
+        }
+        return sb.ToString();
+    }
+
+    static string Unq(string s) => s.StartsWith("[") ? s[1..^1].Replace("]]", "]") : s.StartsWith("\"") ? s[1..^1].Replace("\"\"", "\"") : s;
+
+    public static string SqliteType(DataTypeReference dt)
+    {
+        var t = TT.FromDecl(Catalog.TypeName(dt));
+        return t.Type switch { 0x26 or 0x68 => "INTEGER", 0x6A or 0x6D => "REAL", 0xA5 => "BLOB", _ => "TEXT" };
+    }
+
+    string Cast(ScalarExpression e, DataTypeReference dt)
+    {
+        var tn = Catalog.TypeName(dt); var t = TT.FromDecl(tn); var x = Emit(e);
+        if (t.Type == 0x6F) return $"tsql_date({x})";
+        var s = $"CAST({x} AS {SqliteType(dt)})";
+        if (dt is SqlDataTypeReference sd && t.Type == 0xE7 && sd.Parameters.Count == 1 && int.TryParse(sd.Parameters[0].Value, out var n)) s = $"substr({s}, 1, {n})";
+        return s;
+    }
+
+    string Args(IEnumerable<ScalarExpression> ps) => string.Join(", ", ps.Select(Emit));
+
+    string Rewrite(TSqlFragment f)
+    {
+        switch (f)
+        {
+            case Identifier id: return Q(id.Value);
+            case ColumnReferenceExpression c when c.ColumnType == ColumnType.Regular && c.MultiPartIdentifier != null:
+                return string.Join(".", c.MultiPartIdentifier.Identifiers.Skip(Math.Max(0, c.MultiPartIdentifier.Count - 2)).Select(i => Q(i.Value)));
+            case QuerySpecification q:
+                {
+                    var top = q.TopRowFilter; var off = q.OffsetClause;
+                    if (top == null && off == null) return null;
+                    int end = off != null ? off.FirstTokenIndex - 1 : q.LastTokenIndex;
+                    var body = top == null ? Range(q.FirstTokenIndex, end) : Range(q.FirstTokenIndex, top.FirstTokenIndex - 1) + " " + Range(top.LastTokenIndex + 1, end);
+                    if (off != null) return body + $" LIMIT {(off.FetchExpression != null ? Emit(off.FetchExpression) : "-1")} OFFSET {Emit(off.OffsetExpression)}";
+                    return top.Percent ? body : body + " LIMIT " + Emit(top.Expression);
+                }
+            case TopRowFilter: return "";
+            case AssignmentSetClause a when a.Column != null && a.Variable == null:
+                {
+                    var col = Q(a.Column.MultiPartIdentifier.Identifiers[^1].Value); var v = Emit(a.NewValue);
+                    return col + " = " + (a.AssignmentKind == AssignmentKind.AddEquals ? $"tsql_add({col}, {v})" : a.AssignmentKind == AssignmentKind.SubtractEquals ? $"{col} - ({v})" : v);
+                }
+            case SelectSetVariable sv: return Emit(sv.Expression);
+            case BinaryExpression b when b.BinaryExpressionType == BinaryExpressionType.Add:
+                {
+                    string l = Emit(b.FirstExpression), r = Emit(b.SecondExpression);
+                    int kl = Kind(b.FirstExpression), kr = Kind(b.SecondExpression);
+                    return kl + kr >= 3 ? $"({l} || {r})" : kl == 0 && kr == 0 ? $"({l} + {r})" : $"tsql_add({l}, {r})";
+                }
+            case GlobalVariableExpression g:
+                return g.Name.ToLowerInvariant() switch
+                {
+                    "@@identity" => "last_insert_rowid()",
+                    "@@rowcount" => S.RowCount.ToString(),
+                    "@@trancount" => S.TranCount.ToString(),
+                    "@@spid" => "51",
+                    "@@version" => "'Microsoft SQL Server (SQLite stand-in)'",
+                    "@@servername" => "'localhost'",
+                    _ => "0"
+                };
+            case FunctionCall fc:
+                {
+                    var name = fc.FunctionName.Value.ToLowerInvariant(); var ps = fc.Parameters.ToList();
+                    switch (name)
+                    {
+                        case "isnull": name = "ifnull"; break;
+                        case "substring": name = "substr"; break;
+                        case "scope_identity": return "last_insert_rowid()";
+                        case "ident_current": return $"(SELECT seq FROM sqlite_sequence WHERE name = {Emit(ps[0])} COLLATE NOCASE)";
+                        case "dateadd": case "datediff": case "datepart": case "datename":
+                            if (ps.Count > 0 && ps[0] is not StringLiteral && ps[0].FirstTokenIndex == ps[0].LastTokenIndex)
+                                return $"{(name == "datename" ? "datepart" : name)}('{T[ps[0].FirstTokenIndex].Text.Trim('[', ']')}'{(ps.Count > 1 ? ", " : "")}{Args(ps.Skip(1))})";
+                            break;
+                        default: name = fc.FunctionName.Value; break;
+                    }
+                    var s = $"{name}({(fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "")}{Args(ps)})";
+                    return fc.OverClause != null ? s + " " + Emit(fc.OverClause) : s;
+                }
+            case LeftFunctionCall lf: return $"substr({Emit(lf.Parameters[0])}, 1, {Emit(lf.Parameters[1])})";
+            case RightFunctionCall rf: return $"tsql_right({Emit(rf.Parameters[0])}, {Emit(rf.Parameters[1])})";
+            case CastCall cc: return Cast(cc.Parameter, cc.DataType);
+            case ConvertCall cv when cv.Style != null && TT.FromDecl(Catalog.TypeName(cv.DataType)).Type == 0xE7:
+                {
+                    var t = $"tsql_datestyle({Emit(cv.Parameter)}, {Emit(cv.Style)})";
+                    return cv.DataType is SqlDataTypeReference sd && sd.Parameters.Count == 1 && int.TryParse(sd.Parameters[0].Value, out var n) ? $"substr({t}, 1, {n})" : t;
+                }
+            case ConvertCall cv: return Cast(cv.Parameter, cv.DataType);
+            case NamedTableReference nt:
+                return Q(nt.SchemaObject.BaseIdentifier.Value) + (nt.Alias != null ? " AS " + Q(nt.Alias.Value) : "");
+            case VariableTableReference vt:
+                return Q(S.TableVar(Sc, vt.Variable.Name)) + (vt.Alias != null ? " AS " + Q(vt.Alias.Value) : "");
+            case SchemaObjectFunctionTableReference tf:
+                {
+                    var def = Catalog.Func(tf.SchemaObject.BaseIdentifier.Value)
+                        ?? throw new SqlError(208, $"Invalid object name '{tf.SchemaObject.BaseIdentifier.Value}'.");
+                    var tmp = S.Tvf(def, tf.Parameters.ToList(), Sc);
+                    return Q(tmp) + " AS " + Q(tf.Alias?.Value ?? tf.SchemaObject.BaseIdentifier.Value);
+                }
+            case InsertSpecification ins:
+                {
+                    var s = "INSERT INTO " + Emit(ins.Target);
+                    if (ins.Columns.Count > 0) s += " (" + string.Join(", ", ins.Columns.Select(c => Q(c.MultiPartIdentifier.Identifiers[^1].Value))) + ")";
+                    return s + " " + (ins.InsertSource is ValuesInsertSource vs && vs.IsDefaultValues ? "DEFAULT VALUES"
+                        : ins.InsertSource is SelectInsertSource si ? Emit(si.Select) : Emit(ins.InsertSource));
+                }
+            case DeleteSpecification del:
+                return "DELETE FROM " + Emit(del.Target) + (del.WhereClause != null ? " " + Emit(del.WhereClause) : "");
+        }
+        return null;
+    }
+
+    /// <summary>What an expression is statically, for choosing || or + : 0 number, 1 unknown, 2 string.</summary>
+    int Kind(ScalarExpression e)
+    {
+        var t = Infer(e); if (t == null) return 1;
+        var k = TT.FromDecl(t).Type;
+        return k == 0xE7 ? 2 : k == 0x26 || k == 0x68 || k == 0x6A || k == 0x6D ? 0 : 1;
+    }
+
+    /// <summary>The T-SQL type of an expression where it can be told from the tree (null when not).</summary>
+    public string Infer(ScalarExpression e, TSqlFragment query = null)
+    {
+        switch (e)
+        {
+            case ParenthesisExpression p: return Infer(p.Expression, query);
+            case StringLiteral: return "varchar";
+            case IntegerLiteral: return "int";
+            case NumericLiteral n: return $"decimal(18,{(n.Value.Contains('.') ? n.Value.Length - n.Value.IndexOf('.') - 1 : 0)})";
+            case VariableReference v: return Sc?.Get(v.Name)?.Type;
+            case CastCall c: return Catalog.TypeName(c.DataType);
+            case ConvertCall c: return Catalog.TypeName(c.DataType);
+            case GlobalVariableExpression g: return g.Name.Equals("@@identity", StringComparison.OrdinalIgnoreCase) ? "numeric(38,0)" : "int";
+            case LeftFunctionCall: case RightFunctionCall: return "varchar";
+            case ScalarSubquery sq when sq.QueryExpression is QuerySpecification qs && qs.SelectElements.FirstOrDefault() is SelectScalarExpression se:
+                return Infer(se.Expression, qs);
+            case SearchedCaseExpression sc: return sc.WhenClauses.Select(w => Infer(w.ThenExpression, query)).FirstOrDefault(t => t != null);
+            case SimpleCaseExpression sc: return sc.WhenClauses.Select(w => Infer(w.ThenExpression, query)).FirstOrDefault(t => t != null);
+            case BinaryExpression b: return Infer(b.FirstExpression, query) ?? Infer(b.SecondExpression, query);
+            case ColumnReferenceExpression cr when cr.MultiPartIdentifier != null && query != null:
+                {
+                    var col = cr.MultiPartIdentifier.Identifiers[^1].Value;
+                    var tables = new TableNames(); query.Accept(tables);
+                    return tables.Names.Select(t => Catalog.ColType(t, col)).FirstOrDefault(t => t != null);
+                }
+            case FunctionCall f:
+                switch (f.FunctionName.Value.ToLowerInvariant())
+                {
+                    case "count": case "len": case "charindex": case "datediff": case "datepart": case "year": case "month": case "day": case "datalength": return "int";
+                    case "count_big": return "bigint";
+                    case "getdate": case "getutcdate": case "dateadd": case "sysdatetime": return "datetime";
+                    case "newid": return "uniqueidentifier";
+                    case "scope_identity": case "ident_current": return "numeric(38,0)";
+                    case "substring": case "upper": case "lower": case "ltrim": case "rtrim": case "replace": case "replicate": case "space": case "datename": return "varchar";
+                    case "max": case "min": case "sum": case "avg": case "isnull": case "abs": case "round": case "coalesce": case "ceiling": case "floor":
+                        return f.Parameters.Count > 0 ? Infer(f.Parameters[0], query) : null;
+                    default:
+                        var udf = Catalog.Func(f.FunctionName.Value);
+                        return udf?.ReturnType is ScalarFunctionReturnType sr ? Catalog.TypeName(sr.DataType) : null;
+                }
+        }
+        return null;
+    }
+
+    class TableNames : TSqlFragmentVisitor
+    {
+        public List<string> Names = new();
+        public override void Visit(NamedTableReference n) => Names.Add(n.SchemaObject.BaseIdentifier.Value);
+    }
+}
