@@ -10,7 +10,6 @@ using Ixmefen.BLL;
 using Ixmefen.Model;
 using Ixmefen.Common;
 using System.Text;
-using Ixmefen.BLL.Tag;
 using Ixmefen.DAL;
 using System.Runtime.Serialization.Json;
 using Ixmefen.FormHelper;

@@ -6,7 +6,6 @@ using System.ComponentModel;
 
 using Ixmefen.BLL;
 using Ixmefen.DAL;
-using Ixmefen.BLL.Tag;
 
 using Ixmefen.Common;
 using Ixmefen.Model;

@@ -12,7 +12,6 @@ using Ixmefen.Common;
 using Ixmefen.Model;
 using Ixmefen.BLL;
 using Ixmefen.DAL;
-using Ixmefen.BLL.Tag;
 using Ixmefen.FormHelper;
 
 namespace Ixmefen.Web.Services
