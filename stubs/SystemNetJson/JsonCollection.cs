@@ -12,16 +12,6 @@ namespace System.Net.Json
     {
         private readonly List<JsonObject> items = new List<JsonObject>();
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public JsonObject this[int index]
-        {
-            get { return items[index]; }
-        }
-
         public void Add(JsonObject item)
         {
             items.Add(item);

@@ -15,10 +15,6 @@ namespace System.Net.Json
 
         public JsonObject Parse(string jsonText)
         {
-            if (jsonText == null)
-            {
-                throw new ArgumentNullException("jsonText");
-            }
             text = jsonText;
             pos = 0;
             JsonObject result = ParseValue();

@@ -1,4 +1,5 @@
 using Ixmefen.Common;
+using Ixmefen.Model;
 using Ixmefen.Config;
 using System.Web.UI.HtmlControls;
 using System.Management;

@@ -9,15 +9,5 @@ namespace Ixmefen.Cache
         /// 过期时间(秒)
         /// </summary>
         int TimeOut { get; set; }
-
-        /// <summary>
-        /// 设置过期时间(秒)
-        /// </summary>
-        void SetCacheDuration(int timeOut);
-
-        /// <summary>
-        /// 设置过期时间(秒)
-        /// </summary>
-        void SetParam(int timeOut);
     }
 }

@@ -42,22 +42,6 @@ namespace Ixmefen.Cache
         }
 
         /// <summary>
-        /// 载入缓存策略 (同 LoadCacheStrategy)
-        /// </summary>
-        public void AddCacheStrategy(ICacheStrategy ics)
-        {
-            LoadCacheStrategy(ics);
-        }
-
-        /// <summary>
-        /// 载入缓存策略 (同 LoadCacheStrategy)
-        /// </summary>
-        public void SetCacheStrategy(ICacheStrategy ics)
-        {
-            LoadCacheStrategy(ics);
-        }
-
-        /// <summary>
         /// 添加对象到缓存, 过期时间取当前缓存策略
         /// </summary>
         public void AddObject(string objId, object o)
@@ -66,35 +50,11 @@ namespace Ixmefen.Cache
         }
 
         /// <summary>
-        /// 添加对象到缓存 (同 AddObject)
-        /// </summary>
-        public void InsertDefaultCacheStrategy(string objId, object o)
-        {
-            AddObject(objId, o);
-        }
-
-        /// <summary>
         /// 读取缓存中的对象, 没有时返回null
         /// </summary>
         public object RetrieveObject(string objId)
         {
             return HttpRuntime.Cache.Get(KeyPath(objId));
-        }
-
-        /// <summary>
-        /// 读取缓存中的对象 (同 RetrieveObject)
-        /// </summary>
-        public object GetObject(string objId)
-        {
-            return RetrieveObject(objId);
-        }
-
-        /// <summary>
-        /// 读取缓存中的对象 (同 RetrieveObject)
-        /// </summary>
-        public object this[string objId]
-        {
-            get { return RetrieveObject(objId); }
         }
 
         /// <summary>

@@ -15,21 +15,5 @@ namespace Ixmefen.Cache
             get { return timeOut; }
             set { timeOut = value; }
         }
-
-        /// <summary>
-        /// 设置过期时间(秒)
-        /// </summary>
-        public void SetCacheDuration(int timeOut)
-        {
-            TimeOut = timeOut;
-        }
-
-        /// <summary>
-        /// 设置过期时间(秒)
-        /// </summary>
-        public void SetParam(int timeOut)
-        {
-            TimeOut = timeOut;
-        }
     }
 }

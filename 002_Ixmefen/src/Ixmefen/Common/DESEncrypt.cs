@@ -66,10 +66,6 @@ namespace Ixmefen.Common
         public static string Decrypt_MD5(string Text, ref bool IsDecrypted)
         {
             IsDecrypted = false;
-            if (string.IsNullOrEmpty(Text))
-            {
-                return Text;
-            }
             try
             {
                 string result = Decrypt(Text, DefaultKey);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Web;
 
 namespace Ixmefen.Common
 {
@@ -14,7 +15,7 @@ namespace Ixmefen.Common
         /// </summary>
         public static string GetServerPath(string path)
         {
-            return Utils.GetMapPath(path);
+            return HttpContext.Current.Server.MapPath(path);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 namespace Ixmefen.Common
 {
     // Stands in for the lost partial piece of ImgCmpsFactory that held the per-class start-up
-    // hook ed(this) called by the constructor; as the design says, it is empty.
+    // hook ed(this) called by the constructor; it is empty.
     public partial class ImgCmpsFactory
     {
         static void ed(object instance)

@@ -1,3 +1,4 @@
+using Ixmefen.Model;
 using System;
 using System.ComponentModel;
 using System.Collections;
@@ -58,7 +59,7 @@ public static void RenderJson(StringBuilder builder, object obj)
 			//异常
 			else if(obj is Exception)
 			{
-				builder.AppendFormat("{{\"type\":\"{0}\",\"message\":\"{1}\"}}", obj.GetType().Name, Utils.TransferCharJavascript(((Exception)obj).Message));
+				builder.AppendFormat("{{\"type\":\"{0}\",\"message\":\"{1}\"}}", obj.GetType().Name, JsonUtils.TransferCharJavascript(((Exception)obj).Message));
 			}
 			//DateTime
 			else if(obj.GetType() == typeof(DateTime))
@@ -84,7 +85,7 @@ public static void RenderJson(StringBuilder builder, object obj)
 					if(i > 0) builder.Append(",");
 					// Keys are written through ToString, so every key becomes a JSON string
 					// whatever its type.
-					builder.AppendFormat("\"{0}\"", Utils.TransferCharJavascript(de.Key.ToString()));
+					builder.AppendFormat("\"{0}\"", JsonUtils.TransferCharJavascript(de.Key.ToString()));
 					builder.Append(":");
 					
 					JsonUtils.RenderJson(builder, de.Value);																

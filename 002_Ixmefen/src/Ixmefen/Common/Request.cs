@@ -8,20 +8,11 @@ namespace Ixmefen.Common
     public class Request
     {
         /// <summary>
-        /// 客户端IP地址（无Http上下文时为127.0.0.1）
+        /// 客户端IP地址
         /// </summary>
         public static string GetIP()
         {
-            string result = null;
-            if (HttpContext.Current != null)
-            {
-                result = HttpContext.Current.Request.UserHostAddress;
-            }
-            if (string.IsNullOrEmpty(result))
-            {
-                result = "127.0.0.1";
-            }
-            return result;
+            return HttpContext.Current.Request.UserHostAddress;
         }
 
         /// <summary>
@@ -29,10 +20,6 @@ namespace Ixmefen.Common
         /// </summary>
         public static int GetQueryInt(string strName, int defValue)
         {
-            if (HttpContext.Current == null)
-            {
-                return defValue;
-            }
             return TypeConverter.StrToInt(HttpContext.Current.Request.QueryString[strName], defValue);
         }
 

@@ -1,7 +1,7 @@
 namespace Ixmefen.Common
 {
     // Stands in for the lost partial piece of Thumbnail that held the per-class start-up
-    // hook se(this) called by the constructor; as the design says, it is empty.
+    // hook se(this) called by the constructor; it is empty.
     public partial class Thumbnail
     {
         static void se(object instance)

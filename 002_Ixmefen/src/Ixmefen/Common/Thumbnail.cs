@@ -25,7 +25,7 @@ namespace Ixmefen.Common
         {
             bool RtnCode=true;
             //get the path to the image
-            FilePath = Utils.GetMapPath(FileName);
+            FilePath = FileOperate.GetServerPath(FileName);
 
             try
             {

@@ -1,9 +1,7 @@
 using System;
-using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
 
 namespace Ixmefen.Common
 {
@@ -43,26 +41,6 @@ namespace Ixmefen.Common
                 }
                 return sb.ToString();
             }
-        }
-
-        /// <summary>
-        /// 转换Javascript（Json）字符串中的特殊字符，同JsonUtils.TransferCharJavascript
-        /// </summary>
-        public static string TransferCharJavascript(string s)
-        {
-            return JsonUtils.TransferCharJavascript(s);
-        }
-
-        /// <summary>
-        /// 获得虚拟路径对应的物理路径（无Http上下文时相对于程序目录）
-        /// </summary>
-        public static string GetMapPath(string strPath)
-        {
-            if (HttpContext.Current != null)
-            {
-                return HttpContext.Current.Server.MapPath(strPath);
-            }
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strPath.TrimStart('/', '\\'));
         }
 
         /// <summary>

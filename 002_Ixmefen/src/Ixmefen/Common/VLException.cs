@@ -7,12 +7,5 @@ namespace Ixmefen.Common
     /// </summary>
     public class VLException : Exception
     {
-        public VLException()
-        {
-        }
-
-        public VLException(string message) : base(message)
-        {
-        }
     }
 }

@@ -81,10 +81,7 @@ namespace Ixmefen.Common
         /// </summary>
         protected void CreatePath()
         {
-            if (!string.IsNullOrEmpty(FileOutPath) && !Directory.Exists(FileOutPath))
-            {
-                Directory.CreateDirectory(FileOutPath);
-            }
+            Directory.CreateDirectory(FileOutPath);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 namespace dallavan.Common
 {
     // Stands in for the lost partial piece of ShortMsg that held the per-class start-up
-    // hook mu(this) called by the constructor; as the design says, it is empty.
+    // hook mu(this) called by the constructor; it is empty.
     public partial class ShortMsg
     {
         static void mu(object instance)

@@ -86,11 +86,11 @@ namespace Ixmefen.FormHelper
                 return msg;
             }
 
-            VLCache vlcache = (VLCache)CacheFactory.GetCache(CacheFactoryType.VLCache);
+            VLCache vlcache = VLCache.GetCacheService();
 
             ///请求的列表
             string pmishStrCode = "<:pmishListKey>:";
-            List<ListFormRun> pmishList = vlcache.GetObject(pmishStrCode) as List<ListFormRun>;
+            List<ListFormRun> pmishList = vlcache.RetrieveObject(pmishStrCode) as List<ListFormRun>;
 
             if (pmishList == null)
             {
@@ -112,7 +112,7 @@ namespace Ixmefen.FormHelper
             ICacheStrategy csCache = new VLEplatCacheStrategy();
             SetCacheTimeout(csCache, 43200);
             vlcache.LoadCacheStrategy(csCache);
-            vlcache.InsertDefaultCacheStrategy(pmishStrCode, pmishList);
+            vlcache.AddObject(pmishStrCode, pmishList);
             vlcache.LoadDefaultCacheStrategy();
 
             int mainObjId = GetMainObjId(plshObj.MainObj);
@@ -202,10 +202,10 @@ namespace Ixmefen.FormHelper
                 return ser.Serialize(msg);
             }
 
-            VLCache vlcache = (VLCache)CacheFactory.GetCache(CacheFactoryType.VLCache);
+            VLCache vlcache = VLCache.GetCacheService();
 
             string pmishStrCode = "<:pmishMenuAppKey>:";
-            List<AppRun> pmishList = vlcache.GetObject(pmishStrCode) as List<AppRun>;
+            List<AppRun> pmishList = vlcache.RetrieveObject(pmishStrCode) as List<AppRun>;
 
             if (pmishList == null)
             {
@@ -227,7 +227,7 @@ namespace Ixmefen.FormHelper
             ICacheStrategy csCache = new VLEplatCacheStrategy();
             SetCacheTimeout(csCache, 43200);
             vlcache.LoadCacheStrategy(csCache);
-            vlcache.InsertDefaultCacheStrategy(pmishStrCode, pmishList);
+            vlcache.AddObject(pmishStrCode, pmishList);
             vlcache.LoadDefaultCacheStrategy();
 
             msg = SavePublishRecord(GetMenuObjId(obj.MenuObj).ToString(), obj.EntId, publishType);

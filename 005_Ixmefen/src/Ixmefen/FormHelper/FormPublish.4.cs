@@ -190,7 +190,7 @@ namespace Ixmefen.FormHelper
             if (obj == null) return null;
 
             ICacheStrategy strategy = new Ixmefen.Cache.VLEplatCacheStrategy();
-            strategy.SetCacheDuration(43200);
+            strategy.TimeOut = 43200;
             cache.LoadCacheStrategy(strategy);
             // The shortened list is stored again, so the same record is not returned on the next
             // lookup.
@@ -248,7 +248,7 @@ namespace Ixmefen.FormHelper
             if (obj == null) return null;
 
             ICacheStrategy strategy = new Ixmefen.Cache.VLEplatCacheStrategy();
-            strategy.SetCacheDuration(43200);
+            strategy.TimeOut = 43200;
             cache.LoadCacheStrategy(strategy);
             cache.AddObject(key, publishPObjList);
             yl8IKTZ4mVG86UQhkOi(cache);

@@ -200,7 +200,7 @@ namespace Ixmefen.FormHelper
                     }
 
                     postCacheObj.RemoveAt(i);
-                    ICacheStrategy strategy = new VLIxderoCacheStrategy();
+                    ICacheStrategy strategy = new VLEplatCacheStrategy();
                     strategy.TimeOut = 43200;
                     // The timeout strategy applies only to writing the trimmed list back under the
                     // same key. The default strategy is restored right after, so later AddObject

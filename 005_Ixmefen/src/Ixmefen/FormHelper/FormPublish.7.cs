@@ -52,10 +52,10 @@ namespace Ixmefen.FormHelper
 
             AjaxFormRun form_obj = null;
 
-            VLCache vlhash = (VLCache)HashTable.Instance;
+            VLCache vlhash = VLCache.GetCacheService();
 
             string sql_cache = "cache_RunAjaxForm_";
-            Ixmefen.Common.Generic.List<AjaxFormRun> form_list = vlhash[sql_cache] as Ixmefen.Common.Generic.List<AjaxFormRun>;
+            Ixmefen.Common.Generic.List<AjaxFormRun> form_list = vlhash.RetrieveObject(sql_cache) as Ixmefen.Common.Generic.List<AjaxFormRun>;
 
             bool isUpdateCache = false;
 
@@ -134,12 +134,12 @@ namespace Ixmefen.FormHelper
 
                     //更新表单缓存
                     ICacheStrategy strategy = new VLEplatCacheStrategy();
-                    strategy.SetParam(43200);
+                    strategy.TimeOut = 43200;
 
                     // The custom strategy is in force only for the AddObject below.
                     // LoadDefaultCacheStrategy then restores the default for other writes to the
                     // shared cache.
-                    vlhash.AddCacheStrategy(strategy);
+                    vlhash.LoadCacheStrategy(strategy);
 
                     // Writes the shortened list back under the same key, so the handled entry is
                     // no longer pending.
@@ -203,10 +203,10 @@ namespace Ixmefen.FormHelper
 
             SearchFormRun form_obj = null;
 
-            VLCache vlhash = (VLCache)HashTable.Instance;
+            VLCache vlhash = VLCache.GetCacheService();
 
             string sql_cache = "cache_RunSearchForm_";
-            Ixmefen.Common.Generic.List<SearchFormRun> form_list = vlhash[sql_cache] as Ixmefen.Common.Generic.List<SearchFormRun>;
+            Ixmefen.Common.Generic.List<SearchFormRun> form_list = vlhash.RetrieveObject(sql_cache) as Ixmefen.Common.Generic.List<SearchFormRun>;
 
             bool isUpdateCache = false;
 
@@ -275,9 +275,9 @@ namespace Ixmefen.FormHelper
 
                     //更新表单缓存
                     ICacheStrategy strategy = new VLEplatCacheStrategy();
-                    strategy.SetParam(43200);
+                    strategy.TimeOut = 43200;
 
-                    vlhash.AddCacheStrategy(strategy);
+                    vlhash.LoadCacheStrategy(strategy);
 
                     vlhash.AddObject(sql_cache, form_list);
 

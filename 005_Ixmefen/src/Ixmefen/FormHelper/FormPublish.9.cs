@@ -110,11 +110,11 @@ namespace Ixmefen.FormHelper
             }
 
             string connectionString = Ixmefen.Common.ConfigHelper.GetSectionValue("ConnectionStrings");
-            string NewEntCreator = Ixmefen.Common.Public.GetCurrentAccountName();
+            string NewEntCreator = Ixmefen.Common.GalroliaHelper.GetAccountName_FromSession();
             // The creator id and AccountId come from the same call. Only AccountId is given the
             // fallback of 1.
-            int NewEntCreatorId = Ixmefen.Common.Public.GetCurrentAccountId();
-            int AccountId = Ixmefen.Common.Public.GetCurrentAccountId();
+            int NewEntCreatorId = Ixmefen.Common.GalroliaHelper.GetUserAccountId_FromSession();
+            int AccountId = Ixmefen.Common.GalroliaHelper.GetUserAccountId_FromSession();
             strCode.Append(Resources2.StringTable.lMtlC009t(40910));
             strCode.Append(Resources2.StringTable.lMtlC009t(40976));
 

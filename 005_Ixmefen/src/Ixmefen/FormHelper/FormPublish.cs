@@ -218,7 +218,7 @@ namespace Ixmefen.FormHelper
                 return ret;
             }
 
-            Ixmefen.Cache.VLCache VLca = CacheManage.GetCache();
+            Ixmefen.Cache.VLCache VLca = Ixmefen.Cache.VLCache.GetCacheService();
             string strKey = Resources2.StringTable.GetString(34758);
 
             List<DefaultFormRun> SavePlsh = VLca.RetrieveObject(strKey) as List<DefaultFormRun>;
@@ -238,7 +238,7 @@ namespace Ixmefen.FormHelper
 
             ICacheStrategy oStra = new VLEplatCacheStrategy();
             oStra.TimeOut = 43200;//30天分钟计数
-            VLca.SetCacheStrategy(oStra);
+            VLca.LoadCacheStrategy(oStra);
             VLca.AddObject(strKey, SavePlsh);
             CommitCache(VLca);
 

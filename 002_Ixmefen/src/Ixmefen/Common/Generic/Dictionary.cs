@@ -5,8 +5,5 @@ namespace Ixmefen.Common.Generic
     /// </summary>
     public class Dictionary<TKey, TValue> : System.Collections.Generic.Dictionary<TKey, TValue>
     {
-        public Dictionary()
-        {
-        }
     }
 }

@@ -5,8 +5,5 @@ namespace Ixmefen.Common.Generic
     /// </summary>
     public class List<T> : System.Collections.Generic.List<T>
     {
-        public List()
-        {
-        }
     }
 }
