@@ -10,32 +10,8 @@ namespace Ixmefen.BLL
     /// <summary>
     /// 页面参数、会话、SQL 等帮助方法
     /// </summary>
-    public static class GalroliaHelper
+    public class GalroliaHelper : Ixmefen.DAL.GalroliaHelper
     {
-        /// <summary>
-        /// ReplaceSystemVariable
-        /// </summary>
-        public static string ReplaceSystemVariable(string SystemVariable, int EntId, string KeyFieldName, string KeyFieldValue, string MKeyFieldValue)
-        {
-            return Ixmefen.DAL.GalroliaHelper.ReplaceSystemVariable(SystemVariable, EntId, KeyFieldName, KeyFieldValue, MKeyFieldValue);
-        }
-
-        /// <summary>
-        /// SQLReplace_KeyMsg
-        /// </summary>
-        public static string SQLReplace_KeyMsg(string SqlStr, string KeyFieldName, string KeyFieldValue, string MKeyFieldValue)
-        {
-            return Ixmefen.DAL.GalroliaHelper.SQLReplace_KeyMsg(SqlStr, KeyFieldName, KeyFieldValue, MKeyFieldValue);
-        }
-
-        /// <summary>
-        /// SQLReplaceAll
-        /// </summary>
-        public static string SQLReplaceAll(string SqlStr, int EntId, string KeyFieldName, string KeyFieldValue, string MKeyFieldValue)
-        {
-            return Ixmefen.DAL.GalroliaHelper.SQLReplaceAll(SqlStr, EntId, KeyFieldName, KeyFieldValue, MKeyFieldValue);
-        }
-
         /// <summary>
         /// URL 参数名：菜单Id
         /// </summary>
@@ -52,8 +28,8 @@ namespace Ixmefen.BLL
         /// </summary>
         public static bool GetUrlParamValue(ref int MenuId, ref int EntId)
         {
-            MenuId = GetQueryInt(cst_Parameter_MenuId, MenuId);
-            EntId = GetQueryInt(cst_Parameter_EntId, EntId);
+            MenuId = Ixmefen.Common.Request.GetQueryInt(cst_Parameter_MenuId, MenuId);
+            EntId = Ixmefen.Common.Request.GetQueryInt(cst_Parameter_EntId, EntId);
             return MenuId > 0 || EntId > 0;
         }
 
@@ -71,7 +47,7 @@ namespace Ixmefen.BLL
         /// </summary>
         public static bool GetUrlParamValue(ref int MenuId, ref int EntId, ref string MKeyFieldValue, ref int OperateType)
         {
-            OperateType = GetQueryInt("OperateType", OperateType);
+            OperateType = Ixmefen.Common.Request.GetQueryInt("OperateType", OperateType);
             return GetUrlParamValue(ref MenuId, ref EntId, ref MKeyFieldValue);
         }
 
@@ -85,9 +61,9 @@ namespace Ixmefen.BLL
             OtherCondition = GetQueryString("OCon", OtherCondition);
             SearchArea = GetQueryString("SearchArea", SearchArea);
             ViewOptionIds = GetQueryString("viewopids", ViewOptionIds);
-            PageSize = GetQueryInt("PageSize", PageSize);
-            CurrentPage = GetQueryInt("CurrentPage", CurrentPage);
-            FlowId = GetQueryInt("FlowId", FlowId);
+            PageSize = Ixmefen.Common.Request.GetQueryInt("PageSize", PageSize);
+            CurrentPage = Ixmefen.Common.Request.GetQueryInt("CurrentPage", CurrentPage);
+            FlowId = Ixmefen.Common.Request.GetQueryInt("FlowId", FlowId);
             return GetUrlParamValue(ref MenuId, ref EntId, ref MKeyFieldValue);
         }
 
@@ -106,7 +82,7 @@ namespace Ixmefen.BLL
         public static bool GetUrlParamValue_ForList3(ref int MenuId, ref int EntId, ref string MKeyFieldValue, ref string ConditionFromLeftTree, ref string OtherCondition,
             ref string SearchArea, ref string ViewOptionIds, ref int PageSize, ref int CurrentPage, ref int FlowId, ref int OperateType)
         {
-            OperateType = GetQueryInt("OperateType", OperateType);
+            OperateType = Ixmefen.Common.Request.GetQueryInt("OperateType", OperateType);
             return GetUrlParamValue_ForList(ref MenuId, ref EntId, ref MKeyFieldValue, ref ConditionFromLeftTree, ref OtherCondition, ref SearchArea, ref ViewOptionIds, ref PageSize, ref CurrentPage, ref FlowId);
         }
 
@@ -118,12 +94,6 @@ namespace Ixmefen.BLL
             return GetQueryString("IsDesigning", "") == "1";
         }
 
-        private static int GetQueryInt(string key, int defValue)
-        {
-            string v = HttpContext.Current.Request.QueryString[key];
-            return string.IsNullOrEmpty(v) ? defValue : Ixmefen.Common.TypeConverter.StrToInt(v.Trim(), defValue);
-        }
-
         private static string GetQueryString(string key, string defValue)
         {
             string v = HttpContext.Current.Request.QueryString[key];
@@ -132,14 +102,6 @@ namespace Ixmefen.BLL
         #endregion
 
         #region 会话与权限
-        /// <summary>
-        /// 是否已登录
-        /// </summary>
-        public static bool IsLogined()
-        {
-            return Ixmefen.Common.GalroliaHelper.IsLogined();
-        }
-
         /// <summary>
         /// 当前登录用户是否系统管理员
         /// </summary>
@@ -278,22 +240,6 @@ namespace Ixmefen.BLL
 
         #region 其它
         /// <summary>
-        /// 金额格式
-        /// </summary>
-        public static string SwitchMoneyFormat(string txt_text)
-        {
-            return Ixmefen.Common.GalroliaHelper.SwitchMoneyFormat(txt_text);
-        }
-
-        /// <summary>
-        /// 公钥
-        /// </summary>
-        public static string GetPublicKey()
-        {
-            return Ixmefen.Common.GalroliaHelper.GetPublicKey();
-        }
-
-        /// <summary>
         /// 复制消息对象
         /// </summary>
         public static Message CloneMessageObject(Message msgObj)
@@ -342,14 +288,6 @@ namespace Ixmefen.BLL
             if (string.IsNullOrEmpty(verifyKey) || verifyKey != systemKey || string.IsNullOrEmpty(email) || email != GetIxmefenEmail())
                 return new ReturnMsg("系统验证未通过", -1, false);
             return new ReturnMsg("", 1, true);
-        }
-
-        /// <summary>
-        /// 分割字符串
-        /// </summary>
-        public static string[] SplitString(string str, string separator)
-        {
-            return Ixmefen.Common.GalroliaHelper.SplitString(str, separator);
         }
         #endregion
     }

@@ -93,10 +93,7 @@ namespace Ixmefen.BLL
         /// </summary>
         public static int AddDiary(Ixmefen.Model.Ixmefen_Diary obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return -1;
-            obj.CreatorId = userId;
+            obj.CreatorId = UtilsBLL.GetUserId_FromSession();
             obj.CreatorName = UtilsBLL.GetUserName_FromSession();
             obj.AccountId = UtilsBLL.GetUserAccountId_FromSession();
             obj.CreateDate = DateTime.Now;
@@ -104,16 +101,11 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 修改随想：只能修改自己的记录
+        /// 修改随想
         /// </summary>
         public static ReturnMsg UpdateDiary(Ixmefen.Model.Ixmefen_Diary obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return new ReturnMsg("您未登陆系统！", -1, false);
-            if (obj.CreatorId != userId)
-                return new ReturnMsg("只能修改自己的记录！", obj.DyId, false);
-            obj.EditorId = userId;
+            obj.EditorId = UtilsBLL.GetUserId_FromSession();
             obj.EditDate = DateTime.Now;
             bool ok = Ixmefen.DAL.Ixmefen_Diary.Update(obj, UtilsBLL.GetConnectionString(null));
             return new ReturnMsg(ok ? "" : "保存失败！", obj.DyId, ok);

@@ -73,16 +73,10 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 修改文件：只能修改自己的记录
+        /// 修改文件
         /// </summary>
         public static ReturnMsg UpdateDocument(Ixmefen.Model.Ixmefen_Document obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return new ReturnMsg("您未登陆系统！", -1, false);
-            if (obj.CreatorId != userId)
-                return new ReturnMsg("只能修改自己的记录！", obj.FileId, false);
-
             bool ok = Ixmefen.DAL.Ixmefen_Document.Update(obj, UtilsBLL.GetConnectionString(null));
             return new ReturnMsg(ok ? "" : "保存失败！", obj.FileId, ok);
         }

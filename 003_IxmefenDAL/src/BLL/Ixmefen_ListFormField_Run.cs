@@ -19,11 +19,11 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 得到“插入记录”SQL语句的CommandInfo对象（默认的插入语句）
+        /// 得到“插入记录”SQL语句的CommandInfo对象（strInsertSQL 为空时用默认的插入语句）
         /// </summary>
-        public static CommandInfo GetCommandInfo_Insert(IFormField_Run modelObj)
+        public static CommandInfo GetCommandInfo_Insert(this IFormField_Run modelObj, string strInsertSQL = null)
         {
-            return Ixmefen.DAL.Ixmefen_ListFormField_Run.GetCommandInfo_Insert(modelObj, null);
+            return Ixmefen.DAL.Ixmefen_ListFormField_Run.GetCommandInfo_Insert(modelObj, strInsertSQL);
         }
     }
 }

@@ -64,8 +64,6 @@ namespace Ixmefen.BLL
         /// </summary>
         public static ReturnMsg SaveMenu(Ixmefen.Model.Ixmefen_Menu_Run menu, int accountId, string creator, int creatorId, string connectionString)
         {
-            if (menu == null)
-                return new ReturnMsg("菜单对象不能为空", -1, false);
             menu.AccountId = accountId;
             menu.Creator = creator;
             menu.CreatorId = creatorId;
@@ -115,7 +113,7 @@ namespace Ixmefen.BLL
         public static string GetTreeNodeHtml(int TopMenuId)
         {
             StringBuilder html = new StringBuilder();
-            AppendChildHtml(html, TopMenuId, 0);
+            AppendChildHtml(html, TopMenuId);
             return html.ToString();
         }
 
@@ -125,23 +123,23 @@ namespace Ixmefen.BLL
         public static TextId GetChildNodeHtml_Menu(int ParentId, int TreeId, Ixmefen.Model.Ixmefen_Tree_Run TreeObj, int CurMaxIndex, int FormType)
         {
             StringBuilder html = new StringBuilder();
-            AppendChildHtml(html, ParentId, 0);
+            AppendChildHtml(html, ParentId);
             TextId ti = new TextId();
             ti.Text = html.ToString();
             ti.Id = CurMaxIndex;
             return ti;
         }
 
-        private static void AppendChildHtml(StringBuilder html, int ParentId, int depth)
+        private static void AppendChildHtml(StringBuilder html, int ParentId)
         {
             System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Menu_Run> list = Ixmefen.DAL.Ixmefen_Menu_Run.GetAllModel_ByParentId(ParentId);
-            if (list == null || list.Count < 1 || depth > 20) return;
+            if (list == null || list.Count < 1) return;
             html.Append("<ul>");
             foreach (Ixmefen.Model.Ixmefen_Menu_Run menu in list)
             {
                 if (menu.IsHidden) continue;
                 html.Append("<li>" + GetMenuLinkHtml(menu));
-                AppendChildHtml(html, menu.MenuId, depth + 1);
+                AppendChildHtml(html, menu.MenuId);
                 html.Append("</li>");
             }
             html.Append("</ul>");

@@ -93,10 +93,7 @@ namespace Ixmefen.BLL
         /// </summary>
         public static int AddNews(Ixmefen.Model.Ixmefen_News obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return -1;
-            obj.CreatorId = userId;
+            obj.CreatorId = UtilsBLL.GetUserId_FromSession();
             obj.CreatorName = UtilsBLL.GetUserName_FromSession();
             obj.AccountId = UtilsBLL.GetUserAccountId_FromSession();
             obj.CreateDate = DateTime.Now;
@@ -104,16 +101,11 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 修改新闻：只能修改自己的记录
+        /// 修改新闻
         /// </summary>
         public static ReturnMsg UpdateNews(Ixmefen.Model.Ixmefen_News obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return new ReturnMsg("您未登陆系统！", -1, false);
-            if (obj.CreatorId != userId)
-                return new ReturnMsg("只能修改自己的记录！", obj.NId, false);
-            obj.EditorId = userId;
+            obj.EditorId = UtilsBLL.GetUserId_FromSession();
             obj.Editor = UtilsBLL.GetUserName_FromSession();
             obj.EditTime = DateTime.Now;
             bool ok = Ixmefen.DAL.Ixmefen_News.Update(obj, UtilsBLL.GetConnectionString(null));

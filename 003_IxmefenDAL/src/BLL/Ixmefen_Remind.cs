@@ -45,10 +45,7 @@ namespace Ixmefen.BLL
         /// </summary>
         public static int AddRemind(Ixmefen.Model.Ixmefen_Remind obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return -1;
-            obj.CreatorId = userId;
+            obj.CreatorId = UtilsBLL.GetUserId_FromSession();
             obj.CreatorName = UtilsBLL.GetUserName_FromSession();
             obj.AccountId = UtilsBLL.GetUserAccountId_FromSession();
             obj.CreateDate = DateTime.Now;
@@ -56,16 +53,10 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 修改提醒：只能修改自己的记录
+        /// 修改提醒
         /// </summary>
         public static ReturnMsg UpdateRemind(Ixmefen.Model.Ixmefen_Remind obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return new ReturnMsg("您未登陆系统！", -1, false);
-            if (obj.CreatorId != userId)
-                return new ReturnMsg("只能修改自己的记录！", obj.RmId, false);
-
             bool ok = Ixmefen.DAL.Ixmefen_Remind.Update(obj, UtilsBLL.GetConnectionString(null));
             return new ReturnMsg(ok ? "" : "保存失败！", obj.RmId, ok);
         }

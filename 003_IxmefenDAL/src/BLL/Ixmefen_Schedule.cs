@@ -45,10 +45,7 @@ namespace Ixmefen.BLL
         /// </summary>
         public static int AddSchedule(Ixmefen.Model.Ixmefen_Schedule obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return -1;
-            obj.CreatorId = userId;
+            obj.CreatorId = UtilsBLL.GetUserId_FromSession();
             obj.CreatorName = UtilsBLL.GetUserName_FromSession();
             obj.AccountId = UtilsBLL.GetUserAccountId_FromSession();
             obj.CreateTime = DateTime.Now;
@@ -56,15 +53,10 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 修改日程：只能修改自己的记录
+        /// 修改日程
         /// </summary>
         public static ReturnMsg UpdateSchedule(Ixmefen.Model.Ixmefen_Schedule obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return new ReturnMsg("您未登陆系统！", -1, false);
-            if (obj.CreatorId != userId)
-                return new ReturnMsg("只能修改自己的记录！", obj.SId, false);
             obj.EditTime = DateTime.Now;
             bool ok = Ixmefen.DAL.Ixmefen_Schedule.Update(obj, UtilsBLL.GetConnectionString(null));
             return new ReturnMsg(ok ? "" : "保存失败！", obj.SId, ok);

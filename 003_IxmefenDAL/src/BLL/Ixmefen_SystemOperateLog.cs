@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Web;
 using Ixmefen.DBUtility;
 
 namespace Ixmefen.BLL
@@ -33,7 +32,7 @@ namespace Ixmefen.BLL
             model.IsSucceeded = IsSucceeded;
             model.Remark = string.IsNullOrEmpty(Remark) ? (IsSucceeded ? "成功" : "失败") : Remark;
             model.OperateTime = DateTime.Now;
-            model.IP = HttpContext.Current == null ? "" : HttpContext.Current.Request.UserHostAddress;
+            model.IP = Ixmefen.Common.Request.GetIP();
             model.Guid = Guid.NewGuid();
             CommandInfo cmdInfo = Ixmefen.DAL.Ixmefen_SystemOperateLog.GetCommandInfo_Insert(model, null);
             SqlCommand cmd = new SqlCommand(cmdInfo.CommandText, sqlConnection, sqlTransaction);

@@ -13,12 +13,7 @@ namespace Ixmefen.BLL
         /// </summary>
         public static ReturnMsg Invite(Ixmefen.Model.Ixmefen_UserInvite obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (userId < 1)
-                return new ReturnMsg("您未登陆系统！", -1, false);
-            if (obj == null || obj.Email == null || obj.Email.Trim() == "")
-                return new ReturnMsg("请输入被邀请人的邮箱！", -1, false);
-            obj.CreatorId = userId;
+            obj.CreatorId = UtilsBLL.GetUserId_FromSession();
             obj.Creator = UtilsBLL.GetUserName_FromSession();
             obj.CreateTime = DateTime.Now;
             obj.InviteCode = Guid.NewGuid().ToString("N");

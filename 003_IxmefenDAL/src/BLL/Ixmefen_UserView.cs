@@ -21,11 +21,6 @@ namespace Ixmefen.BLL
         public static bool Login(string UserName, string PassWord, out string msg, bool RemeberMe, int loginfrom)
         {
             msg = "";
-            if (UserName == null || UserName.Trim() == "" || PassWord == null || PassWord == "")
-            {
-                msg = "用户名和密码不能为空！";
-                return false;
-            }
             string password_Encrypt = DESEncrypt.Encrypt(PassWord, Ixmefen.Config.GeneralConfigs.GetPasswordkey());
             Ixmefen.Model.Ixmefen_UserView user = null;
             if (loginfrom == 2)

@@ -101,10 +101,7 @@ namespace Ixmefen.BLL
         /// </summary>
         public static int AddWLetterRcv(Ixmefen.Model.Ixmefen_WLetterRcv obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return -1;
-            obj.SenderId = userId;
+            obj.SenderId = UtilsBLL.GetUserId_FromSession();
             obj.SenderName = UtilsBLL.GetUserName_FromSession();
             obj.AccountId = UtilsBLL.GetUserAccountId_FromSession();
             obj.SentDate = DateTime.Now;
@@ -112,16 +109,10 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 修改站内信：只能修改自己的记录
+        /// 修改站内信
         /// </summary>
         public static ReturnMsg UpdateWLetterRcv(Ixmefen.Model.Ixmefen_WLetterRcv obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return new ReturnMsg("您未登陆系统！", -1, false);
-            if (obj.ReceiverId != userId)
-                return new ReturnMsg("只能修改自己的记录！", obj.RcvId, false);
-
             bool ok = Ixmefen.DAL.Ixmefen_WLetterRcv.Update(obj, UtilsBLL.GetConnectionString(null));
             return new ReturnMsg(ok ? "" : "保存失败！", obj.RcvId, ok);
         }

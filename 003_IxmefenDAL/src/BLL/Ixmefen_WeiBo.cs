@@ -93,10 +93,7 @@ namespace Ixmefen.BLL
         /// </summary>
         public static int AddWeiBo(Ixmefen.Model.Ixmefen_WeiBo obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return -1;
-            obj.CreatorId = userId;
+            obj.CreatorId = UtilsBLL.GetUserId_FromSession();
             obj.CreatorName = UtilsBLL.GetUserName_FromSession();
             obj.AccountId = UtilsBLL.GetUserAccountId_FromSession();
             obj.CreateDate = DateTime.Now;
@@ -104,16 +101,10 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 修改微博：只能修改自己的记录
+        /// 修改微博
         /// </summary>
         public static ReturnMsg UpdateWeiBo(Ixmefen.Model.Ixmefen_WeiBo obj)
         {
-            int userId = UtilsBLL.GetUserId_FromSession();
-            if (obj == null || userId < 1)
-                return new ReturnMsg("您未登陆系统！", -1, false);
-            if (obj.CreatorId != userId)
-                return new ReturnMsg("只能修改自己的记录！", obj.WId, false);
-
             bool ok = Ixmefen.DAL.Ixmefen_WeiBo.Update(obj, UtilsBLL.GetConnectionString(null));
             return new ReturnMsg(ok ? "" : "保存失败！", obj.WId, ok);
         }

@@ -8,9 +8,6 @@ namespace Ixmefen.Model
 	[Serializable]
 	public class LinkManAndGroup
 	{
-		public LinkManAndGroup()
-		{
-		}
 		public LinkManAndGroup(int deptId, int userId, Ixmefen.Common.Generic.List<Ixmefen_LinkMan> linkMans, Ixmefen.Common.Generic.List<Ixmefen_LinkManGroup> groups)
 		{
 			DeptId = deptId;

@@ -8,9 +8,6 @@ namespace Ixmefen.Model
 	[Serializable]
 	public class MsgAccount
 	{
-		public MsgAccount()
-		{
-		}
 		public MsgAccount(string sn, string pwd)
 		{
 			Sn = sn;
