@@ -3091,6 +3091,7 @@ GO
 CREATE TABLE [WF_FlowSort] (
     [SortId] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [SortNo] int NULL,
+    [SortIdNo] int NULL,
     [SortName] varchar(200) NULL,
     [CreateTime] datetime NULL,
     [Creator] varchar(40) NULL,
