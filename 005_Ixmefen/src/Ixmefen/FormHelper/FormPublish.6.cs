@@ -19,9 +19,7 @@ using Ixmefen.DBUtility;
 using Ixmefen.Config;
 using Ixmefen.ReportHelper;
 using Ixmefen.Cache;
-using Ixmefen.BLL.Utils;
 using System.Data.SqlClient;
-using Ixmefen.DBUtility.Utility;
 namespace Ixmefen.FormHelper
 {
     public partial class FormPublish

@@ -8,7 +8,6 @@ using Ixmefen.DAL;
 using Ixmefen.Model;
 
 using Ixmefen.ReportHelper;
-using Ixmefen.Model.Options;
 using System.Web.Script.Services;
 using System.Web.Script.Serialization;
 
