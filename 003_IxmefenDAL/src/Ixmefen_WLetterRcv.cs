@@ -440,7 +440,7 @@ namespace Ixmefen.DAL
 [IsPublic]=@IsPublic,[IsTop]=@IsTop,[IsRead]=@IsRead,[SenderId]=@SenderId,[SenderName]=@SenderName,
 [SentDate]=@SentDate,[ColorId]=@ColorId,[FileJson]=@FileJson,[TagId]=@TagId,[AccountId]=@AccountId
 
- where [RcvId]=@RcvId and [EntId]=@EntId";
+ where [RcvId]=@RcvId";
             return new StringBuilder(strSQL);
         }
         public static List<CommandInfo> GetSqlCmdList_Insert(Model.Ixmefen_WLetterRcv modelObj, string strInsertSQL)

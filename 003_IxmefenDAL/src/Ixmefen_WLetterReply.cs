@@ -290,7 +290,7 @@ namespace Ixmefen.DAL
 			if (strSQL == null || strSQL.Trim()=="")
 			strSQL =@"update Ixmefen_WLetterReply set [SnederId]=@SnederId,[LId]=@LId,[ReplyContent]=@ReplyContent,[ReplyTime]=@ReplyTime,[ReadTime]=@ReadTime,
 [UserId]=@UserId,[UserName]=@UserName,[ParentId]=@ParentId
- where [ReplyId]=@ReplyId and [LId]=@LId and [EntId]=@EntId";
+ where [ReplyId]=@ReplyId and [LId]=@LId";
 			StringBuilder strSql=new StringBuilder(strSQL);
 			return strSql;
 		}

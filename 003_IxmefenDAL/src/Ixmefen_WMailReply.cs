@@ -202,7 +202,7 @@ namespace Ixmefen.DAL
         public static StringBuilder GetSqlString_Update(string strSQL)
         {
             if (strSQL == null || strSQL.Trim() == "")
-                strSQL = "update Ixmefen_WMailReply set [SnederId]=@SnederId,[MId]=@MId,[ReplyContent]=@ReplyContent,[ReplyTime]=@ReplyTime,[ReadTime]=@ReadTime,\n[UserId]=@UserId,[UserName]=@UserName,[ParentId]=@ParentId\n where [ReplyId]=@ReplyId and [MId]=@MId and [EntId]=@EntId";
+                strSQL = "update Ixmefen_WMailReply set [SnederId]=@SnederId,[MId]=@MId,[ReplyContent]=@ReplyContent,[ReplyTime]=@ReplyTime,[ReadTime]=@ReadTime,\n[UserId]=@UserId,[UserName]=@UserName,[ParentId]=@ParentId\n where [ReplyId]=@ReplyId and [MId]=@MId";
             return new StringBuilder(strSQL);
         }
 
