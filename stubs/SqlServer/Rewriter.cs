@@ -45,6 +45,7 @@ class Rewriter : TSqlFragmentVisitor
     public override void Visit(SelectSetVariable n) => Reg(n);
     public override void Visit(InsertSpecification n) => Reg(n);
     public override void Visit(DeleteSpecification n) => Reg(n);
+    public override void Visit(UpdateSpecification n) => Reg(n);
     public override void Visit(TopRowFilter n) => Reg(n);
     public override void Visit(AssignmentSetClause n) => Reg(n);
 
@@ -188,6 +189,11 @@ class Rewriter : TSqlFragmentVisitor
                 }
             case DeleteSpecification del:
                 return "DELETE FROM " + Emit(del.Target) + (del.WhereClause != null ? " " + Emit(del.WhereClause) : "");
+            case UpdateSpecification upd when upd.FromClause?.TableReferences.Count == 1 && upd.FromClause.TableReferences[0] is NamedTableReference ft
+                && ft.Alias == null && upd.Target is NamedTableReference ut
+                && string.Equals(ft.SchemaObject.BaseIdentifier.Value, ut.SchemaObject.BaseIdentifier.Value, StringComparison.OrdinalIgnoreCase):
+                // UPDATE t SET … FROM t WHERE …: the FROM names the target again, which SQLite would take as a second table.
+                return "UPDATE " + Emit(upd.Target) + " SET " + string.Join(", ", upd.SetClauses.Select(Emit)) + (upd.WhereClause != null ? " " + Emit(upd.WhereClause) : "");
         }
         return null;
     }
