@@ -21,7 +21,7 @@ namespace Ixmefen.Tests
         static InApp Create()
         {
             string web = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../web"));
-            string app = Path.Combine(Path.GetTempPath(), "ixmefen-tests-app");
+            string app = Path.GetFullPath(Path.Combine(web, "../run/tests-app"));
             Directory.CreateDirectory(Path.Combine(app, "bin"));
             File.Copy(Path.Combine(web, "Web.config"), Path.Combine(app, "Web.config"), true);
             foreach (string dll in new[] { Path.Combine(web, "bin/Ixmefen.Web.dll"), typeof(InApp).Assembly.Location })
