@@ -4,7 +4,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using Ixmefen.Common;
 using Ixmefen.Cache;
-using Ixmefen.Cache.CSRedis;
 using System.Web.SessionState;
 using Ixmefen.BLL;
 using Ixmefen.DBUtility;

@@ -6,6 +6,7 @@ using Ixmefen.Model;
 
 namespace Ixmefen.Web.Services
 {
+    using Ixmefen_Tree_Run = Ixmefen.Model.Ixmefen_Tree_Run;
     /// <summary>
     /// 运行时TreeService 的摘要说明
     /// </summary>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="MainProgram_Ajax_ExecuteSQL" %>
