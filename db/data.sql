@@ -9,3 +9,16 @@ INSERT INTO [Ixmefen_User] ([AccountId], [UserName], [RealName], [DeptId], [Supe
 INSERT INTO [Ixmefen_UserInRole] ([UserId], [RoleId], [IsMainRole], [UserName], [AccountId]) VALUES (1, 1, 1, 'admin', 1)
 INSERT INTO [Ixmefen_RuningSysParam] ([DefautStyleId], [SystemId], [SystemKey], [TopMenuId], [SystemName], [CompanyName], [IxmefenUserName], [InstallDate], [AccountId]) VALUES (1, 1, '', 0, N'Ixmefen', N'Ixmefen', 'admin', GETDATE(), 1)
 GO
+
+-- ==== h007c: app runtime (delete, unique check, lookup SQL) and publishing ====
+-- App 9401 (职位) over Ixmefen_Position on the main database, its rows H7C-01..03; user h007c (password admin) holds no role,
+-- so no right on any app; one publish record of the designer site.
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9401, 9400, N'职位', 1, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
+INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-01', N'h007c 职位一', 0, 9401, 1)
+INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-02', N'h007c 职位二', 0, 9402, 1)
+INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-03', N'h007c 职位三', 0, 9403, 1)
+SET IDENTITY_INSERT [Ixmefen_User] ON
+INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9400, 1, 'h007c', N'无角色用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
+SET IDENTITY_INSERT [Ixmefen_User] OFF
+INSERT INTO [Ixmefen_Publish] ([PublishId], [KeyDataType], [ModuleTypeId], [ModuleTypeName], [ModuleName], [MenuId], [EntId], [EntName], [PublishTime], [Ixmefen_UserName], [SystemId], [IsPublish], [AccountId]) VALUES ('H7C-PUBLISH-1', 1, 3, N'动态表单', N'职位表单', 9400, 9401, N'职位', GETDATE(), 'admin', 1, 0, 1)
+GO
