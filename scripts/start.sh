@@ -45,6 +45,11 @@ else
   echo "stubs/SqlServer/SqlServer.csproj not there yet: no database."
 fi
 
+# The designer-site stand-in (stubs/DesignerSite) on 127.0.0.1:8091, which Web_FormPublishUrl of web/Web.config names.
+dotnet build "$ROOT/stubs/DesignerSite/DesignerSite.csproj" -c Release -o "$RUN/designersite" -v q -nologo
+dotnet "$RUN/designersite/DesignerSite.dll" 8091 >"$RUN/designersite.log" 2>&1 </dev/null &
+echo $! >"$RUN/designersite.pid"
+
 # 2. ASP.NET: fastcgi-mono-server4 serving web/ as /.
 fastcgi-mono-server4 --applications="/:$ROOT/web" --socket=tcp:127.0.0.1:9070 \
   --printlog --loglevels=Standard >"$RUN/fastcgi.log" 2>&1 </dev/null &
