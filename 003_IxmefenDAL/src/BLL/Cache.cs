@@ -122,6 +122,94 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
+        /// 清除所有流程的缓存
+        /// </summary>
+        public static void RemoveAllFlow()
+        {
+            RemoveFlow(-1);
+        }
+
+        /// <summary>
+        /// 清除搜索项目的缓存
+        /// </summary>
+        public static void RemoveAllSearch()
+        {
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_SearchItem();
+        }
+
+        /// <summary>
+        /// 清除实体的缓存
+        /// </summary>
+        public static void RemoveEntity(int EntId)
+        {
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_Entity_Run();
+        }
+
+        /// <summary>
+        /// 清除实体权限的缓存
+        /// </summary>
+        public static void RemoveEntityPrivilege(int EntId)
+        {
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_EntityPrivilege();
+        }
+
+        /// <summary>
+        /// 清除菜单的缓存
+        /// </summary>
+        public static void RemoveMenu(int MenuId)
+        {
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_Menu_Run();
+        }
+
+        /// <summary>
+        /// 清除菜单权限的缓存
+        /// </summary>
+        public static void RemoveMenuPrivilege(int MenuId)
+        {
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_MenuPrivilege();
+        }
+
+        /// <summary>
+        /// 清除菜单应用区域的缓存
+        /// </summary>
+        public static void RemoveMenuAppArea(int MenuId)
+        {
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_MenuAppArea();
+        }
+
+        /// <summary>
+        /// 清除部门的缓存
+        /// </summary>
+        public static void ClearCache_Dept()
+        {
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_Dept();
+        }
+
+        /// <summary>
+        /// 清除角色的缓存
+        /// </summary>
+        public static void ClearCache_Role()
+        {
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_Role();
+        }
+
+        /// <summary>
+        /// 清除行业的缓存
+        /// </summary>
+        public static void ClearCache_Trade()
+        {
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_Trade();
+        }
+
+        /// <summary>
+        /// 清除职位的缓存
+        /// </summary>
+        public static void ClearCache_Position()
+        {
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_Position();
+        }
+
+        /// <summary>
         /// 表单发布后，更新实体与表单的缓存
         /// </summary>
         public static bool UpdateCache(int EntId, object MainObj, object FieldListObj)

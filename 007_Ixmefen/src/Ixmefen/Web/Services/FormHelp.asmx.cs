@@ -16,6 +16,14 @@ using Ixmefen.ReportHelper;
 
 namespace Ixmefen.Web.Services
 {
+    using Ixmefen_DefaultForm_Run = Ixmefen.BLL.Ixmefen_DefaultForm_Run;
+    using Ixmefen_AjaxForm_Run = Ixmefen.BLL.Ixmefen_AjaxForm_Run;
+    using Ixmefen_ListForm_Run = Ixmefen.BLL.Ixmefen_ListForm_Run;
+    using Ixmefen_SearchForm_Run = Ixmefen.BLL.Ixmefen_SearchForm_Run;
+    using Ixmefen_DefaultFormField_Run = Ixmefen.Model.Ixmefen_DefaultFormField_Run;
+    using Ixmefen_AjaxFormField_Run = Ixmefen.Model.Ixmefen_AjaxFormField_Run;
+    using Ixmefen_ListFormField_Run = Ixmefen.Model.Ixmefen_ListFormField_Run;
+    using Ixmefen_SearchFormField_Run = Ixmefen.Model.Ixmefen_SearchFormField_Run;
     [WebService(Namespace = "http://tempuri.org/")]
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
     [System.ComponentModel.ToolboxItem(false)]
@@ -76,7 +84,7 @@ namespace Ixmefen.Web.Services
             cmdList.Add(Ixmefen_DefaultForm_Run.GetCommandInfo_Insert(FieldObj.MainObj));
             for (int i = 0; i < FieldObj.FieldListObj.Count; i++)
             {
-                cmdList.Add(Ixmefen_DefaultFormField_Run.GetCommandInfo_Insert(FieldObj.FieldListObj[i]));
+                cmdList.Add(Ixmefen.BLL.Ixmefen_DefaultFormField_Run.GetCommandInfo_Insert(FieldObj.FieldListObj[i]));
 
             }
             try
@@ -134,7 +142,7 @@ namespace Ixmefen.Web.Services
             cmdList.Add(Ixmefen_AjaxForm_Run.GetCommandInfo_Insert(FieldObj.MainObj));
             for (int i = 0; i < FieldObj.FieldListObj.Count; i++)
             {
-                cmdList.Add(Ixmefen_AjaxFormField_Run.GetCommandInfo_Insert(FieldObj.FieldListObj[i]));
+                cmdList.Add(Ixmefen.BLL.Ixmefen_AjaxFormField_Run.GetCommandInfo_Insert(FieldObj.FieldListObj[i]));
 
             }
             try
@@ -192,7 +200,7 @@ namespace Ixmefen.Web.Services
             cmdList.Add(Ixmefen_ListForm_Run.GetCommandInfo_Insert(FieldObj.MainObj));
             for (int i = 0; i < FieldObj.FieldListObj.Count; i++)
             {
-                cmdList.Add(Ixmefen_ListFormField_Run.GetCommandInfo_Insert(FieldObj.FieldListObj[i]));
+                cmdList.Add(Ixmefen.BLL.Ixmefen_ListFormField_Run.GetCommandInfo_Insert(FieldObj.FieldListObj[i]));
 
             }
             try
@@ -250,7 +258,7 @@ namespace Ixmefen.Web.Services
             cmdList.Add(Ixmefen_SearchForm_Run.GetCommandInfo_Insert(FieldObj.MainObj));
             for (int i = 0; i < FieldObj.FieldListObj.Count; i++)
             {
-                cmdList.Add(Ixmefen_SearchFormField_Run.GetCommandInfo_Insert(FieldObj.FieldListObj[i]));
+                cmdList.Add(Ixmefen.BLL.Ixmefen_SearchFormField_Run.GetCommandInfo_Insert(FieldObj.FieldListObj[i]));
 
             }
             try

@@ -10,6 +10,8 @@ namespace Ixmefen.Web.Services
     using System.Web.Script.Serialization;
     using System.Web.Script.Services;
     using System.Web.Services;
+    using Ixmefen_AjaxForm_Run = Ixmefen.Model.Ixmefen_AjaxForm_Run;
+    using Ixmefen_AjaxFormField_Run = Ixmefen.Model.Ixmefen_AjaxFormField_Run;
 
     [ScriptService, ToolboxItem(false), WebService(Namespace="http://tempuri.org/"), WebServiceBinding(ConformsTo=WsiProfiles.BasicProfile1_1), GenerateScriptType(typeof(Ixmefen_AjaxForm_Run)), GenerateScriptType(typeof(Ixmefen_AjaxFormField_Run)), GenerateScriptType(typeof(AjaxFormRun)), GenerateScriptType(typeof(ReturnMsg))]
     public class Form_Run : WebService
@@ -72,7 +74,7 @@ namespace Ixmefen.Web.Services
         {
             SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
-            Cache.RemoveAllSearch();
+            Ixmefen.BLL.Cache.RemoveAllSearch();
             return result;
         }
 
@@ -90,8 +92,8 @@ namespace Ixmefen.Web.Services
                     {
                         if (Validator.IsValidInt(tt.Text))
                         {
-                            Cache.RemoveEntity(TypeConverter.StrToInt(tt.Text));
-                            Cache.RemoveEntityPrivilege(TypeConverter.StrToInt(tt.Text));
+                            Ixmefen.BLL.Cache.RemoveEntity(Ixmefen.Common.TypeConverter.StrToInt(tt.Text));
+                            Ixmefen.BLL.Cache.RemoveEntityPrivilege(Ixmefen.Common.TypeConverter.StrToInt(tt.Text));
                         }
                     }
                 }
@@ -104,7 +106,7 @@ namespace Ixmefen.Web.Services
         {
             SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
-            Cache.ClearCache_Dept();
+            Ixmefen.BLL.Cache.ClearCache_Dept();
             return result;
         }
 
@@ -113,7 +115,7 @@ namespace Ixmefen.Web.Services
         {
             SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
-            Cache.ClearCache_Role();
+            Ixmefen.BLL.Cache.ClearCache_Role();
             return result;
         }
 
@@ -122,7 +124,7 @@ namespace Ixmefen.Web.Services
         {
             SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
-            Cache.ClearCache_Trade();
+            Ixmefen.BLL.Cache.ClearCache_Trade();
             return result;
         }
 
@@ -131,7 +133,7 @@ namespace Ixmefen.Web.Services
         {
             SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
-            Cache.ClearCache_Position();
+            Ixmefen.BLL.Cache.ClearCache_Position();
             return result;
         }
 
@@ -149,14 +151,14 @@ namespace Ixmefen.Web.Services
                     {
                         if (Validator.IsValidInt(tt.Text))
                         {
-                            Cache.RemoveFlow(TypeConverter.StrToInt(tt.Text));
+                            Ixmefen.BLL.Cache.RemoveFlow(Ixmefen.Common.TypeConverter.StrToInt(tt.Text));
                         }
                     }
                 }
             }
             else
             {
-                Cache.RemoveAllFlow();
+                Ixmefen.BLL.Cache.RemoveAllFlow();
             }
             return result;
         }
@@ -170,7 +172,7 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description="保存 ", EnableSession=true)]
         public void RemoveFlow_Cache(int flowId)
         {
-            Cache.RemoveFlow(flowId);
+            Ixmefen.BLL.Cache.RemoveFlow(flowId);
         }
 
         [WebMethod(Description="保存 网页权限", EnableSession=true)]
@@ -187,9 +189,9 @@ namespace Ixmefen.Web.Services
                     {
                         if (Validator.IsValidInt(tt.Text))
                         {
-                            Cache.RemoveMenu(TypeConverter.StrToInt(tt.Text));
-                            Cache.RemoveMenuPrivilege(TypeConverter.StrToInt(tt.Text));
-                            Cache.RemoveMenuAppArea(TypeConverter.StrToInt(tt.Text));
+                            Ixmefen.BLL.Cache.RemoveMenu(Ixmefen.Common.TypeConverter.StrToInt(tt.Text));
+                            Ixmefen.BLL.Cache.RemoveMenuPrivilege(Ixmefen.Common.TypeConverter.StrToInt(tt.Text));
+                            Ixmefen.BLL.Cache.RemoveMenuAppArea(Ixmefen.Common.TypeConverter.StrToInt(tt.Text));
                         }
                     }
                 }
