@@ -19,5 +19,14 @@ namespace Ixmefen.BLL
                 new SqlParameter[] { new SqlParameter("@CreatorId", creatorId) });
             return UtilsBLL.ConvertToList<Ixmefen.Model.Ixmefen_LinkManGroup>(ds == null || ds.Tables.Count < 1 ? null : ds.Tables[0]);
         }
+        /// <summary>
+        /// 增加一个联系人分组，返回其主键
+        /// </summary>
+        public static int Add(Ixmefen.Model.Ixmefen_LinkManGroup model, string myConnectionString)
+        {
+            object obj = DbHelperSQL.GetSingle("insert into [Ixmefen_LinkManGroup] ([GroupName],[CreatorId]) values (@GroupName,@CreatorId);select @@IDENTITY", UtilsBLL.GetConnectionString(myConnectionString),
+                new SqlParameter[] { new SqlParameter("@GroupName", model.GroupName), new SqlParameter("@CreatorId", model.CreatorId) });
+            return obj == null ? -1 : Convert.ToInt32(obj);
+        }
     }
 }

@@ -8,5 +8,10 @@ namespace Ixmefen.Model
 	[Serializable]
 	public class FriendInfo
 	{
+		public int UserId { get; set; }
+		public string UserName { get; set; }
+		public int GroupId { get; set; }
+		public int RoomId { get; set; }
+		public int ImState { get; set; }
 	}
 }

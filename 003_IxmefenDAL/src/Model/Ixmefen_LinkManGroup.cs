@@ -9,5 +9,7 @@ namespace Ixmefen.Model
 	public class Ixmefen_LinkManGroup
 	{
 		public int GroupId { get; set; }
+		public string GroupName { get; set; }
+		public int CreatorId { get; set; }
 	}
 }

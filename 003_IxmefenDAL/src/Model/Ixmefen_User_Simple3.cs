@@ -8,5 +8,7 @@ namespace Ixmefen.Model
 	[Serializable]
 	public class Ixmefen_User_Simple3
 	{
+		public int UserId { get; set; }
+		public string UserName { get; set; }
 	}
 }
