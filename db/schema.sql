@@ -3933,3 +3933,251 @@ BEGIN
     WHERE [SEntId] = @SEntId OR [EntId] IN (SELECT [ParentId] FROM [Ixmefen_Entity_Run] WHERE [SEntId] = @SEntId)
 END
 GO
+
+-- ==== h007b: instant messaging (WebIM, UserPool, MessagePool): friend group names and the IxmefenRun_IM_* procedures, written from the DAL's callers ====
+-- Ixmefen_LinkMan: [CreatorId] owns the row, [UserId]/[UserName] is the friend, [LinkTime] the seconds since 2000 of the last talk.
+-- Chat messages: each side hides a message for himself ([SenderDelete]/[ReceiverDelete]); room messages are deleted by their sender or the room's creator.
+ALTER TABLE [Ixmefen_LinkManGroup] ADD [GroupName] varchar(100) NULL
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_AddFriend2]
+    @groupId int, @userId int, @userName varchar(500), @friendId int, @friendName varchar(500), @accountId int
+AS
+BEGIN
+    IF EXISTS (SELECT 1 FROM [Ixmefen_LinkMan] WHERE [CreatorId] = @userId AND [UserId] = @friendId)
+        UPDATE [Ixmefen_LinkMan] SET [GroupId] = @groupId, [UserName] = @friendName WHERE [CreatorId] = @userId AND [UserId] = @friendId
+    ELSE
+        INSERT INTO [Ixmefen_LinkMan] ([CreatorId], [GroupId], [UserId], [UserName], [LinkTime], [CreateDate], [RoomId], [AccountId])
+        VALUES (@userId, @groupId, @friendId, @friendName, 0, GETDATE(), 0, @accountId)
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_AddTempFriend]
+    @userId int, @userName varchar(500), @friendId int, @friendName varchar(500), @accountId int
+AS
+BEGIN
+    IF EXISTS (SELECT 1 FROM [Ixmefen_LinkMan] WHERE [CreatorId] = @userId AND [UserId] = @friendId)
+        UPDATE [Ixmefen_LinkMan] SET [UserName] = @friendName WHERE [CreatorId] = @userId AND [UserId] = @friendId
+    ELSE
+        INSERT INTO [Ixmefen_LinkMan] ([CreatorId], [GroupId], [UserId], [UserName], [LinkTime], [CreateDate], [RoomId], [AccountId])
+        VALUES (@userId, 0, @friendId, @friendName, 0, GETDATE(), 0, @accountId)
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_UpdateFriendGroup]
+    @groupId int, @userId int, @friendId int
+AS
+BEGIN
+    UPDATE [Ixmefen_LinkMan] SET [GroupId] = @groupId WHERE [CreatorId] = @userId AND [UserId] = @friendId
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_DeleteFriend]
+    @userId int, @friendId int, @roomId int = 0
+AS
+BEGIN
+    IF @roomId > 0
+        DELETE FROM [Ixmefen_IMRoomLgr] WHERE [RoomId] = @roomId AND [UserId] = @friendId
+          AND EXISTS (SELECT 1 FROM [Ixmefen_IMRoom] WHERE [RoomId] = @roomId AND [CreatorId] = @userId)
+    ELSE
+        DELETE FROM [Ixmefen_LinkMan] WHERE [CreatorId] = @userId AND [UserId] = @friendId
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_UpdateGroupName]
+    @groupId int, @userId int, @groupName varchar(500)
+AS
+BEGIN
+    UPDATE [Ixmefen_LinkManGroup] SET [GroupName] = @groupName WHERE [GroupId] = @groupId AND [CreatorId] = @userId
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_DeleteGroup]
+    @groupId int, @userId int
+AS
+BEGIN
+    IF EXISTS (SELECT 1 FROM [Ixmefen_LinkManGroup] WHERE [GroupId] = @groupId AND [CreatorId] = @userId)
+    BEGIN
+        UPDATE [Ixmefen_LinkMan] SET [GroupId] = 0 WHERE [CreatorId] = @userId AND [GroupId] = @groupId
+        DELETE FROM [Ixmefen_LinkManGroup] WHERE [GroupId] = @groupId AND [CreatorId] = @userId
+        SELECT 1
+    END
+    ELSE
+        SELECT 0
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_UpdateLastTalk]
+    @senderId int, @receiverId int, @talkDate datetime
+AS
+BEGIN
+    UPDATE [Ixmefen_LinkMan] SET [LinkTime] = DATEDIFF(second, '2000-01-01', @talkDate)
+    WHERE ([CreatorId] = @senderId AND [UserId] = @receiverId) OR ([CreatorId] = @receiverId AND [UserId] = @senderId)
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_GetMsg]
+    @PageSize int, @PageIndex int, @userId int, @friendId int, @fromDate datetime, @toDate datetime
+AS
+BEGIN
+    IF @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize < 1 SET @PageSize = 100
+    SELECT TOP (@PageSize) [MsgId], [SenderId], [SenderName], [MsgContent], [SentDate], [ReadFlag], [FileJson] FROM [Ixmefen_IMessage]
+    WHERE (([SenderId] = @userId AND [ReceiverId] = @friendId AND ISNULL([SenderDelete], 0) = 0) OR ([SenderId] = @friendId AND [ReceiverId] = @userId AND ISNULL([ReceiverDelete], 0) = 0))
+      AND (@fromDate IS NULL OR [SentDate] >= @fromDate) AND (@toDate IS NULL OR [SentDate] <= @toDate)
+      AND [MsgId] NOT IN (SELECT TOP ((@PageIndex - 1) * @PageSize) [MsgId] FROM [Ixmefen_IMessage]
+          WHERE (([SenderId] = @userId AND [ReceiverId] = @friendId AND ISNULL([SenderDelete], 0) = 0) OR ([SenderId] = @friendId AND [ReceiverId] = @userId AND ISNULL([ReceiverDelete], 0) = 0))
+            AND (@fromDate IS NULL OR [SentDate] >= @fromDate) AND (@toDate IS NULL OR [SentDate] <= @toDate) ORDER BY [MsgId] DESC)
+    ORDER BY [MsgId] DESC
+    UPDATE [Ixmefen_IMessage] SET [ReadFlag] = 1, [ReadDate] = GETDATE() WHERE [SenderId] = @friendId AND [ReceiverId] = @userId AND ISNULL([ReadFlag], 0) = 0
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_GetMsgCount]
+    @userId int, @friendId int, @fromDate datetime, @toDate datetime
+AS
+BEGIN
+    SELECT COUNT(1) FROM [Ixmefen_IMessage]
+    WHERE (([SenderId] = @userId AND [ReceiverId] = @friendId AND ISNULL([SenderDelete], 0) = 0) OR ([SenderId] = @friendId AND [ReceiverId] = @userId AND ISNULL([ReceiverDelete], 0) = 0))
+      AND (@fromDate IS NULL OR [SentDate] >= @fromDate) AND (@toDate IS NULL OR [SentDate] <= @toDate)
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_GetAllUnreadMsg]
+    @userId int, @fromDate datetime
+AS
+BEGIN
+    SELECT [MsgId], [SenderId], [SenderName], [MsgContent], [SentDate], [ReadFlag], [FileJson] FROM [Ixmefen_IMessage]
+    WHERE [ReceiverId] = @userId AND ISNULL([ReadFlag], 0) = 0 AND ISNULL([ReceiverDelete], 0) = 0 AND (@fromDate IS NULL OR [SentDate] >= @fromDate)
+    ORDER BY [MsgId]
+    SELECT m.[MsgId], m.[SenderId], m.[SenderName], m.[MsgContent], m.[SentDate], m.[FileJson], m.[RoomId] FROM [Ixmefen_IMRoomMsg] m
+    WHERE @fromDate IS NOT NULL AND m.[SentDate] >= @fromDate AND m.[SenderId] <> @userId
+      AND m.[RoomId] IN (SELECT [RoomId] FROM [Ixmefen_IMRoomLgr] WHERE [UserId] = @userId)
+    ORDER BY m.[MsgId]
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_GetMaxMsgId]
+AS
+BEGIN
+    SELECT ISNULL(MAX([MsgId]), 0) FROM [Ixmefen_IMessage]
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_GetRoomMsg]
+    @PageSize int, @PageIndex int, @userId int, @roomId int, @fromDate datetime, @toDate datetime
+AS
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM [Ixmefen_IMRoomLgr] WHERE [RoomId] = @roomId AND [UserId] = @userId)
+    BEGIN
+        SELECT -1
+        RETURN
+    END
+    IF @PageIndex < 1 SET @PageIndex = 1
+    IF @PageSize < 1 SET @PageSize = 100
+    SELECT TOP (@PageSize) [MsgId], [SenderId], [RoomId], [SenderName], [MsgContent], [SentDate], [FileJson] FROM [Ixmefen_IMRoomMsg]
+    WHERE [RoomId] = @roomId AND (@fromDate IS NULL OR [SentDate] >= @fromDate) AND (@toDate IS NULL OR [SentDate] <= @toDate)
+      AND [MsgId] NOT IN (SELECT TOP ((@PageIndex - 1) * @PageSize) [MsgId] FROM [Ixmefen_IMRoomMsg]
+          WHERE [RoomId] = @roomId AND (@fromDate IS NULL OR [SentDate] >= @fromDate) AND (@toDate IS NULL OR [SentDate] <= @toDate) ORDER BY [MsgId] DESC)
+    ORDER BY [MsgId] DESC
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_GetRoomMsgCount]
+    @roomId int, @fromDate datetime, @toDate datetime
+AS
+BEGIN
+    SELECT COUNT(1) FROM [Ixmefen_IMRoomMsg]
+    WHERE [RoomId] = @roomId AND (@fromDate IS NULL OR [SentDate] >= @fromDate) AND (@toDate IS NULL OR [SentDate] <= @toDate)
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_DeleteMsg]
+    @userId int, @senderId int = 0, @receiverId int = 0, @roomId int = 0, @msgId int
+AS
+BEGIN
+    IF @roomId > 0
+        DELETE FROM [Ixmefen_IMRoomMsg] WHERE [RoomId] = @roomId AND [MsgId] = @msgId
+          AND ([SenderId] = @userId OR EXISTS (SELECT 1 FROM [Ixmefen_IMRoom] WHERE [RoomId] = @roomId AND [CreatorId] = @userId))
+    ELSE
+    BEGIN
+        UPDATE [Ixmefen_IMessage] SET [SenderDelete] = 1 WHERE [MsgId] = @msgId AND [SenderId] = @senderId AND [ReceiverId] = @receiverId AND [SenderId] = @userId
+        UPDATE [Ixmefen_IMessage] SET [ReceiverDelete] = 1 WHERE [MsgId] = @msgId AND [SenderId] = @senderId AND [ReceiverId] = @receiverId AND [ReceiverId] = @userId
+    END
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_DeleteAllMsg]
+    @userId int, @friendId int = 0, @roomId int = 0
+AS
+BEGIN
+    IF @roomId > 0
+        DELETE FROM [Ixmefen_IMRoomMsg] WHERE [RoomId] = @roomId
+          AND EXISTS (SELECT 1 FROM [Ixmefen_IMRoom] WHERE [RoomId] = @roomId AND [CreatorId] = @userId)
+    ELSE
+    BEGIN
+        UPDATE [Ixmefen_IMessage] SET [SenderDelete] = 1 WHERE [SenderId] = @userId AND [ReceiverId] = @friendId
+        UPDATE [Ixmefen_IMessage] SET [ReceiverDelete] = 1 WHERE [ReceiverId] = @userId AND [SenderId] = @friendId
+    END
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_DeleteMsgBySendDate]
+    @userId int, @friendId int, @fromDate datetime
+AS
+BEGIN
+    UPDATE [Ixmefen_IMessage] SET [SenderDelete] = 1 WHERE [SenderId] = @userId AND [ReceiverId] = @friendId AND (@fromDate IS NULL OR [SentDate] <= @fromDate)
+    UPDATE [Ixmefen_IMessage] SET [ReceiverDelete] = 1 WHERE [ReceiverId] = @userId AND [SenderId] = @friendId AND (@fromDate IS NULL OR [SentDate] <= @fromDate)
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_DeleteRoomMsgBySendDate]
+    @userId int, @roomId int, @fromDate datetime
+AS
+BEGIN
+    DELETE FROM [Ixmefen_IMRoomMsg] WHERE [RoomId] = @roomId AND (@fromDate IS NULL OR [SentDate] <= @fromDate)
+      AND EXISTS (SELECT 1 FROM [Ixmefen_IMRoom] WHERE [RoomId] = @roomId AND [CreatorId] = @userId)
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_AddRoomLgr]
+    @isController bit, @roomId int, @friendId int, @friendName varchar(500), @roomUserName varchar(500), @accountId int
+AS
+BEGIN
+    IF NOT EXISTS (SELECT 1 FROM [Ixmefen_IMRoomLgr] WHERE [RoomId] = @roomId AND [UserId] = @friendId)
+        INSERT INTO [Ixmefen_IMRoomLgr] ([RoomId], [UserId], [UserName], [IsController], [CreateDate], [AccountId])
+        VALUES (@roomId, @friendId, @friendName, @isController, GETDATE(), @accountId)
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_DeleteRoom]
+    @roomId int, @userId int
+AS
+BEGIN
+    IF EXISTS (SELECT 1 FROM [Ixmefen_IMRoom] WHERE [RoomId] = @roomId AND [CreatorId] = @userId)
+    BEGIN
+        DELETE FROM [Ixmefen_IMRoomMsg] WHERE [RoomId] = @roomId
+        DELETE FROM [Ixmefen_IMRoomLgr] WHERE [RoomId] = @roomId
+        DELETE FROM [Ixmefen_IMRoom] WHERE [RoomId] = @roomId
+    END
+    ELSE
+        DELETE FROM [Ixmefen_IMRoomLgr] WHERE [RoomId] = @roomId AND [UserId] = @userId
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_UpdateRoomLgrCount]
+    @roomId int
+AS
+BEGIN
+    UPDATE [Ixmefen_IMRoom] SET [LgrCount] = (SELECT COUNT(1) FROM [Ixmefen_IMRoomLgr] WHERE [RoomId] = @roomId) WHERE [RoomId] = @roomId
+    SELECT [LgrCount] FROM [Ixmefen_IMRoom] WHERE [RoomId] = @roomId
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_IM_UpdateRoomName]
+    @roomId int, @roomName varchar(200)
+AS
+BEGIN
+    UPDATE [Ixmefen_IMRoom] SET [RoomName] = @roomName WHERE [RoomId] = @roomId
+END
+GO

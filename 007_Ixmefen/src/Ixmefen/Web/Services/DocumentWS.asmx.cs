@@ -312,7 +312,7 @@ namespace Ixmefen.Web.Services {
             string userName = Ixmefen.Common.GalroliaHelper.GetUserName_FromSession();
             string sessionId = UtilsBLL.GetSessionId_FromSession();
 
-            string pathFrom = "/UploadFiles/user/" + userName + "/mydisk/Temp/";
+            string pathFrom = "/UploadFiles/user/" + Avatars.GetUserIdUrl(userId.ToString()) + "/mydisk/Temp/";
             Directory.Delete(FileOperate.GetServerPath(pathFrom), true);
             return true;
         }

@@ -107,7 +107,7 @@ namespace Ixmefen.Web.Services
             }
             int fromUserId = Ixmefen.Common.GalroliaHelper.GetUserId_FromSession();
             string fromUserName = Ixmefen.Common.GalroliaHelper.GetUserName_FromSession();
-            return Ixmefen.BLL.Ixmefen_LinkMan.GetModelList_byUserId(fromUserId, groupId, Ixmefen.Config.ConnectString.GetConnectionString_ByWebConfig());
+            return Ixmefen.BLL.Ixmefen_LinkMan.GetModelList_byUserId(fromUserId, groupId, Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
         }
         /// <summary>
         /// 获取用户的好友
@@ -122,7 +122,7 @@ namespace Ixmefen.Web.Services
             }
             int fromUserId = Ixmefen.Common.GalroliaHelper.GetUserId_FromSession();
             string fromUserName = Ixmefen.Common.GalroliaHelper.GetUserName_FromSession();
-            return Ixmefen.BLL.Ixmefen_LinkMan.GetModelList_byUserId(fromUserId, Ixmefen.Config.ConnectString.GetConnectionString_ByWebConfig());
+            return Ixmefen.BLL.Ixmefen_LinkMan.GetModelList_byUserId(fromUserId, Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
         }
         /// <summary>
         /// 获取分组信息和密友信息
@@ -157,7 +157,7 @@ namespace Ixmefen.Web.Services
             int fromUserId = Ixmefen.Common.GalroliaHelper.GetUserId_FromSession();
             string fromUserName = Ixmefen.Common.GalroliaHelper.GetUserName_FromSession();
 
-            return Ixmefen.BLL.Ixmefen_LinkManGroup.GetModelList_byCreatorId(fromUserId, Ixmefen.Config.ConnectString.GetConnectionString_ByWebConfig());
+            return Ixmefen.BLL.Ixmefen_LinkManGroup.GetModelList_byCreatorId(fromUserId, Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
 
 
         }
@@ -301,8 +301,8 @@ namespace Ixmefen.Web.Services
             string userName = Ixmefen.Common.GalroliaHelper.GetUserName_FromSession();
             FriendMange fm = new FriendMange();
 
-            fm.PositionList = Ixmefen.BLL.Ixmefen_Position.GetModelList(null, Ixmefen.Config.ConnectString.GetConnectionString_ByWebConfig());
-            fm.DeptList = Ixmefen.BLL.Ixmefen_Dept.GetModelList(null, Ixmefen.Config.ConnectString.GetConnectionString_ByWebConfig());
+            fm.PositionList = Ixmefen.BLL.Ixmefen_Position.GetModelList(null, Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
+            fm.DeptList = Ixmefen.BLL.Ixmefen_Dept.GetModelList(null, Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
             fm.LinkGroups = UserPool.Instance.GetFriendGroups(userName);
             fm.MyRooms = UserPool.Instance.GetMyRooms();
             fm.UserId = userId;
@@ -424,8 +424,8 @@ namespace Ixmefen.Web.Services
             RoomAndLgr rl = new RoomAndLgr();
             if (roomId > 0)
             {
-                rl.RoomObj = Ixmefen.BLL.Ixmefen_IMRoom.GetModel(roomId, Ixmefen.Config.ConnectString.GetConnectionString_ByWebConfig());
-                rl.RoomLgr = Ixmefen.BLL.Ixmefen_IMRoomLgr.GetModelList_byRoomId(roomId, Ixmefen.Config.ConnectString.GetConnectionString_ByWebConfig());
+                rl.RoomObj = Ixmefen.BLL.Ixmefen_IMRoom.GetModel(roomId, Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
+                rl.RoomLgr = Ixmefen.BLL.Ixmefen_IMRoomLgr.GetModelList_byRoomId(roomId, Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
                 if (rl.RoomObj == null || rl.RoomObj.CreatorId != userId)
                 {
                     rl.RoomObj = null;
