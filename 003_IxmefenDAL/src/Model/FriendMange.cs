@@ -16,6 +16,6 @@ namespace Ixmefen.Model
 		public Ixmefen.Common.Generic.List<Ixmefen_IMRoom> MyRooms { get; set; }
 		public Ixmefen.Common.Generic.List<Ixmefen_User_Simple5> NameCards { get; set; }
 		public int GroupId { get; set; }
-		public Ixmefen.Common.Generic.Dictionary<int, int> GroupFriendCounts { get; set; }
+		public Ixmefen.Common.Generic.Dictionary<string, int> GroupFriendCounts { get; set; }
 	}
 }

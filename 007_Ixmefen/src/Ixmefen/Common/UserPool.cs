@@ -208,7 +208,7 @@ namespace Ixmefen.Common
         /// <summary>
         /// 批量添加好友
         /// </summary>
-        public LinkManAndGroup AddFriends2(int groupId, List<Ixmefen_User_Simple3> friends)
+        public LinkManAndGroup AddFriends2(int groupId, System.Collections.Generic.List<Ixmefen_User_Simple3> friends)
         {
             int userId = GalroliaHelper.GetUserId_FromSession();
             string userName = GalroliaHelper.GetUserName_FromSession();
@@ -220,7 +220,7 @@ namespace Ixmefen.Common
         /// <summary>
         /// 批量添加临时好友
         /// </summary>
-        public LinkManAndGroup AddTempFriends(List<Ixmefen_User_Simple3> friends)
+        public LinkManAndGroup AddTempFriends(System.Collections.Generic.List<Ixmefen_User_Simple3> friends)
         {
             int userId = GalroliaHelper.GetUserId_FromSession();
             string userName = GalroliaHelper.GetUserName_FromSession();
@@ -232,7 +232,7 @@ namespace Ixmefen.Common
         /// <summary>
         /// 删除好友
         /// </summary>
-        public bool DeleteFriend(List<Ixmefen_User_Simple3> friends)
+        public bool DeleteFriend(System.Collections.Generic.List<Ixmefen_User_Simple3> friends)
         {
             int userId = GalroliaHelper.GetUserId_FromSession();
             bool ok = true;
@@ -244,7 +244,7 @@ namespace Ixmefen.Common
         /// <summary>
         /// 修改好友分组
         /// </summary>
-        public bool UpdateFriendGroup(int groupId, List<Ixmefen_User_Simple3> friends)
+        public bool UpdateFriendGroup(int groupId, System.Collections.Generic.List<Ixmefen_User_Simple3> friends)
         {
             int userId = GalroliaHelper.GetUserId_FromSession();
             bool ok = true;
@@ -289,16 +289,16 @@ namespace Ixmefen.Common
         }
 
         /// <summary>
-        /// 每个分组的好友数：分组ID → 人数
+        /// 每个分组的好友数：分组ID（JSON的键是字符串）→ 人数
         /// </summary>
-        public Dictionary<int, int> GroupFriendCounts()
+        public Dictionary<string, int> GroupFriendCounts()
         {
-            Dictionary<int, int> counts = new Dictionary<int, int>();
+            Dictionary<string, int> counts = new Dictionary<string, int>();
             foreach (Ixmefen.Model.Ixmefen_LinkMan lm in GetAllLinkMans(null))
             {
                 int n;
-                counts.TryGetValue(lm.GroupId, out n);
-                counts[lm.GroupId] = n + 1;
+                counts.TryGetValue(lm.GroupId.ToString(), out n);
+                counts[lm.GroupId.ToString()] = n + 1;
             }
             return counts;
         }
@@ -381,7 +381,7 @@ namespace Ixmefen.Common
         /// <summary>
         /// 创建群（roomId大于0时修改群名并添加成员）
         /// </summary>
-        public RoomAndLgr CreateRoom(int roomId, string roomName, List<Ixmefen_User_Simple3> roomLgr)
+        public RoomAndLgr CreateRoom(int roomId, string roomName, System.Collections.Generic.List<Ixmefen_User_Simple3> roomLgr)
         {
             int userId = GalroliaHelper.GetUserId_FromSession();
             string userName = GalroliaHelper.GetUserName_FromSession();
@@ -410,7 +410,7 @@ namespace Ixmefen.Common
         /// <summary>
         /// 添加群成员
         /// </summary>
-        public RoomAndLgr AddRoomLgr(int roomId, List<Ixmefen_User_Simple3> roomLgr)
+        public RoomAndLgr AddRoomLgr(int roomId, System.Collections.Generic.List<Ixmefen_User_Simple3> roomLgr)
         {
             if (!IsRoomCreator(roomId))
                 return GetRoomAndLgr(0, new ReturnMsg("", roomId, false));
@@ -427,7 +427,7 @@ namespace Ixmefen.Common
         /// <summary>
         /// 删除群成员
         /// </summary>
-        public ReturnMsg DeleteRoomLgr(int roomId, List<Ixmefen_User_Simple3> roomLgr)
+        public ReturnMsg DeleteRoomLgr(int roomId, System.Collections.Generic.List<Ixmefen_User_Simple3> roomLgr)
         {
             if (!IsRoomCreator(roomId))
                 return new ReturnMsg("", roomId, false);

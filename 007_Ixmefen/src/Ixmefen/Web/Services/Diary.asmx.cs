@@ -105,7 +105,7 @@ namespace Ixmefen.Web.Services {
         /// <param name="fileList">发送文件</param>
         /// <returns>返回新增消息的 MsgId；</returns>
         [WebMethod(Description = "发送消息", EnableSession = true)]
-        public  ReturnMsg SendMsg(string msgContent, List<Ixmefen_Document> fileList)
+        public  ReturnMsg SendMsg(string msgContent, System.Collections.Generic.List<Ixmefen_Document> fileList)
         {
             if(!BLL.GalroliaHelper.IsLogined()) {
                 return null;

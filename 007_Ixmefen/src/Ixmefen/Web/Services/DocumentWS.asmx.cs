@@ -170,7 +170,7 @@ namespace Ixmefen.Web.Services {
         /// 6.上传文件
         /// </summary>
         [WebMethod(Description = "上传文件", EnableSession = true)]
-        public List<Ixmefen.Model.Ixmefen_Document> AddDocuments(int parentId, List<Ixmefen.Model.Ixmefen_Document> fileList) {
+        public List<Ixmefen.Model.Ixmefen_Document> AddDocuments(int parentId, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList) {
             if (!Ixmefen.BLL.GalroliaHelper.IsLogined()) {
                 return null;
             }

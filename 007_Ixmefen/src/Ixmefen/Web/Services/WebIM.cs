@@ -249,7 +249,7 @@ namespace Ixmefen.Web.Services
         /// </summary>
         /// <returns></returns>
         [WebMethod(Description = "批量添加好友", EnableSession = true)]
-        public LinkManAndGroup AddFriends2(int groupId, List<Ixmefen_User_Simple3> friends)
+        public LinkManAndGroup AddFriends2(int groupId, System.Collections.Generic.List<Ixmefen_User_Simple3> friends)
         {
             if (!Ixmefen.BLL.GalroliaHelper.IsLogined())
             {
@@ -263,7 +263,7 @@ namespace Ixmefen.Web.Services
         /// <param name="friends"></param>
         /// <returns></returns>
         [WebMethod(Description = "批量添加临时好友", EnableSession = true)]
-        public LinkManAndGroup AddTempFriends(List<Ixmefen_User_Simple3> friends)
+        public LinkManAndGroup AddTempFriends(System.Collections.Generic.List<Ixmefen_User_Simple3> friends)
         {
             if (!Ixmefen.BLL.GalroliaHelper.IsLogined())
             {
@@ -323,7 +323,7 @@ namespace Ixmefen.Web.Services
         /// <param name="friends"></param>
         /// <returns></returns>
         [WebMethod(Description = "删除好友", EnableSession = true)]
-        public bool DeleteFriend(List<Ixmefen_User_Simple3> friends)
+        public bool DeleteFriend(System.Collections.Generic.List<Ixmefen_User_Simple3> friends)
         {
             if (!Ixmefen.BLL.GalroliaHelper.IsLogined())
             {
@@ -338,7 +338,7 @@ namespace Ixmefen.Web.Services
         /// <param name="friends"></param>
         /// <returns></returns>
         [WebMethod(Description = "修改好友分组", EnableSession = true)]
-        public bool UpdateFriendGroup(int groupId, List<Ixmefen_User_Simple3> friends)
+        public bool UpdateFriendGroup(int groupId, System.Collections.Generic.List<Ixmefen_User_Simple3> friends)
         {
             if (!Ixmefen.BLL.GalroliaHelper.IsLogined())
             {
@@ -440,7 +440,7 @@ namespace Ixmefen.Web.Services
             return rl;
         }
         [WebMethod(Description = "创建群", EnableSession = true)]
-        public RoomAndLgr CreateRoom(int roomId, string roomName, List<Ixmefen_User_Simple3> roomLgr)
+        public RoomAndLgr CreateRoom(int roomId, string roomName, System.Collections.Generic.List<Ixmefen_User_Simple3> roomLgr)
         {
             if (!Ixmefen.BLL.GalroliaHelper.IsLogined())
             {
@@ -449,7 +449,7 @@ namespace Ixmefen.Web.Services
             return UserPool.Instance.CreateRoom(roomId, roomName, roomLgr);
         }
         [WebMethod(Description = "添加群的成员", EnableSession = true)]
-        public RoomAndLgr AddRoomLgr(int roomId, List<Ixmefen_User_Simple3> roomLgr)
+        public RoomAndLgr AddRoomLgr(int roomId, System.Collections.Generic.List<Ixmefen_User_Simple3> roomLgr)
         {
             if (!Ixmefen.BLL.GalroliaHelper.IsLogined())
             {
@@ -458,7 +458,7 @@ namespace Ixmefen.Web.Services
             return UserPool.Instance.AddRoomLgr(roomId, roomLgr);
         }
         [WebMethod(Description = "删除群成员", EnableSession = true)]
-        public ReturnMsg DeleteRoomLgr(int roomId, List<Ixmefen_User_Simple3> roomLgr)
+        public ReturnMsg DeleteRoomLgr(int roomId, System.Collections.Generic.List<Ixmefen_User_Simple3> roomLgr)
         {
             if (!Ixmefen.BLL.GalroliaHelper.IsLogined())
             {
