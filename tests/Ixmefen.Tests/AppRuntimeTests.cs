@@ -10,6 +10,12 @@ namespace Ixmefen.Tests
     public class AppRuntimeTests
     {
         [Fact]
+        public void Captcha_accepts_the_drawn_code_in_any_case_and_nothing_else()
+        {
+            Assert.Equal("image/jpeg|True|True|False", InApp.Start().Captcha());
+        }
+
+        [Fact]
         public void Delete_records_removes_the_listed_keys_for_a_user_with_the_delete_right()
         {
             Web web = Web.LoggedIn();

@@ -49,5 +49,17 @@ namespace Ixmefen.Tests
             Ixmefen.Cache.Caches.ReSet_Ixmefen_Entity_Run();
             return cached + "|" + (Ixmefen.Cache.Caches.GetCache("/Ixmefen_Entity_Run") != null);
         }
+
+        /// <summary>Draws a CAPTCHA on a new session; answers "content type|drawn code passes|in lower case|another code passes".</summary>
+        public string Captcha()
+        {
+            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("VerifyImage.ashx", "", new StringWriter()));
+            SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("c", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            new Ixmefen.Common.VerifyImage().ProcessRequest(HttpContext.Current);
+            string code = (string)HttpContext.Current.Session[Ixmefen.Common.VerifyImage.SessionKey];
+            return HttpContext.Current.Response.ContentType + "|" + Ixmefen.Common.VerifyImage.CheckVerifyCode(code) + "|"
+                + Ixmefen.Common.VerifyImage.CheckVerifyCode(code.ToLower()) + "|" + Ixmefen.Common.VerifyImage.CheckVerifyCode(code == "2222" ? "3333" : "2222");
+        }
     }
 }
