@@ -9,3 +9,9 @@ INSERT INTO [Ixmefen_User] ([AccountId], [UserName], [RealName], [DeptId], [Supe
 INSERT INTO [Ixmefen_UserInRole] ([UserId], [RoleId], [IsMainRole], [UserName], [AccountId]) VALUES (1, 1, 1, 'admin', 1)
 INSERT INTO [Ixmefen_RuningSysParam] ([DefautStyleId], [SystemId], [SystemKey], [TopMenuId], [SystemName], [CompanyName], [IxmefenUserName], [InstallDate], [AccountId]) VALUES (1, 1, '', 0, N'Ixmefen', N'Ixmefen', 'admin', GETDATE(), 1)
 GO
+
+-- ==== h006: rows for the 006 document services (upfile, RemoteEditFuJian) ====
+INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9200, 'h006-9200', 'h006-9200')
+INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9201, 'h006-9201', 'h006-9201')
+INSERT INTO [7027] ([Id], [文件编号]) VALUES (9200, 'h006-9200')
+GO

@@ -3933,3 +3933,12 @@ BEGIN
     WHERE [SEntId] = @SEntId OR [EntId] IN (SELECT [ParentId] FROM [Ixmefen_Entity_Run] WHERE [SEntId] = @SEntId)
 END
 GO
+
+-- ==== h006: 006 document services ====
+-- upfile.up/down with flid "7027": the finalized document ([成文文件]) of table [7027], keyed by file number (文件编号).
+CREATE TABLE [7027] (
+    [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [文件编号] varchar(50) NULL,
+    [成文文件] image NULL
+)
+GO

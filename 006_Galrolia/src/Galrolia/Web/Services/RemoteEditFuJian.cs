@@ -159,7 +159,7 @@ namespace Galrolia.Web.Services
 			if(type=="收文" || type=="发文")
 			  storedProcArr[0].Value=keyid;
 			else   
-			   storedProcArr[0].Value=-1; 
+			   storedProcArr[0].Value=keyid; 
              
 			  bt=(byte[])DbHelperSQL.ExecuteScalar2(sql,storedProcArr );
 		  }

@@ -41,22 +41,22 @@ namespace Galrolia.Web.Services
 
 			if(flid == "7027")
 			{
-				sql = "Update " + flid + " SET [成文文件]=@paraData" + " where 文件编号 = @user";
+				sql = "Update [" + flid + "] SET [成文文件]=@paradt" + " where 文件编号 = @user";
 				user = user.Trim();
 			}
 			else if(flid.IndexOf("7034") != -1)
 			{
-				sql = "Update wordDocument SET [正文]=@paraData where 文件编号 = @flid";
+				sql = "Update wordDocument SET [正文]=@paradt where 文件编号 = @flid";
 				docKey = flid.Replace("7034","");
 			}
 			else if(flid.IndexOf("票种") != -1)
 			{
-				sql = "Update wordDocument SET [正文]=@paraData where 文号 = @flid";
+				sql = "Update wordDocument SET [正文]=@paradt where 文号 = @flid";
 				docKey = flid.Replace("票种","");
 			}
 			else
 			{
-				sql = "Update wordDocument SET [正文]=@paraData where 文号 = @flid";
+				sql = "Update wordDocument SET [正文]=@paradt where 文号 = @flid";
 				docKey = flid;
 			}
 
@@ -108,7 +108,7 @@ namespace Galrolia.Web.Services
 
 			if(flid == "7027")
 			{
-				sql = "Select [成文文件] From " + flid + " Where 文件编号 = @user";
+				sql = "Select [成文文件] From [" + flid + "] Where 文件编号 = @user";
 				user = user.Trim();
 			}
 			else if(flid.IndexOf("7034") != -1)

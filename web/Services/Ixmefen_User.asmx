@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="Galrolia.Web.Services.Ixmefen_User" %>
