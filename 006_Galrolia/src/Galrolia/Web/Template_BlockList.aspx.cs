@@ -49,9 +49,7 @@ namespace Galrolia.Web
 
             this.EntName = ReportBegin.GetBlockList(EntId, MKeyFieldValue, ViewOptionIds, ConditionFromLeftTree, OtherCondition, SearchArea,PageSize, CurrentPage, ref strHead, ref strListHtml, true);
 
-            // Two container passes run on the same list builder in turn, and the second receives
-            // the output of the first, so swapping them may change the result.
-            Template.GetDesigningContainerHtml(2, MenuId, EntId, ref strHead, ref strListHtml);
+            Template.GetDesigningContainerHtml(2, MenuId, EntId, ref strHead, ref strSearchFormHtml);
             Template.GetDesigningContainerHtml(12, MenuId, EntId, ref strHead, ref strListHtml);
 
         }

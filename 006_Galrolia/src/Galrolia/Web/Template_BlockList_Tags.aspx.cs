@@ -200,8 +200,8 @@ namespace Galrolia.Web
                         EntName = FormBegin.GetListForm(EntId, MKeyFieldValue, ViewOptionIds, ConditionFromLeftTree, OtherCondition, SearchArea, PageSize, CurrentPage, ref strHead, ref strListFormHtml, true);
                         if (isDesigning)
                         {
-                            strListReportHtml.Insert(0, Ixmefen.Template.GetDesigningContainerHtml_head(area.ModuleId, area.MenuModuleId, isDesigning, area.ModuleTypeId, area.MenuId, area.EntId, area.TemplateId, area.GroupId, area.AreaId));
-                            strListReportHtml.Append(BuildDesigningEndHtml(isDesigning));
+                            strListFormHtml.Insert(0, Ixmefen.Template.GetDesigningContainerHtml_head(area.ModuleId, area.MenuModuleId, isDesigning, area.ModuleTypeId, area.MenuId, area.EntId, area.TemplateId, area.GroupId, area.AreaId));
+                            strListFormHtml.Append(BuildDesigningEndHtml(isDesigning));
                         }
                         break;
                 }

@@ -68,8 +68,8 @@ namespace Galrolia.Web
 			}
 
 			Template.GetDesigningContainerHtml( 2,MenuId,EntId,ref strHead,ref strSearchFormHtml); 
-			Template.GetDesigningContainerHtml( 12,MenuId,EntId,ref strHead,ref strListHtml );
-			Template.GetDesigningContainerHtml( 11,MenuId,EntId,ref strHead,ref strTreeHtml );
+			Template.GetDesigningContainerHtml( 11,MenuId,EntId,ref strHead,ref strListHtml );
+			Template.GetDesigningContainerHtml( 5,MenuId,EntId,ref strHead,ref strTreeHtml );
 		}
 
 	}

@@ -1,0 +1,14 @@
+<%@ Page Language="C#" Inherits="Galrolia.Web.Template_BlockList_Tags" %>
+<!DOCTYPE html>
+<html>
+<head>
+<title><%= EntName %></title>
+<%= strHead %>
+</head>
+<body>
+<%= strTagHtml %>
+<%= strSearchFormHtml %>
+<%= strListReportHtml %>
+<%= strListFormHtml %>
+</body>
+</html>

@@ -1,0 +1,11 @@
+<%@ Page Language="C#" Inherits="Galrolia.Web.Template_DefaultBrowse" %>
+<!DOCTYPE html>
+<html>
+<head>
+<title><%= EntName %></title>
+<%= strHead %>
+</head>
+<body>
+<%= strRePortHtml %>
+</body>
+</html>

@@ -1,0 +1,13 @@
+<%@ Page Language="C#" Inherits="Galrolia.Web.Template_Tree_SummaryList" %>
+<!DOCTYPE html>
+<html>
+<head>
+<title><%= EntName %></title>
+<%= strHead %>
+</head>
+<body>
+<%= strTreeHtml %>
+<%= strSearchFormHtml %>
+<%= strListHtml %>
+</body>
+</html>
