@@ -51,7 +51,7 @@ public partial class pageValidator_Ajax_CheckExist : System.Web.UI.Page
             Response.End();
         }
         int EntIdValue = TypeConverter.StrToInt(EntId);
-        Ixmefen_Entity_Run ent = Ixmefen.BLL.Cache.GetEntity(EntIdValue);
+        Ixmefen.Model.Ixmefen_Entity_Run ent = Ixmefen.BLL.Cache.GetEntity(EntIdValue);
         if (ent == null)
         {
             Response.Write("{OK:false,reId:" + reId + ",err:\"EntId有误，未找读取它的相关信息。\"}");

@@ -16,6 +16,51 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
+        public void List_rows_come_for_the_asked_keys_a_page_at_a_time_and_for_a_logged_in_user_only()
+        {
+            string body = "{\"sqlCdtn\":{\"EntId\":9401,\"MKeyFieldValue\":\"H7C-03\",\"PageSize\":1,\"CurrentPage\":1},\"TypeId\":1}";
+            string html = Web.LoggedIn().Post("/Services/ReportHelp.asmx/GetListPartHtml", body);
+            Assert.Contains("<td>h007c 职位三</td>", html.Replace("\\u003c", "<").Replace("\\u003e", ">"));
+            Assert.Contains("recordcount=\\\"1\\\" pagecount=\\\"1\\\" pagesize=\\\"1\\\"", html);
+            Assert.Contains("您还没登陆系统", new Web().Post("/Services/ReportHelp.asmx/GetListPartHtml", body));
+        }
+
+        [Fact]
+        public void Trees_list_the_app_rows_as_nodes_and_search_them_for_a_logged_in_user()
+        {
+            Web web = Web.LoggedIn();
+            string tree = web.Post("/Services/Control.asmx/GetSuperTreeHtmlByEntId", "{\"entId\":9401,\"ctrlPrex\":\"\"}");
+            Assert.Contains("\"IsOK\":true", tree);
+            Assert.Contains("value=\\\"H7C-03\\\"", tree);
+            Assert.Contains("\"TreeName\":\"职位树\"", web.Post("/Services/Report_Run.asmx/ccw", "{\"TreeId\":9401}"));
+            string search = "/getTreeLiList.aspx?issearch=1&pindex=0&TreeId=9401&stext=" + System.Uri.EscapeDataString("职位三");
+            Assert.Contains("value=\"H7C-03\"", web.Get(search));
+            Assert.Equal("登陆已过期，请重新登陆！", new Web().Get(search));
+        }
+
+        [Fact]
+        public void Export_writes_the_app_rows_to_an_Excel_file_for_a_logged_in_user()
+        {
+            string folder = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../../web/UploadFiles/downloads"));
+            System.DateTime start = System.DateTime.Now.AddSeconds(-2);
+            Web.LoggedIn().Get("/Ajax_ExportToExcel.aspx?ajax=1&EntId=9401");
+            string file = System.Linq.Enumerable.Single(System.IO.Directory.GetFiles(folder, "9401_*.xls"), f => System.IO.File.GetLastWriteTime(f) >= start);
+            Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, System.Linq.Enumerable.Take(System.IO.File.ReadAllBytes(file), 4));
+            Assert.Equal("请登陆系统。", new Web().Get("/Ajax_ExportToExcel.aspx?ajax=1&EntId=9401"));
+        }
+
+        [Fact]
+        public void Unique_check_finds_a_taken_value_but_not_a_free_one_nor_the_record_itself()
+        {
+            Web web = Web.LoggedIn();
+            string url = "/pageValidator_Ajax_CheckExist.aspx?EntId=9401&fn=PositionCode&dtid=2&kf=PositionCode&kdtid=2";
+            Assert.Equal("{\"OK\":false,\"reId\":1,\"err\":\"已存在.\"}", web.Get(url + "&opt=1&kfv=&fnv=H7C-03"));
+            Assert.Equal("{\"OK\":true,\"reId\":0,\"err\":\"正确\"}", web.Get(url + "&opt=1&kfv=&fnv=H7C-99"));
+            Assert.Equal("{\"OK\":true,\"reId\":0,\"err\":\"正确\"}", web.Get(url + "&opt=2&kfv=H7C-03&fnv=H7C-03"));
+            Assert.Equal("您还没登陆！操作失败。", new Web().Get(url + "&opt=1&kfv=&fnv=H7C-03"));
+        }
+
+        [Fact]
         public void Delete_records_removes_the_listed_keys_for_a_user_with_the_delete_right()
         {
             Web web = Web.LoggedIn();

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="pageValidator_Ajax_CheckExist" %>
