@@ -6,6 +6,8 @@ using Resources2;
 
 namespace App.Cryptography
 {
+    using StringTable = Resources2.StringTable;
+
     internal sealed partial class Catalog
     {
         // Methods
