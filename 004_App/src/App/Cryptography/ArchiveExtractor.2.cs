@@ -3,6 +3,8 @@ using Shared;
 
 namespace App.Cryptography
 {
+	using StringTable = Shared.StringTable;
+
 	internal sealed partial class ArchiveExtractor
 	{
 		internal partial class HexColorCodec
