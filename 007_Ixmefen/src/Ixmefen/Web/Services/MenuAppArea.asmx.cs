@@ -14,6 +14,8 @@ using System.Web.Script.Services;
 
 namespace Ixmefen.Web.Services
 {
+    using Ixmefen_MenuAppArea = Ixmefen.Model.Ixmefen_MenuAppArea;
+    using Ixmefen_Menu_Run = Ixmefen.BLL.Ixmefen_Menu_Run;
     /// <summary>
     /// MenuAppArea 的摘要说明
     /// </summary>

@@ -10,6 +10,7 @@ using Ixmefen.DAL;
 
 namespace Ixmefen.Web.Services
 {
+    using Ixmefen_Role = Ixmefen.BLL.Ixmefen_Role;
     /// <summary>
     /// Role 的摘要说明
     /// </summary>
@@ -30,7 +31,7 @@ namespace Ixmefen.Web.Services
         /// 生成角色的下拉HTML
         /// </summary>
         [WebMethod(Description = "生成角色的下拉HTML", EnableSession = true)]
-        public static string GetRoleHtml_DropDownSelect(int EntId, string BindFieldName)
+        public string GetRoleHtml_DropDownSelect(int EntId, string BindFieldName)
         {
             DataSet roleSet = Ixmefen_Role.GetList("", ConnectString.GetConnectionString_BySession());
 
@@ -39,7 +40,7 @@ namespace Ixmefen.Web.Services
                 string showFieldName = "RoleName";
                 string valueFieldName = "RoleId";
 
-                string html = Control.DropDownSelect.GetDropDownSelectHtml(EntId, BindFieldName, showFieldName, valueFieldName, 1, null, "GetDDSValue", 0, 0, -1, -1, roleSet.Tables[0].Select());
+                string html = Ixmefen.Control.DropDownSelect.GetDropDownSelectHtml(EntId, BindFieldName, showFieldName, valueFieldName, 1, null, "GetDDSValue", 0, 0, -1, -1, roleSet.Tables[0].Select());
 
                 return html;
             }
