@@ -45,6 +45,11 @@ else
   echo "stubs/SqlServer/SqlServer.csproj not there yet: no database."
 fi
 
+# The SMTP stand-in (stubs/SmtpServer) on 127.0.0.1:2525, which web/config/email.config names; messages go to run/mail/.
+dotnet build "$ROOT/stubs/SmtpServer/SmtpServer.csproj" -c Release -o "$RUN/smtpserver" -v q -nologo
+dotnet "$RUN/smtpserver/SmtpServer.dll" 2525 "$RUN/mail" >"$RUN/smtpserver.log" 2>&1 </dev/null &
+echo $! >"$RUN/smtpserver.pid"
+
 # 2. ASP.NET: fastcgi-mono-server4 serving web/ as /.
 fastcgi-mono-server4 --applications="/:$ROOT/web" --socket=tcp:127.0.0.1:9070 \
   --printlog --loglevels=Standard >"$RUN/fastcgi.log" 2>&1 </dev/null &

@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Stops what scripts/start.sh started: nginx, fastcgi-mono-server4 and the SQL Server stand-in (pid files in run/).
 ROOT="$(cd "$(dirname "$0")/.." && pwd)"
-for name in nginx fastcgi sqlserver; do
+for name in nginx fastcgi sqlserver smtpserver; do
   f="$ROOT/run/$name.pid"
   [ -f "$f" ] || continue
   pid=$(cat "$f")

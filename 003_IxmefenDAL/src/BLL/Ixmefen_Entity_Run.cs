@@ -154,11 +154,25 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 应用和菜单
+        /// 应用和菜单（页面区域中放有该应用的菜单）
         /// </summary>
         public static EntityMenuList GetEntityAndMenuList(int EntId)
         {
-            return new EntityMenuList();
+            EntityMenuList obj = new EntityMenuList();
+            obj.Entity = Ixmefen.DAL.Ixmefen_Entity_Run.GetIxmefen_Entity_RunModel(EntId);
+            obj.MenuList = new Ixmefen.Common.Generic.List<Ixmefen.Model.Ixmefen_Menu_Run>();
+            DataRow[] areas = Ixmefen.DAL.Ixmefen_MenuAppArea.Get_Ixmefen_MenuAppArea_BystrWhere("EntId=" + EntId);
+            if (areas != null)
+                foreach (DataRow dr in areas)
+                {
+                    int menuId = Convert.ToInt32(dr["MenuId"]);
+                    if (obj.MenuList.Exists(m => m.MenuId == menuId))
+                        continue;
+                    Ixmefen.Model.Ixmefen_Menu_Run menu = Ixmefen.DAL.Ixmefen_Menu_Run.GetIxmefen_Menu_RunModel(menuId);
+                    if (menu != null)
+                        obj.MenuList.Add(menu);
+                }
+            return obj;
         }
     }
 }
