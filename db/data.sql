@@ -9,3 +9,25 @@ INSERT INTO [Ixmefen_User] ([AccountId], [UserName], [RealName], [DeptId], [Supe
 INSERT INTO [Ixmefen_UserInRole] ([UserId], [RoleId], [IsMainRole], [UserName], [AccountId]) VALUES (1, 1, 1, 'admin', 1)
 INSERT INTO [Ixmefen_RuningSysParam] ([DefautStyleId], [SystemId], [SystemKey], [TopMenuId], [SystemName], [CompanyName], [IxmefenUserName], [InstallDate], [AccountId]) VALUES (1, 1, '', 0, N'Ixmefen', N'Ixmefen', 'admin', GETDATE(), 1)
 GO
+
+-- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search item, position, home page, a notice) ====
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, N'办公', 0, 0, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9301, N'通讯录', 9300, 1, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, 9301, N'通讯录', 1, 0, 0, 'Ixmefen_LinkMan', 0, 1, 0, 1, 0, 0, 0, 1, 'admin', GETDATE(), 1)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] ON
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [TemplateId], [ModuleTypeId], [ModuleId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9300, 1, 9301, 9300, 1, 1, 0, 0, 1, 0, 1)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
+SET IDENTITY_INSERT [Ixmefen_SearchItem] ON
+INSERT INTO [Ixmefen_SearchItem] ([SearchId], [Title], [EntId], [MenuName], [MenuId], [SortOrder], [FieldName], [CompareOperatorType], [OpenMode], [IsDefault], [AccountId]) VALUES (9300, N'通讯录', 9300, N'通讯录', 9301, 1, 'LinkManName', 'like', 0, 1, 1)
+SET IDENTITY_INSERT [Ixmefen_SearchItem] OFF
+SET IDENTITY_INSERT [Ixmefen_Position] ON
+INSERT INTO [Ixmefen_Position] ([PositionId], [PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES (9300, '9300', N'经理', 0, 1, 1)
+SET IDENTITY_INSERT [Ixmefen_Position] OFF
+SET IDENTITY_INSERT [Ixmefen_HomePage] ON
+INSERT INTO [Ixmefen_HomePage] ([Id], [EntId], [EntName], [SortOrder], [Width], [Height], [UserId]) VALUES (9300, 9300, N'通讯录', 1, 400, 300, 1)
+SET IDENTITY_INSERT [Ixmefen_HomePage] OFF
+SET IDENTITY_INSERT [Ixmefen_MessageReceiver] ON
+INSERT INTO [Ixmefen_MessageReceiver] ([RcvId], [EntId], [MsgId], [MsgContent], [ReceiverId], [ReceiverName], [IsTop], [IsRead], [IsFlow], [SenderId], [SenderName], [SentDate], [EntName], [MenuId]) VALUES (9300, 9300, 0, N'通讯录已更新', 1, 'admin', 1, 0, 0, 1, 'admin', GETDATE(), N'通讯录', 9301)
+SET IDENTITY_INSERT [Ixmefen_MessageReceiver] OFF
+UPDATE [Ixmefen_RuningSysParam] SET [HomePageMenuId] = 9300 WHERE [AccountId] = 1
+GO

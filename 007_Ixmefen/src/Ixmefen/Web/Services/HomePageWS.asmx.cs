@@ -96,7 +96,7 @@ namespace Ixmefen.Web.Services {
         /// </summary>
         /// <returns></returns>
         [WebMethod(Description = "添加我的应用", EnableSession = true)]
-        public ReturnMsg tgx(List<Ixmefen.Model.Ixmefen_NavMenu> list) {
+        public ReturnMsg tgx(System.Collections.Generic.List<Ixmefen.Model.Ixmefen_NavMenu> list) {
             ReturnMsg msg = new ReturnMsg();
             if (!Ixmefen.Common.GalroliaHelper.IsLogined()) {
                 msg.ErrorMsg = "你还没登陆";
@@ -170,7 +170,7 @@ namespace Ixmefen.Web.Services {
         /// </summary>
         /// <returns></returns>
         [WebMethod(Description = "添加我的应用", EnableSession = true)]
-        public ReturnMsg hbm(List<Ixmefen.Model.Ixmefen_SearchItemInUser> list) {
+        public ReturnMsg hbm(System.Collections.Generic.List<Ixmefen.Model.Ixmefen_SearchItemInUser> list) {
             ReturnMsg msg = new ReturnMsg();
             if (!Ixmefen.Common.GalroliaHelper.IsLogined()) {
                 msg.ErrorMsg = "你还没登陆";
