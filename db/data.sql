@@ -30,4 +30,5 @@ SET IDENTITY_INSERT [Ixmefen_MessageReceiver] ON
 INSERT INTO [Ixmefen_MessageReceiver] ([RcvId], [EntId], [MsgId], [MsgContent], [ReceiverId], [ReceiverName], [IsTop], [IsRead], [IsFlow], [SenderId], [SenderName], [SentDate], [EntName], [MenuId]) VALUES (9300, 9300, 0, N'通讯录已更新', 1, 'admin', 1, 0, 0, 1, 'admin', GETDATE(), N'通讯录', 9301)
 SET IDENTITY_INSERT [Ixmefen_MessageReceiver] OFF
 UPDATE [Ixmefen_RuningSysParam] SET [HomePageMenuId] = 9300 WHERE [AccountId] = 1
+INSERT INTO [Ixmefen_UserVerify] ([GuidCode], [UserId], [AccountId], [CreateDate], [State], [EmailIsSend]) VALUES ('a0079300-0000-4000-8000-000000009300', 1, 1, GETDATE(), 0, 1)
 GO

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="Galrolia.Web.RegisterVerify_Run" %>
