@@ -45,6 +45,11 @@ else
   echo "stubs/SqlServer/SqlServer.csproj not there yet: no database."
 fi
 
+# The SMTP stand-in (stubs/SmtpServer) on 127.0.0.1:2525, which web/config/email.config names; messages go to run/mail/.
+dotnet build "$ROOT/stubs/SmtpServer/SmtpServer.csproj" -c Release -o "$RUN/smtpserver" -v q -nologo
+dotnet "$RUN/smtpserver/SmtpServer.dll" 2525 "$RUN/mail" >"$RUN/smtpserver.log" 2>&1 </dev/null &
+echo $! >"$RUN/smtpserver.pid"
+
 # The designer-site stand-in (stubs/DesignerSite) on 127.0.0.1:8091, which Web_FormPublishUrl of web/Web.config names.
 dotnet build "$ROOT/stubs/DesignerSite/DesignerSite.csproj" -c Release -o "$RUN/designersite" -v q -nologo
 dotnet "$RUN/designersite/DesignerSite.dll" 8091 >"$RUN/designersite.log" 2>&1 </dev/null &
