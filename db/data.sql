@@ -32,8 +32,9 @@ SET IDENTITY_INSERT [Ixmefen_MessageReceiver] OFF
 UPDATE [Ixmefen_RuningSysParam] SET [HomePageMenuId] = 9300 WHERE [AccountId] = 1
 INSERT INTO [Ixmefen_UserVerify] ([GuidCode], [UserId], [AccountId], [CreateDate], [State], [EmailIsSend]) VALUES ('a0079300-0000-4000-8000-000000009300', 1, 1, GETDATE(), 0, 1)
 -- ==== h007c: app runtime (delete, unique check, lookup SQL) and publishing ====
--- App 9401 (职位) over Ixmefen_Position on the main database, its rows H7C-01..03; user h007c (password admin) holds no role,
--- so no right on any app; its key field, list report, Excel output and tree; one publish record of the designer site.
+-- Menu 9400 with app 9401 (职位, a list and a tree area) over Ixmefen_Position on the main database, its rows H7C-01..03;
+-- the app's key field, default form, list report, Excel output and tree; user h007c (password admin) holds no role, so no
+-- right on any app; one publish record of the designer site.
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9401, 9400, N'职位', 1, 9401, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
 INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsKey]) VALUES (9401, 1, 9401, 'varchar', 2, 'Ixmefen_Position', 'PositionCode', 1)
 INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsKey]) VALUES (9402, 1, 9401, 'varchar', 2, 'Ixmefen_Position', 'PositionName', 0)
@@ -49,6 +50,14 @@ INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [Ord
 SET IDENTITY_INSERT [Ixmefen_User] ON
 INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9400, 1, 'h007c', N'无角色用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
 SET IDENTITY_INSERT [Ixmefen_User] OFF
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [EntityCount], [AccountId]) VALUES (9400, N'职位', 0, 9400, 1, 0, 1, 1, 1)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] ON
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [ModuleTypeId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9401, 1, 9400, 9401, 1, 0, 1, 1, 1)
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [ModuleTypeId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9402, 1, 9400, 9401, 5, 0, 2, 1, 1)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
+INSERT INTO [Ixmefen_DefaultForm_Run] ([EntId], [FormName], [NoInit], [AtServer], [AccountId]) VALUES (9401, N'职位表单', 0, 0, 1)
+INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [CtrlTypeId], [FieldTypeId]) VALUES (9401, '94010000-0000-0000-0000-000000000021', 9401, 9401, 1, 'PositionCode', 2, 2, 9401, 1, 1)
+INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [CtrlTypeId], [FieldTypeId]) VALUES (9402, '94010000-0000-0000-0000-000000000022', 9401, 9401, 2, 'PositionName', 2, 2, 9402, 1, 1)
 INSERT INTO [Ixmefen_Tree_Run] ([TreeId], [TreeName], [EntId], [SystemId], [DBConnectId], [NoTitle], [NoSearch], [NoImg], [IsStatic], [IsDoubleDataSource], [DBTableName1], [TextFieldName1], [ValueFieldName1], [TopNode_ParentValue1], [Tree_Dynamic1], [BindFieldName], [TreeTitle], [AccountId]) VALUES (9401, N'职位树', 9401, 1, 0, 0, 0, 1, 0, 0, 'Ixmefen_Position', 'PositionName', 'PositionCode', '', 0, 'PositionCode', N'职位', 1)
 INSERT INTO [Ixmefen_Publish] ([PublishId], [KeyDataType], [ModuleTypeId], [ModuleTypeName], [ModuleName], [MenuId], [EntId], [EntName], [PublishTime], [Ixmefen_UserName], [SystemId], [IsPublish], [AccountId]) VALUES ('H7C-PUBLISH-1', 1, 3, N'动态表单', N'职位表单', 9400, 9401, N'职位', GETDATE(), 'admin', 1, 0, 1)
 GO

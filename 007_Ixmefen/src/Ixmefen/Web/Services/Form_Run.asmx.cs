@@ -63,25 +63,31 @@ namespace Ixmefen.Web.Services
         }
 
         [WebMethod(Description="保存 表单", EnableSession=true)]
-        public ReturnMsg SumbitFormData(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, List<string> KeyList, List<object> ValueList, List<Ixmefen.Model.Ixmefen_Document> fileList)
+        public ReturnMsg SumbitFormData(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
+            List<string> keys = UtilsBLL.ToList(KeyList);
+            List<object> values = UtilsBLL.ToList(ValueList);
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
             return ob.Main();
         }
 
         [WebMethod(Description="保存 搜索项目", EnableSession=true)]
-        public ReturnMsg SumbitFormData_SearchItem(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, List<string> KeyList, List<object> ValueList, List<Ixmefen.Model.Ixmefen_Document> fileList)
+        public ReturnMsg SumbitFormData_SearchItem(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
+            List<string> keys = UtilsBLL.ToList(KeyList);
+            List<object> values = UtilsBLL.ToList(ValueList);
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
             ReturnMsg result = ob.Main();
             Ixmefen.BLL.Cache.RemoveAllSearch();
             return result;
         }
 
         [WebMethod(Description="保存 应用权限", EnableSession=true)]
-        public ReturnMsg SumbitFormData_Entity(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, List<string> KeyList, List<object> ValueList, List<Ixmefen.Model.Ixmefen_Document> fileList)
+        public ReturnMsg SumbitFormData_Entity(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
+            List<string> keys = UtilsBLL.ToList(KeyList);
+            List<object> values = UtilsBLL.ToList(ValueList);
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
             ReturnMsg result = ob.Main();
             if (ob.OptList != null)
             {
@@ -102,45 +108,55 @@ namespace Ixmefen.Web.Services
         }
 
         [WebMethod(Description="保存 部门", EnableSession=true)]
-        public ReturnMsg SumbitFormData_Dept(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, List<string> KeyList, List<object> ValueList, List<Ixmefen.Model.Ixmefen_Document> fileList)
+        public ReturnMsg SumbitFormData_Dept(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
+            List<string> keys = UtilsBLL.ToList(KeyList);
+            List<object> values = UtilsBLL.ToList(ValueList);
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
             ReturnMsg result = ob.Main();
             Ixmefen.BLL.Cache.ClearCache_Dept();
             return result;
         }
 
         [WebMethod(Description="保存 角色", EnableSession=true)]
-        public ReturnMsg SumbitFormData_Role(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, List<string> KeyList, List<object> ValueList, List<Ixmefen.Model.Ixmefen_Document> fileList)
+        public ReturnMsg SumbitFormData_Role(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
+            List<string> keys = UtilsBLL.ToList(KeyList);
+            List<object> values = UtilsBLL.ToList(ValueList);
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
             ReturnMsg result = ob.Main();
             Ixmefen.BLL.Cache.ClearCache_Role();
             return result;
         }
 
         [WebMethod(Description="保存 行业", EnableSession=true)]
-        public ReturnMsg SumbitFormData_Trade(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, List<string> KeyList, List<object> ValueList, List<Ixmefen.Model.Ixmefen_Document> fileList)
+        public ReturnMsg SumbitFormData_Trade(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
+            List<string> keys = UtilsBLL.ToList(KeyList);
+            List<object> values = UtilsBLL.ToList(ValueList);
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
             ReturnMsg result = ob.Main();
             Ixmefen.BLL.Cache.ClearCache_Trade();
             return result;
         }
 
         [WebMethod(Description="保存 职位", EnableSession=true)]
-        public ReturnMsg SumbitFormData_Position(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, List<string> KeyList, List<object> ValueList, List<Ixmefen.Model.Ixmefen_Document> fileList)
+        public ReturnMsg SumbitFormData_Position(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
+            List<string> keys = UtilsBLL.ToList(KeyList);
+            List<object> values = UtilsBLL.ToList(ValueList);
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
             ReturnMsg result = ob.Main();
             Ixmefen.BLL.Cache.ClearCache_Position();
             return result;
         }
 
         [WebMethod(Description="保存 工作流", EnableSession=true)]
-        public ReturnMsg SumbitFormData_WorkFlow(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, List<string> KeyList, List<object> ValueList, List<Ixmefen.Model.Ixmefen_Document> fileList)
+        public ReturnMsg SumbitFormData_WorkFlow(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
+            List<string> keys = UtilsBLL.ToList(KeyList);
+            List<object> values = UtilsBLL.ToList(ValueList);
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
             ReturnMsg result = ob.Main();
             if (ob.OptList != null)
             {
@@ -176,9 +192,11 @@ namespace Ixmefen.Web.Services
         }
 
         [WebMethod(Description="保存 网页权限", EnableSession=true)]
-        public ReturnMsg SumbitFormData_Menu(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, List<string> KeyList, List<object> ValueList, List<Ixmefen.Model.Ixmefen_Document> fileList)
+        public ReturnMsg SumbitFormData_Menu(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
+            List<string> keys = UtilsBLL.ToList(KeyList);
+            List<object> values = UtilsBLL.ToList(ValueList);
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
             ReturnMsg result = ob.Main();
             if (ob.OptList != null)
             {
