@@ -3933,3 +3933,20 @@ BEGIN
     WHERE [SEntId] = @SEntId OR [EntId] IN (SELECT [ParentId] FROM [Ixmefen_Entity_Run] WHERE [SEntId] = @SEntId)
 END
 GO
+
+-- ==== h005r: the tables of the sample app whose report, tree and Excel export db/data.sql defines (EntId 9100) ====
+CREATE TABLE [Sample_GoodsCategory] (
+    [CategoryId] int NOT NULL PRIMARY KEY,
+    [CategoryName] nvarchar(50) NULL,
+    [ParentId] int NULL
+)
+GO
+
+CREATE TABLE [Sample_Goods] (
+    [GoodsId] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [GoodsName] nvarchar(50) NULL,
+    [CategoryId] int NULL,
+    [Price] decimal(18, 2) NULL,
+    [AddTime] datetime NULL
+)
+GO

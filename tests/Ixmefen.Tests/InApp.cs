@@ -24,7 +24,9 @@ namespace Ixmefen.Tests
             string app = Path.GetFullPath(Path.Combine(web, "../run/tests-app"));
             Directory.CreateDirectory(Path.Combine(app, "bin"));
             File.Copy(Path.Combine(web, "Web.config"), Path.Combine(app, "Web.config"), true);
-            foreach (string dll in new[] { Path.Combine(web, "bin/Ixmefen.Web.dll"), typeof(InApp).Assembly.Location })
+            // Ixmefen.Web.dll with the libraries beside it in web/bin (NPOI for the Excel export).
+            var dlls = new System.Collections.Generic.List<string>(Directory.GetFiles(Path.Combine(web, "bin"), "*.dll")) { typeof(InApp).Assembly.Location };
+            foreach (string dll in dlls)
                 File.Copy(dll, Path.Combine(app, "bin", Path.GetFileName(dll)), true);
             return (InApp)ApplicationHost.CreateApplicationHost(typeof(InApp), "/", app);
         }
@@ -39,6 +41,52 @@ namespace Ixmefen.Tests
             bool ok = Ixmefen.BLL.Ixmefen_UserView.Login(userName, password, out msg, false, 1);
             return ok + "|" + (msg != "") + "|" + Ixmefen.Common.GalroliaHelper.IsLogined() + "|" + Ixmefen.Common.GalroliaHelper.GetUserId_FromSession()
                 + "|" + Ixmefen.Common.GalroliaHelper.GetUserName_FromSession();
+        }
+
+        /// <summary>Logs the administrator in on a new session, as the report and tree builders read the user from it.</summary>
+        static void AdminSession()
+        {
+            new InApp().Login("admin", "admin");
+        }
+
+        /// <summary>The list report of an entity (ReportBegin.GetListReport); answers "entity name|head|html".</summary>
+        public string ListReport(int entId, string conditionFromLeftTree, int pageSize, int currentPage)
+        {
+            AdminSession();
+            var head = new System.Text.StringBuilder();
+            var html = new System.Text.StringBuilder();
+            string name = Ixmefen.ReportHelper.ReportBegin.GetListReport(entId, "", "", conditionFromLeftTree, "", "", pageSize, currentPage, ref head, ref html, true);
+            return name + "|" + head + "|" + html;
+        }
+
+        /// <summary>The left tree of an entity (LTreeRList.GetSuperTreeHtml); answers "error|html".</summary>
+        public string Tree(int entId)
+        {
+            AdminSession();
+            string error = "";
+            string html = Ixmefen.Control.LTreeRList.GetSuperTreeHtml(entId, "T", ref error, Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
+            return error + "|" + html;
+        }
+
+        /// <summary>Exports an entity's rows (OutPut.ExportToExcel) and reads the file back; answers "ok|file name|cells of each row, rows split by /".</summary>
+        public string ExportToExcel(int entId, int moduleTypeId)
+        {
+            AdminSession();
+            bool ok = true;
+            string name = Ixmefen.ReportHelper.OutPut.ExportToExcel(entId, moduleTypeId, "/UploadFiles/downloads/", 1, "", "", "", "", "", ref ok);
+            if (!ok) return ok + "|" + name + "|";
+            var rows = new System.Collections.Generic.List<string>();
+            using (var fs = File.OpenRead(Path.Combine(HttpRuntime.AppDomainAppPath, "UploadFiles/downloads", name)))
+            {
+                var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
+                for (int r = 0; r <= sheet.LastRowNum; r++)
+                {
+                    var cells = new System.Collections.Generic.List<string>();
+                    foreach (var cell in sheet.GetRow(r).Cells) cells.Add(cell.ToString());
+                    rows.Add(string.Join(",", cells));
+                }
+            }
+            return ok + "|" + name + "|" + string.Join("/", rows);
         }
 
         /// <summary>Caches a table under the data layer's key, resets it by its table name; answers "cached|after reset".</summary>

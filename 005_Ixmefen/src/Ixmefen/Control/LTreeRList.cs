@@ -165,8 +165,9 @@ namespace Ixmefen.Control
                 html.Append("</ul>\n");
             }
 
-            foreach (Ixmefen.Model.Ixmefen_TreeCell_Run cell in cellList)
-                html.Append(cell.LastHtml);
+            // 外围的Html逐层闭合：后开的先关
+            for (int i = cellList.Count - 1; i >= 0; i--)
+                html.Append(cellList[i].LastHtml);
             html.Append("</div>\n");
             return html.ToString();
         }
