@@ -68,6 +68,15 @@ namespace Ixmefen.Tests
             return error + "|" + html;
         }
 
+        /// <summary>The nodes the tree page fetches (getTreeLiList): the children of a node, then the nodes found by text; answers "children|found".</summary>
+        public string TreeNodes(int treeId, string parentValue, string findText)
+        {
+            AdminSession();
+            string conn = Ixmefen.ConnectString.GetConnectionString_ByWebConfig();
+            return Ixmefen.Control.LTreeRList.GetTreeNodeHtml_CallBack(treeId, true, 1, 10, parentValue, null, 0, conn)
+                + "|" + Ixmefen.Control.LTreeRList.SearchTreeHtml(treeId, 0, "CategoryName", findText, null, 0, conn);
+        }
+
         /// <summary>Exports an entity's rows (OutPut.ExportToExcel) and reads the file back; answers "ok|file name|cells of each row, rows split by /".</summary>
         public string ExportToExcel(int entId, int moduleTypeId)
         {

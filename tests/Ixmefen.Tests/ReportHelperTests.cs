@@ -30,12 +30,16 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Tree_nests_the_category_rows_under_their_parents_inside_the_cells()
+        public void Tree_nests_the_category_rows_in_its_cells_and_serves_a_node_s_children_and_the_search_hits()
         {
             string tree = InApp.Start().Tree(9100);
             Assert.StartsWith("|<div id=\"T9100\" class=\"SuperTree\"", tree);
             Assert.Matches("<div class=\"TreeBox\"><div class=\"TreeBody\"><ul id=\"T9100_root\">\\s*<li [^>]*value=\"1\"[^>]*haschild=\"1\"><span>Office</span>\\s*<ul>\\s*<li [^>]*value=\"2\"[^>]*><span>Paper</span></li>\\s*<li [^>]*value=\"3\"[^>]*><span>Pens</span></li>", tree);
             Assert.Equal("|", InApp.Start().Tree(9199));
+
+            string[] nodes = InApp.Start().TreeNodes(9100, "1", "pen").Split('|');
+            Assert.Matches("^<li id=\"CtrlPrex_RList9100_n11\" value=\"2\" pindex=\"1\" ds=\"1\"><span>Paper</span></li>\\s*<li id=\"CtrlPrex_RList9100_n12\" value=\"3\"", nodes[0]);
+            Assert.Matches("^<li [^>]*value=\"3\"[^>]*><span>Pens</span></li>\\s*$", nodes[1]);
         }
 
         [Fact]
