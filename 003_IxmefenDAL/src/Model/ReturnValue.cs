@@ -9,5 +9,6 @@ namespace Ixmefen.Model
 	public class ReturnValue
 	{
 		public ReturnMsg ErrObj { get; set; }
+		public string Json { get; set; }
 	}
 }

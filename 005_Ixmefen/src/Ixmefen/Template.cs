@@ -14,6 +14,17 @@ namespace Ixmefen
     /// </summary>
     public class Template
     {
+        /// <summary>
+        /// 设计状态下页面区块的模块类型Id(GetDesigningContainerHtml 的第一个参数)
+        /// </summary>
+        public static class Designing_Container_Type
+        {
+            public const int 报表区 = (int)ModuleType.Report;
+            public const int 搜索区 = (int)ModuleType.Search;
+            public const int 树形区 = (int)ModuleType.Tree;
+            public const int 表单区 = (int)ModuleType.ListForm;
+        }
+
         #region 变量
         //以下属性由 “响应请求后的一些操作页面” 中返回的部分页面地址提取出这些页面地址中所带的参数，保存下来再传入到 Template 中。
         /// <summary>

@@ -15,8 +15,7 @@ namespace Ixmefen.FormHelper
     using System.Web.UI;
     using System.ComponentModel;
 
-    [LicenseProvider(typeof(Licensing.FormLicenseProvider))]
-	public class AjaxFormBase<Field, Form> : FormBase<Field, Form>
+	public partial class AjaxFormBase<Field, Form> : FormBase<Field, Form>
 		where Field : IFormField_Run
 		where Form : IForm_Run
 	{

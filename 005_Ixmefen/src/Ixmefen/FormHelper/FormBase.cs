@@ -15,6 +15,7 @@ using System.Data.SqlClient;
 
 namespace Ixmefen.FormHelper
 {
+    using Ixmefen_Entity_Run = Ixmefen.Model.Ixmefen_Entity_Run;
     public class FormBase<Field, Form> where Field : IFormField_Run where Form : IForm_Run
     {
         public bool CanSubmit;

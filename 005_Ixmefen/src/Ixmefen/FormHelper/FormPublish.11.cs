@@ -5,7 +5,6 @@ using Ixmefen.Model;
 
 namespace Ixmefen.FormHelper
 {
-    [LicenseProvider(typeof(Licensing.FormLicenseProvider))]
     public partial class FormPublish
     {
         /// <summary>

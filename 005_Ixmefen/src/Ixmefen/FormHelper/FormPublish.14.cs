@@ -9,8 +9,7 @@ using System.ComponentModel;
 
 namespace Ixmefen.FormHelper
 {
-    [LicenseProvider(typeof(Licensing.FormLicenseProvider))]
-	public class FormPublish
+	public partial class FormPublish
 	{
         #region 表单中心模块复制
         /// <summary>

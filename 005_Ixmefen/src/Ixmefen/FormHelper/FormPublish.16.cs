@@ -11,7 +11,6 @@ namespace Ixmefen.FormHelper
     /// <summary>
     /// 表单发布工具类
     /// </summary>
-    [LicenseProvider(typeof(Licensing.FormLicenseProvider))]
     public partial class FormPublish {      
         /// <summary>
         /// 发布常规界面模式
@@ -60,7 +59,7 @@ namespace Ixmefen.FormHelper
                 return rmsg;
             }
             //界面Id
-            int formId = e.MainObj.FormId;
+            int formId = e.MainObj.EntId;
             //实体表名称
             Common.Generic.List<Model.Ixmefen_Entity_Run> entityList = BLL.Ixmefen_Entity_Run.GetAllEntityBySEntId(formId);
             //实体id
@@ -79,12 +78,12 @@ namespace Ixmefen.FormHelper
             // so the stored definition is replaced rather than added to.
             CommandInfo cmdDefaultForm = BLL.Ixmefen_DefaultForm_Run.GetCommandInfo_Delete(entityId);//删除文件表删除相同界面Id记录
             cmdList.Add(cmdDefaultForm);
-            CommandInfo cmdmain = ((DefaultFormRun)e).ReturnCommandinfo(e.MainObj, null);
+            CommandInfo cmdmain = GetDefaultFormInsertCommand(e.MainObj, null);
             cmdList.Add(cmdmain);
 
             for (int i = 0; i < (e.FieldListObj).Count; i++)
             {
-                CommandInfo cmd = ((DefaultFormRun)e).ReturnCommandinfo((e.FieldListObj)[i], null);
+                CommandInfo cmd = GetDefaultFormFieldInsertCommand((e.FieldListObj)[i], null);
                 cmdList.Add(cmd);
             }
             try
@@ -160,7 +159,7 @@ namespace Ixmefen.FormHelper
                 return rmsg;
             }
             //界面Id
-            int formId = e.MainObj.FormId;
+            int formId = e.MainObj.EntId;
             //实体表名称
             Common.Generic.List<Model.Ixmefen_Entity_Run> entityList = BLL.Ixmefen_Entity_Run.GetAllEntityBySEntId(formId);
             //实体id
@@ -176,13 +175,12 @@ namespace Ixmefen.FormHelper
             List<CommandInfo> cmdList = new List<CommandInfo>();
             CommandInfo cmdDefaultForm = BLL.Ixmefen_ListForm_Run.GetCommandInfo_Delete(entityId);//删除文件表删除相同界面Id记录
             cmdList.Add(cmdDefaultForm);
-            // Unlike the detail form, the main insert command comes from GetListFormInsertCommand.
             CommandInfo cmdmain = GetListFormInsertCommand(e.MainObj, null);
             cmdList.Add(cmdmain);
 
             for (int i = 0; i < (e.FieldListObj).Count; i++)
             {
-                CommandInfo cmd = ((ListFormRun)e).ReturnCommandinfo((e.FieldListObj)[i], null);
+                CommandInfo cmd = GetListFormFieldInsertCommand((e.FieldListObj)[i], null);
                 cmdList.Add(cmd);
             }
             try

@@ -256,7 +256,7 @@ namespace Ixmefen.FormHelper
         /// As with ConcatThreeStrings, null arguments become empty text. For example, "x" and null
         /// give "x".
         /// </summary>
-        internal static object ConcatTwoStrings(object first, object second)
+        internal static string ConcatTwoStrings(object first, object second)
         {
             return string.Concat(first, second);
         }

@@ -36,7 +36,7 @@ namespace Ixmefen.FormHelper
         /// This returns command text only and deletes nothing; the row goes only when a caller runs
         /// it.
         /// </summary>
-        internal static string GetDBTableDeleteCommand(int dbTableId)
+        internal static Ixmefen.DBUtility.CommandInfo GetDBTableDeleteCommand(int dbTableId)
         {
             return BLL.Ixmefen_DBTable_Run.GetCommandInfo_Delete(dbTableId);
         }
@@ -55,7 +55,7 @@ namespace Ixmefen.FormHelper
         /// This builds insert text from the model's current values, so every Set* stamp must come
         /// before this call or it is left out of the command.
         /// </summary>
-        internal static string GetDBTableInsertCommand(Model.Ixmefen_DBTable_Run dbTable, string connectionString)
+        internal static Ixmefen.DBUtility.CommandInfo GetDBTableInsertCommand(Model.Ixmefen_DBTable_Run dbTable, string connectionString)
         {
             return BLL.Ixmefen_DBTable_Run.GetCommandInfo_Insert(dbTable, connectionString);
         }
@@ -90,7 +90,7 @@ namespace Ixmefen.FormHelper
             field.SystemId = systemId;
         }
 
-        internal static string GetDBTableFieldInsertCommand(Model.Ixmefen_DBTableField_Run field, string connectionString)
+        internal static Ixmefen.DBUtility.CommandInfo GetDBTableFieldInsertCommand(Model.Ixmefen_DBTableField_Run field, string connectionString)
         {
             return BLL.Ixmefen_DBTableField_Run.GetCommandInfo_Insert(field, connectionString);
         }
@@ -221,7 +221,7 @@ namespace Ixmefen.FormHelper
             form.Creator = creator;
         }
 
-        internal static string GetSearchFormInsertCommand(Model.IForm_Run form, string connectionString)
+        internal static Ixmefen.DBUtility.CommandInfo GetSearchFormInsertCommand(Model.IForm_Run form, string connectionString)
         {
             return BLL.Ixmefen_SearchForm_Run.GetCommandInfo_Insert(form, connectionString);
         }
@@ -256,7 +256,7 @@ namespace Ixmefen.FormHelper
             form.Creator = creator;
         }
 
-        internal static string GetListFormInsertCommand(Model.IForm_Run form, string connectionString)
+        internal static Ixmefen.DBUtility.CommandInfo GetListFormInsertCommand(Model.IForm_Run form, string connectionString)
         {
             return BLL.Ixmefen_ListForm_Run.GetCommandInfo_Insert(form, connectionString);
         }
@@ -493,7 +493,7 @@ namespace Ixmefen.FormHelper
         /// The delete is scoped by both menuId and entId, so the same menu id under another entId
         /// is a separate set of rows.
         /// </summary>
-        internal static string GetMenuAppAreaDeleteByMenuId(int menuId, int entId)
+        internal static Ixmefen.DBUtility.CommandInfo GetMenuAppAreaDeleteByMenuId(int menuId, int entId)
         {
             return BLL.Ixmefen_MenuAppArea.GetCommandInfo_Delete_byMenuId(menuId, entId);
         }
@@ -614,7 +614,7 @@ namespace Ixmefen.FormHelper
             entity.AddIxmefenTime = addTime;
         }
 
-        internal static string GetEntityInsertCommand(Model.Ixmefen_Entity_Run entity, string connectionString)
+        internal static Ixmefen.DBUtility.CommandInfo GetEntityInsertCommand(Model.Ixmefen_Entity_Run entity, string connectionString)
         {
             return BLL.Ixmefen_Entity_Run.GetCommandInfo_Insert(entity, connectionString);
         }

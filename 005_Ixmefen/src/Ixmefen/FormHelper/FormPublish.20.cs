@@ -24,7 +24,7 @@ namespace Ixmefen.FormHelper
         /// throws InvalidCastException, and a null model throws NullReferenceException when its
         /// member is read or set.
         /// </summary>
-        internal static object GetFlowTypeQueryNames(object flowType)
+        internal static string GetFlowTypeQueryNames(object flowType)
         {
             return ((WF_FlowType)flowType).QueryNames;
         }
@@ -38,12 +38,12 @@ namespace Ixmefen.FormHelper
             return ((WF_FlowTypePrivilege)privilege).CanStart;
         }
 
-        internal static object GetFlowTypeCanStartUsers(object flowType)
+        internal static string GetFlowTypeCanStartUsers(object flowType)
         {
             return ((WF_FlowType)flowType).CanStartUsers;
         }
 
-        internal static object GetFlowTypeCanStartNames(object flowType)
+        internal static string GetFlowTypeCanStartNames(object flowType)
         {
             return ((WF_FlowType)flowType).CanStartNames;
         }
@@ -52,12 +52,12 @@ namespace Ixmefen.FormHelper
         /// The connection is passed as object but cast to string. A null connection goes through as
         /// null, and any non-string value throws InvalidCastException.
         /// </summary>
-        internal static object GetRoleModel(int roleId, object connection)
+        internal static Ixmefen_Role GetRoleModel(int roleId, object connection)
         {
             return Ixmefen.BLL.Ixmefen_Role.GetModel(roleId, (string)connection);
         }
 
-        internal static object GetRoleName(object role)
+        internal static string GetRoleName(object role)
         {
             return ((Ixmefen_Role)role).RoleName;
         }
@@ -67,12 +67,12 @@ namespace Ixmefen.FormHelper
             return ((Ixmefen_Role)role).RoleId;
         }
 
-        internal static object GetFlowTypeCanStartRolesId(object flowType)
+        internal static string GetFlowTypeCanStartRolesId(object flowType)
         {
             return ((WF_FlowType)flowType).CanStartRolesId;
         }
 
-        internal static object GetFlowTypeCanStartRoles(object flowType)
+        internal static string GetFlowTypeCanStartRoles(object flowType)
         {
             return ((WF_FlowType)flowType).CanStartRoles;
         }
@@ -169,7 +169,7 @@ namespace Ixmefen.FormHelper
             return ((WF_FlowNodePrivilege)nodePrivilege).NodeId;
         }
 
-        internal static object GetNodePrcsUsers(object flowNode)
+        internal static string GetNodePrcsUsers(object flowNode)
         {
             return ((WF_FlowNode)flowNode).PrcsUsers;
         }
@@ -179,17 +179,17 @@ namespace Ixmefen.FormHelper
             ((WF_FlowNode)flowNode).PrcsUsers = (string)value;
         }
 
-        internal static object GetNodePrcsUserNames(object flowNode)
+        internal static string GetNodePrcsUserNames(object flowNode)
         {
             return ((WF_FlowNode)flowNode).PrcsUserNames;
         }
 
-        internal static object GetNodePrcsRoles(object flowNode)
+        internal static string GetNodePrcsRoles(object flowNode)
         {
             return ((WF_FlowNode)flowNode).PrcsRoles;
         }
 
-        internal static object GetNodePrcsRoleNames(object flowNode)
+        internal static string GetNodePrcsRoleNames(object flowNode)
         {
             return ((WF_FlowNode)flowNode).PrcsRoleNames;
         }
@@ -197,12 +197,12 @@ namespace Ixmefen.FormHelper
         /// <summary>
         /// The department id goes to the lookup unchanged. Nothing here checks that it is positive.
         /// </summary>
-        internal static object GetDeptModel(int deptId, object connection)
+        internal static Ixmefen_Dept GetDeptModel(int deptId, object connection)
         {
             return Ixmefen.BLL.Ixmefen_Dept.GetModel(deptId, (string)connection);
         }
 
-        internal static object GetDeptName(object dept)
+        internal static string GetDeptName(object dept)
         {
             return ((Ixmefen_Dept)dept).DeptName;
         }
@@ -212,17 +212,17 @@ namespace Ixmefen.FormHelper
             return ((Ixmefen_Dept)dept).DeptId;
         }
 
-        internal static object GetNodePrcsDepts(object flowNode)
+        internal static string GetNodePrcsDepts(object flowNode)
         {
             return ((WF_FlowNode)flowNode).PrcsDepts;
         }
 
-        internal static object GetNodePrcsDeptNames(object flowNode)
+        internal static string GetNodePrcsDeptNames(object flowNode)
         {
             return ((WF_FlowNode)flowNode).PrcsDeptNames;
         }
 
-        internal static object GetPositionModel(int positionId, object connection)
+        internal static Ixmefen_Position GetPositionModel(int positionId, object connection)
         {
             return Ixmefen.BLL.Ixmefen_Position.GetModel(positionId, (string)connection);
         }
@@ -232,17 +232,17 @@ namespace Ixmefen.FormHelper
             return ((Ixmefen_Position)position).PositionId;
         }
 
-        internal static object GetPositionName(object position)
+        internal static string GetPositionName(object position)
         {
             return ((Ixmefen_Position)position).PositionName;
         }
 
-        internal static object GetNodePositionDept(object flowNode)
+        internal static string GetNodePositionDept(object flowNode)
         {
             return ((WF_FlowNode)flowNode).PositionDept;
         }
 
-        internal static object GetNodePositionDeptNames(object flowNode)
+        internal static string GetNodePositionDeptNames(object flowNode)
         {
             return ((WF_FlowNode)flowNode).PositionDeptNames;
         }
@@ -334,7 +334,7 @@ namespace Ixmefen.FormHelper
         /// <summary>
         /// The delete command is selected by menu id alone. It is returned untyped as object.
         /// </summary>
-        internal static object GetMenuRelatedDeleteCommand(int menuId)
+        internal static Ixmefen.DBUtility.CommandInfo GetMenuRelatedDeleteCommand(int menuId)
         {
             return Ixmefen.BLL.Ixmefen_MenuRelated.GetCommandInfo_Delete_byMenuId(menuId);
         }
@@ -354,7 +354,7 @@ namespace Ixmefen.FormHelper
         #endregion
 
         #region 应用区域
-        internal static object GetMenuAppAreaDeleteCommand(int menuId)
+        internal static Ixmefen.DBUtility.CommandInfo GetMenuAppAreaDeleteCommand(int menuId)
         {
             return Ixmefen.BLL.Ixmefen_MenuAppArea.GetCommandInfo_Delete_byMenuId(menuId);
         }
@@ -373,7 +373,7 @@ namespace Ixmefen.FormHelper
         /// Unlike the delete command, the insert command also takes the connection, which must be a
         /// string or null.
         /// </summary>
-        internal static object GetMenuAppAreaInsertCommand(object appArea, object connection)
+        internal static Ixmefen.DBUtility.CommandInfo GetMenuAppAreaInsertCommand(object appArea, object connection)
         {
             return Ixmefen.BLL.Ixmefen_MenuAppArea.GetCommandInfo_Insert((Ixmefen_MenuAppArea)appArea, (string)connection);
         }

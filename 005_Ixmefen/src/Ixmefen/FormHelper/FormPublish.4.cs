@@ -16,6 +16,7 @@ using Ixmefen.Common.Web;
 
 namespace Ixmefen.FormHelper
 {
+    using Ixmefen_Publish = Ixmefen.Model.Ixmefen_Publish;
     public partial class FormPublish
     {
         #region 设置运行系统密钥(返回提示信息)

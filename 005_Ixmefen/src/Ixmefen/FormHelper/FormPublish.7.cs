@@ -6,7 +6,6 @@ using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using Ixmefen.Cache;
-using Ixmefen.Common.Filter;
 using Ixmefen.DBUtility;
 using Ixmefen.Config;
 using Ixmefen.Model;

@@ -88,57 +88,57 @@ namespace Ixmefen.FormHelper
             switch (ModuleTypeId)
             {
                 case 1:
-                    ret = oJS.Deserialize<ListReportRun>(plshObj).Accept_ListReport(plshObj);
+                    ret = Accept_ListReport(oJS.Deserialize<ListReportRun>(plshObj), plshObj);
                     break;
                 case 2:
-                    ret = oJS.Deserialize<SearchFormRun>(plshObj).Accept_SearchForm(plshObj);
+                    ret = Accept_SearchForm(oJS.Deserialize<SearchFormRun>(plshObj), plshObj);
                     break;
                 case 3:
-                    ret = oJS.Deserialize<AjaxFormRun>(plshObj).Accept_form(plshObj);
+                    ret = Accept_AjaxForm(oJS.Deserialize<AjaxFormRun>(plshObj), plshObj);
                     break;
                 case 18:
-                    ret = oJS.Deserialize<DefaultFormRun>(plshObj).Accept_DDefaultFormSR(plshObj);
+                    ret = Accept_DefaultForm(oJS.Deserialize<DefaultFormRun>(plshObj), plshObj);
                     break;
 
                 case 22:
-                    ret = oJS.Deserialize<OutPutRun>(plshObj).Accept_OutPutFileSR(plshObj);
+                    ret = Accept_OutPutFileSR(oJS.Deserialize<OutPutRun>(plshObj), plshObj);
                     break;
                 case 16:
-                    ret = oJS.Deserialize<BrowseReportRun>(plshObj).Accept_Freport(plshObj);
+                    ret = Accept_Freport(oJS.Deserialize<BrowseReportRun>(plshObj), plshObj);
                     break;
 
                 case 19:
                     ret = Accept_DefaultBrowse(oJS.Deserialize<DefaultBrowseRun>(plshObj), plshObj);
                     break;
                 case 27:
-                    ret = oJS.Deserialize<DbTableRun>(plshObj).Accept_DbTable(plshObj);
+                    ret = Accept_DbTable(oJS.Deserialize<DbTableRun>(plshObj), plshObj);
                     break;
 
                 case 5:
-                    ret = oJS.Deserialize<TreeRun>(plshObj).Accept_Tree(plshObj);
+                    ret = Accept_Tree(oJS.Deserialize<TreeRun>(plshObj), plshObj);
                     break;
                 case 17:
-                    ret = oJS.Deserialize<ListFormRun>(plshObj).Accept_ListForm(plshObj);
+                    ret = Accept_ListForm(oJS.Deserialize<ListFormRun>(plshObj), plshObj);
                     break;
 
                 case 9:
-                    ret = oJS.Deserialize<TitleListRun>(plshObj).Accept_TitleList(plshObj);
+                    ret = Accept_TitleList(oJS.Deserialize<TitleListRun>(plshObj), plshObj);
                     break;
                 case 10:
-                    ret = oJS.Deserialize<SummaryListRun>(plshObj).Accept_Summary(plshObj);
+                    ret = Accept_Summary(oJS.Deserialize<SummaryListRun>(plshObj), plshObj);
                     break;
                 case 11:
-                    ret = oJS.Deserialize<ImgSummyListRun>(plshObj).Accept_ImgSummyList(plshObj);
+                    ret = Accept_ImgSummyList(oJS.Deserialize<ImgSummyListRun>(plshObj), plshObj);
                     break;
 
                 case 4:
-                    ret = oJS.Deserialize<ViewRun>(plshObj).Accep_View(plshObj);
+                    ret = Accep_View(oJS.Deserialize<ViewRun>(plshObj), plshObj);
                     break;
                 case 12:
-                    ret = oJS.Deserialize<BlockListRun>(plshObj).Accep_BlockList(plshObj);
+                    ret = Accep_BlockList(oJS.Deserialize<BlockListRun>(plshObj), plshObj);
                     break;
                 case 101:
-                    ret = oJS.Deserialize<TextValue2>(plshObj).Accept_TextValue(plshObj);
+                    ret = SetRuningSystemKey(oJS.Deserialize<TextValue2>(plshObj), plshObj);
                     break;
                 default: ret = null; break;
             }

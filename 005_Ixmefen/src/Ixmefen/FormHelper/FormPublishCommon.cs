@@ -14,6 +14,7 @@ using Ixmefen.Config;
 namespace Ixmefen.FormHelper
 
 {
+    using Ixmefen_Entity_Run = Ixmefen.Model.Ixmefen_Entity_Run;
     using Utils = Ixmefen.Common.Utils;
     using GalroliaHelper = Ixmefen.BLL.GalroliaHelper;
     /// <summary>

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 
 namespace Ixmefen.FormHelper
 {
+    using Ixmefen_Entity_Run = Ixmefen.Model.Ixmefen_Entity_Run;
   public class ListForm<Field,Form> : AjaxFormBase<Field, Form> where Form:IForm_Run    where Field :IFormField_Run      
     {
     public static System.Text.StringBuilder Create_AjaxForm(int CurEntId, ref   Form    FormObj

@@ -11,6 +11,7 @@ using Ixmefen.DBUtility;
 
 namespace Ixmefen.FormHelper
 {
+    using WF_FlowRun = Ixmefen.DAL.WF_FlowRun;
     using Utils = Ixmefen.Common.Utils;
     public partial class SumbitForm
     {

@@ -11,6 +11,9 @@ using Ixmefen.Common;
 
 namespace Ixmefen.FormHelper
 {
+    using Ixmefen_AjaxForm_Run = Ixmefen.Model.Ixmefen_AjaxForm_Run;
+    using Ixmefen_DefaultForm_Run = Ixmefen.Model.Ixmefen_DefaultForm_Run;
+    using Ixmefen_ListForm_Run = Ixmefen.Model.Ixmefen_ListForm_Run;
     /// <summary>
     /// 保存表单
     /// </summary>
@@ -49,6 +52,25 @@ namespace Ixmefen.FormHelper
             lastMsgId = -1;
             currentMessage = null;
             documentList = null;
+        }
+
+        /// <summary>
+        /// 提交的表单: KeyList 为控件名, ValueList 为对应的值, fileList 为随表单上传的文档
+        /// </summary>
+        public SumbitForm(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew,
+            ref Ixmefen.Common.Generic.List<string> KeyList, ref Ixmefen.Common.Generic.List<object> ValueList, Ixmefen.Common.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
+            : this()
+        {
+            this.MenuId = MenuId;
+            this.EntId = EntId;
+            this.DbConnectId = DbConnectId;
+            this.CtrlPrex = CtrlPrex;
+            this.OpTypeId = OpTypeId;
+            this.IsFlow = IsFlow;
+            this.GetNew = GetNew;
+            this.KeyList = KeyList;
+            this.ValueList = ValueList;
+            this.documentList = fileList;
         }
 
 

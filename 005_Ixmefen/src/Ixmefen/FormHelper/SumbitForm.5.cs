@@ -7,6 +7,7 @@ using Ixmefen.BLL;
 
 namespace Ixmefen.FormHelper
 {
+    using WF_FlowRunPrcs = Ixmefen.Model.WF_FlowRunPrcs;
     /// <summary>
     /// 工作流流转数据处理
     /// 1、创建步骤工作流流转数据提交处理程序。

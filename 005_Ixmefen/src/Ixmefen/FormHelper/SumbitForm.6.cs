@@ -11,6 +11,10 @@ using Ixmefen.Cache;
 
 namespace Ixmefen.FormHelper
 {
+    using Ixmefen_Entity_Run = Ixmefen.Model.Ixmefen_Entity_Run;
+    using Ixmefen_Message = Ixmefen.Model.Ixmefen_Message;
+    using WF_FlowRunHsty = Ixmefen.Model.WF_FlowRunHsty;
+    using WF_FlowRunPrcs = Ixmefen.Model.WF_FlowRunPrcs;
     /// <summary>
     /// 提交表单
     /// </summary>

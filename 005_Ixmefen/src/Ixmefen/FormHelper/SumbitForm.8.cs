@@ -7,6 +7,11 @@ using System.Runtime.CompilerServices;
 
 namespace Ixmefen.FormHelper
 {
+    using Ixmefen_Entity_Run = Ixmefen.Model.Ixmefen_Entity_Run;
+    using Ixmefen_Message = Ixmefen.Model.Ixmefen_Message;
+    using WF_FlowRunHsty = Ixmefen.Model.WF_FlowRunHsty;
+    using WF_FlowRunPrcs = Ixmefen.Model.WF_FlowRunPrcs;
+    using WF_FlowType = Ixmefen.BLL.WF_FlowType;
     using Utils = Ixmefen.Common.Utils;
 	public partial class SumbitForm
 	{

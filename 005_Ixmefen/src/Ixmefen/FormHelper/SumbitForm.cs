@@ -15,6 +15,9 @@ using System.ComponentModel;
 
 namespace Ixmefen.FormHelper
 {
+    using Ixmefen_Entity_Run = Ixmefen.Model.Ixmefen_Entity_Run;
+    using WF_FlowRunPrcs = Ixmefen.Model.WF_FlowRunPrcs;
+    using Ixmefen_Document = Ixmefen.Model.Ixmefen_Document;
     // 表单提交验证
     [LicenseProvider(typeof(Licensing.FormLicenseProvider))]
     public partial class SumbitForm

@@ -1,0 +1,551 @@
+using System;
+using System.Web;
+using System.Web.Script.Serialization;
+using Ixmefen.BLL;
+using Ixmefen.Cache;
+using Ixmefen.Common;
+using Ixmefen.Config;
+using Ixmefen.DBUtility;
+using Ixmefen.Model;
+using Ixmefen.ReportHelper;
+
+namespace Ixmefen.FormHelper
+{
+    using Utils = Ixmefen.Common.Utils;
+
+    /// <summary>
+    /// 接收发布(Accept)与确认发布(Publish)的分派和取值
+    /// </summary>
+    public partial class FormPublish
+    {
+        #region 接收发布的分派
+        /// <summary>
+        /// 整个应用(菜单)的发布
+        /// </summary>
+        private static string AcceptPublishObject(string plshObj)
+        {
+            return Accept_Big(plshObj);
+        }
+
+        /// <summary>
+        /// 报表、树、视图等模块的发布
+        /// </summary>
+        private static string AcceptModulePublish(int ModuleTypeId, string plshObj)
+        {
+            return Accept_Form(ModuleTypeId, plshObj);
+        }
+
+        /// <summary>
+        /// 表单(搜索、Ajax、列表、默认)与系统密锁的发布
+        /// </summary>
+        private static string AcceptFormPublish(int ModuleTypeId, string plshObj)
+        {
+            return Accept_Form(ModuleTypeId, plshObj);
+        }
+
+        /// <summary>
+        /// 报表类模块的发布由 ReportPublish 接收; 它返回的 JSON 还原为 ReturnMsg
+        /// </summary>
+        private static ReturnMsg AcceptReport(int ModuleTypeId, string strPlsh)
+        {
+            string ret = ReportPublish.Accept_Report(ModuleTypeId, strPlsh);
+            if (string.IsNullOrEmpty(ret)) return null;
+            return new JavaScriptSerializer().Deserialize<ReturnMsg>(ret);
+        }
+
+        public static ReturnMsg Accept_ListReport(ListReportRun plshObj, string strPlsh)
+        {
+            return AcceptReport(1, strPlsh);
+        }
+
+        public static ReturnMsg Accep_View(ViewRun plshObj, string strPlsh)
+        {
+            return AcceptReport(4, strPlsh);
+        }
+
+        public static ReturnMsg Accept_Tree(TreeRun plshObj, string strPlsh)
+        {
+            return AcceptReport(5, strPlsh);
+        }
+
+        public static ReturnMsg Accept_TitleList(TitleListRun plshObj, string strPlsh)
+        {
+            return AcceptReport(9, strPlsh);
+        }
+
+        public static ReturnMsg Accept_Summary(SummaryListRun plshObj, string strPlsh)
+        {
+            return AcceptReport(10, strPlsh);
+        }
+
+        public static ReturnMsg Accept_ImgSummyList(ImgSummyListRun plshObj, string strPlsh)
+        {
+            return AcceptReport(11, strPlsh);
+        }
+
+        public static ReturnMsg Accep_BlockList(BlockListRun plshObj, string strPlsh)
+        {
+            return AcceptReport(12, strPlsh);
+        }
+
+        public static ReturnMsg Accept_Freport(BrowseReportRun plshObj, string strPlsh)
+        {
+            return AcceptReport(16, strPlsh);
+        }
+
+        public static ReturnMsg Accept_DefaultBrowse(DefaultBrowseRun plshObj, string strPlsh)
+        {
+            return AcceptReport(19, strPlsh);
+        }
+
+        public static ReturnMsg Accept_OutPutFileSR(OutPutRun plshObj, string strPlsh)
+        {
+            return AcceptReport(22, strPlsh);
+        }
+
+        public static ReturnMsg Accept_DbTable(DbTableRun plshObj, string strPlsh)
+        {
+            return AcceptReport(27, strPlsh);
+        }
+        #endregion
+
+        #region 确认(或取消)待发布的对象
+        /// <summary>
+        /// IsOne 为 false 时，取当前平台用户最近一条待发布记录；否则按给定的发布Id、实体Id与模块类型
+        /// </summary>
+        private static ReturnMsg ExecutePublish(bool IsOne, string PublishId, int EntId, int ModuleTypeId, bool Cancel)
+        {
+            if (!IsOne)
+            {
+                Ixmefen.Model.Ixmefen_Publish obj = GetPublishObj_ByIxmefenUserName();
+                if (obj == null)
+                {
+                    return new ReturnMsg(Resources2.StringTable.GetString(39074), -1, false);
+                }
+                PublishId = obj.PublishID;
+                EntId = obj.EntId;
+                ModuleTypeId = obj.ModuleType;
+            }
+
+            switch (ModuleTypeId)
+            {
+                case -1:
+                case 100:
+                    return Publish_Big(PublishId, Cancel);
+                case 2:
+                    return Publish_SearchForm(PublishId, EntId, Cancel);
+                case 3:
+                    return Publish_AjaxForm(PublishId, EntId, Cancel);
+                case 17:
+                    return Publish_ListForm(PublishId, EntId, Cancel);
+                case 18:
+                    return Publish_DefaultForm(PublishId, EntId, Cancel);
+                default:
+                    return new ReturnMsg(Resources2.StringTable.GetString(33912), -1, false);
+            }
+        }
+        #endregion
+
+        #region 接收发布时的校验与缓存
+        private static object GetSessionKey()
+        {
+            return UtilsBLL.GetSessionId_FromSession();
+        }
+
+        private static bool IsEmpty(string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
+        private static string GetCurrentHost()
+        {
+            return HttpContext.Current.Request.UserHostAddress;
+        }
+
+        /// <summary>
+        /// 来源 IP 是否被封
+        /// </summary>
+        private static bool IsHostDenied(string host)
+        {
+            string errmsg = "";
+            return !DAL.Ixmefen_BannedIP.CheckIp(host, ref errmsg);
+        }
+
+        private static bool IsValidPublishCode(string publishCode)
+        {
+            return !string.IsNullOrEmpty(publishCode);
+        }
+
+        /// <summary>
+        /// 以校验串加后缀为密钥加密发布内容
+        /// </summary>
+        private static object PreparePayload(string strPlsh, string verifyMD5, string keySuffix)
+        {
+            return DESEncrypt.Encrypt(strPlsh, verifyMD5 + keySuffix);
+        }
+
+        private static object GetApiKey()
+        {
+            return Ixmefen.BLL.GalroliaHelper.GetVerifyKey_Run();
+        }
+
+        private static object GetApiUserName()
+        {
+            return Ixmefen.BLL.GalroliaHelper.GetIxmefenEmail();
+        }
+
+        private static string GetPublishUser()
+        {
+            return Ixmefen.BLL.GalroliaHelper.GetIxmefenEmail();
+        }
+
+        private static string GetPublishUserName()
+        {
+            return Ixmefen.BLL.GalroliaHelper.GetIxmefenEmail();
+        }
+
+        private static string GetListFormVerifyKey()
+        {
+            return Ixmefen.BLL.GalroliaHelper.GetVerifyKey_Run();
+        }
+
+        /// <summary>
+        /// 设为自动处理发布时，接收到的对象直接发布，不进待发布缓存
+        /// </summary>
+        private static void CheckPublishEnvironment()
+        {
+            isLocked = UtilsBLL.GetAutoHandle();
+        }
+
+        private static bool Differs(string a, string b)
+        {
+            return a != b;
+        }
+
+        private static bool IsDifferent(string a, string b)
+        {
+            return a != b;
+        }
+
+        private static string CombineWithKey(string strPlsh, string key)
+        {
+            return strPlsh + key;
+        }
+
+        private static string EncryptPayload(string strPlsh, string key)
+        {
+            return strPlsh + key;
+        }
+
+        private static object ComputeMd5(string value)
+        {
+            return Utils.GetMD5Hash(value);
+        }
+
+        private static string ComputeDigest(string value)
+        {
+            return Utils.GetMD5Hash(value);
+        }
+
+        private static string ReadDigest(string value)
+        {
+            return value == null ? "" : value.Trim();
+        }
+
+        private static string FormatDigest(string value)
+        {
+            return value.ToLower();
+        }
+
+        private static object NormalizeCase(string value)
+        {
+            return value == null ? "" : value.ToLower();
+        }
+
+        private static string TrimValue(object value)
+        {
+            return ((string)value).Trim();
+        }
+
+        private static string TrimText(string value)
+        {
+            return value == null ? "" : value.Trim();
+        }
+
+        private static int GetAjaxFormKey(Ixmefen.Model.Ixmefen_AjaxForm_Run mainObj)
+        {
+            return mainObj.EntId;
+        }
+
+        private static int GetSearchFormKey(Ixmefen.Model.Ixmefen_SearchForm_Run mainObj)
+        {
+            return mainObj.EntId;
+        }
+
+        private static int GetMainObjId(Ixmefen.Model.Ixmefen_ListForm_Run mainObj)
+        {
+            return mainObj.EntId;
+        }
+
+        private static int GetMainObjEntId(Ixmefen.Model.Ixmefen_DefaultForm_Run mainObj)
+        {
+            return mainObj.EntId;
+        }
+
+        private static int GetMenuObjId(Ixmefen.Model.Ixmefen_Menu_Run menuObj)
+        {
+            return menuObj.MenuId;
+        }
+
+        /// <summary>
+        /// 有可发布的主对象时才放入待发布缓存
+        /// </summary>
+        private static bool ShouldQueue(object mainObj, int moduleTypeId, int systemId, string systemName, string userName)
+        {
+            return mainObj != null;
+        }
+
+        private static bool SaveFreeFormFilter(object mainObj, int moduleTypeId, int systemId, string systemName, string userName)
+        {
+            return mainObj != null;
+        }
+
+        private static bool CheckListFormPublish(object mainObj, int moduleTypeId, int systemId, string systemName, string userName)
+        {
+            return mainObj != null;
+        }
+
+        private static bool CheckAppPublish(AppRun obj, int moduleTypeId, int systemId, string systemName, string userName)
+        {
+            return obj.MenuObj != null;
+        }
+
+        /// <summary>
+        /// 待发布的回执: ReturnValue 为发布Id，NewId 为实体(或菜单)Id
+        /// </summary>
+        private static ReturnMsg SavePublishRecord(string publishId, int entId, int moduleTypeId)
+        {
+            ReturnMsg msg = new ReturnMsg(null, entId, false);
+            msg.ReturnValue = publishId;
+            return msg;
+        }
+
+        private static object PublishForm(string publishId, int entId, int moduleTypeId)
+        {
+            return SavePublishRecord(publishId, entId, moduleTypeId);
+        }
+
+        private static ReturnMsg CreateFormResult(string publishId, int entId, int moduleTypeId)
+        {
+            return SavePublishRecord(publishId, entId, moduleTypeId);
+        }
+
+        private static object ProcessAjaxForm(AjaxFormRun plshObj, int moduleTypeId)
+        {
+            return PublishAjaxForm(plshObj, plshObj.MenuId);
+        }
+
+        private static object ProcessSearchForm(SearchFormRun plshObj, int moduleTypeId)
+        {
+            return PublishSearchForm(plshObj, plshObj.MenuId);
+        }
+
+        private static ReturnMsg PublishApp(AppRun obj, int moduleTypeId)
+        {
+            return PublishAppRun(obj, moduleTypeId);
+        }
+
+        private static object GetCache()
+        {
+            return VLCache.GetCacheService();
+        }
+
+        private static VLCache GetCacheService()
+        {
+            return VLCache.GetCacheService();
+        }
+
+        private static object RetrieveFromCache(VLCache cache, string key)
+        {
+            return cache.RetrieveObject(key);
+        }
+
+        private static void AddToCache(VLCache cache, string key, object obj)
+        {
+            cache.AddObject(key, obj);
+        }
+
+        private static void SetCacheStrategy(VLCache cache, ICacheStrategy strategy)
+        {
+            cache.LoadCacheStrategy(strategy);
+        }
+
+        private static void SetTimeOut(ICacheStrategy strategy, int timeOut)
+        {
+            strategy.TimeOut = timeOut;
+        }
+
+        private static void SetCacheTimeout(ICacheStrategy strategy, int timeOut)
+        {
+            strategy.TimeOut = timeOut;
+        }
+
+        /// <summary>
+        /// 写入后恢复默认缓存策略
+        /// </summary>
+        private static void FlushCache(VLCache cache)
+        {
+            cache.LoadDefaultCacheStrategy();
+        }
+
+        private static void CommitCache(VLCache cache)
+        {
+            cache.LoadDefaultCacheStrategy();
+        }
+
+        private static int GetCount<T>(System.Collections.Generic.List<T> list)
+        {
+            return list.Count;
+        }
+
+        private static void RemoveItemAt<T>(System.Collections.Generic.List<T> list, int index)
+        {
+            list.RemoveAt(index);
+        }
+        #endregion
+
+        #region 确认发布时的取值
+        private static string GetRequestId()
+        {
+            return UtilsBLL.GetSessionId_FromSession();
+        }
+
+        private static int ParsePublishId(string publishId)
+        {
+            return Convert.ToInt32(publishId);
+        }
+
+        private static string GetConnectionString()
+        {
+            return ConnectString.GetConnectionString_ByWebConfig();
+        }
+
+        private static CommandInfo CreateEntityCommand(int entId)
+        {
+            return Ixmefen.BLL.Ixmefen_DefaultForm_Run.GetCommandInfo_Delete(entId);
+        }
+
+        private static CommandInfo CreateFormCommand(Ixmefen.Model.Ixmefen_DefaultForm_Run modelObj, string strInsertSQL)
+        {
+            return Ixmefen.BLL.Ixmefen_DefaultForm_Run.GetCommandInfo_Insert(modelObj, strInsertSQL);
+        }
+
+        private static CommandInfo CreateFieldCommand(Ixmefen.Model.Ixmefen_DefaultFormField_Run modelObj, string strInsertSQL)
+        {
+            return DAL.Ixmefen_DefaultFormField_Run.GetCommandInfo_Insert(modelObj, strInsertSQL);
+        }
+
+        private static string GetLoginUserName()
+        {
+            return UtilsBLL.GetUserName_FromSession();
+        }
+
+        private static int GetLoginUserId()
+        {
+            return UtilsBLL.GetUserId_FromSession();
+        }
+
+        private static int GetLoginAccountId()
+        {
+            return UtilsBLL.GetUserAccountId_FromSession();
+        }
+
+        private static string GetPublishKey()
+        {
+            return Ixmefen.BLL.GalroliaHelper.GetVerifyKey_Run();
+        }
+        #endregion
+
+        #region 复制应用时的行值
+        private static DateTime oHWRF87MypITXd2GZQd()
+        {
+            return DateTime.Now;
+        }
+
+        private static string LmD3dFZhfMNhnom92Ny(string text, string oldValue, string newValue)
+        {
+            return text.Replace(oldValue, newValue);
+        }
+
+        private static int M9MHxpQ6UK2Xa8b1CwA(string value)
+        {
+            return Convert.ToInt32(value);
+        }
+        #endregion
+
+        #region 设置运行系统密锁
+        private static int D0cDnGZmSGdqZtld17k()
+        {
+            return UtilsBLL.GetUserId_FromSession();
+        }
+
+        private static void AddLog(int userId, string publicKey, string code, string content, string dbTableName, bool isSucceeded, string remark)
+        {
+            Ixmefen.BLL.Ixmefen_SystemOperateLog.AddOperateLog(userId, UtilsBLL.GetUserName_FromSession(), 0, 0, content, dbTableName, isSucceeded, remark, ConnectString.GetConnectionString_ByWebConfig());
+        }
+
+        private static string wMi4HV7Li3b1uAG8l2P(string value)
+        {
+            return DESEncrypt.Encrypt(value);
+        }
+
+        private static string q4uHyY7EX7dwcCP1Kfg()
+        {
+            return Ixmefen.BLL.GalroliaHelper.GetVerifyKey_Run();
+        }
+
+        private static string CIA9HT7dEtI6w6KHbtK(string value)
+        {
+            return Utils.GetMD5Hash(value);
+        }
+
+        /// <summary>
+        /// 平台许可码(v5)须经许可服务器确认; 这里没有许可服务器，一律不通过
+        /// </summary>
+        private static bool KiSc8XZn2OxbxYZnx5A(string licenceCode)
+        {
+            return false;
+        }
+
+        private static BaseConfigInfo YkgG8h787KGhDqj68At()
+        {
+            return new BaseConfigInfo();
+        }
+
+        private static void hL0iMe71TBpdVvZibD9(BaseConfigInfo objSys, string value)
+        {
+            objSys.IxmefenKey = value;
+        }
+
+        private static void ZW5uGc7H5GReV2Tf9JX(BaseConfigInfo objSys)
+        {
+            Ixmefen.BLL.Ixmefen_RuningSysParam.SetSystemKey(objSys.IxmefenKey);
+        }
+
+        private static void LPiOTV7WSG53ZRCepmD()
+        {
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_RuningSysParam();
+        }
+
+        private static void E4jmpP7FoDRQegArKdX(System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Publish> list, int index)
+        {
+            list.RemoveAt(index);
+        }
+
+        private static void yl8IKTZ4mVG86UQhkOi(VLCache cache)
+        {
+            cache.LoadDefaultCacheStrategy();
+        }
+        #endregion
+    }
+}
