@@ -9,6 +9,7 @@ namespace Ixmefen.Model
 	public class ReturnValue
 	{
 		public ReturnMsg ErrObj { get; set; }
+		public string Html { get; set; }
 		public string Json { get; set; }
 	}
 }
