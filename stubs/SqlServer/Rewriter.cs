@@ -169,6 +169,12 @@ class Rewriter : TSqlFragmentVisitor
                     return cv.DataType is SqlDataTypeReference sd && sd.Parameters.Count == 1 && int.TryParse(sd.Parameters[0].Value, out var n) ? $"substr({t}, 1, {n})" : t;
                 }
             case ConvertCall cv: return Cast(cv.Parameter, cv.DataType);
+            case NamedTableReference nt when string.Equals(nt.SchemaObject.SchemaIdentifier?.Value, "INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase):
+                // INFORMATION_SCHEMA.TABLES / COLUMNS (DAL.DbOperate), from SQLite's own catalog.
+                return (string.Equals(nt.SchemaObject.BaseIdentifier.Value, "COLUMNS", StringComparison.OrdinalIgnoreCase)
+                    ? "(SELECT m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.cid + 1 AS ORDINAL_POSITION FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table', 'view'))"
+                    : "(SELECT name AS TABLE_NAME, CASE type WHEN 'view' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM sqlite_master WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite%')")
+                    + " AS " + Q(nt.Alias?.Value ?? nt.SchemaObject.BaseIdentifier.Value);
             case NamedTableReference nt:
                 return Q(nt.SchemaObject.BaseIdentifier.Value) + (nt.Alias != null ? " AS " + Q(nt.Alias.Value) : "");
             case VariableTableReference vt:
