@@ -4188,3 +4188,12 @@ CREATE TABLE [7027] (
     [成文文件] image NULL
 )
 GO
+
+-- ==== h005f: the data table of the form-engine sample app (entity 9000, menu 9000) ====
+CREATE TABLE [h005f_Product] (
+    [ProductId] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ProductName] nvarchar(50) NULL,
+    [Price] decimal(18,2) NULL,
+    [Remark] nvarchar(200) NULL
+)
+GO

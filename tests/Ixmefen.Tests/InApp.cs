@@ -49,5 +49,102 @@ namespace Ixmefen.Tests
             Ixmefen.Cache.Caches.ReSet_Ixmefen_Entity_Run();
             return cached + "|" + (Ixmefen.Cache.Caches.GetCache("/Ixmefen_Entity_Run") != null);
         }
+
+        /// <summary>A request for page?query on a new session with admin logged in.</summary>
+        static void AdminRequest(string page, string query)
+        {
+            HttpContext.Current = new HttpContext(new SimpleWorkerRequest(page, query, new StringWriter()));
+            SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("t", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            string msg;
+            Ixmefen.BLL.Ixmefen_UserView.Login("admin", "admin", out msg, false, 1);
+        }
+
+        /// <summary>Template.Main for a menu page; answers "ok|error|area ids built" or the exception's type and message.</summary>
+        public string TemplateMain(string query)
+        {
+            AdminRequest("Template.aspx", query);
+            try
+            {
+                Ixmefen.Template t = new Ixmefen.Template();
+                string err = "";
+                bool ok = t.Main(false, true, new Ixmefen.Common.Generic.Dictionary<int, string>(), ref err);
+                return ok + "|" + err + "|" + t.strHead.Length;
+            }
+            catch (Exception ex)
+            {
+                return (ex.InnerException ?? ex).GetType().Name + ": " + (ex.InnerException ?? ex).Message;
+            }
+        }
+
+        /// <summary>FormBegin.GetAjaxForm for a record; answers the entity name or the exception's type.</summary>
+        public string AjaxFormRender(int entId, string key)
+        {
+            AdminRequest("Template.aspx", "MenuId=9000&EntId=" + entId);
+            try
+            {
+                System.Text.StringBuilder head = new System.Text.StringBuilder(), html = new System.Text.StringBuilder();
+                return Ixmefen.FormHelper.FormBegin.GetAjaxForm(entId, key, 2, false, ref head, ref html, false);
+            }
+            catch (Exception ex)
+            {
+                return (ex.InnerException ?? ex).GetType().Name;
+            }
+        }
+
+        /// <summary>AjaxFormBase.CheckIsExist on h005f_Product; answers the codes for the given cases joined with '|'.</summary>
+        public string CheckIsExist(params string[] cases)
+        {
+            var form = new Ixmefen.FormHelper.AjaxFormBase<Ixmefen.Model.Ixmefen_AjaxFormField_Run, Ixmefen.Model.Ixmefen_AjaxForm_Run>();
+            var codes = new System.Collections.Generic.List<string>();
+            foreach (string c in cases)
+            {
+                string[] a = c.Split(',');
+                codes.Add(form.CheckIsExist("h005f_Product", a[0], a[1], a[2], "ProductId", a[3]).ToString());
+            }
+            return string.Join("|", codes);
+        }
+
+        /// <summary>SumbitForm.Main through the constructor Form_Run calls, the records as the page posts them (JSON); answers "IsOK|ErrorMsg|NewId" or the exception's type.</summary>
+        public string SubmitForm(string ctrlPrex, int opTypeId, string[] keys, string recordsJson)
+        {
+            AdminRequest("Services/Form_Run.asmx", "");
+            var keyList = new Ixmefen.Common.Generic.List<string>();
+            keyList.AddRange(keys);
+            var valueList = new Ixmefen.Common.Generic.List<object>();
+            valueList.Add(new System.Web.Script.Serialization.JavaScriptSerializer().DeserializeObject(recordsJson));
+            try
+            {
+                var form = new Ixmefen.FormHelper.SumbitForm(9000, 9000, 0, ctrlPrex, opTypeId, false, false, ref keyList, ref valueList, null);
+                Ixmefen.Model.ReturnMsg r = form.Main();
+                return r.IsOK + "|" + r.ErrorMsg + "|" + r.NewId;
+            }
+            catch (Exception ex)
+            {
+                return (ex.InnerException ?? ex).GetType().Name + ": " + (ex.InnerException ?? ex).Message;
+            }
+        }
+
+        /// <summary>FormPublish.Publish_Top as the admin; answers "IsOK|NewId".</summary>
+        public string PublishTop(bool cancel)
+        {
+            AdminRequest("Services/Ixmefen_Publish2.asmx", "");
+            Ixmefen.Model.ReturnMsg r = Ixmefen.FormHelper.FormPublish.Publish_Top(cancel);
+            return r.IsOK + "|" + r.NewId;
+        }
+
+        /// <summary>FormPublish.AcceptAllPublish as the admin; answers what it returns.</summary>
+        public string AcceptAllPublish(int moduleTypeId, string json)
+        {
+            AdminRequest("Services/Ixmefen_Publish2.asmx", "");
+            try
+            {
+                return Ixmefen.FormHelper.FormPublish.AcceptAllPublish(moduleTypeId, json);
+            }
+            catch (Exception ex)
+            {
+                return (ex.InnerException ?? ex).GetType().Name + ": " + (ex.InnerException ?? ex).Message;
+            }
+        }
     }
 }

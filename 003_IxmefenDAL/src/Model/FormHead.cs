@@ -17,8 +17,8 @@ namespace Ixmefen.Model
 		public string InsertTrigger { get; set; }
 		public bool IsMEnt { get; set; }
 		public int JKeydtId { get; set; }
-		public string JoinKeyField { get; set; }
-		public string KeyField { get; set; }
+		public string JoinKeyField { get; set; } = "";
+		public string KeyField { get; set; } = "";
 		public string MKeyField { get; set; }
 		public string MKeyValue { get; set; }
 		public string TableName { get; set; }

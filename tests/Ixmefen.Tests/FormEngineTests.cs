@@ -1,0 +1,48 @@
+using Xunit;
+
+namespace Ixmefen.Tests
+{
+    /// <summary>
+    /// Part 005's form engine and page template on the sample app of db/data.sql (menu 9000, entity 9000 on table
+    /// h005f_Product, with its search, Ajax, default and list forms), through InApp.
+    /// </summary>
+    public class FormEngineTests
+    {
+        const string NewProduct = "[{\"FormEditor\":{\"Ents\":[{\"EntInfo\":{\"Text\":\"\",\"ErrMsg\":\"\",\"DataType\":\"2\",\"RowState\":\"1\"},\"ProductName\":\"落地灯\",\"Price\":\"88\"}]},"
+            + "\"EntProp\":{\"table\":\"h005f_Product\",\"keyField\":\"ProductId\",\"intentId\":\"9000\",\"datatypeId\":\"2\",\"isMEnt\":\"1\",\"childCount\":\"0\"},"
+            + "\"Fields\":{\"ProductName\":{\"datatypeId\":\"2\",\"ctrlTypeId\":\"1\",\"fieldMaxLength\":\"50\"},\"Price\":{\"datatypeId\":\"7\",\"ctrlTypeId\":\"1\",\"fieldMaxLength\":\"18\"}}}]";
+
+        [Fact]
+        public void Menu_page_and_form_render_stop_at_the_licence_check_of_FormCtrlValueClass()
+        {
+            InApp app = InApp.Start();
+            Assert.StartsWith("LicenseException: A valid license cannot be granted for the type Ixmefen.FormHelper.FormCtrlValueClass", app.TemplateMain("MenuId=9000&EntId=9000"));
+            Assert.Equal("LicenseException", app.AjaxFormRender(9000, "9000"));
+        }
+
+        [Fact]
+        public void CheckIsExist_finds_a_value_leaves_out_the_record_itself_and_refuses_unsafe_names()
+        {
+            Assert.Equal("1|0|0|-1", InApp.Start().CheckIsExist("ProductName,键盘,add,0", "ProductName,键盘,update,9000", "ProductName,台灯 ;,add,0", "Product Name,x,add,0"));
+        }
+
+        [Fact]
+        public void Saving_a_form_stops_at_the_hidden_control_prefixes_and_writes_nothing()
+        {
+            InApp app = InApp.Start();
+            Assert.Equal("False||0", app.SubmitForm("AjaxFormArea", 1, new[] { "records" }, NewProduct));
+            Assert.Equal("0", app.CheckIsExist("ProductName,落地灯,add,0"));
+        }
+
+        [Fact]
+        public void Accepting_a_publish_checks_the_sign_and_dispatches_by_module_type()
+        {
+            InApp app = InApp.Start();
+            Assert.Equal("{\"ErrorMsg\":\"发布者标识非法\",\"IsOK\":false,\"NewId\":0,\"ReturnValue\":null}",
+                app.AcceptAllPublish(100, "{\"PublishCode\":\"x\",\"Sign\":\"not this system\",\"VerifyMD5\":\"0\"}"));
+            Assert.Contains("\"IsOK\":false,\"NewId\":-1", app.AcceptAllPublish(2, "{\"PublishCode\":\"x\"}"));
+            Assert.Null(app.AcceptAllPublish(999, "{}"));
+            Assert.Equal("False|-1", app.PublishTop(false));
+        }
+    }
+}
