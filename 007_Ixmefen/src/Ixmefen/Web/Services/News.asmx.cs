@@ -110,7 +110,7 @@ namespace Ixmefen.Web.Services
         }
 
         [WebMethod(Description="发送消息", EnableSession=true)]
-        public ReturnMsg SendMsg(string msgContent, string msgContent2, List<Ixmefen.Model.Ixmefen_Document> fileList)
+        public ReturnMsg SendMsg(string msgContent, string msgContent2, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
             if (!Ixmefen.BLL.GalroliaHelper.IsLogined())
             {

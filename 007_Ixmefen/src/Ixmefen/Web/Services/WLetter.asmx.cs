@@ -117,7 +117,7 @@ namespace Ixmefen.Web.Services {
         /// <param name="fileList">发送文件</param>
         /// <returns>返回新增消息的 MsgId；</returns>
         [WebMethod(Description = "发送消息", EnableSession = true)]
-        public  ReturnMsg SendMsg(string msgContent, List<Ixmefen_Document> fileList,List<Int32> userList,List<string> userNameList)
+        public  ReturnMsg SendMsg(string msgContent, System.Collections.Generic.List<Ixmefen_Document> fileList,System.Collections.Generic.List<Int32> userList,System.Collections.Generic.List<string> userNameList)
         {
             if(!BLL.GalroliaHelper.IsLogined()) {
                 return null;

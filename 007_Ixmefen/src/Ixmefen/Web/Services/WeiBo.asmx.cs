@@ -127,7 +127,7 @@ namespace Ixmefen.Web.Services
 
 
         [WebMethod(Description = "发送消息", EnableSession = true)]
-        public ReturnMsg SendMsg(string msgContent, string msgContent2, List<Ixmefen.Model.Ixmefen_Document> fileList)
+        public ReturnMsg SendMsg(string msgContent, string msgContent2, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
             if (!Ixmefen.BLL.GalroliaHelper.IsLogined())
             {
@@ -226,7 +226,7 @@ namespace Ixmefen.Web.Services
             rm.ErrorMsg = json.ToString();
             rm.IsOK = true;
 
-            SumbitForm.InsertNewMsgToList(0, 1, "共享文档", json.ToString(), rm.NewId.ToString(), msgContent2);
+            SumbitForm.InsertNewMsgToList(0, 1, "共享文档", json.ToString(), rm.NewId.ToString(), msgContent2, null, null);
 
             return rm;
 
