@@ -14,3 +14,8 @@ GO
 SET IDENTITY_INSERT [Ixmefen_User] ON
 INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9500, 1, 'user2', N'用户二', 1, 0, 1, 'DAFE7A3E9CE19842', 1, 0, GETDATE())
 SET IDENTITY_INSERT [Ixmefen_User] OFF
+-- ==== h006: rows for the 006 document services (upfile, RemoteEditFuJian) ====
+INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9200, 'h006-9200', 'h006-9200')
+INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9201, 'h006-9201', 'h006-9201')
+INSERT INTO [7027] ([Id], [文件编号]) VALUES (9200, 'h006-9200')
+GO
