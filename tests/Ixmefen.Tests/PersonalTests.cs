@@ -16,9 +16,10 @@ namespace Ixmefen.Tests
         static int D(string answer) => int.Parse(Regex.Match(answer, "\"d\":(-?\\d+)").Groups[1].Value);
         static int NewId(string answer) => int.Parse(Regex.Match(answer, "\"NewId\":(\\d+)").Groups[1].Value);
 
-        /// <summary>An upload as the upload handler leaves it in a temp folder the service names.</summary>
-        static string Upload(string folder, string guid, string name)
+        /// <summary>An upload as the upload handler leaves it in a temp folder the service names (a new guid a run: stored files stay).</summary>
+        static string Upload(string folder, string name)
         {
+            string guid = Guid.NewGuid().ToString("N");
             string dir = Path.Combine(WebDir, "UploadFiles/user/9500", folder, "Temp");
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, guid + name), "abc");
@@ -42,7 +43,7 @@ namespace Ixmefen.Tests
         public void Diary_entry_is_written_with_its_file_moved_out_of_temp()
         {
             Web web = Web.LoggedIn("user2", "user2");
-            string answer = web.Post("/Services/Diary.asmx/SendMsg", "{\"msgContent\":\"with a file\",\"fileList\":" + Upload("diary", "dg1", "d.txt") + "}");
+            string answer = web.Post("/Services/Diary.asmx/SendMsg", "{\"msgContent\":\"with a file\",\"fileList\":" + Upload("diary", "d.txt") + "}");
             Assert.Contains("\"IsOK\":true", answer);
             string path = Regex.Match(answer, "FilePath\\\\\":\\\\\"([^\\\\]+)").Groups[1].Value;
             Assert.True(File.Exists(WebDir + path.Replace("//", "/")), path);
@@ -110,7 +111,7 @@ namespace Ixmefen.Tests
         {
             Web web = Web.LoggedIn("user2", "user2");
             int folder = NewId(web.Post("/Services/Document.asmx/bns", "{\"parentId\":0,\"fileName\":\"Uploads\"}"));
-            string answer = web.Post("/Services/Document.asmx/AddDocuments", "{\"parentId\":" + folder + ",\"fileList\":" + Upload("mydisk", "ug1", "u.txt") + "}");
+            string answer = web.Post("/Services/Document.asmx/AddDocuments", "{\"parentId\":" + folder + ",\"fileList\":" + Upload("mydisk", "u.txt") + "}");
             Assert.Contains("\"ParentId\":" + folder, answer);
             string path = Regex.Match(answer, "\"FilePath\":\"([^\"]+)").Groups[1].Value;
             Assert.True(File.Exists(WebDir + path.Replace("//", "/")), path);
@@ -134,12 +135,12 @@ namespace Ixmefen.Tests
         public void Documents_are_deleted_with_their_file_and_the_temp_folder_is_cleared()
         {
             Web web = Web.LoggedIn("user2", "user2");
-            string answer = web.Post("/Services/Document.asmx/AddDocuments", "{\"parentId\":0,\"fileList\":" + Upload("mydisk", "xg1", "x.txt") + "}");
+            string answer = web.Post("/Services/Document.asmx/AddDocuments", "{\"parentId\":0,\"fileList\":" + Upload("mydisk", "x.txt") + "}");
             int id = int.Parse(Regex.Match(answer, "\"FileId\":(\\d+)").Groups[1].Value);
             string path = WebDir + Regex.Match(answer, "\"FilePath\":\"([^\"]+)").Groups[1].Value.Replace("//", "/");
             Assert.Contains("\"IsOK\":true", web.Post("/Services/Document.asmx/DeleteDocument", "{\"fileId\":" + id + "}"));
             Assert.False(File.Exists(path));
-            Upload("mydisk", "tg1", "t.txt");
+            Upload("mydisk", "t.txt");
             Assert.Equal("{\"d\":true}", web.Post("/Services/Document.asmx/mal"));
             Assert.False(Directory.Exists(Path.Combine(WebDir, "UploadFiles/user/9500/mydisk/Temp")));
         }
