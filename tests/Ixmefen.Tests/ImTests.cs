@@ -21,7 +21,9 @@ namespace Ixmefen.Tests
             admin.Post("/Services/WebIM.asmx/AddFriends2", "{\"groupId\":0,\"friends\":" + User2 + "}");
             Assert.Equal("{\"d\":true}", user2.Post("/Services/WebIM.asmx/UpdateImState", "{\"imState\":2}"));
             Assert.Contains("\"UserName\":\"user2\",\"GroupId\":", admin.Post("/Services/WebIM.asmx/GetLoadingInfo", "{\"recentCount\":5}"));
-            Assert.Contains("\"ImState\":2", admin.Post("/Services/WebIM.asmx/GetFriendsAndLinkGroup"));
+            string loading = admin.Post("/Services/WebIM.asmx/GetFriendsAndLinkGroup");
+            Assert.Contains("\"UserName\":\"admin\",\"ImState\":1", loading);
+            Assert.Contains("\"UserName\":\"user2\",\"GroupId\":0,\"RoomId\":0,\"ImState\":2", loading);
             Assert.Contains("\"UserId\":9500", admin.Post("/Services/WebIM.asmx/GetRecentTalkFriends", "{\"count\":50}"));
             Assert.Contains("\"UserId\":9500", admin.Post("/Services/WebIM.asmx/GetFriendsByPage", "{\"pageSize\":50,\"pageIndex\":1}"));
         }
