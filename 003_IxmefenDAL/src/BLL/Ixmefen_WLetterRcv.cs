@@ -41,11 +41,12 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 得到一个对象实体
+        /// 得到一个对象实体 - 接收者收到的某封私信（LId, ReceiverId）
         /// </summary>
-        public static Ixmefen.Model.Ixmefen_WLetterRcv GetModel(int rcvId, int entId, string myConnectionString)
+        public static Ixmefen.Model.Ixmefen_WLetterRcv GetModel(int lId, int receiverId, string myConnectionString)
         {
-            return Ixmefen.DAL.Ixmefen_WLetterRcv.GetModel(rcvId, entId, UtilsBLL.GetConnectionString(myConnectionString));
+            var list = Ixmefen.DAL.Ixmefen_WLetterRcv.GetModelList_byLId(lId, receiverId, UtilsBLL.GetConnectionString(myConnectionString));
+            return list != null && list.Count > 0 ? list[0] : null;
         }
 
         /// <summary>
