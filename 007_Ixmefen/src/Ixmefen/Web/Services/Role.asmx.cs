@@ -10,7 +10,7 @@ using Ixmefen.DAL;
 
 namespace Ixmefen.Web.Services
 {
-    using Ixmefen_Role = Ixmefen.BLL.Ixmefen_Role;
+    using Ixmefen_Role = Ixmefen.DAL.Ixmefen_Role;
     /// <summary>
     /// Role 的摘要说明
     /// </summary>
