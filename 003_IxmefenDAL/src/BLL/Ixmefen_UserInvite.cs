@@ -9,7 +9,7 @@ namespace Ixmefen.BLL
     public static class Ixmefen_UserInvite
     {
         /// <summary>
-        /// 邀请客户：记录邀请
+        /// 邀请客户：记录邀请，并把邀请码发到被邀请人的邮箱
         /// </summary>
         public static ReturnMsg Invite(Ixmefen.Model.Ixmefen_UserInvite obj)
         {
@@ -18,7 +18,11 @@ namespace Ixmefen.BLL
             obj.CreateTime = DateTime.Now;
             obj.InviteCode = Guid.NewGuid().ToString("N");
             int newId = Ixmefen.DAL.Ixmefen_UserInvite.Add(obj, UtilsBLL.GetConnectionString(null));
-            return new ReturnMsg(newId > 0 ? "" : "邀请失败！", newId, newId > 0);
+            if (newId < 1)
+                return new ReturnMsg("邀请失败！", newId, false);
+            if (!Ixmefen.Common.Email.SendEmail(obj.Email, "邀请", obj.Creator + " 邀请您注册，邀请码：" + obj.InviteCode))
+                return new ReturnMsg("邀请邮件发送失败：" + Ixmefen.Common.Email.ErrorMsg, newId, false);
+            return new ReturnMsg("", newId, true);
         }
     }
 }

@@ -10,6 +10,6 @@ namespace Ixmefen.Model
 	{
 		public int MenuId { get; set; }
 		public Ixmefen_Entity_Run EntObj { get; set; }
-		public Ixmefen.Common.Generic.List<Ixmefen_MenuAppArea> AppAreaObj { get; set; }
+		public System.Collections.Generic.List<Ixmefen_MenuAppArea> AppAreaObj { get; set; }
 	}
 }

@@ -20,6 +20,10 @@ using System.Web.Script.Services;
 namespace Ixmefen.Web.Services
 {
     using Utils = Ixmefen.Common.Utils;
+    using Ixmefen_User = Ixmefen.BLL.Ixmefen_User;
+    using Ixmefen_EntityPrivilege = Ixmefen.BLL.Ixmefen_EntityPrivilege;
+    using Ixmefen_SysCtrl_Address = Ixmefen.DAL.Ixmefen_SysCtrl_Address;
+    using Ixmefen_RuningSysParam = Ixmefen.BLL.Ixmefen_RuningSysParam;
     /// <summary>
     /// Comman 的摘要说明
     /// </summary>
