@@ -24,17 +24,6 @@ foreach (var file in args.Skip(2).Where(System.IO.File.Exists))
     Console.WriteLine($"loaded {file}");
 }
 if (failed > 0) Console.Error.WriteLine($"{failed} batch(es) failed");
-// INFORMATION_SCHEMA.TABLES and .COLUMNS (the columns DAL.DbOperate reads), as views over SQLite's own catalog.
-using (var c = loader.Conn.CreateCommand())
-{
-    c.CommandText = """
-        CREATE VIEW "INFORMATION_SCHEMA.TABLES" AS SELECT 'Ixmefen' AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME,
-            CASE type WHEN 'view' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM sqlite_master WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite%' AND name NOT LIKE 'INFORMATION_SCHEMA.%';
-        CREATE VIEW "INFORMATION_SCHEMA.COLUMNS" AS SELECT 'Ixmefen' AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME,
-            p.cid + 1 AS ORDINAL_POSITION, lower(p.type) AS DATA_TYPE FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table', 'view') AND m.name NOT LIKE 'sqlite%' AND m.name NOT LIKE 'INFORMATION_SCHEMA.%';
-        """;
-    c.ExecuteNonQuery();
-}
 
 var port = int.Parse(args[0]);
 var listener = new TcpListener(IPAddress.Loopback, port); listener.Start();

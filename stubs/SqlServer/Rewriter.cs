@@ -170,7 +170,7 @@ class Rewriter : TSqlFragmentVisitor
                 }
             case ConvertCall cv: return Cast(cv.Parameter, cv.DataType);
             case NamedTableReference nt:
-                return Q((string.Equals(nt.SchemaObject.SchemaIdentifier?.Value, "INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase) ? "INFORMATION_SCHEMA." : "") + nt.SchemaObject.BaseIdentifier.Value) + (nt.Alias != null ? " AS " + Q(nt.Alias.Value) : "");
+                return Q(nt.SchemaObject.BaseIdentifier.Value) + (nt.Alias != null ? " AS " + Q(nt.Alias.Value) : "");
             case VariableTableReference vt:
                 return Q(S.TableVar(Sc, vt.Variable.Name)) + (vt.Alias != null ? " AS " + Q(vt.Alias.Value) : "");
             case SchemaObjectFunctionTableReference tf:
