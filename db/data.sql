@@ -10,7 +10,8 @@ INSERT INTO [Ixmefen_UserInRole] ([UserId], [RoleId], [IsMainRole], [UserName], 
 INSERT INTO [Ixmefen_RuningSysParam] ([DefautStyleId], [SystemId], [SystemKey], [TopMenuId], [SystemName], [CompanyName], [IxmefenUserName], [InstallDate], [AccountId]) VALUES (1, 1, '', 0, N'Ixmefen', N'Ixmefen', 'admin', GETDATE(), 1)
 GO
 
--- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search item, position, home page, a notice) ====
+-- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search item, position, home page, a notice;
+-- user h007a (password admin), no administrator; an activation link for admin) ====
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, N'办公', 0, 0, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9301, N'通讯录', 9300, 1, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, 9301, N'通讯录', 1, 0, 0, 'Ixmefen_LinkMan', 0, 1, 0, 1, 0, 0, 0, 1, 'admin', GETDATE(), 1)
@@ -30,6 +31,9 @@ SET IDENTITY_INSERT [Ixmefen_MessageReceiver] ON
 INSERT INTO [Ixmefen_MessageReceiver] ([RcvId], [EntId], [MsgId], [MsgContent], [ReceiverId], [ReceiverName], [IsTop], [IsRead], [IsFlow], [SenderId], [SenderName], [SentDate], [EntName], [MenuId]) VALUES (9300, 9300, 0, N'通讯录已更新', 1, 'admin', 1, 0, 0, 1, 'admin', GETDATE(), N'通讯录', 9301)
 SET IDENTITY_INSERT [Ixmefen_MessageReceiver] OFF
 UPDATE [Ixmefen_RuningSysParam] SET [HomePageMenuId] = 9300 WHERE [AccountId] = 1
+SET IDENTITY_INSERT [Ixmefen_User] ON
+INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9300, 1, 'h007a', N'普通用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
+SET IDENTITY_INSERT [Ixmefen_User] OFF
 INSERT INTO [Ixmefen_UserVerify] ([GuidCode], [UserId], [AccountId], [CreateDate], [State], [EmailIsSend]) VALUES ('a0079300-0000-4000-8000-000000009300', 1, 1, GETDATE(), 0, 1)
 -- ==== h007c: app runtime (delete, unique check, lookup SQL) and publishing ====
 -- App 9401 (职位) over Ixmefen_Position on the main database, its rows H7C-01..03; user h007c (password admin) holds no role,

@@ -1,0 +1,27 @@
+using Xunit;
+
+namespace Ixmefen.Tests
+{
+    /// <summary>
+    /// Account jobs (J007-01, 02, 04): the session that the login sets, the activation link; on the administrator and user h007a
+    /// (no administrator) of db/data.sql and its activation row a0079300-….
+    /// </summary>
+    public class AccountTests
+    {
+        [Fact]
+        public void Activation_link_sends_a_valid_key_to_the_login_page_and_refuses_others()
+        {
+            Web web = new Web();
+            Assert.Contains("login.html", web.Get("/RegisterVerify_Run.aspx?verify=a0079300-0000-4000-8000-000000009300"));
+            Assert.Equal("验证码无效！", web.Get("/RegisterVerify_Run.aspx?verify=a0079300-0000-4000-8000-000000009301"));
+            Assert.Equal("验证码格式不正确！", web.Get("/RegisterVerify_Run.aspx?verify=not-a-key"));
+        }
+
+        [Fact]
+        public void Child_departments_need_a_login()
+        {
+            Assert.Equal("{\"d\":null}", new Web().Post("/Services/LoginSystem.asmx/GetChildDeptList", "{\"deptId\":0}"));
+            Assert.Contains("总部", Web.LoggedIn("h007a", "admin").Post("/Services/LoginSystem.asmx/GetChildDeptList", "{\"deptId\":0}"));
+        }
+    }
+}
