@@ -11,7 +11,6 @@ using Ixmefen.Common;
 using Ixmefen.DBUtility;
 using Ixmefen.ReportHelper;
 
-using Ixmefen.Common.Controls;
 
 namespace Ixmefen.Web
 {

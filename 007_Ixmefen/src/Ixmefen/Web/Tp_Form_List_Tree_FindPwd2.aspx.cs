@@ -3,17 +3,12 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Ixmefen.Common;
-using Ixmefen.Common.Controls;
 using Ixmefen.Common.Generic;
-using Ixmefen.Config.Items;
 using Ixmefen.Model;
 using Ixmefen.BLL;
 using Ixmefen.DBUtility;
 using Ixmefen.FormHelper;
-using Ixmefen.ListTreeHelper;
 using Ixmefen.ReportHelper;
-using Ixmefen.SearchHelper;
-using Ixmefen.Cache.CSRedis;
 using Ixmefen.Cache;
 
 namespace Ixmefen.Web
