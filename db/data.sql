@@ -35,26 +35,6 @@ SET IDENTITY_INSERT [Ixmefen_User] ON
 INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9300, 1, 'h007a', N'普通用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
 SET IDENTITY_INSERT [Ixmefen_User] OFF
 INSERT INTO [Ixmefen_UserVerify] ([GuidCode], [UserId], [AccountId], [CreateDate], [State], [EmailIsSend]) VALUES ('a0079300-0000-4000-8000-000000009300', 1, 1, GETDATE(), 0, 1)
--- ==== h007c: app runtime (delete, unique check, lookup SQL) and publishing ====
--- App 9401 (职位) over Ixmefen_Position on the main database, its rows H7C-01..03; user h007c (password admin) holds no role,
--- so no right on any app; one publish record of the designer site.
-INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9401, 9400, N'职位', 1, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
-INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-01', N'h007c 职位一', 0, 9401, 1)
-INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-02', N'h007c 职位二', 0, 9402, 1)
-INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-03', N'h007c 职位三', 0, 9403, 1)
-SET IDENTITY_INSERT [Ixmefen_User] ON
-INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9400, 1, 'h007c', N'无角色用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
-SET IDENTITY_INSERT [Ixmefen_User] OFF
-INSERT INTO [Ixmefen_Publish] ([PublishId], [KeyDataType], [ModuleTypeId], [ModuleTypeName], [ModuleName], [MenuId], [EntId], [EntName], [PublishTime], [Ixmefen_UserName], [SystemId], [IsPublish], [AccountId]) VALUES ('H7C-PUBLISH-1', 1, 3, N'动态表单', N'职位表单', 9400, 9401, N'职位', GETDATE(), 'admin', 1, 0, 1)
-GO
--- ==== h007b: a second user for letters, chat and friends (user name user2, password user2; PWD is DESEncrypt.Encrypt("user2", Passwordkey)) ====
-SET IDENTITY_INSERT [Ixmefen_User] ON
-INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9500, 1, 'user2', N'用户二', 1, 0, 1, 'DAFE7A3E9CE19842', 1, 0, GETDATE())
-SET IDENTITY_INSERT [Ixmefen_User] OFF
--- ==== h006: rows for the 006 document services (upfile, RemoteEditFuJian) ====
-INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9200, 'h006-9200', 'h006-9200')
-INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9201, 'h006-9201', 'h006-9201')
-INSERT INTO [7027] ([Id], [文件编号]) VALUES (9200, 'h006-9200')
 -- The system's own pages that 007 names by fixed id: the change-password/e-mail/IP and profile forms (apps 2274-2277,
 -- each a default form with one field over Ixmefen_User) and the administration pages (apps and menus of the Tp_* pages).
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2274, 0, N'我的资料', 1, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
@@ -83,4 +63,32 @@ INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConne
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2291, 3415, N'初始化我的资料', 1, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2278, 3416, N'角色管理', 1, 0, 'Ixmefen_Role', 0, 1, 0, 1, 1)
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2293, 3420, N'系统邮箱', 1, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
+-- The address picker's three levels (country, province, city).
+SET IDENTITY_INSERT [Ixmefen_SysCtrl_Address] ON
+INSERT INTO [Ixmefen_SysCtrl_Address] ([Id], [Value], [Name], [ParentId], [Label], [Code]) VALUES (9300, N'中国', N'中国', 0, 1, 'CN')
+INSERT INTO [Ixmefen_SysCtrl_Address] ([Id], [Value], [Name], [ParentId], [Label], [Code]) VALUES (9301, N'广东省', N'广东省', 9300, 2, '44')
+INSERT INTO [Ixmefen_SysCtrl_Address] ([Id], [Value], [Name], [ParentId], [Label], [Code]) VALUES (9302, N'广州市', N'广州市', 9301, 3, '4401')
+SET IDENTITY_INSERT [Ixmefen_SysCtrl_Address] OFF
+GO
+
+-- ==== h007c: app runtime (delete, unique check, lookup SQL) and publishing ====
+-- App 9401 (职位) over Ixmefen_Position on the main database, its rows H7C-01..03; user h007c (password admin) holds no role,
+-- so no right on any app; one publish record of the designer site.
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9401, 9400, N'职位', 1, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
+INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-01', N'h007c 职位一', 0, 9401, 1)
+INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-02', N'h007c 职位二', 0, 9402, 1)
+INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-03', N'h007c 职位三', 0, 9403, 1)
+SET IDENTITY_INSERT [Ixmefen_User] ON
+INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9400, 1, 'h007c', N'无角色用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
+SET IDENTITY_INSERT [Ixmefen_User] OFF
+INSERT INTO [Ixmefen_Publish] ([PublishId], [KeyDataType], [ModuleTypeId], [ModuleTypeName], [ModuleName], [MenuId], [EntId], [EntName], [PublishTime], [Ixmefen_UserName], [SystemId], [IsPublish], [AccountId]) VALUES ('H7C-PUBLISH-1', 1, 3, N'动态表单', N'职位表单', 9400, 9401, N'职位', GETDATE(), 'admin', 1, 0, 1)
+GO
+-- ==== h007b: a second user for letters, chat and friends (user name user2, password user2; PWD is DESEncrypt.Encrypt("user2", Passwordkey)) ====
+SET IDENTITY_INSERT [Ixmefen_User] ON
+INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9500, 1, 'user2', N'用户二', 1, 0, 1, 'DAFE7A3E9CE19842', 1, 0, GETDATE())
+SET IDENTITY_INSERT [Ixmefen_User] OFF
+-- ==== h006: rows for the 006 document services (upfile, RemoteEditFuJian) ====
+INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9200, 'h006-9200', 'h006-9200')
+INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9201, 'h006-9201', 'h006-9201')
+INSERT INTO [7027] ([Id], [文件编号]) VALUES (9200, 'h006-9200')
 GO
