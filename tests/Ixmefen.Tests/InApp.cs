@@ -24,7 +24,9 @@ namespace Ixmefen.Tests
             string app = Path.GetFullPath(Path.Combine(web, "../run/tests-app"));
             Directory.CreateDirectory(Path.Combine(app, "bin"));
             File.Copy(Path.Combine(web, "Web.config"), Path.Combine(app, "Web.config"), true);
-            foreach (string dll in new[] { Path.Combine(web, "bin/Ixmefen.Web.dll"), typeof(InApp).Assembly.Location })
+            // Ixmefen.Web.dll with the libraries beside it in web/bin (NPOI for the Excel export).
+            var dlls = new System.Collections.Generic.List<string>(Directory.GetFiles(Path.Combine(web, "bin"), "*.dll")) { typeof(InApp).Assembly.Location };
+            foreach (string dll in dlls)
                 File.Copy(dll, Path.Combine(app, "bin", Path.GetFileName(dll)), true);
             return (InApp)ApplicationHost.CreateApplicationHost(typeof(InApp), "/", app);
         }
@@ -41,6 +43,61 @@ namespace Ixmefen.Tests
                 + "|" + Ixmefen.Common.GalroliaHelper.GetUserName_FromSession();
         }
 
+        /// <summary>Logs the administrator in on a new session, as the report and tree builders read the user from it.</summary>
+        static void AdminSession()
+        {
+            new InApp().Login("admin", "admin");
+        }
+
+        /// <summary>The list report of an entity (ReportBegin.GetListReport); answers "entity name|head|html".</summary>
+        public string ListReport(int entId, string conditionFromLeftTree, int pageSize, int currentPage)
+        {
+            AdminSession();
+            var head = new System.Text.StringBuilder();
+            var html = new System.Text.StringBuilder();
+            string name = Ixmefen.ReportHelper.ReportBegin.GetListReport(entId, "", "", conditionFromLeftTree, "", "", pageSize, currentPage, ref head, ref html, true);
+            return name + "|" + head + "|" + html;
+        }
+
+        /// <summary>The left tree of an entity (LTreeRList.GetSuperTreeHtml); answers "error|html".</summary>
+        public string Tree(int entId)
+        {
+            AdminSession();
+            string error = "";
+            string html = Ixmefen.Control.LTreeRList.GetSuperTreeHtml(entId, "T", ref error, Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
+            return error + "|" + html;
+        }
+
+        /// <summary>The nodes the tree page fetches (getTreeLiList): the children of a node, then the nodes found by text; answers "children|found".</summary>
+        public string TreeNodes(int treeId, string parentValue, string findText)
+        {
+            AdminSession();
+            string conn = Ixmefen.ConnectString.GetConnectionString_ByWebConfig();
+            return Ixmefen.Control.LTreeRList.GetTreeNodeHtml_CallBack(treeId, true, 1, 10, parentValue, null, 0, conn)
+                + "|" + Ixmefen.Control.LTreeRList.SearchTreeHtml(treeId, 0, "CategoryName", findText, null, 0, conn);
+        }
+
+        /// <summary>Exports an entity's rows (OutPut.ExportToExcel) and reads the file back; answers "ok|file name|cells of each row, rows split by /".</summary>
+        public string ExportToExcel(int entId, int moduleTypeId)
+        {
+            AdminSession();
+            bool ok = true;
+            string name = Ixmefen.ReportHelper.OutPut.ExportToExcel(entId, moduleTypeId, "/UploadFiles/downloads/", 1, "", "", "", "", "", ref ok);
+            if (!ok) return ok + "|" + name + "|";
+            var rows = new System.Collections.Generic.List<string>();
+            using (var fs = File.OpenRead(Path.Combine(HttpRuntime.AppDomainAppPath, "UploadFiles/downloads", name)))
+            {
+                var sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
+                for (int r = 0; r <= sheet.LastRowNum; r++)
+                {
+                    var cells = new System.Collections.Generic.List<string>();
+                    foreach (var cell in sheet.GetRow(r).Cells) cells.Add(cell.ToString());
+                    rows.Add(string.Join(",", cells));
+                }
+            }
+            return ok + "|" + name + "|" + string.Join("/", rows);
+        }
+
         /// <summary>Caches a table under the data layer's key, resets it by its table name; answers "cached|after reset".</summary>
         public string CacheThenReset()
         {
@@ -48,6 +105,103 @@ namespace Ixmefen.Tests
             bool cached = Ixmefen.Cache.Caches.GetCache("/Ixmefen_Entity_Run") != null;
             Ixmefen.Cache.Caches.ReSet_Ixmefen_Entity_Run();
             return cached + "|" + (Ixmefen.Cache.Caches.GetCache("/Ixmefen_Entity_Run") != null);
+        }
+
+        /// <summary>A request for page?query on a new session with admin logged in.</summary>
+        static void AdminRequest(string page, string query)
+        {
+            HttpContext.Current = new HttpContext(new SimpleWorkerRequest(page, query, new StringWriter()));
+            SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("t", new SessionStateItemCollection(),
+                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            string msg;
+            Ixmefen.BLL.Ixmefen_UserView.Login("admin", "admin", out msg, false, 1);
+        }
+
+        /// <summary>Template.Main for a menu page; answers "ok|error|area ids built" or the exception's type and message.</summary>
+        public string TemplateMain(string query)
+        {
+            AdminRequest("Template.aspx", query);
+            try
+            {
+                Ixmefen.Template t = new Ixmefen.Template();
+                string err = "";
+                bool ok = t.Main(false, true, new Ixmefen.Common.Generic.Dictionary<int, string>(), ref err);
+                return ok + "|" + err + "|" + t.strHead.Length;
+            }
+            catch (Exception ex)
+            {
+                return (ex.InnerException ?? ex).GetType().Name + ": " + (ex.InnerException ?? ex).Message;
+            }
+        }
+
+        /// <summary>FormBegin.GetAjaxForm for a record; answers the entity name or the exception's type.</summary>
+        public string AjaxFormRender(int entId, string key)
+        {
+            AdminRequest("Template.aspx", "MenuId=9000&EntId=" + entId);
+            try
+            {
+                System.Text.StringBuilder head = new System.Text.StringBuilder(), html = new System.Text.StringBuilder();
+                return Ixmefen.FormHelper.FormBegin.GetAjaxForm(entId, key, 2, false, ref head, ref html, false);
+            }
+            catch (Exception ex)
+            {
+                return (ex.InnerException ?? ex).GetType().Name;
+            }
+        }
+
+        /// <summary>AjaxFormBase.CheckIsExist on h005f_Product; answers the codes for the given cases joined with '|'.</summary>
+        public string CheckIsExist(params string[] cases)
+        {
+            var form = new Ixmefen.FormHelper.AjaxFormBase<Ixmefen.Model.Ixmefen_AjaxFormField_Run, Ixmefen.Model.Ixmefen_AjaxForm_Run>();
+            var codes = new System.Collections.Generic.List<string>();
+            foreach (string c in cases)
+            {
+                string[] a = c.Split(',');
+                codes.Add(form.CheckIsExist("h005f_Product", a[0], a[1], a[2], "ProductId", a[3]).ToString());
+            }
+            return string.Join("|", codes);
+        }
+
+        /// <summary>SumbitForm.Main through the constructor Form_Run calls, the records as the page posts them (JSON); answers "IsOK|ErrorMsg|NewId" or the exception's type.</summary>
+        public string SubmitForm(string ctrlPrex, int opTypeId, string[] keys, string recordsJson)
+        {
+            AdminRequest("Services/Form_Run.asmx", "");
+            var keyList = new Ixmefen.Common.Generic.List<string>();
+            keyList.AddRange(keys);
+            var valueList = new Ixmefen.Common.Generic.List<object>();
+            valueList.Add(new System.Web.Script.Serialization.JavaScriptSerializer().DeserializeObject(recordsJson));
+            try
+            {
+                var form = new Ixmefen.FormHelper.SumbitForm(9000, 9000, 0, ctrlPrex, opTypeId, false, false, ref keyList, ref valueList, null);
+                Ixmefen.Model.ReturnMsg r = form.Main();
+                return r.IsOK + "|" + r.ErrorMsg + "|" + r.NewId;
+            }
+            catch (Exception ex)
+            {
+                return (ex.InnerException ?? ex).GetType().Name + ": " + (ex.InnerException ?? ex).Message;
+            }
+        }
+
+        /// <summary>FormPublish.Publish_Top as the admin; answers "IsOK|NewId".</summary>
+        public string PublishTop(bool cancel)
+        {
+            AdminRequest("Services/Ixmefen_Publish2.asmx", "");
+            Ixmefen.Model.ReturnMsg r = Ixmefen.FormHelper.FormPublish.Publish_Top(cancel);
+            return r.IsOK + "|" + r.NewId;
+        }
+
+        /// <summary>FormPublish.AcceptAllPublish as the admin; answers what it returns.</summary>
+        public string AcceptAllPublish(int moduleTypeId, string json)
+        {
+            AdminRequest("Services/Ixmefen_Publish2.asmx", "");
+            try
+            {
+                return Ixmefen.FormHelper.FormPublish.AcceptAllPublish(moduleTypeId, json);
+            }
+            catch (Exception ex)
+            {
+                return (ex.InnerException ?? ex).GetType().Name + ": " + (ex.InnerException ?? ex).Message;
+            }
         }
 
         /// <summary>Draws a CAPTCHA on a new session; answers "content type|drawn code passes|in lower case|another code passes".</summary>

@@ -10,5 +10,6 @@ namespace Ixmefen.Model
 	{
 		public ReturnMsg ErrObj { get; set; }
 		public string Html { get; set; }
+		public string Json { get; set; }
 	}
 }
