@@ -4,7 +4,7 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// The app runtime's pages and services (J007-03, 22…29), on app 9401 (职位, over Ixmefen_Position) of db/data.sql,
+    /// The app runtime's pages and services (J007-03, 14…29), on menu 9400 and app 9401 (职位, over Ixmefen_Position) of db/data.sql,
     /// its rows H7C-01…03, and user h007c, who holds no role.
     /// </summary>
     public class AppRuntimeTests
@@ -13,6 +13,45 @@ namespace Ixmefen.Tests
         public void Captcha_accepts_the_drawn_code_in_any_case_and_nothing_else()
         {
             Assert.Equal("image/jpeg|True|True|False", InApp.Start().Captcha());
+        }
+
+        [Fact]
+        public void Captcha_check_over_http_refuses_a_code_that_was_not_drawn()
+        {
+            Web web = new Web();
+            web.Get("/VerifyImage.ashx");
+            Assert.Equal(200, web.Status);
+            Assert.Equal("{\"d\":false}", web.Post("/Services/Form_Run.asmx/rnk", "{\"code\":\"0000\"}"));
+        }
+
+        [Fact]
+        public void Saves_stop_at_the_hidden_control_prefix_check_after_the_app_id_check()
+        {
+            Web web = Web.LoggedIn();
+            string save = "{\"MenuId\":9400,\"EntId\":9401,\"DbConnectId\":0,\"CtrlPrex\":\"DefaultForm\",\"OpTypeId\":1,\"IsFlow\":false,\"GetNew\":false,"
+                + "\"KeyList\":[\"rows\"],\"ValueList\":[[{\"PositionCode\":\"H7C-10\"}]],\"fileList\":[]}";
+            foreach (string m in new[] { "", "_SearchItem", "_Entity", "_Dept", "_Role", "_Trade", "_Position", "_WorkFlow", "_Menu" })
+                Assert.Equal("{\"d\":{\"ErrorMsg\":\"\",\"IsOK\":false,\"NewId\":0,\"ReturnValue\":null}}", web.Post("/Services/Form_Run.asmx/SumbitFormData" + m, save));
+            Assert.Contains("实体不存在，保存失败！", web.Post("/Services/Form_Run.asmx/SumbitFormData", save.Replace("\"EntId\":9401", "\"EntId\":0")));
+        }
+
+        [Fact]
+        public void Opening_a_form_stops_at_the_licence_check_of_its_control_values()
+        {
+            Web web = Web.LoggedIn();
+            string licence = "A valid license cannot be granted for the type Ixmefen.FormHelper.FormCtrlValueClass";
+            Assert.Contains(licence, web.Post("/Services/Form_Run.asmx/owj", "{\"EntId\":9401,\"CtrlPrex\":\"DefaultForm\",\"dbConnectId\":0}"));
+            Assert.Contains("LicenseException", web.Get("/Template_MenuForm_Run.aspx?MenuId=9400&EntId=9401&MKeyFieldValue=H7C-03&OperateType=2"));
+            Assert.Equal(500, web.Status);
+        }
+
+        [Fact]
+        public void A_menu_page_shows_its_app_list_and_tree_areas()
+        {
+            string page = Web.LoggedIn().Get("/Tp_Form_List_Tree_Tag3.aspx?MenuId=9400&EntId=9401");
+            Assert.Contains("<title>职位</title>", page);
+            Assert.Contains("<tr keyvalue=\"H7C-03\"><td>H7C-03</td><td>h007c 职位三</td></tr>", page);
+            Assert.Contains("value=\"H7C-03\" pindex=\"0\" ds=\"1\"><span>h007c 职位三</span></li>", page);
         }
 
         [Fact]

@@ -1,0 +1,51 @@
+using Xunit;
+
+namespace Ixmefen.Tests
+{
+    /// <summary>
+    /// The designer's form saves and publishing with the designer site (J007-75, 78, 79): publish record H7C-PUBLISH-1 of db/data.sql (an Ajax form of app 9401),
+    /// user h007c (h007c on the designer site).
+    /// </summary>
+    public class PublishTests
+    {
+        const string Service = "/Services/Ixmefen_Publish2.asmx/";
+
+        [Fact]
+        public void Publish_records_and_the_auto_flag_are_read_by_a_logged_in_user_only()
+        {
+            Web web = Web.LoggedIn();
+            Assert.Contains("\"ModuleName\":\"职位表单\"", web.Post(Service + "htv", "{\"PublishId\":\"H7C-PUBLISH-1\",\"ModuleTypeId\":3}"));
+            Assert.Equal("{\"d\":null}", web.Post(Service + "htv", "{\"PublishId\":\"H7C-PUBLISH-1\",\"ModuleTypeId\":2}"));
+            Assert.Contains("{\"Text\":\"职位表单\",\"Value\":\"H7C-PUBLISH-1\"}", web.Post(Service + "sck_Simple"));
+            web.Post(Service + "Seturo", "{\"Auto\":true}");
+            Assert.Equal("{\"d\":true}", web.Post(Service + "gwz"));
+            Assert.Equal("{\"d\":null}", new Web().Post(Service + "sck"));
+        }
+
+        [Fact]
+        public void Publishing_a_form_finds_no_pending_form_when_nothing_was_received()
+        {
+            string answer = Web.LoggedIn("h007c", "admin").Post(Service + "Publish", "{\"PublishId\":\"H7C-PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}");
+            Assert.Contains("\"ErrorMsg\":\"No pending publish was found for this form.\",\"IsOK\":false", answer);
+            Assert.Contains("\"ErrorMsg\":\"Current user name is empty.\"", Web.LoggedIn().Post(Service + "Publish", "{\"PublishId\":\"H7C-PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}"));
+        }
+
+        [Fact]
+        public void Designer_form_saves_stop_at_Monos_JSON_reader_for_their_field_lists()
+        {
+            Web web = Web.LoggedIn();
+            Assert.Contains("参数为空，保存失败！", web.Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm", "{\"FieldObj\":{\"EntId\":9401,\"MainObj\":{\"EntId\":9401}}}"));
+            Assert.Contains("Deserializing list type", web.Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm",
+                "{\"FieldObj\":{\"EntId\":9401,\"MainObj\":{\"EntId\":9401},\"FieldListObj\":[{\"Form_EntId\":9401,\"FieldName\":\"PositionCode\"}]}}"));
+        }
+
+        [Fact]
+        public void Receiving_a_publish_answers_the_hidden_refusal_for_a_form_without_fields_and_AcceptAllPublish_the_admin_name_check()
+        {
+            // The designer site posts the published object as the raw body (not as a JSON web-method call, which Web.Post makes).
+            Assert.Equal("{\"ErrorMsg\":\"\",\"IsOK\":false,\"NewId\":-1,\"ReturnValue\":null}", new System.Net.WebClient().UploadString(Web.BaseUrl
+                + "/Publish_AcceptForm.aspx?ModuleTypeId=3", "{\"EntId\":9401,\"MenuId\":9400,\"PublishCode\":\"H7C\",\"UserName\":\"h007c\"}"));
+            Assert.Contains("您无权限发布应用", Web.LoggedIn().Post(Service + "AcceptAllPublish", "{\"ModuleTypeId\":3,\"plshObj\":\"{}\"}"));
+        }
+    }
+}
