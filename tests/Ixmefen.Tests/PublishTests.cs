@@ -23,10 +23,12 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Publishing_a_form_finds_no_pending_form_when_nothing_was_received()
+        public void Publishing_a_form_asks_the_designer_site_then_finds_no_pending_form_when_nothing_was_received()
         {
-            string answer = Web.LoggedIn("h007c", "admin").Post(Service + "Publish", "{\"PublishId\":\"H7C-PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}");
+            Web web = Web.LoggedIn("h007c", "admin");
+            string answer = web.Post(Service + "Publish", "{\"PublishId\":\"H7C-PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}");
             Assert.Contains("\"ErrorMsg\":\"No pending publish was found for this form.\",\"IsOK\":false", answer);
+            Assert.Contains("The designer site does not let this publish start.", web.Post(Service + "Publish", "{\"PublishId\":\"\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}"));
             Assert.Contains("\"ErrorMsg\":\"Current user name is empty.\"", Web.LoggedIn().Post(Service + "Publish", "{\"PublishId\":\"H7C-PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}"));
         }
 

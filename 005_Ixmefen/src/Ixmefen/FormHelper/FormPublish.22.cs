@@ -127,6 +127,12 @@ namespace Ixmefen.FormHelper
                 ModuleTypeId = obj.ModuleType;
             }
 
+            // 启动(不是取消)前, 向设计站点确认该发布可以启动
+            if (!Cancel && !CheckCanStart(PublishId))
+            {
+                return new ReturnMsg("The designer site does not let this publish start.", -1, false);
+            }
+
             switch (ModuleTypeId)
             {
                 case -1:
