@@ -55,9 +55,10 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void List_rows_come_for_the_asked_keys_a_page_at_a_time_and_for_a_logged_in_user_only()
+        public void List_rows_come_for_the_search_values_a_page_at_a_time_and_for_a_logged_in_user_only()
         {
-            string body = "{\"sqlCdtn\":{\"EntId\":9401,\"MKeyFieldValue\":\"H7C-03\",\"PageSize\":1,\"CurrentPage\":1},\"TypeId\":1}";
+            string body = "{\"sqlCdtn\":{\"EntId\":9401,\"PageSize\":1,\"CurrentPage\":1,"
+                + "\"SqlParamList\":[{\"FieldName\":\"PositionName\",\"Value\":\"h007c 职位三\",\"DataTypeId\":2,\"Length\":100}]},\"TypeId\":1}";
             string html = Web.LoggedIn().Post("/Services/ReportHelp.asmx/GetListPartHtml", body);
             Assert.Contains("<td>h007c 职位三</td>", html.Replace("\\u003c", "<").Replace("\\u003e", ">"));
             Assert.Contains("recordcount=\\\"1\\\" pagecount=\\\"1\\\" pagesize=\\\"1\\\"", html);

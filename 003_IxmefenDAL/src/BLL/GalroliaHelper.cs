@@ -202,7 +202,7 @@ namespace Ixmefen.BLL
         {
             if (sqlCondition == null || sqlCondition.SqlParamList == null || sqlCondition.SqlParamList.Count < 1)
                 return new SqlParameter[0];
-            return Ixmefen.DAL.GalroliaHelper.GetSqlParameterList(sqlCondition.SqlParamList);
+            return Ixmefen.DAL.GalroliaHelper.GetSqlParameterList(UtilsBLL.ToList(sqlCondition.SqlParamList));
         }
 
         /// <summary>

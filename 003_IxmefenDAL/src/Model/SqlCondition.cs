@@ -38,6 +38,6 @@ namespace Ixmefen.Model
 		public int CurrentPage { get; set; }
 		public bool CheckPower { get; set; }
 		public string CtrlPrex { get; set; }
-		public Ixmefen.Common.Generic.List<SqlParam> SqlParamList { get; set; }
+		public System.Collections.Generic.List<SqlParam> SqlParamList { get; set; }
 	}
 }
