@@ -52,3 +52,18 @@ INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9200, 'h006-
 INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9201, 'h006-9201', 'h006-9201')
 INSERT INTO [7027] ([Id], [文件编号]) VALUES (9200, 'h006-9200')
 GO
+
+-- ==== h006: menu 9200 for the 006 menu pages: entity 9200 (Goods list, on h005r's table Sample_Goods, DBTableId 9100) with a list report and a tree, both shown in the menu's main view ====
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9200, N'Goods list', 0, 0, 92, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SEntId], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9200, 9200, N'Goods list', 1, 9100, 0, 'Sample_Goods', 0, 1, 0, 9200, 1, 0, 0, 1, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_ListReport_Run] ([ReportId], [ReportName], [EntId], [ModuleId], [StartUsingJs], [AtServer], [PageSize], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (NEWID(), N'Goods list', 9200, 1, 0, 1, 10, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_ListReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9200, NEWID(), 9200, 9200, 9101, 'GoodsName', 1, 2, 1, 0, 0)
+INSERT INTO [Ixmefen_ListReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9201, NEWID(), 9200, 9200, 9103, 'Price', 2, 7, 1, 0, 0)
+INSERT INTO [Ixmefen_Tree_Run] ([TreeId], [TreeName], [EntId], [SystemId], [ModuleId], [DBConnectId], [NoTitle], [NoSearch], [NoImg], [IsDesigning], [IsStatic], [DBTableName1], [IsDoubleDataSource], [BindFieldName], [IsBindToValue], [TreeTitle], [TextFieldName1], [ValueFieldName1], [ParentFieldName1], [TopNode_ParentValue1], [Tree_Dynamic1], [UseCache1], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9200, N'Goods categories', 9200, 1, 5, 0, 0, 1, 1, 0, 0, 'Sample_GoodsCategory', 0, 'CategoryId', 1, N'Categories', 'CategoryName', 'CategoryId', 'ParentId', '0', 0, 0, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_TreeCell_Run] ([CellId], [SystemId], [TreeId], [CellTypeId], [BeforeHtml], [LastHtml], [CellNo]) VALUES (9200, 1, 9200, 1, '<div class="TreeBox">', '</div>', 1)
+INSERT INTO [Ixmefen_TreeCell_Run] ([CellId], [SystemId], [TreeId], [CellTypeId], [BeforeHtml], [LastHtml], [CellNo]) VALUES (9201, 1, 9200, 2, '<div class="TreeBody">', '</div>', 2)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] ON
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [TemplateId], [ModuleTypeId], [ModuleId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9200, 1, 9200, 9200, 0, 1, 0, 0, 1, 1, 1)
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [TemplateId], [ModuleTypeId], [ModuleId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9201, 1, 9200, 9200, 0, 5, 0, 0, 2, 1, 1)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
+GO
