@@ -3934,6 +3934,21 @@ BEGIN
 END
 GO
 
+-- ==== h005r: the tables of the sample app whose report, tree and Excel export db/data.sql defines (EntId 9100) ====
+CREATE TABLE [Sample_GoodsCategory] (
+    [CategoryId] int NOT NULL PRIMARY KEY,
+    [CategoryName] nvarchar(50) NULL,
+    [ParentId] int NULL
+)
+GO
+
+CREATE TABLE [Sample_Goods] (
+    [GoodsId] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [GoodsName] nvarchar(50) NULL,
+    [CategoryId] int NULL,
+    [Price] decimal(18, 2) NULL,
+    [AddTime] datetime NULL
+)
 -- ==== h007b: instant messaging (WebIM, UserPool, MessagePool): friend group names and the IxmefenRun_IM_* procedures, written from the DAL's callers ====
 -- Ixmefen_LinkMan: [CreatorId] owns the row, [UserId]/[UserName] is the friend, [LinkTime] the seconds since 2000 of the last talk.
 -- Chat messages: each side hides a message for himself ([SenderDelete]/[ReceiverDelete]); room messages are deleted by their sender or the room's creator.
@@ -4186,5 +4201,14 @@ CREATE TABLE [7027] (
     [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [文件编号] varchar(50) NULL,
     [成文文件] image NULL
+)
+GO
+
+-- ==== h005f: the data table of the form-engine sample app (entity 9000, menu 9000) ====
+CREATE TABLE [h005f_Product] (
+    [ProductId] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [ProductName] nvarchar(50) NULL,
+    [Price] decimal(18,2) NULL,
+    [Remark] nvarchar(200) NULL
 )
 GO
