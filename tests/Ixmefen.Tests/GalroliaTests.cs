@@ -5,6 +5,73 @@ namespace Ixmefen.Tests
     /// <summary>The 006 pages and document services over HTTP, on the rows of db/data.sql (ids 9200-9299).</summary>
     public class GalroliaTests
     {
+        /// <summary>J006-01, J006-04: a designed form (one record, or the editable list) passes the form engine's licence check per field, which refuses here.</summary>
+        [Fact]
+        public void Form_pages_stop_at_the_form_licence_check()
+        {
+            Web web = new Web();
+            string page = web.Get("/Tp_Form_DefaultForm.aspx?MenuId=9000&EntId=9000&MKeyFieldValue=9000&OperateType=2");
+            Assert.Equal(500, web.Status);
+            Assert.Contains("LicenseException", page);
+            Assert.Contains("Ixmefen.FormHelper.FormCtrlValueClass", page);
+            Assert.Contains("Ixmefen.FormHelper.FormCtrlValueClass", web.Get("/Tp_Form_ListForm.aspx?MenuId=9000&EntId=9000"));
+            Assert.Equal(500, web.Status);
+        }
+
+        /// <summary>J006-02: the browse page with its tree shows the entity's tree.</summary>
+        [Fact]
+        public void Browse_page_shows_the_entity_tree()
+        {
+            Web web = new Web();
+            string page = web.Get("/Template_Tree_Detail.aspx?MenuId=9200&EntId=9200");
+            Assert.Equal(200, web.Status);
+            Assert.Contains("<title>Goods list</title>", page);
+            Assert.Contains("<div class=\"TreeTitle\">Categories</div>", page);
+            Assert.Contains("<span>Office</span>", page);
+        }
+
+        /// <summary>J006-03: the search list shows the records; the tree list report stops at its own licence check.</summary>
+        [Fact]
+        public void Search_list_shows_the_records_and_the_tree_list_report_stops_at_its_licence()
+        {
+            Web web = new Web();
+            string page = web.Get("/Template_SearchList.aspx?MenuId=9200&EntId=9200");
+            Assert.Equal(200, web.Status);
+            Assert.Contains("<td>A4 paper</td><td>25.50</td>", page);
+
+            page = web.Get("/Template_Tree_ListReport.aspx?MenuId=9200&EntId=9200");
+            Assert.Equal(500, web.Status);
+            Assert.Contains("A valid license cannot be granted for the type Galrolia.Web.Template_Tree_ListReport", page);
+        }
+
+        /// <summary>J006-05: a menu screen has one tab an entity (a link back to the page) and the current entity's areas.</summary>
+        [Fact]
+        public void Menu_page_has_a_tab_an_entity_and_the_areas_of_the_current_one()
+        {
+            Web web = new Web();
+            string page = web.Get("/Template_ListReport_Tags.aspx?MenuId=9200");
+            Assert.Contains("<a id=\"a_CurrEnt\" href=\"/Template_ListReport_Tags.aspx?MenuId=9200&EntId=9200\"> Goods list</a>", page);
+            Assert.Contains("<td>Notebook</td>", page);
+
+            page = web.Get("/Tp_ListReport.aspx?MenuId=9200");
+            Assert.Contains("href=\"/Tp_ListReport.aspx?IsUrl=0&MenuId=9200&EntId=9200\"", page);
+            Assert.Contains("<td>Notebook</td>", page);
+            Assert.Contains("<span>Pens</span>", page);
+        }
+
+        /// <summary>J006-06: in design mode each area is framed with its own module type: search 2 and block list 12 apart, image list 11 and tree 5.</summary>
+        [Fact]
+        public void Design_mode_frames_each_area_with_its_module_type()
+        {
+            Web web = new Web();
+            string page = web.Get("/Template_BlockList.aspx?MenuId=9200&EntId=9200&IsDesigning=1");
+            Assert.True(page.IndexOf("moduletypeId=\"2\"") < page.IndexOf("moduletypeId=\"12\""), page);
+
+            page = web.Get("/Template_Tree_ImgSummyList.aspx?MenuId=9200&EntId=9200&IsDesigning=1");
+            int tree = page.IndexOf("moduletypeId=\"5\" entId=\"9200\" groupId=\"0\" areaId=\"2\"");
+            Assert.True(tree >= 0 && page.IndexOf("moduletypeId=\"11\"") > tree, page);
+        }
+
         /// <summary>J006-07: the editor stores a document body and gets the same bytes back, through both services (neither asks for a login).</summary>
         [Fact]
         public void Document_services_store_a_document_and_give_it_back()
