@@ -18,14 +18,16 @@ namespace Ixmefen.Tests
             Assert.Equal(500, web.Status);
         }
 
-        /// <summary>J006-02: the browse page with its tree shows the entity's tree.</summary>
+        /// <summary>J006-02: the browse page shows the record the URL names; the browse page with a tree adds the entity's tree.</summary>
         [Fact]
-        public void Browse_page_shows_the_entity_tree()
+        public void Browse_pages_show_the_record_and_the_tree()
         {
             Web web = new Web();
-            string page = web.Get("/Template_Tree_Detail.aspx?MenuId=9200&EntId=9200");
+            string page = web.Get("/Template_Browse.aspx?MenuId=9200&EntId=9200&MKeyFieldValue=2");
             Assert.Equal(200, web.Status);
-            Assert.Contains("<title>Goods list</title>", page);
+            Assert.Contains("<tr><th>GoodsName</th><td>Notebook</td></tr>", page);
+
+            page = web.Get("/Template_Tree_Detail.aspx?MenuId=9200&EntId=9200");
             Assert.Contains("<div class=\"TreeTitle\">Categories</div>", page);
             Assert.Contains("<span>Office</span>", page);
         }
