@@ -21,6 +21,12 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
+        public void A_notification_is_stored_by_the_send_timer_which_stops_at_the_hidden_receiver_queries()
+        {
+            Assert.Equal("1|0|0", InApp.Start().Notify("h005f notice"));
+        }
+
+        [Fact]
         public void CheckIsExist_finds_a_value_leaves_out_the_record_itself_and_refuses_unsafe_names()
         {
             Assert.Equal("1|0|0|-1", InApp.Start().CheckIsExist("ProductName,键盘,add,0", "ProductName,键盘,update,9000", "ProductName,台灯 ;,add,0", "Product Name,x,add,0"));

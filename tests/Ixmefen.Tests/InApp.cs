@@ -158,5 +158,18 @@ namespace Ixmefen.Tests
             return HttpContext.Current.Response.ContentType + "|" + Ixmefen.Common.VerifyImage.CheckVerifyCode(code) + "|"
                 + Ixmefen.Common.VerifyImage.CheckVerifyCode(code.ToLower()) + "|" + Ixmefen.Common.VerifyImage.CheckVerifyCode(code == "2222" ? "3333" : "2222");
         }
+
+        /// <summary>SumbitForm.InsertNewMsgToList, then a wait for the send timer; answers "messages stored|receivers stored|still queued".</summary>
+        public string Notify(string content)
+        {
+            AdminRequest("Services/News.asmx", "");
+            Ixmefen.FormHelper.SumbitForm.InsertNewMsgToList(9000, 9000, "产品", "", "9000", content, null, null);
+            System.Threading.Thread.Sleep(3000);
+            var p = new[] { new System.Data.SqlClient.SqlParameter("@c", content) };
+            object msgs = Ixmefen.DBUtility.DbHelperSQL.GetSingle("select count(1) from Ixmefen_Message where MsgContent=@c", p);
+            var p2 = new[] { new System.Data.SqlClient.SqlParameter("@c", content) };
+            object rcvs = Ixmefen.DBUtility.DbHelperSQL.GetSingle("select count(1) from Ixmefen_MessageReceiver where MsgContent=@c", p2);
+            return msgs + "|" + rcvs + "|" + Ixmefen.FormHelper.SumbitForm.sendMsgList.Count;
+        }
     }
 }

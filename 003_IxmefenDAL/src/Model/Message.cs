@@ -11,9 +11,9 @@ namespace Ixmefen.Model
 		public int MainUserId { get; set; }
 		public string MsgContent { get; set; }
 		public int MsgId { get; set; }
-		public MessageOtherReceiver OtherReceiver { get; set; }
-		public MessageReceiver Receiver { get; set; }
-		public MessageSendOther SendOther { get; set; }
+		public MessageOtherReceiver OtherReceiver { get; set; } = new MessageOtherReceiver();
+		public MessageReceiver Receiver { get; set; } = new MessageReceiver();
+		public MessageSendOther SendOther { get; set; } = new MessageSendOther();
 		public int SenderAccountId { get; set; }
 		public int SenderDeptId { get; set; }
 		public int SenderUserId { get; set; }
