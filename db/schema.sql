@@ -4214,3 +4214,80 @@ CREATE TABLE [h005f_Product] (
     [Remark] nvarchar(200) NULL
 )
 GO
+
+-- ==== h005f: workflow procedures that the form engine's save (IsFlow), roll-back, delegate and notification paths call through DAL.WF_FlowRun, written from their callers ====
+CREATE PROCEDURE [IxmefenRun_WF_FlowRun_Update]
+    @FlowId int,
+    @RunId int,
+    @EntId int,
+    @UserId int,
+    @KeyFieldName varchar(100),
+    @KeyFieldValue varchar(100),
+    @DbTableName varchar(100),
+    @Feedback varchar(1000)
+AS
+BEGIN
+    UPDATE [WF_FlowRun] SET [EntId] = @EntId, [KeyField] = @KeyFieldName, [KeyFieldValue] = @KeyFieldValue, [DbTableName] = @DbTableName,
+        [Feedback] = @Feedback, [EditorId] = @UserId, [EditTime] = GETDATE()
+    WHERE [FlowId] = @FlowId AND [RunId] = @RunId
+    RETURN @@ROWCOUNT
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_WF_RunPrcs_UpdateDealedState]
+    @FlowId int,
+    @RunId int,
+    @PrcsId int,
+    @PrcsFlag int,
+    @NextPrcsId int,
+    @UserId int,
+    @KeyFieldValue varchar(70)
+AS
+BEGIN
+    UPDATE [WF_FlowRunPrcs] SET [PrcsFlag] = @PrcsFlag, [NextPrcsId] = @NextPrcsId, [UserId] = @UserId, [DeliverTime] = GETDATE()
+    WHERE [FlowId] = @FlowId AND [RunId] = @RunId AND [PrcsId] = @PrcsId
+    IF @KeyFieldValue IS NOT NULL
+        UPDATE [WF_FlowRun] SET [KeyFieldValue] = @KeyFieldValue WHERE [FlowId] = @FlowId AND [RunId] = @RunId
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_WF_RunPrcs_UpdateDealedState2]
+    @FlowId int,
+    @RunId int,
+    @PrcsId int,
+    @PrcsFlag int,
+    @NextPrcsId int,
+    @UserId int,
+    @IsRebut bit
+AS
+BEGIN
+    UPDATE [WF_FlowRunPrcs] SET [PrcsFlag] = @PrcsFlag, [NextPrcsId] = @NextPrcsId, [UserId] = @UserId, [IsRebut] = @IsRebut, [DeliverTime] = GETDATE()
+    WHERE [FlowId] = @FlowId AND [RunId] = @RunId AND [PrcsId] = @PrcsId
+    RETURN @@ROWCOUNT
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_WF_RunPrcs_Depute]
+    @FlowId int,
+    @RunId int,
+    @PrcsId int,
+    @MainUserId int,
+    @UserId int,
+    @UserName varchar(100),
+    @DealIds varchar(4000)
+AS
+BEGIN
+    UPDATE [WF_FlowRunPrcs] SET [MainUserId] = @MainUserId, [UserId] = @UserId, [UserName] = @UserName, [DealIds] = @DealIds
+    WHERE [FlowId] = @FlowId AND [RunId] = @RunId AND [PrcsId] = @PrcsId
+    RETURN @@ROWCOUNT
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_WF_FlowRun_GetDealedUsers]
+    @flowId int,
+    @runId int
+AS
+BEGIN
+    SELECT DISTINCT [CreatorId], [CreatorName] FROM [WF_FlowRunHsty] WHERE [FlowId] = @flowId AND [RunId] = @runId
+END
+GO

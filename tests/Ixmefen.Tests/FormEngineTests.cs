@@ -41,13 +41,14 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Accepting_a_publish_checks_the_sign_and_dispatches_by_module_type()
+        public void Accepting_a_publish_checks_the_sign_dispatches_by_module_type_and_refuses_a_system_key()
         {
             InApp app = InApp.Start();
             Assert.Equal("{\"ErrorMsg\":\"发布者标识非法\",\"IsOK\":false,\"NewId\":0,\"ReturnValue\":null}",
                 app.AcceptAllPublish(100, "{\"PublishCode\":\"x\",\"Sign\":\"not this system\",\"VerifyMD5\":\"0\"}"));
             Assert.Contains("\"IsOK\":false,\"NewId\":-1", app.AcceptAllPublish(2, "{\"PublishCode\":\"x\"}"));
             Assert.Null(app.AcceptAllPublish(999, "{}"));
+            Assert.Contains("平台许可码错误", app.AcceptAllPublish(101, "{\"Text\":\"key\",\"Value\":\"v\",\"v3\":\"code\",\"v5\":\"licence\"}"));
             Assert.Equal("False|-1", app.PublishTop(false));
         }
     }
