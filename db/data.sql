@@ -10,6 +10,8 @@ INSERT INTO [Ixmefen_UserInRole] ([UserId], [RoleId], [IsMainRole], [UserName], 
 INSERT INTO [Ixmefen_RuningSysParam] ([DefautStyleId], [SystemId], [SystemKey], [TopMenuId], [SystemName], [CompanyName], [IxmefenUserName], [InstallDate], [AccountId]) VALUES (1, 1, '', 0, N'Ixmefen', N'Ixmefen', 'admin', GETDATE(), 1)
 GO
 
+-- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search item, position, home page, a notice;
+-- user h007a (password admin), no administrator; an activation link for admin) ====
 -- ==== h005r: a sample app (EntId 9100, table Sample_Goods) with a list report, a left tree with cells, an Excel output definition and a few rows ====
 INSERT INTO [Ixmefen_DBTable_Run] ([DBTableId], [DBConnectId], [DBTableName], [DBTableByName], [IsForbid], [IsPublic], [IsView], [IsDesigning], [BuildTable], [SystemId], [CreatorId], [Creator], [CreateTime]) VALUES (9100, 0, 'Sample_Goods', N'Goods', 0, 1, 0, 0, 1, 1, 1, 'admin', GETDATE())
 INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsIdentity], [IsKey], [IsNullAble], [ShowAtListReport]) VALUES (9100, 1, 9100, 'int', 1, 'Sample_Goods', 'GoodsId', 1, 1, 0, 1)
@@ -53,17 +55,74 @@ SET IDENTITY_INSERT [Ixmefen_MessageReceiver] ON
 INSERT INTO [Ixmefen_MessageReceiver] ([RcvId], [EntId], [MsgId], [MsgContent], [ReceiverId], [ReceiverName], [IsTop], [IsRead], [IsFlow], [SenderId], [SenderName], [SentDate], [EntName], [MenuId]) VALUES (9300, 9300, 0, N'通讯录已更新', 1, 'admin', 1, 0, 0, 1, 'admin', GETDATE(), N'通讯录', 9301)
 SET IDENTITY_INSERT [Ixmefen_MessageReceiver] OFF
 UPDATE [Ixmefen_RuningSysParam] SET [HomePageMenuId] = 9300 WHERE [AccountId] = 1
+SET IDENTITY_INSERT [Ixmefen_User] ON
+INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9300, 1, 'h007a', N'普通用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
+SET IDENTITY_INSERT [Ixmefen_User] OFF
 INSERT INTO [Ixmefen_UserVerify] ([GuidCode], [UserId], [AccountId], [CreateDate], [State], [EmailIsSend]) VALUES ('a0079300-0000-4000-8000-000000009300', 1, 1, GETDATE(), 0, 1)
+-- The system's own pages that 007 names by fixed id: the change-password/e-mail/IP and profile forms (apps 2274-2277,
+-- each a default form with one field over Ixmefen_User) and the administration pages (apps and menus of the Tp_* pages).
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2274, 0, N'我的资料', 1, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2275, 0, N'修改密码', 1, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2276, 0, N'修改邮箱', 1, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2277, 0, N'绑定IP', 1, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
+INSERT INTO [Ixmefen_DefaultForm_Run] ([FormName], [EntId], [NoInit], [AccountId]) VALUES (N'我的资料', 2274, 0, 1)
+INSERT INTO [Ixmefen_DefaultForm_Run] ([FormName], [EntId], [NoInit], [AccountId]) VALUES (N'修改密码', 2275, 0, 1)
+INSERT INTO [Ixmefen_DefaultForm_Run] ([FormName], [EntId], [NoInit], [AccountId]) VALUES (N'修改邮箱', 2276, 0, 1)
+INSERT INTO [Ixmefen_DefaultForm_Run] ([FormName], [EntId], [NoInit], [AccountId]) VALUES (N'绑定IP', 2277, 0, 1)
+INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [CtrlTypeId], [TableIndex], [RowIndex]) VALUES (22741, 'a0072274-0000-4000-8000-000000002274', 2274, 2274, 1, 'RealName', 1, 1, 1, 1, 1)
+INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [CtrlTypeId], [TableIndex], [RowIndex]) VALUES (22751, 'a0072275-0000-4000-8000-000000002275', 2275, 2275, 1, 'PWD', 1, 1, 29, 1, 1)
+INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [CtrlTypeId], [TableIndex], [RowIndex]) VALUES (22761, 'a0072276-0000-4000-8000-000000002276', 2276, 2276, 1, 'Email', 1, 1, 5, 1, 1)
+INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [CtrlTypeId], [TableIndex], [RowIndex]) VALUES (22771, 'a0072277-0000-4000-8000-000000002277', 2277, 2277, 1, 'IP', 1, 1, 1, 1, 1)
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [AccountId]) VALUES (3274, N'邀请用户', 0, 1, 1, 1, 1, 1, 0, 1)
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [AccountId]) VALUES (3286, N'应用权限', 0, 1, 1, 1, 1, 1, 0, 1)
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [AccountId]) VALUES (3288, N'网页权限', 0, 1, 1, 1, 1, 1, 0, 1)
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [AccountId]) VALUES (3294, N'搜索项目', 0, 1, 1, 1, 1, 1, 0, 1)
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [AccountId]) VALUES (3415, N'初始化我的资料', 0, 1, 1, 1, 1, 1, 0, 1)
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [AccountId]) VALUES (3416, N'角色管理', 0, 1, 1, 1, 1, 1, 0, 1)
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [AccountId]) VALUES (3420, N'系统邮箱', 0, 1, 1, 1, 1, 1, 0, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2292, 3274, N'邀请用户', 1, 0, 'Ixmefen_UserInvite', 0, 1, 0, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2023, 3286, N'应用权限', 1, 0, 'Ixmefen_EntityPrivilege', 0, 1, 0, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2029, 3288, N'网页权限', 1, 0, 'Ixmefen_MenuPrivilege', 0, 1, 0, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2019, 3294, N'搜索项目', 1, 0, 'Ixmefen_SearchItem', 0, 1, 0, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2291, 3415, N'初始化我的资料', 1, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2278, 3416, N'角色管理', 1, 0, 'Ixmefen_Role', 0, 1, 0, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2293, 3420, N'系统邮箱', 1, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
+-- The address picker's three levels (country, province, city).
+SET IDENTITY_INSERT [Ixmefen_SysCtrl_Address] ON
+INSERT INTO [Ixmefen_SysCtrl_Address] ([Id], [Value], [Name], [ParentId], [Label], [Code]) VALUES (9300, N'中国', N'中国', 0, 1, 'CN')
+INSERT INTO [Ixmefen_SysCtrl_Address] ([Id], [Value], [Name], [ParentId], [Label], [Code]) VALUES (9301, N'广东省', N'广东省', 9300, 2, '44')
+INSERT INTO [Ixmefen_SysCtrl_Address] ([Id], [Value], [Name], [ParentId], [Label], [Code]) VALUES (9302, N'广州市', N'广州市', 9301, 3, '4401')
+SET IDENTITY_INSERT [Ixmefen_SysCtrl_Address] OFF
+GO
+
 -- ==== h007c: app runtime (delete, unique check, lookup SQL) and publishing ====
--- App 9401 (职位) over Ixmefen_Position on the main database, its rows H7C-01..03; user h007c (password admin) holds no role,
--- so no right on any app; one publish record of the designer site.
-INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9401, 9400, N'职位', 1, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
+-- Menu 9400 with app 9401 (职位, a list and a tree area) over Ixmefen_Position on the main database, its rows H7C-01..03;
+-- the app's key field, default form, list report, Excel output and tree; user h007c (password admin) holds no role, so no
+-- right on any app, and is h007c on the designer site; one publish record of the designer site.
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9401, 9400, N'职位', 1, 9401, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
+INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsKey]) VALUES (9401, 1, 9401, 'varchar', 2, 'Ixmefen_Position', 'PositionCode', 1)
+INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsKey]) VALUES (9402, 1, 9401, 'varchar', 2, 'Ixmefen_Position', 'PositionName', 0)
+INSERT INTO [Ixmefen_ListReport_Run] ([EntId], [ReportName], [PageSize], [StartUsingJs], [AccountId]) VALUES (9401, N'职位列表', 20, 0, 1)
+INSERT INTO [Ixmefen_ListReportField_Run] ([FldUId], [Report_EntId], [EntId], [FieldName], [FieldNO], [FieldDataTypeId]) VALUES ('94010000-0000-0000-0000-000000000001', 9401, 9401, 'PositionCode', 1, 2)
+INSERT INTO [Ixmefen_ListReportField_Run] ([FldUId], [Report_EntId], [EntId], [FieldName], [FieldNO], [FieldDataTypeId]) VALUES ('94010000-0000-0000-0000-000000000002', 9401, 9401, 'PositionName', 2, 2)
+INSERT INTO [Ixmefen_OutPut_Run] ([EntId], [ReportName], [WorkBookName], [ShowTitle], [ShowHead], [ShowTotalUp], [AccountId]) VALUES (9401, N'职位', N'职位', 1, 1, 0, 1)
+INSERT INTO [Ixmefen_OutPutField_Run] ([FldUId], [Report_EntId], [EntId], [ColumnByname], [FieldName], [ColumnWidth], [TotalUp], [FieldNO]) VALUES ('94010000-0000-0000-0000-000000000011', 9401, 9401, N'编号', 'PositionCode', 80, 0, 1)
+INSERT INTO [Ixmefen_OutPutField_Run] ([FldUId], [Report_EntId], [EntId], [ColumnByname], [FieldName], [ColumnWidth], [TotalUp], [FieldNO]) VALUES ('94010000-0000-0000-0000-000000000012', 9401, 9401, N'名称', 'PositionName', 160, 0, 2)
 INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-01', N'h007c 职位一', 0, 9401, 1)
 INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-02', N'h007c 职位二', 0, 9402, 1)
 INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-03', N'h007c 职位三', 0, 9403, 1)
 SET IDENTITY_INSERT [Ixmefen_User] ON
-INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9400, 1, 'h007c', N'无角色用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
+INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [IxmefenUserName], [CreateTime]) VALUES (9400, 1, 'h007c', N'无角色用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, 'h007c', GETDATE())
 SET IDENTITY_INSERT [Ixmefen_User] OFF
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [EntityCount], [AccountId]) VALUES (9400, N'职位', 0, 9400, 1, 0, 1, 1, 1)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] ON
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [ModuleTypeId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9401, 1, 9400, 9401, 1, 0, 1, 1, 1)
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [ModuleTypeId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9402, 1, 9400, 9401, 5, 0, 2, 1, 1)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
+INSERT INTO [Ixmefen_DefaultForm_Run] ([EntId], [FormName], [NoInit], [AtServer], [AccountId]) VALUES (9401, N'职位表单', 0, 0, 1)
+INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [CtrlTypeId], [FieldTypeId]) VALUES (9401, '94010000-0000-0000-0000-000000000021', 9401, 9401, 1, 'PositionCode', 2, 2, 9401, 1, 1)
+INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [CtrlTypeId], [FieldTypeId]) VALUES (9402, '94010000-0000-0000-0000-000000000022', 9401, 9401, 2, 'PositionName', 2, 2, 9402, 1, 1)
+INSERT INTO [Ixmefen_Tree_Run] ([TreeId], [TreeName], [EntId], [SystemId], [DBConnectId], [NoTitle], [NoSearch], [NoImg], [IsStatic], [IsDoubleDataSource], [DBTableName1], [TextFieldName1], [ValueFieldName1], [TopNode_ParentValue1], [Tree_Dynamic1], [BindFieldName], [TreeTitle], [AccountId]) VALUES (9401, N'职位树', 9401, 1, 0, 0, 0, 1, 0, 0, 'Ixmefen_Position', 'PositionName', 'PositionCode', '', 0, 'PositionCode', N'职位', 1)
 INSERT INTO [Ixmefen_Publish] ([PublishId], [KeyDataType], [ModuleTypeId], [ModuleTypeName], [ModuleName], [MenuId], [EntId], [EntName], [PublishTime], [Ixmefen_UserName], [SystemId], [IsPublish], [AccountId]) VALUES ('H7C-PUBLISH-1', 1, 3, N'动态表单', N'职位表单', 9400, 9401, N'职位', GETDATE(), 'admin', 1, 0, 1)
 GO
 -- ==== h007b: a second user for letters, chat and friends (user name user2, password user2; PWD is DESEncrypt.Encrypt("user2", Passwordkey)) ====
