@@ -47,6 +47,8 @@ namespace Ixmefen.Tests
             Assert.Equal("{\"ErrorMsg\":\"发布者标识非法\",\"IsOK\":false,\"NewId\":0,\"ReturnValue\":null}",
                 app.AcceptAllPublish(100, "{\"PublishCode\":\"x\",\"Sign\":\"not this system\",\"VerifyMD5\":\"0\"}"));
             Assert.Contains("\"IsOK\":false,\"NewId\":-1", app.AcceptAllPublish(2, "{\"PublishCode\":\"x\"}"));
+            Assert.Contains("\"ErrorMsg\":\"发布者标识非法\"", app.AcceptAllPublish(1, "{\"EntId\":9000,\"PublishCode\":\"x\",\"Sign\":\"not this system\"}"));
+            Assert.Contains("\"NewId\":-1", app.AcceptAllPublish(9, "{\"PublishCode\":\"x\"}"));
             Assert.Null(app.AcceptAllPublish(999, "{}"));
             Assert.Contains("平台许可码错误", app.AcceptAllPublish(101, "{\"Text\":\"key\",\"Value\":\"v\",\"v3\":\"code\",\"v5\":\"licence\"}"));
             Assert.Equal("False|-1", app.PublishTop(false));

@@ -7,7 +7,6 @@ using Ixmefen.Common;
 using Ixmefen.Config;
 using Ixmefen.DBUtility;
 using Ixmefen.Model;
-using Ixmefen.ReportHelper;
 
 namespace Ixmefen.FormHelper
 {
@@ -44,68 +43,107 @@ namespace Ixmefen.FormHelper
         }
 
         /// <summary>
-        /// 报表类模块的发布由 ReportPublish 接收; 它返回的 JSON 还原为 ReturnMsg
+        /// 报表类模块(列表、视图、树、题目、摘要、图片、块、浏览、输出、数据表)的发布: 核对发布码、发布者标识(本系统的验证码)
+        /// 与平台用户名后，把发布内容按模块类型放入待发布缓存(30天)，同一实体的旧内容被替换
         /// </summary>
-        private static ReturnMsg AcceptReport(int ModuleTypeId, string strPlsh)
+        private static ReturnMsg AcceptReport(object plshObj, int ModuleTypeId, string strPlsh)
         {
-            string ret = ReportPublish.Accept_Report(ModuleTypeId, strPlsh);
-            if (string.IsNullOrEmpty(ret)) return null;
-            return new JavaScriptSerializer().Deserialize<ReturnMsg>(ret);
+            JavaScriptSerializer ser = new JavaScriptSerializer();
+            System.Collections.Generic.Dictionary<string, object> obj = plshObj == null ? null : ser.DeserializeObject(strPlsh) as System.Collections.Generic.Dictionary<string, object>;
+            int entId = obj != null && obj.ContainsKey("EntId") ? Ixmefen.Common.TypeConverter.StrToInt(Convert.ToString(obj["EntId"]), -1) : -1;
+            if (entId < 1)
+            {
+                return new ReturnMsg("传入的发布对象为空", -1, false);
+            }
+            ReturnMsg msg = new ReturnMsg();
+            if (!IsValidPublishCode(obj.ContainsKey("PublishCode") ? Convert.ToString(obj["PublishCode"]) : null))
+            {
+                msg.ErrorMsg = "传入的发布对象内容为空";
+                return msg;
+            }
+            if (!obj.ContainsKey("Sign") || IsDifferent(Convert.ToString(obj["Sign"]), (string)GetApiKey()))
+            {
+                msg.ErrorMsg = "发布者标识非法";
+                return msg;
+            }
+            if (!obj.ContainsKey("UserName") || IsDifferent(Convert.ToString(obj["UserName"]), GetPublishUser()))
+            {
+                msg.ErrorMsg = "发布者标识非法";
+                return msg;
+            }
+
+            VLCache cache = GetCacheService();
+            string cacheKey = "/Ixmefen_ReportPublish_" + ModuleTypeId;
+            System.Collections.Generic.Dictionary<int, string> pending = RetrieveFromCache(cache, cacheKey) as System.Collections.Generic.Dictionary<int, string>;
+            if (pending == null)
+            {
+                pending = new System.Collections.Generic.Dictionary<int, string>();
+            }
+            pending[entId] = strPlsh;
+            ICacheStrategy cacheStrategy = new VLEplatCacheStrategy();
+            SetTimeOut(cacheStrategy, 43200);
+            SetCacheStrategy(cache, cacheStrategy);
+            AddToCache(cache, cacheKey, pending);
+            FlushCache(cache);
+
+            msg = SavePublishRecord(entId.ToString(), entId, ModuleTypeId);
+            msg.IsOK = true;
+            return msg;
         }
 
         public static ReturnMsg Accept_ListReport(ListReportRun plshObj, string strPlsh)
         {
-            return AcceptReport(1, strPlsh);
+            return AcceptReport(plshObj, 1, strPlsh);
         }
 
         public static ReturnMsg Accep_View(ViewRun plshObj, string strPlsh)
         {
-            return AcceptReport(4, strPlsh);
+            return AcceptReport(plshObj, 4, strPlsh);
         }
 
         public static ReturnMsg Accept_Tree(TreeRun plshObj, string strPlsh)
         {
-            return AcceptReport(5, strPlsh);
+            return AcceptReport(plshObj, 5, strPlsh);
         }
 
         public static ReturnMsg Accept_TitleList(TitleListRun plshObj, string strPlsh)
         {
-            return AcceptReport(9, strPlsh);
+            return AcceptReport(plshObj, 9, strPlsh);
         }
 
         public static ReturnMsg Accept_Summary(SummaryListRun plshObj, string strPlsh)
         {
-            return AcceptReport(10, strPlsh);
+            return AcceptReport(plshObj, 10, strPlsh);
         }
 
         public static ReturnMsg Accept_ImgSummyList(ImgSummyListRun plshObj, string strPlsh)
         {
-            return AcceptReport(11, strPlsh);
+            return AcceptReport(plshObj, 11, strPlsh);
         }
 
         public static ReturnMsg Accep_BlockList(BlockListRun plshObj, string strPlsh)
         {
-            return AcceptReport(12, strPlsh);
+            return AcceptReport(plshObj, 12, strPlsh);
         }
 
         public static ReturnMsg Accept_Freport(BrowseReportRun plshObj, string strPlsh)
         {
-            return AcceptReport(16, strPlsh);
+            return AcceptReport(plshObj, 16, strPlsh);
         }
 
         public static ReturnMsg Accept_DefaultBrowse(DefaultBrowseRun plshObj, string strPlsh)
         {
-            return AcceptReport(19, strPlsh);
+            return AcceptReport(plshObj, 19, strPlsh);
         }
 
         public static ReturnMsg Accept_OutPutFileSR(OutPutRun plshObj, string strPlsh)
         {
-            return AcceptReport(22, strPlsh);
+            return AcceptReport(plshObj, 22, strPlsh);
         }
 
         public static ReturnMsg Accept_DbTable(DbTableRun plshObj, string strPlsh)
         {
-            return AcceptReport(27, strPlsh);
+            return AcceptReport(plshObj, 27, strPlsh);
         }
         #endregion
 
