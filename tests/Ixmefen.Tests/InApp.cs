@@ -49,13 +49,15 @@ namespace Ixmefen.Tests
             new InApp().Login("admin", "admin");
         }
 
-        /// <summary>The list report of an entity (ReportBegin.GetListReport); answers "entity name|head|html".</summary>
-        public string ListReport(int entId, string conditionFromLeftTree, int pageSize, int currentPage)
+        /// <summary>The list report of an entity (ReportBegin.GetListReport), with a search-form "like" value when one is given; answers "entity name|head|html".</summary>
+        public string ListReport(int entId, string conditionFromLeftTree, int pageSize, int currentPage, string likeField = null, string likeValue = null)
         {
             AdminSession();
             var head = new System.Text.StringBuilder();
             var html = new System.Text.StringBuilder();
-            string name = Ixmefen.ReportHelper.ReportBegin.GetListReport(entId, "", "", conditionFromLeftTree, "", "", pageSize, currentPage, ref head, ref html, true);
+            var search = new Ixmefen.Common.Generic.List<Ixmefen.Model.SqlParam>();
+            if (likeField != null) search.Add(new Ixmefen.Model.SqlParam(likeField, likeValue, 2, -1, "like", "and", false));
+            string name = Ixmefen.ReportHelper.ReportBegin.GetListReport(entId, "", "", conditionFromLeftTree, "", "", pageSize, currentPage, ref search, ref head, ref html, true);
             return name + "|" + head + "|" + html;
         }
 

@@ -6,7 +6,7 @@ namespace Ixmefen.Tests
     public class ReportHelperTests
     {
         [Fact]
-        public void List_report_pages_the_entity_rows_and_filters_them_by_the_left_tree_node()
+        public void List_report_pages_the_entity_rows_and_filters_them_by_the_left_tree_node_and_the_search_form()
         {
             InApp app = InApp.Start();
             string page1 = app.ListReport(9100, "", 2, 1);
@@ -25,6 +25,10 @@ namespace Ixmefen.Tests
             Assert.Contains(">Ballpoint pen<", pens);
             Assert.DoesNotContain("Notebook", pens);
             Assert.Contains("recordcount=\"1\"", pens);
+
+            string searched = app.ListReport(9100, "", 0, 1, "GoodsName", "pa");
+            Assert.Contains(">A4 paper<", searched);
+            Assert.DoesNotContain("Notebook", searched);
 
             Assert.Equal("||", app.ListReport(9199, "", 0, 1));
         }

@@ -199,9 +199,10 @@ namespace Ixmefen.ReportHelper
                         continue;
                     string fieldName = param.FieldName.Trim().Replace("]", "");
                     string op = GetCompareOperator(param.CompareOperatorType);
-                    SqlParameter p = Ixmefen.DAL.GalroliaHelper.GetSqlParameter("P" + parameters.Count, param.Value, param.DataTypeId < 1 ? 2 : param.DataTypeId, param.Length < 1 ? 100 : param.Length);
-                    if (op == "like")
-                        p.Value = "%" + param.Value.Trim() + "%";
+                    // like 按文本比较（数字、日期字段也一样），值前后加 %
+                    SqlParameter p = op == "like"
+                        ? Ixmefen.DAL.GalroliaHelper.GetSqlParameter("P" + parameters.Count, "%" + param.Value.Trim() + "%", 2, 200)
+                        : Ixmefen.DAL.GalroliaHelper.GetSqlParameter("P" + parameters.Count, param.Value, param.DataTypeId < 1 ? 2 : param.DataTypeId, param.Length < 1 ? 100 : param.Length);
                     parameters.Add(p);
                     if (where.Length > 0)
                         where.Append(param.LogicOperator != null && param.LogicOperator.Trim().ToLower() == "or" ? " or " : " and ");
