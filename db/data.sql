@@ -10,8 +10,6 @@ INSERT INTO [Ixmefen_UserInRole] ([UserId], [RoleId], [IsMainRole], [UserName], 
 INSERT INTO [Ixmefen_RuningSysParam] ([DefautStyleId], [SystemId], [SystemKey], [TopMenuId], [SystemName], [CompanyName], [IxmefenUserName], [InstallDate], [AccountId]) VALUES (1, 1, '', 0, N'Ixmefen', N'Ixmefen', 'admin', GETDATE(), 1)
 GO
 
--- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search item, position, home page, a notice;
--- user h007a (password admin), no administrator; an activation link for admin) ====
 -- ==== h005r: a sample app (EntId 9100, table Sample_Goods) with a list report, a left tree with cells, an Excel output definition and a few rows ====
 INSERT INTO [Ixmefen_DBTable_Run] ([DBTableId], [DBConnectId], [DBTableName], [DBTableByName], [IsForbid], [IsPublic], [IsView], [IsDesigning], [BuildTable], [SystemId], [CreatorId], [Creator], [CreateTime]) VALUES (9100, 0, 'Sample_Goods', N'Goods', 0, 1, 0, 0, 1, 1, 1, 'admin', GETDATE())
 INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsIdentity], [IsKey], [IsNullAble], [ShowAtListReport]) VALUES (9100, 1, 9100, 'int', 1, 'Sample_Goods', 'GoodsId', 1, 1, 0, 1)
@@ -35,7 +33,8 @@ INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUE
 INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUES (N'Notebook', 2, 8.00, GETDATE())
 INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUES (N'Ballpoint pen', 3, 2.50, GETDATE())
 GO
--- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search item, position, home page, a notice) ====
+-- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search item, position, home page, a notice;
+-- user h007a (password admin), no administrator; an activation link for admin) ====
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, N'办公', 0, 0, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9301, N'通讯录', 9300, 1, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, 9301, N'通讯录', 1, 0, 0, 'Ixmefen_LinkMan', 0, 1, 0, 1, 0, 0, 0, 1, 'admin', GETDATE(), 1)
@@ -96,15 +95,33 @@ SET IDENTITY_INSERT [Ixmefen_SysCtrl_Address] OFF
 GO
 
 -- ==== h007c: app runtime (delete, unique check, lookup SQL) and publishing ====
--- App 9401 (职位) over Ixmefen_Position on the main database, its rows H7C-01..03; user h007c (password admin) holds no role,
--- so no right on any app; one publish record of the designer site.
-INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9401, 9400, N'职位', 1, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
+-- Menu 9400 with app 9401 (职位, a list and a tree area) over Ixmefen_Position on the main database, its rows H7C-01..03;
+-- the app's key field, default form, list report, Excel output and tree; user h007c (password admin) holds no role, so no
+-- right on any app, and is h007c on the designer site; one publish record of the designer site.
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9401, 9400, N'职位', 1, 9401, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
+INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsKey]) VALUES (9401, 1, 9401, 'varchar', 2, 'Ixmefen_Position', 'PositionCode', 1)
+INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsKey]) VALUES (9402, 1, 9401, 'varchar', 2, 'Ixmefen_Position', 'PositionName', 0)
+INSERT INTO [Ixmefen_ListReport_Run] ([EntId], [ReportName], [PageSize], [StartUsingJs], [AccountId]) VALUES (9401, N'职位列表', 20, 0, 1)
+INSERT INTO [Ixmefen_ListReportField_Run] ([FldUId], [Report_EntId], [EntId], [FieldName], [FieldNO], [FieldDataTypeId]) VALUES ('94010000-0000-0000-0000-000000000001', 9401, 9401, 'PositionCode', 1, 2)
+INSERT INTO [Ixmefen_ListReportField_Run] ([FldUId], [Report_EntId], [EntId], [FieldName], [FieldNO], [FieldDataTypeId]) VALUES ('94010000-0000-0000-0000-000000000002', 9401, 9401, 'PositionName', 2, 2)
+INSERT INTO [Ixmefen_OutPut_Run] ([EntId], [ReportName], [WorkBookName], [ShowTitle], [ShowHead], [ShowTotalUp], [AccountId]) VALUES (9401, N'职位', N'职位', 1, 1, 0, 1)
+INSERT INTO [Ixmefen_OutPutField_Run] ([FldUId], [Report_EntId], [EntId], [ColumnByname], [FieldName], [ColumnWidth], [TotalUp], [FieldNO]) VALUES ('94010000-0000-0000-0000-000000000011', 9401, 9401, N'编号', 'PositionCode', 80, 0, 1)
+INSERT INTO [Ixmefen_OutPutField_Run] ([FldUId], [Report_EntId], [EntId], [ColumnByname], [FieldName], [ColumnWidth], [TotalUp], [FieldNO]) VALUES ('94010000-0000-0000-0000-000000000012', 9401, 9401, N'名称', 'PositionName', 160, 0, 2)
 INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-01', N'h007c 职位一', 0, 9401, 1)
 INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-02', N'h007c 职位二', 0, 9402, 1)
 INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-03', N'h007c 职位三', 0, 9403, 1)
 SET IDENTITY_INSERT [Ixmefen_User] ON
-INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9400, 1, 'h007c', N'无角色用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
+INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [IxmefenUserName], [CreateTime]) VALUES (9400, 1, 'h007c', N'无角色用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, 'h007c', GETDATE())
 SET IDENTITY_INSERT [Ixmefen_User] OFF
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [EntityCount], [AccountId]) VALUES (9400, N'职位', 0, 9400, 1, 0, 1, 1, 1)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] ON
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [ModuleTypeId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9401, 1, 9400, 9401, 1, 0, 1, 1, 1)
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [ModuleTypeId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9402, 1, 9400, 9401, 5, 0, 2, 1, 1)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
+INSERT INTO [Ixmefen_DefaultForm_Run] ([EntId], [FormName], [NoInit], [AtServer], [AccountId]) VALUES (9401, N'职位表单', 0, 0, 1)
+INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [CtrlTypeId], [FieldTypeId]) VALUES (9401, '94010000-0000-0000-0000-000000000021', 9401, 9401, 1, 'PositionCode', 2, 2, 9401, 1, 1)
+INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [CtrlTypeId], [FieldTypeId]) VALUES (9402, '94010000-0000-0000-0000-000000000022', 9401, 9401, 2, 'PositionName', 2, 2, 9402, 1, 1)
+INSERT INTO [Ixmefen_Tree_Run] ([TreeId], [TreeName], [EntId], [SystemId], [DBConnectId], [NoTitle], [NoSearch], [NoImg], [IsStatic], [IsDoubleDataSource], [DBTableName1], [TextFieldName1], [ValueFieldName1], [TopNode_ParentValue1], [Tree_Dynamic1], [BindFieldName], [TreeTitle], [AccountId]) VALUES (9401, N'职位树', 9401, 1, 0, 0, 0, 1, 0, 0, 'Ixmefen_Position', 'PositionName', 'PositionCode', '', 0, 'PositionCode', N'职位', 1)
 INSERT INTO [Ixmefen_Publish] ([PublishId], [KeyDataType], [ModuleTypeId], [ModuleTypeName], [ModuleName], [MenuId], [EntId], [EntName], [PublishTime], [Ixmefen_UserName], [SystemId], [IsPublish], [AccountId]) VALUES ('H7C-PUBLISH-1', 1, 3, N'动态表单', N'职位表单', 9400, 9401, N'职位', GETDATE(), 'admin', 1, 0, 1)
 GO
 -- ==== h007b: a second user for letters, chat and friends (user name user2, password user2; PWD is DESEncrypt.Encrypt("user2", Passwordkey)) ====
@@ -157,3 +174,7 @@ INSERT INTO [h005f_Product] ([ProductId], [ProductName], [Price], [Remark]) VALU
 INSERT INTO [h005f_Product] ([ProductId], [ProductName], [Price], [Remark]) VALUES (9002, N'显示器', 1299, N'27寸')
 SET IDENTITY_INSERT [h005f_Product] OFF
 GO
+
+-- ==== h007b: the letters' menu and entity that WLetter.SendMsg names (fixed ids the code names: Menu 3311, Ent 2076 私信) ====
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (3311, N'私信', 0, 0, 1, 1, 1, 1, 0, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (2076, 3311, N'私信', 1, 0, 0, 'Ixmefen_WLetter', 0, 1, 0, 1, 0, 0, 0, 1, 'admin', GETDATE(), 1)

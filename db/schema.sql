@@ -4195,6 +4195,8 @@ AS
 BEGIN
     UPDATE [Ixmefen_IMRoom] SET [RoomName] = @roomName WHERE [RoomId] = @roomId
 END
+GO
+
 -- ==== h006: 006 document services ====
 -- upfile.up/down with flid "7027": the finalized document ([成文文件]) of table [7027], keyed by file number (文件编号).
 CREATE TABLE [7027] (

@@ -23,5 +23,30 @@ namespace Ixmefen.Tests
             Assert.Equal("{\"d\":null}", new Web().Post("/Services/LoginSystem.asmx/GetChildDeptList", "{\"deptId\":0}"));
             Assert.Contains("总部", Web.LoggedIn("h007a", "admin").Post("/Services/LoginSystem.asmx/GetChildDeptList", "{\"deptId\":0}"));
         }
+
+        [Fact]
+        public void Who_am_I_reads_the_session_that_the_login_set()
+        {
+            Web web = Web.LoggedIn();
+            Assert.Contains("\"UserName\":\"admin\",\"RealName\":\"管理员\"", web.Post("/Services/Comman.asmx/zom"));
+            Assert.Equal("{\"d\":\"admin\"}", web.Post("/Services/Comman.asmx/ylw"));
+            Assert.Equal("{\"d\":1}", web.Post("/Services/Comman.asmx/lux"));
+            Assert.Equal("{\"d\":1}", web.Post("/Services/Comman.asmx/mfj"));
+            Assert.Equal("{\"d\":true}", web.Post("/Services/Comman.asmx/IsLogined"));
+            Web anonymous = new Web();
+            Assert.Equal("{\"d\":false}", anonymous.Post("/Services/Comman.asmx/IsLogined"));
+            Assert.Equal("{\"d\":null}", anonymous.Post("/Services/Comman.asmx/zom"));
+        }
+
+        [Fact]
+        public void Password_email_ip_and_profile_forms_stop_at_the_form_licence_check()
+        {
+            Web web = Web.LoggedIn();
+            foreach (string page in new[] { "ChangePwd", "ChangeEmail", "ChangeIp", "EditMyMsg" })
+            {
+                Assert.Contains("LicenseException", web.Get("/Template_" + page + "_Run.aspx"));
+                Assert.Equal(500, web.Status);
+            }
+        }
     }
 }

@@ -53,6 +53,9 @@ namespace Ixmefen.Tests
             Web web = Web.LoggedIn();
             Assert.Contains("系统管理员", web.Post("/Services/Role.asmx/GetRoleHtml_DropDownSelect", "{\"EntId\":9300,\"BindFieldName\":\"RoleId\"}"));
             Assert.Contains("\"PositionName\":\"经理\"", web.Post("/Services/WebService2.asmx/rmb"));
+            Assert.Contains("\"Text\":\"经理\"", web.Post("/Services/Comman.asmx/rmb"));
+            Assert.Contains("\"Text\":\"总部\"", web.Post("/Services/Comman.asmx/GetDeptList"));
+            Assert.Contains("\"Text\":\"系统管理员\"", web.Post("/Services/Comman.asmx/GetRoleList"));
         }
 
         [Fact]
@@ -62,6 +65,57 @@ namespace Ixmefen.Tests
             Assert.Contains("\"IsOK\":true,\"NewId\":9302", web.Post("/Services/Menu_Run.asmx/SaveMenu", "{\"MenuObj\":{\"MenuId\":9302,\"MenuName\":\"h007a page\",\"ParentId\":9300}}"));
             Assert.Contains("\"NewId\":6", web.Post("/Services/Menu_Run.asmx/gjfstate", "{\"menuId\":9301}"));
             Assert.Contains("-5", new Web().Post("/Services/Menu_Run.asmx/gjfstate", "{\"menuId\":9301}"));
+        }
+
+        [Fact]
+        public void Designer_saves_an_app_with_its_page_areas()
+        {
+            string app = "{\"AppObj\":{\"MenuId\":9301,\"EntObj\":{\"EntId\":9302,\"MenuId\":9301,\"EntName\":\"h007a app\"},"
+                + "\"AppAreaObj\":[{\"MenuId\":9301,\"EntId\":9302,\"AreaId\":2,\"ModuleTypeId\":1,\"TemplateId\":1}]}}";
+            Assert.Contains("您的登陆信息已过期", new Web().Post("/Services/App_Run.asmx/SumbitApp", app));
+            Web web = Web.LoggedIn();
+            Assert.Contains("\"IsOK\":true", web.Post("/Services/App_Run.asmx/SumbitApp", app));
+            Assert.Contains("\"EntId\":9302,\"GroupId\":0,\"MenuId\":9301", web.Post("/Services/MenuAppArea.asmx/GetArea_ByEntId", "{\"menuId\":9301,\"entId\":9302}"));
+            Assert.Contains("\"EntName\":\"h007a app\"", web.Post("/Services/Entity_Run.asmx/GetEntityAndMenuList", "{\"EntId\":9302}"));
+        }
+
+
+        [Fact]
+        public void Administration_pages_are_for_the_system_manager_only()
+        {
+            string[] pages = { "Tp_Form_AppPower.aspx?MenuId=3286&EntId=2023", "Tp_Form_MenuPower.aspx?MenuId=3288&EntId=2029",
+                "Tp_Form_RoleMng.aspx?MenuId=3416&EntId=2278", "Tp_Form_MnSearchItem.aspx?MenuId=3294&EntId=2019",
+                "Tp_Form_List_Tree_InviteUser.aspx?MenuId=3274&EntId=2292", "Tp_Form_List_Tree_SetSystemEmail.aspx?MenuId=3420&EntId=2293",
+                "Tp_ListReport_UserMng.aspx?MenuId=9301&EntId=9300", "Tp_ListReport_EmployeeMng.aspx?MenuId=9301&EntId=9300" };
+            Web admin = Web.LoggedIn(), user = Web.LoggedIn("h007a", "admin");
+            foreach (string page in pages)
+            {
+                Assert.Contains("<ul class=\"nav\">", admin.Get("/" + page));
+                Assert.Equal("您无权限进行操作。", user.Get("/" + page));
+            }
+        }
+
+        [Fact]
+        public void Schema_browse_lists_tables_and_fields_and_checks_a_new_name()
+        {
+            Web web = Web.LoggedIn();
+            Assert.Equal("{\"d\":\"false\"}", web.Post("/Services/Comman.asmx/rch", "{\"taskId\":1,\"value1\":\"Ixmefen_User\",\"value2\":\"\",\"value3\":\"\"}"));
+            Assert.Equal("{\"d\":\"true\"}", web.Post("/Services/Comman.asmx/rch", "{\"taskId\":1,\"value1\":\"h007a_New\",\"value2\":\"\",\"value3\":\"\"}"));
+            Assert.Equal("{\"d\":\"wrong\"}", web.Post("/Services/Comman.asmx/rch", "{\"taskId\":1,\"value1\":\"a;b\",\"value2\":\"\",\"value3\":\"\"}"));
+            Assert.Equal("{\"d\":\"unlogin\"}", new Web().Post("/Services/Comman.asmx/rch", "{\"taskId\":1,\"value1\":\"x\",\"value2\":\"\",\"value3\":\"\"}"));
+            Assert.Contains("Ixmefen_UserView", web.Post("/Services/Comman.asmx/GetDbTableList_noSysTem?jsoncallback=cb", "{\"GetDbTable\":false,\"GetView\":true}"));
+            Assert.StartsWith("cb({\"Result\":\"DeptId,DeptCode,DeptName,", web.Post("/Services/Comman.asmx/tdj?jsoncallback=cb", "{\"dbTableName\":\"Ixmefen_Dept\",\"isView\":false}"));
+        }
+
+        [Fact]
+        public void Registration_check_refuses_a_wrong_key_and_the_machine_code_is_built_from_mono_failures()
+        {
+            Web web = Web.LoggedIn();
+            Assert.Contains("系统验证未通过", web.Post("/Services/Comman.asmx/ifz", "{\"verifyKey\":\"wrong\",\"email\":\"admin\"}"));
+            // NETAPI32 Netbios has no library on Mono (the MAC part stays empty) and WMI throws (its catch blocks answer "Error …").
+            string code = Ixmefen.Common.DESEncrypt.Encrypt("Error CPUIDError HarddiskId");
+            Assert.Contains("\"ErrorMsg\":\"task:" + code + "\"", web.Post("/Services/Comman.asmx/ifz_GetRster", "{\"verifyKey\":\"\",\"email\":\"\",\"taskList\":null}"));
+            Assert.Equal("{\"d\":\"" + code + "\"}", web.Post("/Services/Comman.asmx/rch", "{\"taskId\":2,\"value1\":\"\",\"value2\":\"\",\"value3\":\"\"}"));
         }
     }
 }

@@ -63,5 +63,26 @@ namespace Ixmefen.Tests
             Assert.Contains("\"RcvId\":9300", web.Post("/Services/HomePageWS.asmx/cxr", "{" + filter + "}"));
             Assert.Equal("{\"d\":0}", web.Post("/Services/HomePageWS.asmx/qku", "{" + filter + ",\"MinRcvId\":9300}"));
         }
+
+        [Fact]
+        public void Address_picker_lists_each_level_with_the_chosen_value_selected()
+        {
+            Web web = new Web();
+            Assert.Contains("<option vid=\\\"9300\\\" value=\\\"中国\\\">中国</option>", web.Post("/Services/Comman.asmx/GetAddress_OptionHtml2", "{\"ParentId\":0,\"VLabel\":1}").Replace("\\u003c", "<").Replace("\\u003e", ">"));
+            string levels = web.Post("/Services/Comman.asmx/GetAddress_OptionHtml", "{\"Value1\":\"中国\",\"Value2\":\"广东省\",\"Value3\":\"\"}").Replace("\\u003c", "<").Replace("\\u003e", ">");
+            Assert.Contains("value=\\\"广东省\\\" selected>", levels);
+            Assert.Contains("value=\\\"广州市\\\">广州市", levels);
+        }
+
+        [Fact]
+        public void Home_page_id_and_site_visits()
+        {
+            Web web = Web.LoggedIn();
+            Assert.Equal("{\"d\":9300}", web.Post("/Services/Comman.asmx/gpd"));
+            Assert.Equal("{\"d\":-1}", new Web().Post("/Services/Comman.asmx/gpd"));
+            web.Post("/Services/Comman.asmx/AddSiteVisitLog", "{\"pageId\":9399,\"isVisit\":true}");
+            string count = Ixmefen.Common.DESEncrypt.Encrypt("select count(*) from Ixmefen_SiteVisit where PageId=9399 and UserName='admin'");
+            Assert.NotEqual("0*vla*", web.Get("/MainProgram_Ajax_ExecuteSQL.aspx?EntId=9300&getdatastr=" + count));
+        }
     }
 }

@@ -1,0 +1,11 @@
+<%@ Page Language="C#" Inherits="Ixmefen.Web.Template_ChangeIp_Run" %>
+<!DOCTYPE html>
+<html>
+<head>
+<title><%= EntName %></title>
+<%= strHead %>
+</head>
+<body>
+<%= strFormHtml %>
+</body>
+</html>

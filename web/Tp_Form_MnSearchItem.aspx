@@ -1,0 +1,14 @@
+<%@ Page Language="C#" Inherits="Ixmefen.Web.Tp_Form_MnSearchItem" %>
+<!DOCTYPE html>
+<html>
+<head>
+<title><%= templateObj.EntName %></title>
+<%= templateObj.strHead %>
+</head>
+<body>
+<%= templateObj.strTagHtml %>
+<% if (templateObj.moduleMsgList != null) foreach (int areaId in templateObj.moduleMsgList.Keys) { %>
+<%= templateObj.GetModuleHtml(areaId) %>
+<% } %>
+</body>
+</html>
