@@ -92,6 +92,10 @@ INSERT INTO [Ixmefen_SysCtrl_Address] ([Id], [Value], [Name], [ParentId], [Label
 INSERT INTO [Ixmefen_SysCtrl_Address] ([Id], [Value], [Name], [ParentId], [Label], [Code]) VALUES (9301, N'广东省', N'广东省', 9300, 2, '44')
 INSERT INTO [Ixmefen_SysCtrl_Address] ([Id], [Value], [Name], [ParentId], [Label], [Code]) VALUES (9302, N'广州市', N'广州市', 9301, 3, '4401')
 SET IDENTITY_INSERT [Ixmefen_SysCtrl_Address] OFF
+-- A system category for the designer's category list (Comman.dwgList).
+SET IDENTITY_INSERT [Ixmefen_SystemType] ON
+INSERT INTO [Ixmefen_SystemType] ([SystemTypeId], [SystemTypeName], [GroupId]) VALUES (9300, N'办公', 1)
+SET IDENTITY_INSERT [Ixmefen_SystemType] OFF
 GO
 
 -- ==== h007c: app runtime (delete, unique check, lookup SQL) and publishing ====

@@ -105,6 +105,7 @@ namespace Ixmefen.Tests
             Assert.Equal("{\"d\":\"unlogin\"}", new Web().Post("/Services/Comman.asmx/rch", "{\"taskId\":1,\"value1\":\"x\",\"value2\":\"\",\"value3\":\"\"}"));
             Assert.Contains("Ixmefen_UserView", web.Post("/Services/Comman.asmx/GetDbTableList_noSysTem?jsoncallback=cb", "{\"GetDbTable\":false,\"GetView\":true}"));
             Assert.StartsWith("cb({\"Result\":\"DeptId,DeptCode,DeptName,", web.Post("/Services/Comman.asmx/tdj?jsoncallback=cb", "{\"dbTableName\":\"Ixmefen_Dept\",\"isView\":false}"));
+            Assert.Contains("\"Text\":\"办公\"", web.Post("/Services/Comman.asmx/dwgList"));
         }
 
         [Fact]
