@@ -96,6 +96,20 @@ SET IDENTITY_INSERT [Ixmefen_SysCtrl_Address] OFF
 SET IDENTITY_INSERT [Ixmefen_SystemType] ON
 INSERT INTO [Ixmefen_SystemType] ([SystemTypeId], [SystemTypeName], [GroupId]) VALUES (9300, N'办公', 1)
 SET IDENTITY_INSERT [Ixmefen_SystemType] OFF
+-- User management's list (Tp_ListReport_UserMng / EmployeeMng take the page from the URL): page 9303 with app 9303,
+-- a list report of user names over Ixmefen_User (table 9303, its key and two fields).
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [AccountId]) VALUES (9303, N'用户管理', 9300, 1, 3, 1, 0, 1, 0, 1)
+INSERT INTO [Ixmefen_DBTable_Run] ([DBTableId], [DBConnectId], [DBTableName], [DBTableByName], [IsForbid], [IsPublic], [IsView], [IsDesigning], [BuildTable], [SystemId], [CreatorId], [Creator], [CreateTime]) VALUES (9303, 0, 'Ixmefen_User', N'用户', 0, 1, 0, 0, 1, 1, 1, 'admin', GETDATE())
+INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsIdentity], [IsKey], [IsNullAble], [ShowAtListReport]) VALUES (9303, 1, 9303, 'int', 1, 'Ixmefen_User', 'UserId', 1, 1, 0, 1)
+INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsIdentity], [IsKey], [IsNullAble], [ShowAtListReport]) VALUES (9304, 1, 9303, 'varchar', 2, 'Ixmefen_User', 'UserName', 0, 0, 1, 1)
+INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsIdentity], [IsKey], [IsNullAble], [ShowAtListReport]) VALUES (9305, 1, 9303, 'varchar', 2, 'Ixmefen_User', 'RealName', 0, 0, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9303, 9303, N'用户管理', 1, 9303, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
+INSERT INTO [Ixmefen_ListReport_Run] ([ReportId], [ReportName], [EntId], [ModuleId], [StartUsingJs], [AtServer], [PageSize], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (NEWID(), N'用户', 9303, 1, 0, 1, 20, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_ListReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9303, NEWID(), 9303, 9303, 9304, 'UserName', 1, 2, 1, 0, 0)
+INSERT INTO [Ixmefen_ListReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9304, NEWID(), 9303, 9303, 9305, 'RealName', 2, 2, 1, 0, 0)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] ON
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [TemplateId], [ModuleTypeId], [ModuleId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9303, 1, 9303, 9303, 1, 1, 0, 0, 1, 0, 1)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
 GO
 
 -- ==== h007c: app runtime (delete, unique check, lookup SQL) and publishing ====

@@ -86,13 +86,14 @@ namespace Ixmefen.Tests
             string[] pages = { "Tp_Form_AppPower.aspx?MenuId=3286&EntId=2023", "Tp_Form_MenuPower.aspx?MenuId=3288&EntId=2029",
                 "Tp_Form_RoleMng.aspx?MenuId=3416&EntId=2278", "Tp_Form_MnSearchItem.aspx?MenuId=3294&EntId=2019",
                 "Tp_Form_List_Tree_InviteUser.aspx?MenuId=3274&EntId=2292", "Tp_Form_List_Tree_SetSystemEmail.aspx?MenuId=3420&EntId=2293",
-                "Tp_ListReport_UserMng.aspx?MenuId=9301&EntId=9300", "Tp_ListReport_EmployeeMng.aspx?MenuId=9301&EntId=9300" };
+                "Tp_ListReport_UserMng.aspx?MenuId=9303&EntId=9303", "Tp_ListReport_EmployeeMng.aspx?MenuId=9303&EntId=9303" };
             Web admin = Web.LoggedIn(), user = Web.LoggedIn("h007a", "admin");
             foreach (string page in pages)
             {
                 Assert.Contains("<ul class=\"nav\">", admin.Get("/" + page));
                 Assert.Equal("您无权限进行操作。", user.Get("/" + page));
             }
+            Assert.Contains("<td>h007a</td><td>普通用户</td>", admin.Get("/Tp_ListReport_UserMng.aspx?MenuId=9303&EntId=9303"));
         }
 
         [Fact]
