@@ -21,6 +21,12 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
+        public void A_notification_is_stored_by_the_send_timer_which_stops_at_the_hidden_receiver_queries()
+        {
+            Assert.Equal("1|0|0", InApp.Start().Notify("h005f notice"));
+        }
+
+        [Fact]
         public void CheckIsExist_finds_a_value_leaves_out_the_record_itself_and_refuses_unsafe_names()
         {
             Assert.Equal("1|0|0|-1", InApp.Start().CheckIsExist("ProductName,键盘,add,0", "ProductName,键盘,update,9000", "ProductName,台灯 ;,add,0", "Product Name,x,add,0"));
@@ -35,13 +41,16 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Accepting_a_publish_checks_the_sign_and_dispatches_by_module_type()
+        public void Accepting_a_publish_checks_the_sign_dispatches_by_module_type_and_refuses_a_system_key()
         {
             InApp app = InApp.Start();
             Assert.Equal("{\"ErrorMsg\":\"发布者标识非法\",\"IsOK\":false,\"NewId\":0,\"ReturnValue\":null}",
                 app.AcceptAllPublish(100, "{\"PublishCode\":\"x\",\"Sign\":\"not this system\",\"VerifyMD5\":\"0\"}"));
             Assert.Contains("\"IsOK\":false,\"NewId\":-1", app.AcceptAllPublish(2, "{\"PublishCode\":\"x\"}"));
+            Assert.Contains("\"ErrorMsg\":\"发布者标识非法\"", app.AcceptAllPublish(1, "{\"EntId\":9000,\"PublishCode\":\"x\",\"Sign\":\"not this system\"}"));
+            Assert.Contains("\"NewId\":-1", app.AcceptAllPublish(9, "{\"PublishCode\":\"x\"}"));
             Assert.Null(app.AcceptAllPublish(999, "{}"));
+            Assert.Contains("平台许可码错误", app.AcceptAllPublish(101, "{\"Text\":\"key\",\"Value\":\"v\",\"v3\":\"code\",\"v5\":\"licence\"}"));
             Assert.Equal("False|-1", app.PublishTop(false));
         }
     }
