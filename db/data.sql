@@ -10,8 +10,6 @@ INSERT INTO [Ixmefen_UserInRole] ([UserId], [RoleId], [IsMainRole], [UserName], 
 INSERT INTO [Ixmefen_RuningSysParam] ([DefautStyleId], [SystemId], [SystemKey], [TopMenuId], [SystemName], [CompanyName], [IxmefenUserName], [InstallDate], [AccountId]) VALUES (1, 1, '', 0, N'Ixmefen', N'Ixmefen', 'admin', GETDATE(), 1)
 GO
 
--- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search item, position, home page, a notice;
--- user h007a (password admin), no administrator; an activation link for admin) ====
 -- ==== h005r: a sample app (EntId 9100, table Sample_Goods) with a list report, a left tree with cells, an Excel output definition and a few rows ====
 INSERT INTO [Ixmefen_DBTable_Run] ([DBTableId], [DBConnectId], [DBTableName], [DBTableByName], [IsForbid], [IsPublic], [IsView], [IsDesigning], [BuildTable], [SystemId], [CreatorId], [Creator], [CreateTime]) VALUES (9100, 0, 'Sample_Goods', N'Goods', 0, 1, 0, 0, 1, 1, 1, 'admin', GETDATE())
 INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsIdentity], [IsKey], [IsNullAble], [ShowAtListReport]) VALUES (9100, 1, 9100, 'int', 1, 'Sample_Goods', 'GoodsId', 1, 1, 0, 1)
@@ -35,7 +33,8 @@ INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUE
 INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUES (N'Notebook', 2, 8.00, GETDATE())
 INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUES (N'Ballpoint pen', 3, 2.50, GETDATE())
 GO
--- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search item, position, home page, a notice) ====
+-- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search item, position, home page, a notice;
+-- user h007a (password admin), no administrator; an activation link for admin) ====
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, N'办公', 0, 0, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9301, N'通讯录', 9300, 1, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, 9301, N'通讯录', 1, 0, 0, 'Ixmefen_LinkMan', 0, 1, 0, 1, 0, 0, 0, 1, 'admin', GETDATE(), 1)
@@ -93,6 +92,24 @@ INSERT INTO [Ixmefen_SysCtrl_Address] ([Id], [Value], [Name], [ParentId], [Label
 INSERT INTO [Ixmefen_SysCtrl_Address] ([Id], [Value], [Name], [ParentId], [Label], [Code]) VALUES (9301, N'广东省', N'广东省', 9300, 2, '44')
 INSERT INTO [Ixmefen_SysCtrl_Address] ([Id], [Value], [Name], [ParentId], [Label], [Code]) VALUES (9302, N'广州市', N'广州市', 9301, 3, '4401')
 SET IDENTITY_INSERT [Ixmefen_SysCtrl_Address] OFF
+-- A system category for the designer's category list (Comman.dwgList).
+SET IDENTITY_INSERT [Ixmefen_SystemType] ON
+INSERT INTO [Ixmefen_SystemType] ([SystemTypeId], [SystemTypeName], [GroupId]) VALUES (9300, N'办公', 1)
+SET IDENTITY_INSERT [Ixmefen_SystemType] OFF
+-- User management's list (Tp_ListReport_UserMng / EmployeeMng take the page from the URL): page 9303 with app 9303,
+-- a list report of user names over Ixmefen_User (table 9303, its key and two fields).
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [AccountId]) VALUES (9303, N'用户管理', 9300, 1, 3, 1, 0, 1, 0, 1)
+INSERT INTO [Ixmefen_DBTable_Run] ([DBTableId], [DBConnectId], [DBTableName], [DBTableByName], [IsForbid], [IsPublic], [IsView], [IsDesigning], [BuildTable], [SystemId], [CreatorId], [Creator], [CreateTime]) VALUES (9303, 0, 'Ixmefen_User', N'用户', 0, 1, 0, 0, 1, 1, 1, 'admin', GETDATE())
+INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsIdentity], [IsKey], [IsNullAble], [ShowAtListReport]) VALUES (9303, 1, 9303, 'int', 1, 'Ixmefen_User', 'UserId', 1, 1, 0, 1)
+INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsIdentity], [IsKey], [IsNullAble], [ShowAtListReport]) VALUES (9304, 1, 9303, 'varchar', 2, 'Ixmefen_User', 'UserName', 0, 0, 1, 1)
+INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsIdentity], [IsKey], [IsNullAble], [ShowAtListReport]) VALUES (9305, 1, 9303, 'varchar', 2, 'Ixmefen_User', 'RealName', 0, 0, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9303, 9303, N'用户管理', 1, 9303, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
+INSERT INTO [Ixmefen_ListReport_Run] ([ReportId], [ReportName], [EntId], [ModuleId], [StartUsingJs], [AtServer], [PageSize], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (NEWID(), N'用户', 9303, 1, 0, 1, 20, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_ListReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9303, NEWID(), 9303, 9303, 9304, 'UserName', 1, 2, 1, 0, 0)
+INSERT INTO [Ixmefen_ListReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9304, NEWID(), 9303, 9303, 9305, 'RealName', 2, 2, 1, 0, 0)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] ON
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [TemplateId], [ModuleTypeId], [ModuleId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9303, 1, 9303, 9303, 1, 1, 0, 0, 1, 0, 1)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
 GO
 
 -- ==== h007c: app runtime (delete, unique check, lookup SQL) and publishing ====
@@ -134,6 +151,20 @@ INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9200, 'h006-
 INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9201, 'h006-9201', 'h006-9201')
 INSERT INTO [7027] ([Id], [文件编号]) VALUES (9200, 'h006-9200')
 GO
+
+-- ==== h006: menu 9200 for the 006 menu pages: entity 9200 (Goods list, on h005r's table Sample_Goods, DBTableId 9100) with a list report and a tree, both shown in the menu's main view ====
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9200, N'Goods list', 0, 0, 92, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SEntId], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9200, 9200, N'Goods list', 1, 9100, 0, 'Sample_Goods', 0, 1, 0, 9200, 1, 0, 0, 1, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_ListReport_Run] ([ReportId], [ReportName], [EntId], [ModuleId], [StartUsingJs], [AtServer], [PageSize], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (NEWID(), N'Goods list', 9200, 1, 0, 1, 10, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_ListReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9200, NEWID(), 9200, 9200, 9101, 'GoodsName', 1, 2, 1, 0, 0)
+INSERT INTO [Ixmefen_ListReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9201, NEWID(), 9200, 9200, 9103, 'Price', 2, 7, 1, 0, 0)
+INSERT INTO [Ixmefen_Tree_Run] ([TreeId], [TreeName], [EntId], [SystemId], [ModuleId], [DBConnectId], [NoTitle], [NoSearch], [NoImg], [IsDesigning], [IsStatic], [DBTableName1], [IsDoubleDataSource], [BindFieldName], [IsBindToValue], [TreeTitle], [TextFieldName1], [ValueFieldName1], [ParentFieldName1], [TopNode_ParentValue1], [Tree_Dynamic1], [UseCache1], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9200, N'Goods categories', 9200, 1, 5, 0, 0, 1, 1, 0, 0, 'Sample_GoodsCategory', 0, 'CategoryId', 1, N'Categories', 'CategoryName', 'CategoryId', 'ParentId', '0', 0, 0, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_TreeCell_Run] ([CellId], [SystemId], [TreeId], [CellTypeId], [BeforeHtml], [LastHtml], [CellNo]) VALUES (9200, 1, 9200, 1, '<div class="TreeBox">', '</div>', 1)
+INSERT INTO [Ixmefen_TreeCell_Run] ([CellId], [SystemId], [TreeId], [CellTypeId], [BeforeHtml], [LastHtml], [CellNo]) VALUES (9201, 1, 9200, 2, '<div class="TreeBody">', '</div>', 2)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] ON
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [TemplateId], [ModuleTypeId], [ModuleId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9200, 1, 9200, 9200, 0, 1, 0, 0, 1, 1, 1)
+INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [TemplateId], [ModuleTypeId], [ModuleId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9201, 1, 9200, 9200, 0, 5, 0, 0, 2, 1, 1)
+SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
 -- ==== h005f: form-engine sample app: menu 9000 (产品), entity 9000 on table h005f_Product (DBTableId 9000), its search/Ajax/default/list forms and page areas, three products ====
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9000, N'产品', 0, 0, 90, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_DBTable_Run] ([DBTableId], [DBConnectId], [DBTableName], [DBTableByName], [IsForbid], [IsPublic], [IsView], [IsDesigning], [BuildTable], [IsSuportWorkFlow], [SystemId], [CreatorAccountId], [CreatorId], [Creator], [CreateTime], [IsChange], [IsSystem]) VALUES (9000, 0, 'h005f_Product', N'产品', 0, 1, 0, 0, 1, 0, 1, 1, 1, 'admin', GETDATE(), 0, 0)
@@ -179,3 +210,9 @@ GO
 -- ==== h007b: the letters' menu and entity that WLetter.SendMsg names (fixed ids the code names: Menu 3311, Ent 2076 私信) ====
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (3311, N'私信', 0, 0, 1, 1, 1, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (2076, 3311, N'私信', 1, 0, 0, 'Ixmefen_WLetter', 0, 1, 0, 1, 0, 0, 0, 1, 'admin', GETDATE(), 1)
+
+-- ==== h006: a browse report of entity 9200 (one goods record read-only) for the 006 browse pages ====
+INSERT INTO [Ixmefen_BrowseReport_Run] ([ReportId], [ReportName], [EntId], [ModuleId], [StartUsingJs], [AtServer], [PageSize], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (NEWID(), N'Goods', 9200, 16, 0, 1, 1, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_BrowseReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9202, NEWID(), 9200, 9200, 9101, 'GoodsName', 1, 2, 1, 0, 0)
+INSERT INTO [Ixmefen_BrowseReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9203, NEWID(), 9200, 9200, 9103, 'Price', 2, 7, 1, 0, 0)
+GO

@@ -49,13 +49,15 @@ namespace Ixmefen.Tests
             new InApp().Login("admin", "admin");
         }
 
-        /// <summary>The list report of an entity (ReportBegin.GetListReport); answers "entity name|head|html".</summary>
-        public string ListReport(int entId, string conditionFromLeftTree, int pageSize, int currentPage)
+        /// <summary>The list report of an entity (ReportBegin.GetListReport), with a search-form "like" value when one is given; answers "entity name|head|html".</summary>
+        public string ListReport(int entId, string conditionFromLeftTree, int pageSize, int currentPage, string likeField = null, string likeValue = null)
         {
             AdminSession();
             var head = new System.Text.StringBuilder();
             var html = new System.Text.StringBuilder();
-            string name = Ixmefen.ReportHelper.ReportBegin.GetListReport(entId, "", "", conditionFromLeftTree, "", "", pageSize, currentPage, ref head, ref html, true);
+            var search = new Ixmefen.Common.Generic.List<Ixmefen.Model.SqlParam>();
+            if (likeField != null) search.Add(new Ixmefen.Model.SqlParam(likeField, likeValue, 2, -1, "like", "and", false));
+            string name = Ixmefen.ReportHelper.ReportBegin.GetListReport(entId, "", "", conditionFromLeftTree, "", "", pageSize, currentPage, ref search, ref head, ref html, true);
             return name + "|" + head + "|" + html;
         }
 
@@ -214,6 +216,19 @@ namespace Ixmefen.Tests
             string code = (string)HttpContext.Current.Session[Ixmefen.Common.VerifyImage.SessionKey];
             return HttpContext.Current.Response.ContentType + "|" + Ixmefen.Common.VerifyImage.CheckVerifyCode(code) + "|"
                 + Ixmefen.Common.VerifyImage.CheckVerifyCode(code.ToLower()) + "|" + Ixmefen.Common.VerifyImage.CheckVerifyCode(code == "2222" ? "3333" : "2222");
+        }
+
+        /// <summary>SumbitForm.InsertNewMsgToList, then a wait for the send timer; answers "messages stored|receivers stored|still queued".</summary>
+        public string Notify(string content)
+        {
+            AdminRequest("Services/News.asmx", "");
+            Ixmefen.FormHelper.SumbitForm.InsertNewMsgToList(9000, 9000, "产品", "", "9000", content, null, null);
+            System.Threading.Thread.Sleep(3000);
+            var p = new[] { new System.Data.SqlClient.SqlParameter("@c", content) };
+            object msgs = Ixmefen.DBUtility.DbHelperSQL.GetSingle("select count(1) from Ixmefen_Message where MsgContent=@c", p);
+            var p2 = new[] { new System.Data.SqlClient.SqlParameter("@c", content) };
+            object rcvs = Ixmefen.DBUtility.DbHelperSQL.GetSingle("select count(1) from Ixmefen_MessageReceiver where MsgContent=@c", p2);
+            return msgs + "|" + rcvs + "|" + Ixmefen.FormHelper.SumbitForm.sendMsgList.Count;
         }
     }
 }
