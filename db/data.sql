@@ -115,7 +115,8 @@ GO
 -- ==== h007c: app runtime (delete, unique check, lookup SQL) and publishing ====
 -- Menu 9400 with app 9401 (职位, a list and a tree area) over Ixmefen_Position on the main database, its rows H7C-01..03;
 -- the app's key field, default form, list report, Excel output and tree; user h007c (password admin) holds no role, so no
--- right on any app, and is h007c on the designer site; one publish record of the designer site.
+-- right on any app, and is h007c on the designer site; one publish record of the designer site; menu 9410 and app 9411
+-- for the designer's copy ids to replace.
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9401, 9400, N'职位', 1, 9401, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
 INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsKey]) VALUES (9401, 1, 9401, 'varchar', 2, 'Ixmefen_Position', 'PositionCode', 1)
 INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsKey]) VALUES (9402, 1, 9401, 'varchar', 2, 'Ixmefen_Position', 'PositionName', 0)
@@ -136,6 +137,8 @@ SET IDENTITY_INSERT [Ixmefen_MenuAppArea] ON
 INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [ModuleTypeId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9401, 1, 9400, 9401, 1, 0, 1, 1, 1)
 INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [ModuleTypeId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9402, 1, 9400, 9401, 5, 0, 2, 1, 1)
 SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [EntityCount], [AccountId]) VALUES (9410, N'h007c 复制的菜单', 0, 9410, 1, 0, 1, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9411, 9410, N'h007c 复制的应用', 1, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
 INSERT INTO [Ixmefen_DefaultForm_Run] ([EntId], [FormName], [NoInit], [AtServer], [AccountId]) VALUES (9401, N'职位表单', 0, 0, 1)
 INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [CtrlTypeId], [FieldTypeId]) VALUES (9401, '94010000-0000-0000-0000-000000000021', 9401, 9401, 1, 'PositionCode', 2, 2, 9401, 1, 1)
 INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [CtrlTypeId], [FieldTypeId]) VALUES (9402, '94010000-0000-0000-0000-000000000022', 9401, 9401, 2, 'PositionName', 2, 2, 9402, 1, 1)

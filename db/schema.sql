@@ -4291,3 +4291,35 @@ BEGIN
     SELECT DISTINCT [CreatorId], [CreatorName] FROM [WF_FlowRunHsty] WHERE [FlowId] = @flowId AND [RunId] = @runId
 END
 GO
+
+-- ==== h007c: publishing (Ixmefen_Publish2.UpdateCopyedApps): the running menu and app take the ids the designer gave their copies ====
+CREATE PROCEDURE [IxmefenRun_Menu_UpdateCopyedMenu]
+    @SystemId int,
+    @MenuId int,
+    @OldMenuId int,
+    @UserId int,
+    @UserName varchar(100)
+AS
+BEGIN
+    UPDATE [Ixmefen_Menu_Run] SET [MenuId] = @MenuId, [SystemId] = @SystemId, [EditorId] = @UserId, [Editor] = @UserName, [EditTime] = GETDATE()
+    WHERE [MenuId] = @OldMenuId
+    UPDATE [Ixmefen_Menu_Run] SET [ParentId] = @MenuId WHERE [ParentId] = @OldMenuId
+    UPDATE [Ixmefen_Entity_Run] SET [MenuId] = @MenuId WHERE [MenuId] = @OldMenuId
+    UPDATE [Ixmefen_MenuAppArea] SET [MenuId] = @MenuId WHERE [MenuId] = @OldMenuId
+END
+GO
+
+CREATE PROCEDURE [IxmefenRun_Entity_UpdateCopyedEntity]
+    @SystemId int,
+    @EntId int,
+    @OldEntId int,
+    @UserId int,
+    @UserName varchar(100)
+AS
+BEGIN
+    UPDATE [Ixmefen_Entity_Run] SET [EntId] = @EntId, [SystemId] = @SystemId, [EditorId] = @UserId, [Editor] = @UserName, [EditTime] = GETDATE()
+    WHERE [EntId] = @OldEntId
+    UPDATE [Ixmefen_Entity_Run] SET [ParentId] = @EntId WHERE [ParentId] = @OldEntId
+    UPDATE [Ixmefen_MenuAppArea] SET [EntId] = @EntId WHERE [EntId] = @OldEntId
+END
+GO

@@ -33,6 +33,17 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
+        public void Copied_apps_take_the_ids_the_designer_gave_their_copies()
+        {
+            string copy = "{\"ixmefenObj\":{\"NewMenu\":[{\"s\":1,\"o\":9410,\"n\":9420}],\"NewEnt\":[{\"s\":1,\"o\":9411,\"n\":9421}]},\"IsCopy\":false}";
+            Assert.Contains("\"IsOK\":false", new Web().Post(Service + "UpdateCopyedApps", copy));
+            Web web = Web.LoggedIn();
+            Assert.Contains("\"IsOK\":true", web.Post(Service + "UpdateCopyedApps", copy));
+            string menuOfApp = Ixmefen.Common.DESEncrypt.Encrypt("select MenuId from Ixmefen_Entity_Run where EntId=9421");
+            Assert.Equal("9420*vla*", web.Get("/MainProgram_Ajax_ExecuteSQL.aspx?getdatastr=" + menuOfApp));
+        }
+
+        [Fact]
         public void Designer_form_saves_stop_at_Monos_JSON_reader_for_their_field_lists()
         {
             Web web = Web.LoggedIn();

@@ -8,9 +8,9 @@ namespace Ixmefen.Model
 	[Serializable]
 	public class IxmefenReturn
 	{
-		public Ixmefen.Common.Generic.List<IxmefenReturnItem> NewEnt { get; set; }
-		public Ixmefen.Common.Generic.List<IxmefenReturnItem> NewMenu { get; set; }
-		public Ixmefen.Common.Generic.List<IxmefenReturnItem> NewDbTable { get; set; }
-		public Ixmefen.Common.Generic.List<IxmefenReturnItem> NewTree { get; set; }
+		public System.Collections.Generic.List<IxmefenReturnItem> NewEnt { get; set; }
+		public System.Collections.Generic.List<IxmefenReturnItem> NewMenu { get; set; }
+		public System.Collections.Generic.List<IxmefenReturnItem> NewDbTable { get; set; }
+		public System.Collections.Generic.List<IxmefenReturnItem> NewTree { get; set; }
 	}
 }
