@@ -7,6 +7,7 @@ namespace Ixmefen.Tests
     /// Instant messaging over HTTP (J007-66…73): WebIM on the in-process ImServer / UserPool / MessagePool.
     /// admin (id 1) and user2 (id 9500 of db/data.sql) are the two sides.
     /// </summary>
+    [Collection("user2")] // user2's logins (the IM pool sets its presence) and rows are shared by PersonalTests and ImTests
     public class ImTests
     {
         const string User2 = "[{\"UserId\":9500,\"UserName\":\"user2\"}]";

@@ -9,6 +9,7 @@ namespace Ixmefen.Tests
     /// Part 007's personal modules over HTTP (J007-38…65): diary, documents, reminders, schedule. Records are user2's
     /// (id 9500 of db/data.sql); admin plays the other user.
     /// </summary>
+    [Collection("user2")] // user2's logins (the IM pool sets its presence) and rows are shared by PersonalTests and ImTests
     public class PersonalTests
     {
         static readonly string WebDir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../web"));
