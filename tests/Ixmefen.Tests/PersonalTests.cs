@@ -230,5 +230,175 @@ namespace Ixmefen.Tests
             web.Post("/Services/Schedule.asmx/uyu", "{\"obj\":{\"Title\":\"y\"," + Entry + "}}");
             Assert.Equal("{\"d\":true}", web.Post("/Services/Schedule.asmx/DeleteMyAllSdule"));
         }
+
+        // J007-46
+        [Fact]
+        public void Announcements_are_listed_and_read()
+        {
+            Web web = Web.LoggedIn("user2", "user2");
+            int id = D(web.Post("/Services/News.asmx/bcps", "{\"obj\":{\"Title\":\"T\",\"NewsContent\":\"news to read\"}}"));
+            Assert.Contains("\"NId\":" + id, web.Post("/Services/News.asmx/bgwList", "{\"tagId\":0,\"pageSize\":50,\"pageIndex\":1}"));
+            Assert.Contains("\"NId\":" + id, web.Post("/Services/News.asmx/bgwList2", "{\"tagId\":0,\"fromDate\":null,\"toDate\":null}"));
+            Assert.Contains("news to read", web.Post("/Services/News.asmx/GetNews", "{\"nId\":" + id + "}"));
+            Assert.Contains("\"NId\":" + id, web.Post("/Services/News.asmx/suk", "{\"tagId\":0,\"pageSize\":50}"));
+        }
+
+        // J007-47
+        [Fact]
+        public void Announcement_is_published_with_its_notice_queued()
+        {
+            Web web = Web.LoggedIn("user2", "user2");
+            string answer = web.Post("/Services/News.asmx/SendMsg", "{\"msgContent\":\"published\",\"msgContent2\":\"a notice\",\"fileList\":" + Upload("weiBo", "n.txt") + "}");
+            Assert.Contains("\"IsOK\":true", answer);
+            Assert.Contains("published", web.Post("/Services/News.asmx/GetNews", "{\"nId\":" + NewId(answer) + "}"));
+            Assert.Equal("{\"d\":null}", web.Post("/Services/News.asmx/SendMsg", "{\"msgContent\":\"\",\"msgContent2\":\"\",\"fileList\":null}"));
+        }
+
+        // J007-48
+        [Fact]
+        public void Announcement_is_edited_pinned_coloured_and_tagged()
+        {
+            Web web = Web.LoggedIn("user2", "user2");
+            int id = D(web.Post("/Services/News.asmx/bcps", "{\"obj\":{\"NewsContent\":\"old\"}}"));
+            Assert.Contains("\"IsOK\":true", web.Post("/Services/News.asmx/UpdateNews", "{\"obj\":{\"NId\":" + id + ",\"CreatorId\":9500,\"NewsContent\":\"new\"}}"));
+            web.Post("/Services/News.asmx/SetTop", "{\"nId\":" + id + ",\"IsTop\":true}");
+            web.Post("/Services/News.asmx/SetColor", "{\"nId\":" + id + ",\"colorId\":3}");
+            web.Post("/Services/News.asmx/SetTagId", "{\"nId\":" + id + ",\"tagId\":2}");
+            string news = web.Post("/Services/News.asmx/GetNews", "{\"nId\":" + id + "}");
+            Assert.Contains("\"NewsContent\":\"new\"", news);
+            Assert.Contains("\"TagId\":2", news);
+            Assert.Contains("\"IsTop\":true,\"ColorId\":3", news);
+        }
+
+        // J007-49
+        [Fact]
+        public void Announcements_are_deleted_one_and_all_and_only_by_their_author()
+        {
+            Web web = Web.LoggedIn("user2", "user2"), other = Web.LoggedIn();
+            int id = D(web.Post("/Services/News.asmx/bcps", "{\"obj\":{\"NewsContent\":\"x\"}}"));
+            Assert.Equal("{\"d\":null}", other.Post("/Services/News.asmx/GetNews", "{\"nId\":" + id + "}"));
+            Assert.Equal("{\"d\":false}", other.Post("/Services/News.asmx/DeleteNews", "{\"nId\":" + id + "}"));
+            Assert.Equal("{\"d\":true}", web.Post("/Services/News.asmx/DeleteNews", "{\"nId\":" + id + "}"));
+            web.Post("/Services/News.asmx/bcps", "{\"obj\":{\"NewsContent\":\"y\"}}");
+            Assert.Equal("{\"d\":true}", web.Post("/Services/News.asmx/DeleteMyAllNews"));
+            Assert.Equal("{\"d\":null}", web.Post("/Services/News.asmx/bgwList", "{\"tagId\":0,\"pageSize\":50,\"pageIndex\":1}"));
+        }
+
+        // J007-50
+        [Fact]
+        public void Posts_are_listed_and_read()
+        {
+            Web web = Web.LoggedIn("user2", "user2");
+            int id = D(web.Post("/Services/WeiBo.asmx/AddWeiBo", "{\"obj\":{\"MsgContent\":\"post to read\"}}"));
+            Assert.Contains("\"WId\":" + id, web.Post("/Services/WeiBo.asmx/ezvList", "{\"tagId\":0,\"pageSize\":50,\"pageIndex\":1}"));
+            Assert.Contains("\"WId\":" + id, web.Post("/Services/WeiBo.asmx/ezvList2", "{\"tagId\":0,\"fromDate\":null,\"toDate\":null}"));
+            Assert.Contains("post to read", web.Post("/Services/WeiBo.asmx/GetWeiBo", "{\"wId\":" + id + "}"));
+            Assert.Contains("\"WId\":" + id, web.Post("/Services/WeiBo.asmx/suk", "{\"tagId\":0,\"pageSize\":50}"));
+        }
+
+        // J007-51
+        [Fact]
+        public void Post_shares_a_document_and_queues_its_notice()
+        {
+            Web web = Web.LoggedIn("user2", "user2");
+            string answer = web.Post("/Services/WeiBo.asmx/SendMsg", "{\"msgContent\":\"shared\",\"msgContent2\":\"a notice\",\"fileList\":" + Upload("weiBo", "w.txt") + "}");
+            string path = Regex.Match(answer, "FilePath\\\\\":\\\\\"([^\\\\]+)").Groups[1].Value;
+            Assert.True(File.Exists(WebDir + path.Replace("//", "/")), path);
+            Assert.Contains("shared", web.Post("/Services/WeiBo.asmx/GetWeiBo", "{\"wId\":" + NewId(answer) + "}"));
+        }
+
+        // J007-52
+        [Fact]
+        public void Post_is_edited_pinned_coloured_and_tagged()
+        {
+            Web web = Web.LoggedIn("user2", "user2");
+            int id = D(web.Post("/Services/WeiBo.asmx/AddWeiBo", "{\"obj\":{\"MsgContent\":\"old\"}}"));
+            Assert.Contains("\"IsOK\":true", web.Post("/Services/WeiBo.asmx/UpdateWeiBo", "{\"obj\":{\"WId\":" + id + ",\"CreatorId\":9500,\"MsgContent\":\"new\"}}"));
+            web.Post("/Services/WeiBo.asmx/SetTop", "{\"wId\":" + id + ",\"IsTop\":true}");
+            web.Post("/Services/WeiBo.asmx/SetColor", "{\"wId\":" + id + ",\"colorId\":3}");
+            web.Post("/Services/WeiBo.asmx/SetTagId", "{\"wId\":" + id + ",\"tagId\":2}");
+            string post = web.Post("/Services/WeiBo.asmx/GetWeiBo", "{\"wId\":" + id + "}");
+            Assert.Contains("\"IsTop\":true", post);
+            Assert.Contains("\"ColorId\":3,\"TagId\":2", post);
+            Assert.Contains("\"MsgContent\":\"new\"", post);
+        }
+
+        // J007-53
+        [Fact]
+        public void Posts_are_deleted_one_and_all_and_only_by_their_author()
+        {
+            Web web = Web.LoggedIn("user2", "user2"), other = Web.LoggedIn();
+            int id = D(web.Post("/Services/WeiBo.asmx/AddWeiBo", "{\"obj\":{\"MsgContent\":\"x\"}}"));
+            Assert.Equal("{\"d\":false}", other.Post("/Services/WeiBo.asmx/DeleteWeiBo", "{\"wId\":" + id + "}"));
+            Assert.Equal("{\"d\":true}", web.Post("/Services/WeiBo.asmx/DeleteWeiBo", "{\"wId\":" + id + "}"));
+            web.Post("/Services/WeiBo.asmx/AddWeiBo", "{\"obj\":{\"MsgContent\":\"y\"}}");
+            Assert.Equal("{\"d\":true}", web.Post("/Services/WeiBo.asmx/DeleteMyAllWeiBo"));
+            Assert.Equal("{\"d\":null}", web.Post("/Services/WeiBo.asmx/ezvList", "{\"tagId\":0,\"pageSize\":50,\"pageIndex\":1}"));
+        }
+
+        static int SendLetter(string text)
+        {
+            return NewId(Web.LoggedIn().Post("/Services/WLetter.asmx/SendMsg", "{\"msgContent\":\"" + text + "\",\"fileList\":null,\"userList\":[9500],\"userNameList\":[\"user2\"]}"));
+        }
+
+        // J007-54
+        [Fact]
+        public void Letters_are_read_in_the_inbox_and_the_sent_box()
+        {
+            int lId = SendLetter("read me");
+            Web web = Web.LoggedIn("user2", "user2");
+            Assert.Contains("\"LId\":" + lId, web.Post("/Services/WLetter.asmx/vgeList", "{\"tagId\":0,\"pageSize\":50,\"pageIndex\":1}"));
+            Assert.Contains("\"LId\":" + lId, web.Post("/Services/WLetter.asmx/vgeList2", "{\"tagId\":0,\"fromDate\":null,\"toDate\":null}"));
+            Assert.Contains("\"LId\":" + lId, web.Post("/Services/WLetter.asmx/suk", "{\"tagId\":0,\"pageSize\":50}"));
+            Assert.Contains("\"IsRead\":false", web.Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}"));
+            Assert.Equal("{\"d\":true}", web.Post("/Services/WLetter.asmx/SetRead", "{\"lId\":" + lId + ",\"isRead\":true}"));
+            Assert.Contains("\"IsRead\":true", web.Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}"));
+            Assert.Contains("read me", Web.LoggedIn().Post("/Services/WLetter.asmx/GetWLetterRcv2", "{\"lId\":" + lId + "}"));
+            Assert.Contains("\"LId\":" + lId, Web.LoggedIn().Post("/Services/WLetter.asmx/vgeList", "{\"tagId\":3,\"pageSize\":50,\"pageIndex\":1}"));
+        }
+
+        // J007-55
+        [Fact]
+        public void Letter_is_sent_to_its_receivers_only()
+        {
+            int lId = SendLetter("for user2");
+            Assert.Contains("\"ReceiverName\":\"user2\"", Web.LoggedIn("user2", "user2").Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}"));
+            Assert.Equal("{\"d\":null}", Web.LoggedIn().Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}"));
+            Assert.Equal("{\"d\":null}", Web.LoggedIn().Post("/Services/WLetter.asmx/SendMsg", "{\"msgContent\":\"\",\"fileList\":null,\"userList\":[9500],\"userNameList\":[\"user2\"]}"));
+        }
+
+        // J007-56
+        [Fact]
+        public void Letter_is_edited_pinned_coloured_and_tagged()
+        {
+            int lId = SendLetter("organise me");
+            Web web = Web.LoggedIn("user2", "user2");
+            string letter = web.Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}");
+            int rcvId = int.Parse(Regex.Match(letter, "\"RcvId\":(\\d+)").Groups[1].Value);
+            Assert.Contains("\"IsOK\":true", web.Post("/Services/WLetter.asmx/UpdateWLetterRcv", "{\"obj\":{\"RcvId\":" + rcvId + ",\"LId\":" + lId + ",\"ReceiverId\":9500,\"ReceiverName\":\"user2\",\"MsgContent\":\"organised\"}}"));
+            web.Post("/Services/WLetter.asmx/SetTop", "{\"tagId\":0,\"lId\":" + lId + ",\"IsTop\":true}");
+            web.Post("/Services/WLetter.asmx/SetColor", "{\"tagId\":0,\"lId\":" + lId + ",\"colorId\":3}");
+            web.Post("/Services/WLetter.asmx/SetTagId", "{\"lId\":" + lId + ",\"tagId\":4}");
+            letter = web.Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}");
+            Assert.Contains("\"MsgContent\":\"organised\"", letter);
+            Assert.Contains("\"IsTop\":true,\"ColorId\":3,\"TagId\":4", letter);
+        }
+
+        // J007-57
+        [Fact]
+        public void Letters_are_deleted_from_the_inbox_and_the_sent_box()
+        {
+            int lId = SendLetter("delete me");
+            Web web = Web.LoggedIn("user2", "user2"), sender = Web.LoggedIn();
+            string letter = web.Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}");
+            int rcvId = int.Parse(Regex.Match(letter, "\"RcvId\":(\\d+)").Groups[1].Value);
+            Assert.Equal("{\"d\":false}", sender.Post("/Services/WLetter.asmx/DeleteWLetterRcv", "{\"tagId\":0,\"lId\":" + rcvId + "}"));
+            Assert.Equal("{\"d\":true}", web.Post("/Services/WLetter.asmx/DeleteWLetterRcv", "{\"tagId\":0,\"lId\":" + rcvId + "}"));
+            Assert.Equal("{\"d\":null}", web.Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}"));
+            Assert.Equal("{\"d\":true}", sender.Post("/Services/WLetter.asmx/DeleteWLetterRcv", "{\"tagId\":3,\"lId\":" + lId + "}"));
+            SendLetter("delete us");
+            Assert.Equal("{\"d\":true}", web.Post("/Services/WLetter.asmx/DeleteMyAllWLetterRcv", "{\"tagId\":0}"));
+            Assert.Equal("{\"d\":null}", web.Post("/Services/WLetter.asmx/vgeList", "{\"tagId\":0,\"pageSize\":50,\"pageIndex\":1}"));
+        }
     }
 }
