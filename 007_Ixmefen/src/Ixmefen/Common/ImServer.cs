@@ -19,11 +19,11 @@ namespace Ixmefen.Common
         }
 
         /// <summary>
-        /// 登录即时通讯：记下会话、用户和在线状态
+        /// 登录即时通讯：用户置为在线
         /// </summary>
         public void Login(string sessionId, HttpContext context, string userName)
         {
-            UserPool.Instance.Login(sessionId, userName, GalroliaHelper.GetUserId_FromSession());
+            UserPool.Instance.Login(userName, GalroliaHelper.GetUserId_FromSession());
         }
     }
 }

@@ -21,10 +21,6 @@ namespace Ixmefen.Common
         /// 在线状态：帐户名 → 状态
         /// </summary>
         private readonly Dictionary<string, int> imStates = new Dictionary<string, int>();
-        /// <summary>
-        /// 会话：帐户名 → SessionId
-        /// </summary>
-        private readonly Dictionary<string, string> sessions = new Dictionary<string, string>();
 
         /// <summary>
         /// 唯一实例
@@ -43,12 +39,11 @@ namespace Ixmefen.Common
         /// <summary>
         /// 用户登录，置为在线
         /// </summary>
-        public void Login(string sessionId, string userName, int userId)
+        public void Login(string userName, int userId)
         {
             lock (lockHelper)
             {
                 onlineUsers[userName] = userId;
-                sessions[userName] = sessionId;
                 imStates[userName] = 1;
             }
         }
@@ -102,10 +97,7 @@ namespace Ixmefen.Common
             lock (lockHelper)
             {
                 if (!onlineUsers.ContainsKey(userName))
-                {
                     onlineUsers[userName] = GalroliaHelper.GetUserId_FromSession();
-                    sessions[userName] = Ixmefen.BLL.UtilsBLL.GetSessionId_FromSession();
-                }
                 imStates[userName] = imState;
             }
             return true;
