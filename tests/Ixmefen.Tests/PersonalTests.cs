@@ -365,6 +365,7 @@ namespace Ixmefen.Tests
             Assert.Contains("\"ReceiverName\":\"user2\"", Web.LoggedIn("user2", "user2").Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}"));
             Assert.Equal("{\"d\":null}", Web.LoggedIn().Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}"));
             Assert.Equal("{\"d\":null}", Web.LoggedIn().Post("/Services/WLetter.asmx/SendMsg", "{\"msgContent\":\"\",\"fileList\":null,\"userList\":[9500],\"userNameList\":[\"user2\"]}"));
+            Assert.Equal("{\"d\":null}", new Web().Post("/Services/WLetter.asmx/vgeList", "{\"tagId\":0,\"pageSize\":50,\"pageIndex\":1}"));
         }
 
         // J007-56
