@@ -36,13 +36,16 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Opening_a_form_stops_at_the_licence_check_of_its_control_values()
+        public void Opening_a_form_stops_at_the_licence_check_of_its_control_values_while_a_bound_value_is_looked_up()
         {
             Web web = Web.LoggedIn();
             string licence = "A valid license cannot be granted for the type Ixmefen.FormHelper.FormCtrlValueClass";
             Assert.Contains(licence, web.Post("/Services/Form_Run.asmx/owj", "{\"EntId\":9401,\"CtrlPrex\":\"DefaultForm\",\"dbConnectId\":0}"));
             Assert.Contains("LicenseException", web.Get("/Template_MenuForm_Run.aspx?MenuId=9400&EntId=9401&MKeyFieldValue=H7C-03&OperateType=2"));
             Assert.Equal(500, web.Status);
+            Assert.Equal("{\"d\":\"h007c 职位三\"}", web.Post("/Services/Form_Run.asmx/GetCtrlBindValue", "{\"EntId\":9401,\"CtrlPrex\":\"DefaultForm\",\"FieldName\":\"PositionName\","
+                + "\"FldId\":9402,\"OpTypeId\":2,\"CtrlTypeId\":1,\"FieldAndValues\":\"\",\"strSQL\":\"select PositionName from Ixmefen_Position where PositionCode='H7C-03'\","
+                + "\"SystemVariables\":\"\",\"KeyFieldName\":\"PositionCode\",\"KeyFieldValue\":\"H7C-03\",\"MKeyFieldValue\":\"H7C-03\",\"IsChild\":false,\"dbConnectId\":0}"));
         }
 
         [Fact]
