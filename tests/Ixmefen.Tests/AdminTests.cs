@@ -94,6 +94,7 @@ namespace Ixmefen.Tests
                 Assert.Equal("您无权限进行操作。", user.Get("/" + page));
             }
             Assert.Contains("<td>h007a</td><td>普通用户</td>", admin.Get("/Tp_ListReport_UserMng.aspx?MenuId=9303&EntId=9303"));
+            Assert.Contains("<ul class=\"nav\">", user.Get("/Tp_Form_List_Tree_InitMyMsg.aspx?MenuId=3415&EntId=2291"));
         }
 
         [Fact]
