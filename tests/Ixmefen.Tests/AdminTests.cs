@@ -120,5 +120,14 @@ namespace Ixmefen.Tests
             Assert.Contains("\"ErrorMsg\":\"task:" + code + "\"", web.Post("/Services/Comman.asmx/ifz_GetRster", "{\"verifyKey\":\"\",\"email\":\"\",\"taskList\":null}"));
             Assert.Equal("{\"d\":\"" + code + "\"}", web.Post("/Services/Comman.asmx/rch", "{\"taskId\":2,\"value1\":\"\",\"value2\":\"\",\"value3\":\"\"}"));
         }
+
+        [Fact]
+        public void Designer_user_name_is_kept_for_the_user_who_sets_it_without_unsafe_characters()
+        {
+            Web web = Web.LoggedIn("h007a", "admin");
+            Assert.Equal("{\"d\":true}", web.Post("/Services/Ixmefen_Publish2.asmx/SetMyIxmefenUserName", "{\"IxmefenUserName\":\"h007a@publisher\"}"));
+            Assert.Equal("{\"d\":\"h007apublisher\"}", web.Post("/Services/Ixmefen_Publish2.asmx/GetMyIxmefenUserName"));
+            Assert.NotEqual("{\"d\":\"h007apublisher\"}", Web.LoggedIn().Post("/Services/Ixmefen_Publish2.asmx/GetMyIxmefenUserName"));
+        }
     }
 }
