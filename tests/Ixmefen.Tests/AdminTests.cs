@@ -94,6 +94,7 @@ namespace Ixmefen.Tests
                 Assert.Equal("您无权限进行操作。", user.Get("/" + page));
             }
             Assert.Contains("<td>h007a</td><td>普通用户</td>", admin.Get("/Tp_ListReport_UserMng.aspx?MenuId=9303&EntId=9303"));
+            Assert.Contains("<ul class=\"nav\">", user.Get("/Tp_Form_List_Tree_InitMyMsg.aspx?MenuId=3415&EntId=2291"));
         }
 
         [Fact]
@@ -118,6 +119,15 @@ namespace Ixmefen.Tests
             string code = Ixmefen.Common.DESEncrypt.Encrypt("Error CPUIDError HarddiskId");
             Assert.Contains("\"ErrorMsg\":\"task:" + code + "\"", web.Post("/Services/Comman.asmx/ifz_GetRster", "{\"verifyKey\":\"\",\"email\":\"\",\"taskList\":null}"));
             Assert.Equal("{\"d\":\"" + code + "\"}", web.Post("/Services/Comman.asmx/rch", "{\"taskId\":2,\"value1\":\"\",\"value2\":\"\",\"value3\":\"\"}"));
+        }
+
+        [Fact]
+        public void Designer_user_name_is_kept_for_the_user_who_sets_it_without_unsafe_characters()
+        {
+            Web web = Web.LoggedIn("h007a", "admin");
+            Assert.Equal("{\"d\":true}", web.Post("/Services/Ixmefen_Publish2.asmx/SetMyIxmefenUserName", "{\"IxmefenUserName\":\"h007a@publisher\"}"));
+            Assert.Equal("{\"d\":\"h007apublisher\"}", web.Post("/Services/Ixmefen_Publish2.asmx/GetMyIxmefenUserName"));
+            Assert.NotEqual("{\"d\":\"h007apublisher\"}", Web.LoggedIn().Post("/Services/Ixmefen_Publish2.asmx/GetMyIxmefenUserName"));
         }
     }
 }
