@@ -44,12 +44,17 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Designer_form_saves_stop_at_Monos_JSON_reader_for_their_field_lists()
+        public void Designer_form_saves_replace_the_form_and_its_fields_for_a_logged_in_user()
         {
+            string form = "{\"FieldObj\":{\"EntId\":9411,\"MainObj\":{\"EntId\":9411,\"FormName\":\"h007c 设计\"},\"FieldListObj\":[{\"FldUId\":\"94110000-0000-0000-0000-000000000001\","
+                + "\"Form_EntId\":9411,\"EntId\":9411,\"FieldNO\":1,\"FieldName\":\"PositionCode\",\"CtrlTypeId\":1}]}}";
+            Assert.Contains("您的登陆信息已过期", new Web().Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm", form));
             Web web = Web.LoggedIn();
-            Assert.Contains("参数为空，保存失败！", web.Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm", "{\"FieldObj\":{\"EntId\":9401,\"MainObj\":{\"EntId\":9401}}}"));
-            Assert.Contains("Deserializing list type", web.Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm",
-                "{\"FieldObj\":{\"EntId\":9401,\"MainObj\":{\"EntId\":9401},\"FieldListObj\":[{\"Form_EntId\":9401,\"FieldName\":\"PositionCode\"}]}}"));
+            Assert.Contains("参数为空，保存失败！", web.Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm", "{\"FieldObj\":{\"EntId\":9411}}"));
+            Assert.Contains("\"IsOK\":true", web.Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm", form));
+            string saved = Ixmefen.Common.DESEncrypt.Encrypt("select FormName from Ixmefen_DefaultForm_Run where EntId=9411") + "*vla*"
+                + Ixmefen.Common.DESEncrypt.Encrypt("select FieldName from Ixmefen_DefaultFormField_Run where Form_EntId=9411");
+            Assert.Equal("h007c 设计*vla*PositionCode*vla*", web.Get("/MainProgram_Ajax_ExecuteSQL.aspx?getdatastr=" + saved));
         }
 
         [Fact]

@@ -9,7 +9,7 @@ namespace Ixmefen.Model
 	public class AjaxFormRun
 	{
 		public Ixmefen_AjaxForm_Run MainObj;
-		public Ixmefen.Common.Generic.List<Ixmefen_AjaxFormField_Run> FieldListObj;
+		public System.Collections.Generic.List<Ixmefen_AjaxFormField_Run> FieldListObj;
 		public string PublishCode { get; set; }
 		public string VerifyMD5 { get; set; }
 		public string Sign { get; set; }

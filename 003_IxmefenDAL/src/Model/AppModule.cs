@@ -9,13 +9,13 @@ namespace Ixmefen.Model
 	public class AppModule
 	{
 		public Ixmefen_AjaxForm_Run AFormObj;
-		public Ixmefen.Common.Generic.List<Ixmefen_AjaxFormField_Run> AFormFieldList;
+		public System.Collections.Generic.List<Ixmefen_AjaxFormField_Run> AFormFieldList;
 		public Ixmefen_SearchForm_Run SFormObj;
-		public Ixmefen.Common.Generic.List<Ixmefen_SearchFormField_Run> SFormFieldList;
+		public System.Collections.Generic.List<Ixmefen_SearchFormField_Run> SFormFieldList;
 		public Ixmefen_DefaultForm_Run DFormObj;
-		public Ixmefen.Common.Generic.List<Ixmefen_DefaultFormField_Run> DFormFieldList;
+		public System.Collections.Generic.List<Ixmefen_DefaultFormField_Run> DFormFieldList;
 		public Ixmefen_ListForm_Run LFormObj;
-		public Ixmefen.Common.Generic.List<Ixmefen_ListFormField_Run> LFormFieldList;
+		public System.Collections.Generic.List<Ixmefen_ListFormField_Run> LFormFieldList;
 		public Ixmefen_ListReport_Run ListObj;
 		public Ixmefen.Common.Generic.List<Ixmefen_ListReportField_Run> ListFieldList;
 		public Ixmefen_TitleList_Run TitleObj;

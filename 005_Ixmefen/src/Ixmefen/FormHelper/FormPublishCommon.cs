@@ -155,7 +155,7 @@ namespace Ixmefen.FormHelper
         #endregion
 
         #region 替换发布的主表 只换主表EntId
-        public static void UpdateEntId(ref Main mainObj, ref List<Field> fieldList, int entId, int menuId)
+        public static void UpdateEntId(ref Main mainObj, ref System.Collections.Generic.List<Field> fieldList, int entId, int menuId)
         {
         }
         #endregion
@@ -166,7 +166,7 @@ namespace Ixmefen.FormHelper
         /// </summary>
         /// <param name="oldMenuId">0 不替换</param>
         /// <param name="newMenuId">0 不替换</param>
-        public static void ReplacePublishFormMain_Copy(ref Main mainObj, ref List<Field> fieldList, List<IxmefenReturnItem> newList, List<Ixmefen_Entity_Run> entList, int oldEntId, int oldMenuId, int newMenuId)
+        public static void ReplacePublishFormMain_Copy(ref Main mainObj, ref System.Collections.Generic.List<Field> fieldList, List<IxmefenReturnItem> newList, List<Ixmefen_Entity_Run> entList, int oldEntId, int oldMenuId, int newMenuId)
         {
             if (mainObj != null && entList != null)
             {
@@ -233,7 +233,7 @@ namespace Ixmefen.FormHelper
         /// <summary>
         /// 替换发布的主表 老方法 废弃 几乎不会用了
         /// </summary>
-        public static void ReplacePublishFormMain(ref Main mainObj, ref List<Field> fieldList, List<Ixmefen_Entity_Run> entList, int mainRunEntId, int dMenuId)
+        public static void ReplacePublishFormMain(ref Main mainObj, ref System.Collections.Generic.List<Field> fieldList, List<Ixmefen_Entity_Run> entList, int mainRunEntId, int dMenuId)
         {
             if (mainObj != null && entList != null)
             {
@@ -269,7 +269,7 @@ namespace Ixmefen.FormHelper
         /// <summary>
         /// 替换主表信息（全面替换）
         /// </summary>
-        public static void ReplacePublishFormMain2(ref Main mainObj, string oldValue, string newValue, ref List<Field> fieldList, bool IsEntity)
+        public static void ReplacePublishFormMain2(ref Main mainObj, string oldValue, string newValue, ref System.Collections.Generic.List<Field> fieldList, bool IsEntity)
         {
             mainObj.DropDownHtml = Utils.StrIsNullOrEmpty(mainObj.DropDownHtml) ? null : mainObj.DropDownHtml.Replace(oldValue.ToString(), newValue.ToString());
             mainObj.AutoPublicJs = Utils.StrIsNullOrEmpty(mainObj.AutoPublicJs) ? null : mainObj.AutoPublicJs.Replace(oldValue.ToString(), newValue.ToString());
