@@ -3949,6 +3949,7 @@ CREATE TABLE [Sample_Goods] (
     [Price] decimal(18, 2) NULL,
     [AddTime] datetime NULL
 )
+GO
 -- ==== h007b: instant messaging (WebIM, UserPool, MessagePool): friend group names and the IxmefenRun_IM_* procedures, written from the DAL's callers ====
 -- Ixmefen_LinkMan: [CreatorId] owns the row, [UserId]/[UserName] is the friend, [LinkTime] the seconds since 2000 of the last talk.
 -- Chat messages: each side hides a message for himself ([SenderDelete]/[ReceiverDelete]); room messages are deleted by their sender or the room's creator.
