@@ -28,9 +28,11 @@ bash "$ROOT/scripts/start.sh" --background
 mkdir -p "$ROOT/run"
 status=0
 dotnet test "$ROOT/tests/Ixmefen.Tests/Ixmefen.Tests.csproj" --no-build 2>&1 | tee "$ROOT/run/dotnet-test.log" || status=$?
-# Mono's test host now and then crashes natively before it reports; such a run gave no result, so it runs once more.
+# Mono's test host now and then crashes natively before it reports; such a run gave no result, so it runs once
+# more, on a freshly started stack (a fresh database).
 if grep -q 'Test host process crashed' "$ROOT/run/dotnet-test.log" && ! grep -qE 'Failed: +[0-9]+, Passed:' "$ROOT/run/dotnet-test.log"; then
   status=0
+  bash "$ROOT/scripts/start.sh" --background
   dotnet test "$ROOT/tests/Ixmefen.Tests/Ixmefen.Tests.csproj" --no-build 2>&1 | tee "$ROOT/run/dotnet-test.log" || status=$?
 fi
 # dotnet test's summary: "Passed!  - Failed:     0, Passed:     3, Skipped:     0, Total:     3, ..."
