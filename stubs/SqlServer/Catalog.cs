@@ -50,7 +50,7 @@ static class Catalog
     public static bool IsText(string type) => TT.FromDecl(type).Type == 0xE7 || type.StartsWith("uniqueidentifier", StringComparison.OrdinalIgnoreCase);
 
     /// <summary>SQLite DDL for a T-SQL table definition; records the declared column types.</summary>
-    public static string CreateTableSql(Rewriter rw, string name, TableDefinition def, bool temp)
+    public static string CreateTableSql(Rewriter rw, string name, TableDefinition def)
     {
         var ident = def.ColumnDefinitions.FirstOrDefault(c => c.IdentityOptions != null);
         var types = new Dictionary<string, string>(Ci); var parts = new List<string>();
@@ -58,7 +58,6 @@ static class Catalog
         foreach (var c in def.ColumnDefinitions)
         {
             var cn = Rewriter.Q(c.ColumnIdentifier.Value);
-            if (c.ComputedColumnExpression != null) { parts.Add($"{cn} GENERATED ALWAYS AS ({rw.Sql(c.ComputedColumnExpression)}) VIRTUAL"); continue; }
             var ty = TypeName(c.DataType); types[c.ColumnIdentifier.Value] = ty;
             if (c == ident) { parts.Add($"{cn} INTEGER PRIMARY KEY AUTOINCREMENT"); continue; }
             var s = cn + " " + (ty.Contains("max") ? ty[..ty.IndexOf('(')] : ty);
@@ -77,9 +76,6 @@ static class Catalog
             parts.Add((k.IsPrimaryKey == true && ident == null ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", k.Columns.Select(c => Rewriter.Q(c.Column.MultiPartIdentifier.Identifiers[^1].Value))) + ")");
         }
         SetCols(name, types);
-        var sql = $"CREATE {(temp ? "TEMP " : "")}TABLE {Rewriter.Q(name)} ({string.Join(", ", parts)})";
-        if (ident?.IdentityOptions.IdentitySeed is Literal seed && long.TryParse(seed.Value, out var sv) && sv != 1)
-            sql += $"; INSERT INTO {(temp ? "temp." : "")}sqlite_sequence(name, seq) VALUES ('{name.Replace("'", "''")}', {sv - 1})";
-        return sql;
+        return $"CREATE TABLE {Rewriter.Q(name)} ({string.Join(", ", parts)})";
     }
 }

@@ -164,9 +164,6 @@ static class Fn
         c.CreateFunction("isnumeric", (object a) => N(a) != null && (IsNum(a) || double.TryParse(Str(a), NumberStyles.Float, Inv, out _)) ? 1L : 0L, true);
         c.CreateFunction("ceiling", (object a) => N(a) == null ? null : (object)Math.Ceiling(Dbl(a)), true);
         c.CreateFunction("floor", (object a) => N(a) == null ? null : (object)Math.Floor(Dbl(a)), true);
-        c.CreateFunction("error_message", () => s.LastError?.Message);
-        c.CreateFunction("error_number", () => (long?)s.LastError?.Number);
-        c.CreateFunction("error_severity", () => s.LastError == null ? null : (long?)16);
         c.CreateFunction("object_id", (object[] a) => Catalog.ObjectId(s, Str(N(a[0]))));
         foreach (var f in Catalog.ScalarFunctions()) s.RegisterUdf(f);
     }

@@ -39,7 +39,6 @@ class Rewriter : TSqlFragmentVisitor
     public override void Visit(ConvertCall n) => Reg(n);
     public override void Visit(NamedTableReference n) => Reg(n);
     public override void Visit(SchemaObjectFunctionTableReference n) => Reg(n);
-    public override void Visit(VariableTableReference n) => Reg(n);
     public override void Visit(Identifier n) => Reg(n);
     public override void Visit(ColumnReferenceExpression n) => Reg(n);
     public override void Visit(SelectSetVariable n) => Reg(n);
@@ -111,19 +110,13 @@ class Rewriter : TSqlFragmentVisitor
                 return string.Join(".", c.MultiPartIdentifier.Identifiers.Skip(Math.Max(0, c.MultiPartIdentifier.Count - 2)).Select(i => Q(i.Value)));
             case QuerySpecification q:
                 {
-                    var top = q.TopRowFilter; var off = q.OffsetClause;
-                    if (top == null && off == null) return null;
-                    int end = off != null ? off.FirstTokenIndex - 1 : q.LastTokenIndex;
-                    var body = top == null ? Range(q.FirstTokenIndex, end) : Range(q.FirstTokenIndex, top.FirstTokenIndex - 1) + " " + Range(top.LastTokenIndex + 1, end);
-                    if (off != null) return body + $" LIMIT {(off.FetchExpression != null ? Emit(off.FetchExpression) : "-1")} OFFSET {Emit(off.OffsetExpression)}";
+                    var top = q.TopRowFilter; if (top == null) return null;
+                    var body = Range(q.FirstTokenIndex, top.FirstTokenIndex - 1) + " " + Range(top.LastTokenIndex + 1, q.LastTokenIndex);
                     return top.Percent ? body : body + " LIMIT " + Emit(top.Expression);
                 }
             case TopRowFilter: return "";
             case AssignmentSetClause a when a.Column != null && a.Variable == null:
-                {
-                    var col = Q(a.Column.MultiPartIdentifier.Identifiers[^1].Value); var v = Emit(a.NewValue);
-                    return col + " = " + (a.AssignmentKind == AssignmentKind.AddEquals ? $"tsql_add({col}, {v})" : a.AssignmentKind == AssignmentKind.SubtractEquals ? $"{col} - ({v})" : v);
-                }
+                return Q(a.Column.MultiPartIdentifier.Identifiers[^1].Value) + " = " + Emit(a.NewValue);
             case SelectSetVariable sv: return Emit(sv.Expression);
             case BinaryExpression b when b.BinaryExpressionType == BinaryExpressionType.Add:
                 {
@@ -177,8 +170,6 @@ class Rewriter : TSqlFragmentVisitor
                     + " AS " + Q(nt.Alias?.Value ?? nt.SchemaObject.BaseIdentifier.Value);
             case NamedTableReference nt:
                 return Q(nt.SchemaObject.BaseIdentifier.Value) + (nt.Alias != null ? " AS " + Q(nt.Alias.Value) : "");
-            case VariableTableReference vt:
-                return Q(S.TableVar(Sc, vt.Variable.Name)) + (vt.Alias != null ? " AS " + Q(vt.Alias.Value) : "");
             case SchemaObjectFunctionTableReference tf:
                 {
                     var def = Catalog.Func(tf.SchemaObject.BaseIdentifier.Value)

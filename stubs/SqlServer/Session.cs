@@ -12,21 +12,18 @@ class Var { public string Type; public object Val; }
 class Scope
 {
     public Dictionary<string, Var> Vars = new(StringComparer.OrdinalIgnoreCase);
-    public Dictionary<string, string> Tables = new(StringComparer.OrdinalIgnoreCase);
     public string Proc = "";
     public Var Get(string n) => Vars.TryGetValue(n, out var v) ? v : null;
 }
 
 class ReturnSignal : Exception { public object Value; }
-class BreakSignal : Exception { }
-class ContinueSignal : Exception { }
 
 class Session : IDisposable
 {
     public static string File;
     static readonly Dictionary<string, TSqlScript> cache = new();
     public readonly SqliteConnection Conn; readonly sqlite3 Db; public TokenWriter Out;
-    public SqlError LastError; public long RowCount; public int TranCount; long txDesc; int depth; bool noCount; int tmpN;
+    public long RowCount; public int TranCount; long txDesc; int depth; int tmpN;
     readonly List<string> temps = new();
 
     public Session(TokenWriter o)
@@ -44,12 +41,12 @@ class Session : IDisposable
     public void Reset()
     {
         if (TranCount > 0) { try { Run("ROLLBACK"); } catch { } TranCount = 0; }
-        noCount = false; DropTemps();
+        DropTemps();
     }
 
     void DropTemps()
     {
-        foreach (var t in temps) { try { Run($"DROP TABLE IF EXISTS temp.{Rewriter.Q(t)}"); } catch { } lock (Catalog.Cols) Catalog.Cols.Remove(t); }
+        foreach (var t in temps) { try { Run($"DROP TABLE IF EXISTS temp.{Rewriter.Q(t)}"); } catch { } }
         temps.Clear();
     }
 
@@ -146,8 +143,6 @@ class Session : IDisposable
             case InsertStatement: Dml(st, sc, 0xC3); break;
             case UpdateStatement: Dml(st, sc, 0xC5); break;
             case DeleteStatement: Dml(st, sc, 0xC4); break;
-            case TruncateTableStatement t:
-                Run($"DELETE FROM {Rewriter.Q(Catalog.Name(t.TableName))}; DELETE FROM sqlite_sequence WHERE name = '{Catalog.Name(t.TableName).Replace("'", "''")}'"); break;
             case DeclareVariableStatement d:
                 foreach (var e in d.Declarations)
                 {
@@ -156,57 +151,22 @@ class Session : IDisposable
                     sc.Vars[e.VariableName.Value] = new Var { Type = ty, Val = e.Value == null ? null : Fn.Coerce(Eval(e.Value, sc), ty) };
                 }
                 break;
-            case DeclareTableVariableStatement dt:
-                sc.Tables[dt.Body.VariableName.Value] = NewTemp(dt.Body.Definition, rw); break;
             case SetVariableStatement sv:
                 {
                     var v = sc.Get(sv.Variable.Name) ?? throw Undeclared(sv.Variable.Name);
-                    var val = Eval(sv.Expression, sc);
-                    if (sv.AssignmentKind == AssignmentKind.AddEquals) val = Scalar("SELECT tsql_add(@a, @b)", new() { ["@a"] = v.Val, ["@b"] = val });
-                    v.Val = Fn.Coerce(val, v.Type); break;
+                    v.Val = Fn.Coerce(Eval(sv.Expression, sc), v.Type); break;
                 }
-            case PredicateSetStatement ps: if ((ps.Options & SetOptions.NoCount) != 0) noCount = ps.IsOn; break;
-            case SetIdentityInsertStatement: case SetTransactionIsolationLevelStatement: case SetRowCountStatement: case UseStatement:
-            case PrintStatement: case CreateIndexStatement: case SetCommandStatement: case AlterTableConstraintModificationStatement:
-                break;
+            case SetIdentityInsertStatement: break;
             case IfStatement i:
                 if (EvalBool(i.Predicate, sc)) Exec(i.ThenStatement, sc); else if (i.ElseStatement != null) Exec(i.ElseStatement, sc);
                 break;
             case WhileStatement w:
-                while (EvalBool(w.Predicate, sc))
-                {
-                    try { Exec(w.Statement, sc); }
-                    catch (BreakSignal) { break; }
-                    catch (ContinueSignal) { }
-                }
+                while (EvalBool(w.Predicate, sc)) Exec(w.Statement, sc);
                 break;
-            case BreakStatement: throw new BreakSignal();
-            case ContinueStatement: throw new ContinueSignal();
             case BeginEndBlockStatement be: ExecList(be.StatementList, sc); break;
             case ReturnStatement r: throw new ReturnSignal { Value = r.Expression == null ? null : Eval(r.Expression, sc) };
-            case TryCatchStatement tc:
-                try { ExecList(tc.TryStatements, sc); }
-                catch (SqlError e) { LastError = e; ExecList(tc.CatchStatements, sc); }
-                break;
-            case RaiseErrorStatement re:
-                {
-                    var msg = Fn.Str(Eval(re.FirstParameter, sc)) ?? "";
-                    var args = re.OptionalParameters.Select(p => Fn.Str(Eval(p, sc))).ToArray(); int k = 0;
-                    msg = Regex.Replace(msg, "%[-+ 0#]*\\d*[sdiuxX]", m => k < args.Length ? args[k++] : m.Value);
-                    if (Convert.ToInt64(Eval(re.SecondParameter, sc)) > 10) throw new SqlError(50000, msg);
-                    break;
-                }
-            case ThrowStatement th: throw new SqlError(th.ErrorNumber == null ? 50000 : Convert.ToInt32(Eval(th.ErrorNumber, sc)), Fn.Str(Eval(th.Message, sc)));
-            case BeginTransactionStatement: TxBegin(); break;
-            case CommitTransactionStatement: TxCommit(); break;
-            case RollbackTransactionStatement: TxRollback(); break;
             case ExecuteStatement es: Execute(es.ExecuteSpecification, sc); break;
-            case CreateTableStatement ct:
-                {
-                    var n = Catalog.Name(ct.SchemaObjectName);
-                    Run(Catalog.CreateTableSql(rw, n, ct.Definition, n.StartsWith("#"))); if (n.StartsWith("#")) temps.Add(n);
-                    break;
-                }
+            case CreateTableStatement ct: Run(Catalog.CreateTableSql(rw, Catalog.Name(ct.SchemaObjectName), ct.Definition)); break;
             case AlterTableAddTableElementStatement at:
                 foreach (var c in at.Definition.ColumnDefinitions)
                 {
@@ -216,10 +176,9 @@ class Session : IDisposable
                     lock (Catalog.Cols) if (Catalog.Cols.TryGetValue(tn, out var cols)) cols[c.ColumnIdentifier.Value] = ty;
                 }
                 break;
-            case ViewStatementBody v:
+            case CreateViewStatement v:
                 {
                     var n = Catalog.Name(v.SchemaObjectName);
-                    if (v is not CreateViewStatement || v is CreateOrAlterViewStatement) Run($"DROP VIEW IF EXISTS {Rewriter.Q(n)}");
                     var cols = v.Columns.Count > 0 ? " (" + string.Join(", ", v.Columns.Select(c => Rewriter.Q(c.Value))) + ")" : "";
                     Run($"CREATE VIEW {Rewriter.Q(n)}{cols} AS {rw.Sql(v.SelectStatement)}");
                     using var stmt = Prepare($"SELECT * FROM {Rewriter.Q(n)}", sc);
@@ -233,28 +192,11 @@ class Session : IDisposable
                 lock (Catalog.Funcs) Catalog.Funcs[Catalog.Name(f.Name)] = f;
                 if (f.ReturnType is ScalarFunctionReturnType) RegisterUdf(f);
                 break;
-            case DropObjectsStatement d:
-                foreach (var o in d.Objects)
-                {
-                    var n = Catalog.Name(o);
-                    if (d is DropProcedureStatement) lock (Catalog.Procs) Catalog.Procs.Remove(n);
-                    else if (d is DropFunctionStatement) lock (Catalog.Funcs) Catalog.Funcs.Remove(n);
-                    else Run($"DROP {(d is DropViewStatement ? "VIEW" : "TABLE")} IF EXISTS {Rewriter.Q(n)}");
-                }
-                break;
             default: throw new SqlError(50000, $"The SQL Server stand-in does not run {st.GetType().Name}.");
         }
     }
 
     static SqlError Undeclared(string n) => new(137, $"Must declare the scalar variable \"{n}\".");
-
-    string NewTemp(TableDefinition def, Rewriter rw)
-    {
-        var tmp = "_tmp" + (++tmpN); temps.Add(tmp);
-        Run(Catalog.CreateTableSql(rw, tmp, def, true)); return tmp;
-    }
-
-    public string TableVar(Scope sc, string name) => sc.Tables.TryGetValue(name, out var t) ? t : throw new SqlError(1087, $"Must declare the table variable \"{name}\".");
 
     void Execute(ExecuteSpecification spec, Scope sc)
     {
@@ -265,25 +207,6 @@ class Session : IDisposable
                     var name = pr.ProcedureReference?.ProcedureReference?.Name?.BaseIdentifier.Value
                         ?? Fn.Str(Eval(pr.ProcedureReference.ProcedureVariable, sc));
                     var args = pr.Parameters.Select(p => (Name: p.Variable?.Name, Val: Eval(p.ParameterValue, sc))).ToList();
-                    if (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
-                    {
-                        var ds = new Scope(); var decl = args.Count > 1 ? Fn.Str(args[1].Val) ?? "" : "";
-                        var decls = Regex.Matches(decl, @"(@\w+)\s+(?:as\s+)?(\w+(\s*\([^)]*\))?)", RegexOptions.IgnoreCase).ToList();
-                        for (int i = 2; i < args.Count; i++)
-                        {
-                            var m = decls.FirstOrDefault(d => d.Groups[1].Value.Equals(args[i].Name, StringComparison.OrdinalIgnoreCase)) ?? (i - 2 < decls.Count ? decls[i - 2] : null);
-                            if (m == null) continue;
-                            var ty = m.Groups[2].Value; ds.Vars[m.Groups[1].Value] = new Var { Type = ty, Val = Fn.Coerce(args[i].Val, ty) };
-                        }
-                        RunText(Fn.Str(args[0].Val) ?? "", ds);
-                        for (int i = 2; i < pr.Parameters.Count; i++)
-                        {
-                            var p = pr.Parameters[i]; var pn = p.Variable?.Name ?? (i - 2 < decls.Count ? decls[i - 2].Groups[1].Value : null);
-                            if (p.IsOutput && pn != null && p.ParameterValue is VariableReference ov)
-                                (sc.Get(ov.Name) ?? throw Undeclared(ov.Name)).Val = Fn.Coerce(ds.Get(pn)?.Val, sc.Get(ov.Name).Type);
-                        }
-                        break;
-                    }
                     var (ret, psc) = CallProc(name, args);
                     var proc = Catalog.Proc(name);
                     for (int i = 0; i < pr.Parameters.Count; i++)
@@ -314,10 +237,10 @@ class Session : IDisposable
             var val = k >= 0 ? args[k].Val : par.Value != null ? Eval(par.Value, new Scope()) : null;
             sc.Vars[pn] = new Var { Type = ty, Val = Fn.Coerce(val, ty) };
         }
-        int saved = depth; bool nc = noCount; depth = 1;
+        int saved = depth; depth = 1;
         try { ExecList(p.StatementList, sc); return (0, sc); }
         catch (ReturnSignal r) { return (r.Value == null ? 0 : Convert.ToInt32(r.Value), sc); }
-        finally { depth = saved; noCount = nc; }
+        finally { depth = saved; }
     }
 
     Scope FuncScope(FunctionStatementBody f, IList<object> vals)
@@ -341,22 +264,13 @@ class Session : IDisposable
         });
     }
 
-    /// <summary>Runs a table-valued function into a temp table and returns its name.</summary>
+    /// <summary>Runs an inline table-valued function into a temp table and returns its name.</summary>
     public string Tvf(FunctionStatementBody f, List<ScalarExpression> args, Scope caller)
     {
         var sc = FuncScope(f, args.Select(a => Eval(a, caller)).ToList());
-        var rw = new Rewriter(this, sc);
-        if (f.ReturnType is SelectFunctionReturnType s)
-        {
-            var tmp = "_tmp" + (++tmpN); temps.Add(tmp);
-            using var stmt = Prepare($"CREATE TEMP TABLE {Rewriter.Q(tmp)} AS SELECT * FROM ({rw.Sql(s.SelectStatement)})", sc);
-            Step(stmt); return tmp;
-        }
-        var body = ((TableValuedFunctionReturnType)f.ReturnType).DeclareTableVariableBody;
-        var t = NewTemp(body.Definition, rw); sc.Tables[body.VariableName.Value] = t;
-        int saved = depth; depth = 1;
-        try { ExecList(f.StatementList, sc); } catch (ReturnSignal) { } finally { depth = saved; }
-        return t;
+        var tmp = "_tmp" + (++tmpN); temps.Add(tmp);
+        using var stmt = Prepare($"CREATE TEMP TABLE {Rewriter.Q(tmp)} AS SELECT * FROM ({new Rewriter(this, sc).Sql(((SelectFunctionReturnType)f.ReturnType).SelectStatement)})", sc);
+        Step(stmt); return tmp;
     }
 
     // ---------- SQLite ----------
@@ -440,7 +354,7 @@ class Session : IDisposable
     {
         using (var stmt = Prepare(new Rewriter(this, sc).Sql(st), sc)) while (Step(stmt)) { }
         RowCount = raw.sqlite3_changes(Db);
-        Out.Done(DoneTok, (ushort)(noCount ? 1 : 0x11), cmd, RowCount);
+        Out.Done(DoneTok, 0x11, cmd, RowCount);
     }
 
     void Select(SelectStatement ss, Scope sc)
@@ -449,14 +363,6 @@ class Session : IDisposable
         var qe = ss.QueryExpression; while (qe is BinaryQueryExpression bq) qe = bq.FirstQueryExpression;
         while (qe is QueryParenthesisExpression qp) qe = qp.QueryExpression;
         var qs = qe as QuerySpecification;
-        if (ss.Into != null)
-        {
-            var tn = Catalog.Name(ss.Into); var q = new Regex(@"\bINTO\s+(""[^""]*""\s*\.\s*)*" + Regex.Escape(Rewriter.Q(tn)), RegexOptions.IgnoreCase);
-            using (var ins = Prepare($"CREATE {(tn.StartsWith("#") ? "TEMP " : "")}TABLE {Rewriter.Q(tn)} AS " + q.Replace(rw.Sql(ss), "", 1), sc)) Step(ins);
-            if (tn.StartsWith("#")) temps.Add(tn);
-            RowCount = (long)Scalar($"SELECT count(*) FROM {Rewriter.Q(tn)}", new());
-            Out.Done(DoneTok, (ushort)(noCount ? 1 : 0x11), 0xC3, RowCount); return;
-        }
         using var stmt = Prepare(rw.Sql(ss), sc);
         int n = raw.sqlite3_column_count(stmt);
         var names = new string[n]; var decls = new string[n];
@@ -494,6 +400,6 @@ class Session : IDisposable
         }
         Out.ColMetadata(cols);
         foreach (var r in rows) Out.Row(cols, r.Select((v, i) => cols[i].T.FromDb(v)).ToArray());
-        Out.Done(DoneTok, (ushort)(noCount ? 1 : 0x11), 0xC1, rows.Count);
+        Out.Done(DoneTok, 0x11, 0xC1, rows.Count);
     }
 }
