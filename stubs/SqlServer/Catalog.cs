@@ -26,14 +26,6 @@ static class Catalog
     }
     public static void SetCols(string table, Dictionary<string, string> cols) { lock (Cols) Cols[table] = cols; }
 
-    public static object ObjectId(Session s, string name)
-    {
-        if (name == null) return null; var n = Bare(name);
-        if (Proc(n) != null || Func(n) != null) return (long)(n.ToLowerInvariant().GetHashCode() & 0x3FFFFFFF);
-        return s.Scalar("SELECT rowid FROM sqlite_master WHERE name = @n COLLATE NOCASE UNION ALL SELECT rowid + 1000000 FROM sqlite_temp_master WHERE name = @n COLLATE NOCASE",
-            new Dictionary<string, object> { ["@n"] = n });
-    }
-
     public static string TypeName(DataTypeReference dt)
     {
         switch (dt)

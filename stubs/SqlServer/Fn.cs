@@ -84,19 +84,6 @@ static class Fn
         return Dbl(a) + Dbl(b);
     }
 
-    static DateTime AddPart(string part, long n, DateTime d) => part.ToLowerInvariant() switch
-    {
-        "year" or "yy" or "yyyy" => d.AddYears((int)n),
-        "quarter" or "qq" or "q" => d.AddMonths(3 * (int)n),
-        "month" or "mm" or "m" => d.AddMonths((int)n),
-        "week" or "wk" or "ww" => d.AddDays(7 * n),
-        "hour" or "hh" => d.AddHours(n),
-        "minute" or "mi" or "n" => d.AddMinutes(n),
-        "second" or "ss" or "s" => d.AddSeconds(n),
-        "millisecond" or "ms" => d.AddMilliseconds(n),
-        _ => d.AddDays(n)
-    };
-
     static long Diff(string part, DateTime a, DateTime b) => part.ToLowerInvariant() switch
     {
         "year" or "yy" or "yyyy" => b.Year - a.Year,
@@ -110,61 +97,14 @@ static class Fn
         _ => (b.Date - a.Date).Days
     };
 
-    static long Part(string part, DateTime d) => part.ToLowerInvariant() switch
-    {
-        "year" or "yy" or "yyyy" => d.Year,
-        "quarter" or "qq" or "q" => (d.Month - 1) / 3 + 1,
-        "month" or "mm" or "m" => d.Month,
-        "dayofyear" or "dy" or "y" => d.DayOfYear,
-        "weekday" or "dw" => (int)d.DayOfWeek + 1,
-        "week" or "wk" or "ww" => CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(d, CalendarWeekRule.FirstDay, DayOfWeek.Sunday),
-        "hour" or "hh" => d.Hour,
-        "minute" or "mi" or "n" => d.Minute,
-        "second" or "ss" or "s" => d.Second,
-        "millisecond" or "ms" => d.Millisecond,
-        _ => d.Day
-    };
-
     /// <summary>Registers the T-SQL functions on a connection.</summary>
     public static void Register(SqliteConnection c, Session s)
     {
         c.CreateFunction("getdate", () => FmtDate(DateTime.Now));
-        c.CreateFunction("getutcdate", () => FmtDate(DateTime.UtcNow));
-        c.CreateFunction("sysdatetime", () => FmtDate(DateTime.Now));
         c.CreateFunction("newid", () => Guid.NewGuid().ToString());
         c.CreateFunction("len", (object a) => N(a) == null ? null : (object)(long)Str(a).TrimEnd(' ').Length, true);
-        c.CreateFunction("datalength", (object a) => N(a) == null ? null : (object)(long)(a is byte[] b ? b.Length : Str(a).Length * 2), true);
         c.CreateFunction("tsql_add", (object a, object b) => Add(N(a), N(b)), true);
-        c.CreateFunction("tsql_right", (object a, object n) => N(a) == null || N(n) == null ? null : Str(a).Length <= Convert.ToInt32(n) ? Str(a) : Str(a)[^Math.Max(0, Convert.ToInt32(n))..], true);
-        c.CreateFunction("tsql_date", (object a) => FmtDate(ParseDate(N(a))), true);
-        c.CreateFunction("tsql_datestyle", (object d, object st) =>
-        {
-            if (N(d) == null || ParseDate(d) is not DateTime x || d is long || d is double) return Str(N(d));
-            var f = Convert.ToInt32(st) switch
-            {
-                23 => "yyyy-MM-dd", 20 or 120 => "yyyy-MM-dd HH:mm:ss", 21 or 121 => DateFmt, 126 => "yyyy-MM-ddTHH:mm:ss.fff", 111 => "yyyy/MM/dd",
-                112 => "yyyyMMdd", 102 => "yyyy.MM.dd", 101 => "MM/dd/yyyy", 103 => "dd/MM/yyyy", 8 or 108 or 24 => "HH:mm:ss", _ => DateFmt
-            };
-            return x.ToString(f, Inv);
-        }, true);
-        c.CreateFunction("charindex", (object[] a) =>
-        {
-            if (N(a[0]) == null || N(a[1]) == null) return null;
-            int st = a.Length > 2 && N(a[2]) != null ? Math.Max(1, Convert.ToInt32(a[2])) : 1; var h = Str(a[1]);
-            return st > h.Length ? 0L : (object)(long)(h.IndexOf(Str(a[0]), st - 1, StringComparison.OrdinalIgnoreCase) + 1);
-        }, true);
-        c.CreateFunction("dateadd", (object p, object n, object d) => N(n) == null || ParseDate(N(d)) == null ? null : FmtDate(AddPart(Str(p), Convert.ToInt64(n), ParseDate(d).Value)), true);
         c.CreateFunction("datediff", (object p, object a, object b) => ParseDate(N(a)) is DateTime x && ParseDate(N(b)) is DateTime y ? Diff(Str(p), x, y) : (object)null, true);
-        c.CreateFunction("datepart", (object p, object d) => ParseDate(N(d)) is DateTime x ? Part(Str(p), x) : (object)null, true);
-        c.CreateFunction("year", (object d) => ParseDate(N(d)) is DateTime x ? x.Year : (object)null, true);
-        c.CreateFunction("month", (object d) => ParseDate(N(d)) is DateTime x ? x.Month : (object)null, true);
-        c.CreateFunction("day", (object d) => ParseDate(N(d)) is DateTime x ? x.Day : (object)null, true);
-        c.CreateFunction("replicate", (object a, object n) => N(a) == null ? null : string.Concat(Enumerable.Repeat(Str(a), Math.Max(0, Convert.ToInt32(n)))), true);
-        c.CreateFunction("space", (object n) => new string(' ', Math.Max(0, Convert.ToInt32(n))), true);
-        c.CreateFunction("isnumeric", (object a) => N(a) != null && (IsNum(a) || double.TryParse(Str(a), NumberStyles.Float, Inv, out _)) ? 1L : 0L, true);
-        c.CreateFunction("ceiling", (object a) => N(a) == null ? null : (object)Math.Ceiling(Dbl(a)), true);
-        c.CreateFunction("floor", (object a) => N(a) == null ? null : (object)Math.Floor(Dbl(a)), true);
-        c.CreateFunction("object_id", (object[] a) => Catalog.ObjectId(s, Str(N(a[0]))));
         foreach (var f in Catalog.ScalarFunctions()) s.RegisterUdf(f);
     }
 }

@@ -33,10 +33,7 @@ class Rewriter : TSqlFragmentVisitor
     public override void Visit(BinaryExpression n) { if (n.BinaryExpressionType == BinaryExpressionType.Add) Reg(n); }
     public override void Visit(GlobalVariableExpression n) => Reg(n);
     public override void Visit(FunctionCall n) => Reg(n);
-    public override void Visit(LeftFunctionCall n) => Reg(n);
-    public override void Visit(RightFunctionCall n) => Reg(n);
     public override void Visit(CastCall n) => Reg(n);
-    public override void Visit(ConvertCall n) => Reg(n);
     public override void Visit(NamedTableReference n) => Reg(n);
     public override void Visit(SchemaObjectFunctionTableReference n) => Reg(n);
     public override void Visit(Identifier n) => Reg(n);
@@ -93,7 +90,6 @@ class Rewriter : TSqlFragmentVisitor
     string Cast(ScalarExpression e, DataTypeReference dt)
     {
         var tn = Catalog.TypeName(dt); var t = TT.FromDecl(tn); var x = Emit(e);
-        if (t.Type == 0x6F) return $"tsql_date({x})";
         var s = $"CAST({x} AS {SqliteType(dt)})";
         if (dt is SqlDataTypeReference sd && t.Type == 0xE7 && sd.Parameters.Count == 1 && int.TryParse(sd.Parameters[0].Value, out var n)) s = $"substr({s}, 1, {n})";
         return s;
@@ -129,10 +125,6 @@ class Rewriter : TSqlFragmentVisitor
                 {
                     "@@identity" => "last_insert_rowid()",
                     "@@rowcount" => S.RowCount.ToString(),
-                    "@@trancount" => S.TranCount.ToString(),
-                    "@@spid" => "51",
-                    "@@version" => "'Microsoft SQL Server (SQLite stand-in)'",
-                    "@@servername" => "'localhost'",
                     _ => "0"
                 };
             case FunctionCall fc:
@@ -143,25 +135,16 @@ class Rewriter : TSqlFragmentVisitor
                         case "isnull": name = "ifnull"; break;
                         case "substring": name = "substr"; break;
                         case "scope_identity": return "last_insert_rowid()";
-                        case "ident_current": return $"(SELECT seq FROM sqlite_sequence WHERE name = {Emit(ps[0])} COLLATE NOCASE)";
-                        case "dateadd": case "datediff": case "datepart": case "datename":
+                        case "datediff":
                             if (ps.Count > 0 && ps[0] is not StringLiteral && ps[0].FirstTokenIndex == ps[0].LastTokenIndex)
-                                return $"{(name == "datename" ? "datepart" : name)}('{T[ps[0].FirstTokenIndex].Text.Trim('[', ']')}'{(ps.Count > 1 ? ", " : "")}{Args(ps.Skip(1))})";
+                                return $"datediff('{T[ps[0].FirstTokenIndex].Text.Trim('[', ']')}', {Args(ps.Skip(1))})";
                             break;
                         default: name = fc.FunctionName.Value; break;
                     }
                     var s = $"{name}({(fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "")}{Args(ps)})";
                     return fc.OverClause != null ? s + " " + Emit(fc.OverClause) : s;
                 }
-            case LeftFunctionCall lf: return $"substr({Emit(lf.Parameters[0])}, 1, {Emit(lf.Parameters[1])})";
-            case RightFunctionCall rf: return $"tsql_right({Emit(rf.Parameters[0])}, {Emit(rf.Parameters[1])})";
             case CastCall cc: return Cast(cc.Parameter, cc.DataType);
-            case ConvertCall cv when cv.Style != null && TT.FromDecl(Catalog.TypeName(cv.DataType)).Type == 0xE7:
-                {
-                    var t = $"tsql_datestyle({Emit(cv.Parameter)}, {Emit(cv.Style)})";
-                    return cv.DataType is SqlDataTypeReference sd && sd.Parameters.Count == 1 && int.TryParse(sd.Parameters[0].Value, out var n) ? $"substr({t}, 1, {n})" : t;
-                }
-            case ConvertCall cv: return Cast(cv.Parameter, cv.DataType);
             case NamedTableReference nt when string.Equals(nt.SchemaObject.SchemaIdentifier?.Value, "INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase):
                 // INFORMATION_SCHEMA.TABLES / COLUMNS (DAL.DbOperate), from SQLite's own catalog.
                 return (string.Equals(nt.SchemaObject.BaseIdentifier.Value, "COLUMNS", StringComparison.OrdinalIgnoreCase)
@@ -214,9 +197,7 @@ class Rewriter : TSqlFragmentVisitor
             case NumericLiteral n: return $"decimal(18,{(n.Value.Contains('.') ? n.Value.Length - n.Value.IndexOf('.') - 1 : 0)})";
             case VariableReference v: return Sc?.Get(v.Name)?.Type;
             case CastCall c: return Catalog.TypeName(c.DataType);
-            case ConvertCall c: return Catalog.TypeName(c.DataType);
             case GlobalVariableExpression g: return g.Name.Equals("@@identity", StringComparison.OrdinalIgnoreCase) ? "numeric(38,0)" : "int";
-            case LeftFunctionCall: case RightFunctionCall: return "varchar";
             case ScalarSubquery sq when sq.QueryExpression is QuerySpecification qs && qs.SelectElements.FirstOrDefault() is SelectScalarExpression se:
                 return Infer(se.Expression, qs);
             case SearchedCaseExpression sc: return sc.WhenClauses.Select(w => Infer(w.ThenExpression, query)).FirstOrDefault(t => t != null);
@@ -231,13 +212,12 @@ class Rewriter : TSqlFragmentVisitor
             case FunctionCall f:
                 switch (f.FunctionName.Value.ToLowerInvariant())
                 {
-                    case "count": case "len": case "charindex": case "datediff": case "datepart": case "year": case "month": case "day": case "datalength": return "int";
-                    case "count_big": return "bigint";
-                    case "getdate": case "getutcdate": case "dateadd": case "sysdatetime": return "datetime";
+                    case "count": case "len": case "datediff": return "int";
+                    case "getdate": return "datetime";
                     case "newid": return "uniqueidentifier";
-                    case "scope_identity": case "ident_current": return "numeric(38,0)";
-                    case "substring": case "upper": case "lower": case "ltrim": case "rtrim": case "replace": case "replicate": case "space": case "datename": return "varchar";
-                    case "max": case "min": case "sum": case "avg": case "isnull": case "abs": case "round": case "coalesce": case "ceiling": case "floor":
+                    case "scope_identity": return "numeric(38,0)";
+                    case "substring": case "upper": case "lower": case "ltrim": case "rtrim": case "replace": return "varchar";
+                    case "max": case "min": case "sum": case "avg": case "isnull": case "abs": case "round": case "coalesce":
                         return f.Parameters.Count > 0 ? Infer(f.Parameters[0], query) : null;
                     default:
                         var udf = Catalog.Func(f.FunctionName.Value);

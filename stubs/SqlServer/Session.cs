@@ -332,11 +332,6 @@ class Session : IDisposable
         return rows;
     }
 
-    public object Scalar(string sql, Dictionary<string, object> binds)
-    {
-        var sc = new Scope(); foreach (var kv in binds) sc.Vars[kv.Key] = new Var { Val = kv.Value };
-        return ScalarIn(sql, sc);
-    }
     object ScalarIn(string sql, Scope sc) { using var stmt = Prepare(sql, sc); var rows = Rows(stmt); return rows.Count > 0 ? rows[0][0] : null; }
 
     object Eval(ScalarExpression e, Scope sc) => e switch
