@@ -46,7 +46,7 @@ class TT
         0x6A or 0x6C => $"decimal({Prec},{Scale})",
         0x6E or 0x3C or 0x7A => "money",
         0x6D or 0x3E or 0x3B => Len == 4 ? "real" : "float",
-        0x6F or 0x3D or 0x3A or 0x28 or 0x2A => "datetime",
+        0x6F or 0x3D or 0x3A => "datetime",
         0x24 => "uniqueidentifier",
         0xA5 or 0xAD or 0x22 => "varbinary",
         0xA7 or 0xAF or 0x23 => "varchar",
@@ -63,8 +63,6 @@ class TT
             case 0x3A: t.Len = 4; break; case 0x3C: t.Len = 8; break; case 0x7A: t.Len = 4; break; case 0x1F: break;
             case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: t.Len = r.ReadByte(); break;
             case 0x6A: case 0x6C: t.Len = r.ReadByte(); t.Prec = r.ReadByte(); t.Scale = r.ReadByte(); break;
-            case 0x28: break;
-            case 0x29: case 0x2A: case 0x2B: t.Scale = r.ReadByte(); break;
             case 0xA7: case 0xAF: case 0xE7: case 0xEF: t.Len = r.ReadUInt16(); t.Coll = r.ReadBytes(5); break;
             case 0xA5: case 0xAD: t.Len = r.ReadUInt16(); break;
             case 0x23: case 0x63: t.Len = r.ReadInt32(); t.Coll = r.ReadBytes(5); break;
@@ -81,7 +79,6 @@ class TT
         {
             case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: w.Write((byte)Len); break;
             case 0x6A: case 0x6C: w.Write((byte)Len); w.Write(Prec); w.Write(Scale); break;
-            case 0x29: case 0x2A: case 0x2B: w.Write(Scale); break;
             case 0xA7: case 0xAF: case 0xE7: case 0xEF: w.Write((ushort)Len); w.Write(Coll); break;
             case 0xA5: case 0xAD: w.Write((ushort)Len); break;
             case 0x23: case 0x63: w.Write(Len); w.Write(Coll); break;
@@ -100,16 +97,6 @@ class TT
             case 0x32: return r.ReadByte() != 0; case 0x3B: return r.ReadSingle(); case 0x3E: return r.ReadDouble();
             case 0x3D: return Tds.ReadDateTime(r, 8); case 0x3A: return Tds.ReadDateTime(r, 4);
             case 0x3C: return Tds.ReadMoney(r, 8); case 0x7A: return Tds.ReadMoney(r, 4);
-            case 0x28: case 0x29: case 0x2A: case 0x2B:
-                {
-                    int n = r.ReadByte(); if (n == 0) return null;
-                    var b = r.ReadBytes(n);
-                    if (Type == 0x29) return null;
-                    int tl = Type == 0x28 ? 0 : (Scale <= 2 ? 3 : Scale <= 4 ? 4 : 5);
-                    long units = 0; for (int i = tl - 1; i >= 0; i--) units = units * 256 + b[i];
-                    int days = b[tl] | b[tl + 1] << 8 | b[tl + 2] << 16;
-                    return new DateTime(1, 1, 1).AddDays(days).AddTicks(tl == 0 ? 0 : units * (long)Math.Pow(10, 7 - Scale));
-                }
         }
         if (Plp)
         {
@@ -195,14 +182,6 @@ class TT
                     var mag = bi.ToByteArray(); var buf = new byte[16]; Array.Copy(mag, buf, Math.Min(16, mag.Length));
                     w.Write((byte)17); w.Write((byte)(d < 0 ? 0 : 1)); w.Write(buf); break;
                 }
-            case 0x28: { int days = (((DateTime)v).Date - DateTime.MinValue).Days; w.Write((byte)3); w.Write((byte)days); w.Write((byte)(days >> 8)); w.Write((byte)(days >> 16)); break; }
-            case 0x2A:
-                {
-                    var dt = (DateTime)v; int tl = Scale <= 2 ? 3 : Scale <= 4 ? 4 : 5;
-                    long units = dt.TimeOfDay.Ticks / (long)Math.Pow(10, 7 - Scale); int days = (dt.Date - DateTime.MinValue).Days;
-                    w.Write((byte)(tl + 3)); for (int i = 0; i < tl; i++) w.Write((byte)(units >> (8 * i)));
-                    w.Write((byte)days); w.Write((byte)(days >> 8)); w.Write((byte)(days >> 16)); break;
-                }
             default: throw new SqlError(8016, $"The stand-in does not write TDS type 0x{Type:X2}.");
         }
     }
@@ -223,7 +202,7 @@ class TT
                 case 0x68: case 0x32: return v is string bs ? (bs.Trim() == "1" || bs.Trim().Equals("true", StringComparison.OrdinalIgnoreCase)) : Convert.ToDouble(v) != 0;
                 case 0x6A: case 0x6C: case 0x6E: return v is string ds ? decimal.Parse(ds.Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDecimal(v);
                 case 0x6D: return Len == 4 ? Convert.ToSingle(v, System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDouble(v, System.Globalization.CultureInfo.InvariantCulture);
-                case 0x6F: case 0x28: case 0x2A: return Fn.ParseDate(v);
+                case 0x6F: return Fn.ParseDate(v);
                 case 0x24: return v is byte[] gb && gb.Length == 16 ? new Guid(gb) : Guid.TryParse(v.ToString(), out var g) ? g : null;
                 case 0xA5: case 0xAD: case 0x22: return v as byte[] ?? Encoding.UTF8.GetBytes(Fn.Str(v));
                 default: return v is byte[] sb ? Encoding.UTF8.GetString(sb) : Fn.Str(v);
