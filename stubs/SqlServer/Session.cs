@@ -171,8 +171,7 @@ class Session : IDisposable
                 foreach (var c in at.Definition.ColumnDefinitions)
                 {
                     var tn = Catalog.Name(at.SchemaObjectName); var ty = Catalog.TypeName(c.DataType);
-                    Run($"ALTER TABLE {Rewriter.Q(tn)} ADD COLUMN {Rewriter.Q(c.ColumnIdentifier.Value)} {(ty.Contains("max") ? ty[..ty.IndexOf('(')] : ty)}"
-                        + (c.DefaultConstraint != null ? " DEFAULT (" + rw.Sql(c.DefaultConstraint.Expression) + ")" : "") + (Catalog.IsText(ty) ? " COLLATE NOCASE" : ""));
+                    Run($"ALTER TABLE {Rewriter.Q(tn)} ADD COLUMN {Catalog.ColumnSql(rw, c, ty, true)}");
                     lock (Catalog.Cols) if (Catalog.Cols.TryGetValue(tn, out var cols)) cols[c.ColumnIdentifier.Value] = ty;
                 }
                 break;
