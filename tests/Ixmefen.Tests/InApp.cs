@@ -168,9 +168,8 @@ namespace Ixmefen.Tests
         public string SubmitForm(string ctrlPrex, int opTypeId, string[] keys, string recordsJson)
         {
             AdminRequest("Services/Form_Run.asmx", "");
-            var keyList = new Ixmefen.Common.Generic.List<string>();
-            keyList.AddRange(keys);
-            var valueList = new Ixmefen.Common.Generic.List<object>();
+            var keyList = new System.Collections.Generic.List<string>(keys);
+            var valueList = new System.Collections.Generic.List<object>();
             valueList.Add(new System.Web.Script.Serialization.JavaScriptSerializer().DeserializeObject(recordsJson));
             try
             {

@@ -55,10 +55,10 @@ namespace Ixmefen.FormHelper
         }
 
         /// <summary>
-        /// 提交的表单: KeyList 为控件名, ValueList 为对应的值, fileList 为随表单上传的文档
+        /// 提交的表单: KeyList 为控件名, ValueList 为对应的值, fileList 为随表单上传的文档 (the lists as the JSON reader builds them, copied into Ixmefen.Common.Generic.List)
         /// </summary>
         public SumbitForm(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew,
-            ref Ixmefen.Common.Generic.List<string> KeyList, ref Ixmefen.Common.Generic.List<object> ValueList, Ixmefen.Common.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
+            ref System.Collections.Generic.List<string> KeyList, ref System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
             : this()
         {
             this.MenuId = MenuId;
@@ -68,9 +68,9 @@ namespace Ixmefen.FormHelper
             this.OpTypeId = OpTypeId;
             this.IsFlow = IsFlow;
             this.GetNew = GetNew;
-            this.KeyList = KeyList;
-            this.ValueList = ValueList;
-            this.documentList = fileList;
+            this.KeyList = Ixmefen.BLL.UtilsBLL.ToList(KeyList);
+            this.ValueList = Ixmefen.BLL.UtilsBLL.ToList(ValueList);
+            this.documentList = Ixmefen.BLL.UtilsBLL.ToList(fileList);
         }
 
 

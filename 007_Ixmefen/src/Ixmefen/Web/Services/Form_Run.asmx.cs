@@ -65,18 +65,14 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description="保存 表单", EnableSession=true)]
         public ReturnMsg SumbitFormData(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            List<string> keys = UtilsBLL.ToList(KeyList);
-            List<object> values = UtilsBLL.ToList(ValueList);
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             return ob.Main();
         }
 
         [WebMethod(Description="保存 搜索项目", EnableSession=true)]
         public ReturnMsg SumbitFormData_SearchItem(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            List<string> keys = UtilsBLL.ToList(KeyList);
-            List<object> values = UtilsBLL.ToList(ValueList);
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
             Ixmefen.BLL.Cache.RemoveAllSearch();
             return result;
@@ -85,9 +81,7 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description="保存 应用权限", EnableSession=true)]
         public ReturnMsg SumbitFormData_Entity(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            List<string> keys = UtilsBLL.ToList(KeyList);
-            List<object> values = UtilsBLL.ToList(ValueList);
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
             if (ob.OptList != null)
             {
@@ -110,9 +104,7 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description="保存 部门", EnableSession=true)]
         public ReturnMsg SumbitFormData_Dept(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            List<string> keys = UtilsBLL.ToList(KeyList);
-            List<object> values = UtilsBLL.ToList(ValueList);
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
             Ixmefen.BLL.Cache.ClearCache_Dept();
             return result;
@@ -121,9 +113,7 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description="保存 角色", EnableSession=true)]
         public ReturnMsg SumbitFormData_Role(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            List<string> keys = UtilsBLL.ToList(KeyList);
-            List<object> values = UtilsBLL.ToList(ValueList);
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
             Ixmefen.BLL.Cache.ClearCache_Role();
             return result;
@@ -132,9 +122,7 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description="保存 行业", EnableSession=true)]
         public ReturnMsg SumbitFormData_Trade(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            List<string> keys = UtilsBLL.ToList(KeyList);
-            List<object> values = UtilsBLL.ToList(ValueList);
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
             Ixmefen.BLL.Cache.ClearCache_Trade();
             return result;
@@ -143,9 +131,7 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description="保存 职位", EnableSession=true)]
         public ReturnMsg SumbitFormData_Position(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            List<string> keys = UtilsBLL.ToList(KeyList);
-            List<object> values = UtilsBLL.ToList(ValueList);
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
             Ixmefen.BLL.Cache.ClearCache_Position();
             return result;
@@ -154,9 +140,7 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description="保存 工作流", EnableSession=true)]
         public ReturnMsg SumbitFormData_WorkFlow(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            List<string> keys = UtilsBLL.ToList(KeyList);
-            List<object> values = UtilsBLL.ToList(ValueList);
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
             if (ob.OptList != null)
             {
@@ -194,9 +178,7 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description="保存 网页权限", EnableSession=true)]
         public ReturnMsg SumbitFormData_Menu(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew, System.Collections.Generic.List<string> KeyList, System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
         {
-            List<string> keys = UtilsBLL.ToList(KeyList);
-            List<object> values = UtilsBLL.ToList(ValueList);
-            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref keys, ref values, UtilsBLL.ToList(fileList));
+            SumbitForm ob = new SumbitForm(MenuId, EntId, DbConnectId, CtrlPrex, OpTypeId, IsFlow, GetNew, ref KeyList, ref ValueList, fileList);
             ReturnMsg result = ob.Main();
             if (ob.OptList != null)
             {
