@@ -341,12 +341,9 @@ namespace Ixmefen.Common
         public List<Ixmefen.Model.Ixmefen_IMRoom> GetMyRooms()
         {
             List<Ixmefen.Model.Ixmefen_IMRoom> rooms = new List<Ixmefen.Model.Ixmefen_IMRoom>();
-            DataSet ds = Ixmefen.DAL.Ixmefen_IMRoomLgr.GetList("[UserId]=@UserId", ConnStr, new SqlParameter("@UserId", GalroliaHelper.GetUserId_FromSession()));
-            if (ds == null || ds.Tables.Count < 1)
-                return rooms;
-            foreach (DataRow dr in ds.Tables[0].Rows)
+            foreach (Ixmefen.Model.Ixmefen_IMRoomLgr lgr in Ixmefen.DAL.Ixmefen_IMRoomLgr.GetModelList_byUserId(GalroliaHelper.GetUserId_FromSession(), ConnStr))
             {
-                Ixmefen.Model.Ixmefen_IMRoom room = Ixmefen.DAL.Ixmefen_IMRoom.GetModel(TypeConverter.ObjectToInt(dr["RoomId"]), ConnStr);
+                Ixmefen.Model.Ixmefen_IMRoom room = Ixmefen.DAL.Ixmefen_IMRoom.GetModel(lgr.RoomId, ConnStr);
                 if (room != null)
                     rooms.Add(room);
             }
