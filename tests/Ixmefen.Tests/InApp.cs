@@ -34,25 +34,17 @@ namespace Ixmefen.Tests
         /// <summary>Logs in on a new session; answers "ok|has message|IsLogined|user id|user name".</summary>
         public string Login(string userName, string password)
         {
-            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("default.aspx", "", new StringWriter()));
-            SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("t", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            NewRequest("default.aspx", "");
             string msg;
             bool ok = Ixmefen.BLL.Ixmefen_UserView.Login(userName, password, out msg, false, 1);
             return ok + "|" + (msg != "") + "|" + Ixmefen.Common.GalroliaHelper.IsLogined() + "|" + Ixmefen.Common.GalroliaHelper.GetUserId_FromSession()
                 + "|" + Ixmefen.Common.GalroliaHelper.GetUserName_FromSession();
         }
 
-        /// <summary>Logs the administrator in on a new session, as the report and tree builders read the user from it.</summary>
-        static void AdminSession()
-        {
-            new InApp().Login("admin", "admin");
-        }
-
         /// <summary>The list report of an entity (ReportBegin.GetListReport), with a search-form "like" value when one is given; answers "entity name|head|html".</summary>
         public string ListReport(int entId, string conditionFromLeftTree, int pageSize, int currentPage, string likeField = null, string likeValue = null)
         {
-            AdminSession();
+            AdminRequest("default.aspx", "");
             var head = new System.Text.StringBuilder();
             var html = new System.Text.StringBuilder();
             var search = new Ixmefen.Common.Generic.List<Ixmefen.Model.SqlParam>();
@@ -64,7 +56,7 @@ namespace Ixmefen.Tests
         /// <summary>The left tree of an entity (LTreeRList.GetSuperTreeHtml); answers "error|html".</summary>
         public string Tree(int entId)
         {
-            AdminSession();
+            AdminRequest("default.aspx", "");
             string error = "";
             string html = Ixmefen.Control.LTreeRList.GetSuperTreeHtml(entId, "T", ref error, Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
             return error + "|" + html;
@@ -73,7 +65,7 @@ namespace Ixmefen.Tests
         /// <summary>The nodes the tree page fetches (getTreeLiList): the children of a node, then the nodes found by text; answers "children|found".</summary>
         public string TreeNodes(int treeId, string parentValue, string findText)
         {
-            AdminSession();
+            AdminRequest("default.aspx", "");
             string conn = Ixmefen.ConnectString.GetConnectionString_ByWebConfig();
             return Ixmefen.Control.LTreeRList.GetTreeNodeHtml_CallBack(treeId, true, 1, 10, parentValue, null, 0, conn)
                 + "|" + Ixmefen.Control.LTreeRList.SearchTreeHtml(treeId, 0, "CategoryName", findText, null, 0, conn);
@@ -82,7 +74,7 @@ namespace Ixmefen.Tests
         /// <summary>Exports an entity's rows (OutPut.ExportToExcel) and reads the file back; answers "ok|file name|cells of each row, rows split by /".</summary>
         public string ExportToExcel(int entId, int moduleTypeId)
         {
-            AdminSession();
+            AdminRequest("default.aspx", "");
             bool ok = true;
             string name = Ixmefen.ReportHelper.OutPut.ExportToExcel(entId, moduleTypeId, "/UploadFiles/downloads/", 1, "", "", "", "", "", ref ok);
             if (!ok) return ok + "|" + name + "|";
@@ -109,12 +101,18 @@ namespace Ixmefen.Tests
             return cached + "|" + (Ixmefen.Cache.Caches.GetCache("/Ixmefen_Entity_Run") != null);
         }
 
-        /// <summary>A request for page?query on a new session with admin logged in.</summary>
-        static void AdminRequest(string page, string query)
+        /// <summary>A request for page?query on a new session.</summary>
+        static void NewRequest(string page, string query)
         {
             HttpContext.Current = new HttpContext(new SimpleWorkerRequest(page, query, new StringWriter()));
             SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("t", new SessionStateItemCollection(),
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+        }
+
+        /// <summary>A request for page?query on a new session with admin logged in, as the report and tree builders read the user from it.</summary>
+        static void AdminRequest(string page, string query)
+        {
+            NewRequest(page, query);
             string msg;
             Ixmefen.BLL.Ixmefen_UserView.Login("admin", "admin", out msg, false, 1);
         }
@@ -208,9 +206,7 @@ namespace Ixmefen.Tests
         /// <summary>Draws a CAPTCHA on a new session; answers "content type|drawn code passes|in lower case|another code passes".</summary>
         public string Captcha()
         {
-            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("VerifyImage.ashx", "", new StringWriter()));
-            SessionStateUtility.AddHttpSessionStateToContext(HttpContext.Current, new HttpSessionStateContainer("c", new SessionStateItemCollection(),
-                new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
+            NewRequest("VerifyImage.ashx", "");
             new Ixmefen.Common.VerifyImage().ProcessRequest(HttpContext.Current);
             string code = (string)HttpContext.Current.Session[Ixmefen.Common.VerifyImage.SessionKey];
             return HttpContext.Current.Response.ContentType + "|" + Ixmefen.Common.VerifyImage.CheckVerifyCode(code) + "|"
