@@ -42,7 +42,6 @@ class Rewriter : TSqlFragmentVisitor
     public override void Visit(InsertSpecification n) => Reg(n);
     public override void Visit(DeleteSpecification n) => Reg(n);
     public override void Visit(UpdateSpecification n) => Reg(n);
-    public override void Visit(TopRowFilter n) => Reg(n);
     public override void Visit(AssignmentSetClause n) => Reg(n);
 
     string Emit(TSqlFragment f)
@@ -110,7 +109,6 @@ class Rewriter : TSqlFragmentVisitor
                     var body = Range(q.FirstTokenIndex, top.FirstTokenIndex - 1) + " " + Range(top.LastTokenIndex + 1, q.LastTokenIndex);
                     return top.Percent ? body : body + " LIMIT " + Emit(top.Expression);
                 }
-            case TopRowFilter: return "";
             case AssignmentSetClause a when a.Column != null && a.Variable == null:
                 return Q(a.Column.MultiPartIdentifier.Identifiers[^1].Value) + " = " + Emit(a.NewValue);
             case SelectSetVariable sv: return Emit(sv.Expression);
@@ -141,8 +139,7 @@ class Rewriter : TSqlFragmentVisitor
                             break;
                         default: name = fc.FunctionName.Value; break;
                     }
-                    var s = $"{name}({(fc.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "")}{Args(ps)})";
-                    return fc.OverClause != null ? s + " " + Emit(fc.OverClause) : s;
+                    return $"{name}({Args(ps)})";
                 }
             case CastCall cc: return Cast(cc.Parameter, cc.DataType);
             case NamedTableReference nt when string.Equals(nt.SchemaObject.SchemaIdentifier?.Value, "INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase):
@@ -164,8 +161,7 @@ class Rewriter : TSqlFragmentVisitor
                 {
                     var s = "INSERT INTO " + Emit(ins.Target);
                     if (ins.Columns.Count > 0) s += " (" + string.Join(", ", ins.Columns.Select(c => Q(c.MultiPartIdentifier.Identifiers[^1].Value))) + ")";
-                    return s + " " + (ins.InsertSource is ValuesInsertSource vs && vs.IsDefaultValues ? "DEFAULT VALUES"
-                        : ins.InsertSource is SelectInsertSource si ? Emit(si.Select) : Emit(ins.InsertSource));
+                    return s + " " + Emit(ins.InsertSource);
                 }
             case DeleteSpecification del:
                 return "DELETE FROM " + Emit(del.Target) + (del.WhereClause != null ? " " + Emit(del.WhereClause) : "");
