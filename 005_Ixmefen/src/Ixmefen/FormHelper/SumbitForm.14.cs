@@ -314,11 +314,6 @@ namespace Ixmefen.FormHelper
             return obj.FlowName;
         }
 
-        internal static int GetFlowRunPrcsFlowPrcs(Ixmefen.Model.WF_FlowRunPrcs obj)
-        {
-            return obj.PrcsId;
-        }
-
         internal static string GetFlowRunPrcsOtherUser(Ixmefen.Model.WF_FlowRunPrcs obj)
         {
             return obj.PrcsUsers;

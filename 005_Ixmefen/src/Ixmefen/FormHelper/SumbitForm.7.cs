@@ -45,7 +45,7 @@ namespace Ixmefen.FormHelper
             // the handover is refused.
             if (GetDeputePrcsId(dpObj) < 1)
             {
-                SetDeputePrcsId(dpObj, GetFlowRunPrcsFlowPrcs(pp));
+                SetDeputePrcsId(dpObj, GetFlowRunPrcsPrcsId(pp));
             }
             if (GetDeputePrcsId(dpObj) < 1)
             {
