@@ -17,16 +17,6 @@ namespace Ixmefen.FormHelper
             return Ixmefen.Common.GalroliaHelper.IsLogined();
         }
 
-        internal static bool IsUserLoggedIn()
-        {
-            return Ixmefen.Common.GalroliaHelper.IsLogined();
-        }
-
-        internal static bool CheckSession()
-        {
-            return Ixmefen.Common.GalroliaHelper.IsLogined();
-        }
-
         internal static string GetCurrentUserName()
         {
             return UtilsBLL.GetUserName_FromSession();
@@ -38,21 +28,6 @@ namespace Ixmefen.FormHelper
         }
 
         internal static int GetCurrentAccountId()
-        {
-            return UtilsBLL.GetUserAccountId_FromSession();
-        }
-
-        internal static string GetSessionUserName()
-        {
-            return UtilsBLL.GetUserName_FromSession();
-        }
-
-        internal static int GetSessionUserId()
-        {
-            return UtilsBLL.GetUserId_FromSession();
-        }
-
-        internal static int GetSessionAccountId()
         {
             return UtilsBLL.GetUserAccountId_FromSession();
         }
@@ -69,11 +44,6 @@ namespace Ixmefen.FormHelper
         #endregion
 
         #region 流程步骤
-        internal static Ixmefen.Model.WF_FlowRunPrcs GetFlowRunPrcs(int prcsId, int runId, string connectionString)
-        {
-            return Ixmefen.DAL.WF_FlowRunPrcs.GetModel(prcsId, runId, connectionString);
-        }
-
         internal static Ixmefen.Model.WF_FlowRunPrcs GetFlowRunPrcsModel(int prcsId, int runId, string connectionString)
         {
             return Ixmefen.DAL.WF_FlowRunPrcs.GetModel(prcsId, runId, connectionString);
@@ -304,11 +274,6 @@ namespace Ixmefen.FormHelper
             return obj.PrcsFlag;
         }
 
-        internal static int GetFlowRunPrcsStatus(Ixmefen.Model.WF_FlowRunPrcs obj)
-        {
-            return obj.PrcsFlag;
-        }
-
         internal static string GetFlowRunPrcsFlowName(Ixmefen.Model.WF_FlowRunPrcs obj)
         {
             return obj.FlowName;
@@ -340,11 +305,6 @@ namespace Ixmefen.FormHelper
         }
 
         internal static string GetFlowRunPrcsUserIdList(Ixmefen.Model.WF_FlowRunPrcs obj)
-        {
-            return obj.DealIds;
-        }
-
-        internal static string GetFlowRunPrcsUserIds(Ixmefen.Model.WF_FlowRunPrcs obj)
         {
             return obj.DealIds;
         }
@@ -444,11 +404,6 @@ namespace Ixmefen.FormHelper
             obj.MsgContent = value;
         }
 
-        internal static void SetMessageMsgContent(Ixmefen.Model.Ixmefen_Message obj, string value)
-        {
-            obj.MsgContent = value;
-        }
-
         internal static void SetMessageEntId(Ixmefen.Model.Ixmefen_Message obj, int value)
         {
             obj.EntId = value;
@@ -457,11 +412,6 @@ namespace Ixmefen.FormHelper
         internal static void SetMessageId(Ixmefen.Model.Ixmefen_Message obj, int value)
         {
             obj.MsgId = value;
-        }
-
-        internal static void SetMessageSendDate(Ixmefen.Model.Ixmefen_Message obj, DateTime value)
-        {
-            obj.SentDate = value;
         }
 
         internal static void SetMessageSendTime(Ixmefen.Model.Ixmefen_Message obj, DateTime value)

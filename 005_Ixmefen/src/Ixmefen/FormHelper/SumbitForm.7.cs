@@ -17,15 +17,15 @@ namespace Ixmefen.FormHelper
         public static ReturnMsg Depute(WF_Depute dpObj, int menuId, int entId, string entName, string keyValue, bool note, bool sms, bool email)
         {
             ReturnMsg returnMsg2 = new ReturnMsg();
-            if (!IsUserLoggedIn())
+            if (!IsLogin())
             {
                 returnMsg2.ErrorMsg = Resources2.StringTable.lMtlC009t(16538);
                 return returnMsg2;
             }
-            string senderUserName = (string)GetSessionUserName();
-            int senderUserId = GetSessionUserId();
+            string senderUserName = (string)GetCurrentUserName();
+            int senderUserId = GetCurrentUserId();
             string connectionString = (string)GetConnectionString();
-            Ixmefen.Model.WF_FlowRunPrcs pp = (Ixmefen.Model.WF_FlowRunPrcs)GetFlowRunPrcs(dpObj.PrcsId, dpObj.RunId, null);
+            Ixmefen.Model.WF_FlowRunPrcs pp = (Ixmefen.Model.WF_FlowRunPrcs)GetFlowRunPrcsModel(dpObj.PrcsId, dpObj.RunId, null);
             if (pp == null)
             {
                 returnMsg2.ErrorMsg = Resources2.StringTable.lMtlC009t(16582);
@@ -110,7 +110,7 @@ namespace Ixmefen.FormHelper
             Message message = new Message();
             message.SupportMsg = true;
             message.MsgContent = (string)GetDeputeNoteContent(dpObj);
-            message.SenderAccountId = GetSessionAccountId();
+            message.SenderAccountId = GetCurrentAccountId();
             message.SendOther = new MessageSendOther();
             message.SendOther.Note = false;
             message.SendOther.Sms = false;
@@ -141,7 +141,7 @@ namespace Ixmefen.FormHelper
             SetMessageContent(ixmefen_Message, GetDeputeNoteContent(dpObj));
             SetMessageSenderId(ixmefen_Message, senderUserId);
             SetMessageSenderName(ixmefen_Message, senderUserName);
-            SetMessageSendDate(ixmefen_Message, GetNow());
+            SetMessageSendTime(ixmefen_Message, GetNow());
             SetMessageAccountId(ixmefen_Message, message.SenderAccountId);
             ixmefen_Message.KeyFieldValue = keyValue;
             if (!IsNullOrEmptyString(GetFlowRunPrcsEntName(pp)))

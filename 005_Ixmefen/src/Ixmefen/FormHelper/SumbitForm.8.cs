@@ -23,21 +23,21 @@ namespace Ixmefen.FormHelper
 		public static ReturnMsg SignWork(string msgContent, int flowId, int runId, int prcsId, int menuId, int entId, string entName, string keyValue, bool note, bool sms, bool email)
 		{
 			ReturnMsg returnMsg = new ReturnMsg();
-			if (!CheckSession())
+			if (!IsLogin())
 			{
 				returnMsg.ErrorMsg = Resources2.StringTable.lMtlC009t(16812);
 				return returnMsg;
 			}
-			string text = (string)GetSessionUserName();
-			int value = GetSessionUserId();
+			string text = (string)GetCurrentUserName();
+			int value = GetCurrentUserId();
 			string value2 = (string)GetConnectionString();
-			WF_FlowRunPrcs wF_FlowRunPrcs = (WF_FlowRunPrcs)GetFlowRunPrcs(prcsId, runId, null);
+			WF_FlowRunPrcs wF_FlowRunPrcs = (WF_FlowRunPrcs)GetFlowRunPrcsModel(prcsId, runId, null);
 			if (wF_FlowRunPrcs == null)
 			{
 				returnMsg.ErrorMsg = Resources2.StringTable.lMtlC009t(16856);
 				return returnMsg;
 			}
-			string text3 = (string)GetFlowRunPrcsUserIds(wF_FlowRunPrcs);
+			string text3 = (string)GetFlowRunPrcsUserIdList(wF_FlowRunPrcs);
 			if (IsNullOrEmptyString(text3))
 			{
 				returnMsg.ErrorMsg = Resources2.StringTable.lMtlC009t(16956);
@@ -52,7 +52,7 @@ namespace Ixmefen.FormHelper
 				return returnMsg;
 			}
 			// Only steps with status 1 or 2 can be signed; any other status is refused.
-			if (!(GetFlowRunPrcsStatus(wF_FlowRunPrcs) == 1 || GetFlowRunPrcsStatus(wF_FlowRunPrcs) == 2))
+			if (!(GetFlowRunPrcsFlag(wF_FlowRunPrcs) == 1 || GetFlowRunPrcsFlag(wF_FlowRunPrcs) == 2))
 			{
 				returnMsg.ErrorMsg = Resources2.StringTable.lMtlC009t(17002);
 				return returnMsg;
@@ -61,7 +61,7 @@ namespace Ixmefen.FormHelper
 			Message message = new Message();
 			message.SupportMsg = true;
 			message.MsgContent = msgContent;
-			message.SenderAccountId = GetSessionAccountId();
+			message.SenderAccountId = GetCurrentAccountId();
 			message.SendOther = new MessageSendOther();
 			message.SendOther.Note = note;
 			message.SendOther.Sms = sms;
@@ -88,7 +88,7 @@ namespace Ixmefen.FormHelper
 				SetMessageEntId(ixmefen_Message, WF_FlowType.GetEntId(flowId, value2));
 			}
 			SetMessageId(ixmefen_Message, -1);
-			SetMessageMsgContent(ixmefen_Message, msgContent);
+			SetMessageContent(ixmefen_Message, msgContent);
 			SetMessageSenderId(ixmefen_Message, value);
 			SetMessageSenderName(ixmefen_Message, text);
 			SetMessageSendTime(ixmefen_Message, GetNow());
