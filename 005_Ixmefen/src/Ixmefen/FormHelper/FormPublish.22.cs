@@ -19,30 +19,6 @@ namespace Ixmefen.FormHelper
     {
         #region 接收发布的分派
         /// <summary>
-        /// 整个应用(菜单)的发布
-        /// </summary>
-        private static string AcceptPublishObject(string plshObj)
-        {
-            return Accept_Big(plshObj);
-        }
-
-        /// <summary>
-        /// 报表、树、视图等模块的发布
-        /// </summary>
-        private static string AcceptModulePublish(int ModuleTypeId, string plshObj)
-        {
-            return Accept_Form(ModuleTypeId, plshObj);
-        }
-
-        /// <summary>
-        /// 表单(搜索、Ajax、列表、默认)与系统密锁的发布
-        /// </summary>
-        private static string AcceptFormPublish(int ModuleTypeId, string plshObj)
-        {
-            return Accept_Form(ModuleTypeId, plshObj);
-        }
-
-        /// <summary>
         /// 报表类模块(列表、视图、树、题目、摘要、图片、块、浏览、输出、数据表)的发布: 核对发布码、发布者标识(本系统的验证码)
         /// 与平台用户名后，把发布内容按模块类型放入待发布缓存(30天)，同一实体的旧内容被替换
         /// </summary>
@@ -392,11 +368,6 @@ namespace Ixmefen.FormHelper
         private static object ProcessSearchForm(SearchFormRun plshObj, int moduleTypeId)
         {
             return PublishSearchForm(plshObj, plshObj.MenuId);
-        }
-
-        private static ReturnMsg PublishApp(AppRun obj, int moduleTypeId)
-        {
-            return PublishAppRun(obj, moduleTypeId);
         }
 
         private static object GetCache()

@@ -192,7 +192,7 @@ namespace Ixmefen.FormHelper
 
             if (isLocked)
             {
-                msg = PublishApp(obj, publishType);
+                msg = PublishAppRun(obj, publishType);
                 return ser.Serialize(msg);
             }
 

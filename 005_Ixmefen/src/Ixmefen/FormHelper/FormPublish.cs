@@ -43,7 +43,7 @@ namespace Ixmefen.FormHelper
             {
                 case -1:
                 case 100:
-                    ret = AcceptPublishObject(plshObj);
+                    ret = Accept_Big(plshObj);
                     break;
                 case 1:
                 case 4:
@@ -62,14 +62,14 @@ namespace Ixmefen.FormHelper
                 case 22:
                 case 26:
                 case 27:
-                    ret = AcceptModulePublish(ModuleTypeId, plshObj);
+                    ret = Accept_Form(ModuleTypeId, plshObj);
                     break;
                 case 2:
                 case 3:
                 case 17:
                 case 18:
                 case 101:
-                    ret = AcceptFormPublish(ModuleTypeId, plshObj);
+                    ret = Accept_Form(ModuleTypeId, plshObj);
                     break;
 
                 default: ret = null; break;
