@@ -117,7 +117,7 @@ namespace Ixmefen.FormHelper
                 SetRowValue(row, Resources2.StringTable.lMtlC009t(48830), newEntId);
                 // n is read from this row's own column. The first entry whose o equals n supplies
                 // the new value, and if none matches the column is left as it is.
-                int n = M9MHxpQ6UK2Xa8b1CwA(GetRowValue(((DataRowCollection)GetTableRows(GetTableAt(GetDataSetTables(ds), 0)))[e], Resources2.StringTable.lMtlC009t(48854)).ToString());
+                int n = ParsePublishId(GetRowValue(((DataRowCollection)GetTableRows(GetTableAt(GetDataSetTables(ds), 0)))[e], Resources2.StringTable.lMtlC009t(48854)).ToString());
 
                 for (int o = 0; o < GetReturnItemCount(ixmefenObj.NewEnt); o++)
                 {

@@ -62,16 +62,16 @@ namespace Ixmefen.FormHelper
         private static ReturnMsg PublishAjaxForm(AjaxFormRun Form, int MenuId)
         {
             ReturnMsg msg = new ReturnMsg();
-            String UserName = GetLoginUserName();
-            int UserId = GetLoginUserId();
+            String UserName = GetCurrentUserName();
+            int UserId = GetCurrentUserId();
             //获取登录账户的账户Id
-            int AccountId = GetLoginAccountId();
+            int AccountId = GetCurrentAccountId();
             // The login, connection string and publish key checks all run before Form is examined.
             // A failure at any of them returns before anything is written.
             if (UserId < 1 || UserName == null || UserName.Trim() == "") { msg.ErrorMsg = "未获取到登录用户！"; return msg; }
             String ConnectionString = Helper.ConfigKeys.ConnectionStrings_IxmefenDB;
             if (ConnectionString == null || ConnectionString.Trim() == "") { msg.ErrorMsg = "数据库连接字符串为空！"; return msg; }
-            String PublishKey = GetPublishKey();
+            String PublishKey = GetPublishCode();
             if (string.IsNullOrEmpty(PublishKey)) { msg.ErrorMsg = "发布校验失败！"; return msg; }
             if (Form == null) { return new ReturnMsg("Form参数为null！", -1, false); }
             if (Form.FieldListObj == null) { msg.ErrorMsg = "Form.FieldListObj为null！"; return msg; }
@@ -141,16 +141,16 @@ namespace Ixmefen.FormHelper
         private static ReturnMsg PublishSearchForm(SearchFormRun Form, int MenuId)
         {
             ReturnMsg msg = new ReturnMsg();
-            String UserName = GetLoginUserName();
-            int UserId = GetLoginUserId();
+            String UserName = GetCurrentUserName();
+            int UserId = GetCurrentUserId();
             //获取登录账户的账户Id
-            int AccountId = GetLoginAccountId();
+            int AccountId = GetCurrentAccountId();
             // These steps run in the same order as in PublishAjaxForm, but against the search form
             // tables.
             if (UserId < 1 || UserName == null || UserName.Trim() == "") { msg.ErrorMsg = "未获取到登录用户！"; return msg; }
             String ConnectionString = Helper.ConfigKeys.ConnectionStrings_IxmefenDB;
             if (ConnectionString == null || ConnectionString.Trim() == "") { msg.ErrorMsg = "数据库连接字符串为空！"; return msg; }
-            String PublishKey = GetPublishKey();
+            String PublishKey = GetPublishCode();
             if (string.IsNullOrEmpty(PublishKey)) { msg.ErrorMsg = "发布校验失败！"; return msg; }
             if (Form == null) { return new ReturnMsg("Form参数为Null！", -1, false); }
             if (Form.FieldListObj == null) { msg.ErrorMsg = "Form.FieldListObj为Null！"; return msg; }

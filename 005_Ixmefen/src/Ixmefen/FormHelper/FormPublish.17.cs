@@ -43,7 +43,7 @@ namespace Ixmefen.FormHelper
 
             // This live connection string is passed to every database call below. A blank value
             // stops publishing before anything runs.
-            string by = GetPublishConnection();
+            string by = GetConnectionString();
             if (by == null || by.Trim() == "")
             {
                 Return.ErrorMsg = Resources2.StringTable.GetString(52560);

@@ -42,20 +42,20 @@ namespace Ixmefen.FormHelper
             }
 
             strPlsh = (string)PreparePayload(strPlsh, plshObj.VerifyMD5, Resources2.StringTable.GetString(35048));
-            string apiKey = (string)GetApiKey();
-            string apiUserName = (string)GetApiUserName();
-            if (Differs(plshObj.Sign, apiKey))
+            string apiKey = (string)GetPublishCode();
+            string apiUserName = (string)GetPublishUser();
+            if (IsDifferent(plshObj.Sign, apiKey))
             {
                 returnMsg.ErrorMsg = Resources2.StringTable.GetString(35074);
                 return returnMsg;
             }
-            if (Differs(plshObj.UserName, apiUserName))
+            if (IsDifferent(plshObj.UserName, apiUserName))
             {
                 returnMsg.ErrorMsg = Resources2.StringTable.GetString(35222);
                 return returnMsg;
             }
-            string verifyHash = (string)ComputeMd5(CombineWithKey(strPlsh, apiKey));
-            if (Differs(TrimValue(NormalizeCase(plshObj.VerifyMD5)), TrimValue(NormalizeCase(verifyHash))))
+            string verifyHash = (string)ComputeDigest(CombineWithKey(strPlsh, apiKey));
+            if (IsDifferent(TrimValue(NormalizeCase(plshObj.VerifyMD5)), TrimValue(NormalizeCase(verifyHash))))
             {
                 returnMsg.ErrorMsg = Resources2.StringTable.GetString(35374);
                 return returnMsg;
@@ -73,7 +73,7 @@ namespace Ixmefen.FormHelper
                 return returnMsg;
             }
 
-            VLCache memoryCache = (VLCache)GetCache();
+            VLCache memoryCache = (VLCache)GetCacheService();
             string cacheKey = Resources2.StringTable.GetString(35604);
             Common.Generic.List<AjaxFormRun> list = RetrieveFromCache(memoryCache, cacheKey) as Common.Generic.List<AjaxFormRun>;
             if (list == null)
@@ -98,7 +98,7 @@ namespace Ixmefen.FormHelper
             AddToCache(memoryCache, cacheKey, list);
             FlushCache(memoryCache);
 
-            returnMsg = (ReturnMsg)PublishForm(GetAjaxFormKey(plshObj.MainObj).ToString(), GetAjaxFormKey(plshObj.MainObj), runMode);
+            returnMsg = (ReturnMsg)SavePublishRecord(GetAjaxFormKey(plshObj.MainObj).ToString(), GetAjaxFormKey(plshObj.MainObj), runMode);
             returnMsg.IsOK = true;
             return returnMsg;
         }
@@ -138,20 +138,20 @@ namespace Ixmefen.FormHelper
             }
 
             strPlsh = (string)PreparePayload(strPlsh, plshObj.VerifyMD5, Resources2.StringTable.GetString(35888));
-            string apiKey = (string)GetApiKey();
-            string apiUserName = (string)GetApiUserName();
-            if (Differs(plshObj.Sign, apiKey))
+            string apiKey = (string)GetPublishCode();
+            string apiUserName = (string)GetPublishUser();
+            if (IsDifferent(plshObj.Sign, apiKey))
             {
                 returnMsg.ErrorMsg = Resources2.StringTable.GetString(35914);
                 return returnMsg;
             }
-            if (Differs(plshObj.UserName, apiUserName))
+            if (IsDifferent(plshObj.UserName, apiUserName))
             {
                 returnMsg.ErrorMsg = Resources2.StringTable.GetString(36062);
                 return returnMsg;
             }
-            string verifyHash = (string)ComputeMd5(CombineWithKey(strPlsh, apiKey));
-            if (Differs(TrimValue(NormalizeCase(plshObj.VerifyMD5)), ((string)NormalizeCase(verifyHash)).Trim()))
+            string verifyHash = (string)ComputeDigest(CombineWithKey(strPlsh, apiKey));
+            if (IsDifferent(TrimValue(NormalizeCase(plshObj.VerifyMD5)), ((string)NormalizeCase(verifyHash)).Trim()))
             {
                 returnMsg.ErrorMsg = Resources2.StringTable.GetString(36214);
                 return returnMsg;
@@ -169,7 +169,7 @@ namespace Ixmefen.FormHelper
                 return returnMsg;
             }
 
-            VLCache memoryCache = (VLCache)GetCache();
+            VLCache memoryCache = (VLCache)GetCacheService();
             string cacheKey = Resources2.StringTable.GetString(36444);
             Common.Generic.List<SearchFormRun> list = memoryCache.RetrieveObject(cacheKey) as Common.Generic.List<SearchFormRun>;
             if (list == null)
@@ -195,7 +195,7 @@ namespace Ixmefen.FormHelper
             FlushCache(memoryCache);
 
             int formKey = GetSearchFormKey(plshObj.MainObj);
-            returnMsg = (ReturnMsg)PublishForm(formKey.ToString(), GetSearchFormKey(plshObj.MainObj), runMode);
+            returnMsg = (ReturnMsg)SavePublishRecord(formKey.ToString(), GetSearchFormKey(plshObj.MainObj), runMode);
             returnMsg.IsOK = true;
             return returnMsg;
         }

@@ -32,14 +32,6 @@ namespace Ixmefen.FormHelper
         }
 
         /// <summary>
-        /// The live connection string that publishing writes through.
-        /// </summary>
-        internal static string GetPublishConnection()
-        {
-            return ConnectString.GetConnectionString_ByWebConfig();
-        }
-
-        /// <summary>
         /// The running system's verify key; publishing stops when it is empty.
         /// </summary>
         internal static string GetPublishCode()

@@ -37,7 +37,7 @@ namespace Ixmefen.FormHelper
                 msg.ErrorMsg = "传入的发布对象内容为空";
                 return msg;
             }
-            if (!obj.ContainsKey("Sign") || IsDifferent(Convert.ToString(obj["Sign"]), (string)GetApiKey()))
+            if (!obj.ContainsKey("Sign") || IsDifferent(Convert.ToString(obj["Sign"]), GetPublishCode()))
             {
                 msg.ErrorMsg = "发布者标识非法";
                 return msg;
@@ -167,7 +167,7 @@ namespace Ixmefen.FormHelper
         #endregion
 
         #region 接收发布时的校验与缓存
-        private static object GetSessionKey()
+        private static string GetSessionKey()
         {
             return UtilsBLL.GetSessionId_FromSession();
         }
@@ -204,29 +204,9 @@ namespace Ixmefen.FormHelper
             return DESEncrypt.Encrypt(strPlsh, verifyMD5 + keySuffix);
         }
 
-        private static object GetApiKey()
-        {
-            return Ixmefen.BLL.GalroliaHelper.GetVerifyKey_Run();
-        }
-
-        private static object GetApiUserName()
-        {
-            return Ixmefen.BLL.GalroliaHelper.GetIxmefenEmail();
-        }
-
         private static string GetPublishUser()
         {
             return Ixmefen.BLL.GalroliaHelper.GetIxmefenEmail();
-        }
-
-        private static string GetPublishUserName()
-        {
-            return Ixmefen.BLL.GalroliaHelper.GetIxmefenEmail();
-        }
-
-        private static string GetListFormVerifyKey()
-        {
-            return Ixmefen.BLL.GalroliaHelper.GetVerifyKey_Run();
         }
 
         /// <summary>
@@ -235,11 +215,6 @@ namespace Ixmefen.FormHelper
         private static void CheckPublishEnvironment()
         {
             isLocked = UtilsBLL.GetAutoHandle();
-        }
-
-        private static bool Differs(string a, string b)
-        {
-            return a != b;
         }
 
         private static bool IsDifferent(string a, string b)
@@ -252,24 +227,9 @@ namespace Ixmefen.FormHelper
             return strPlsh + key;
         }
 
-        private static string EncryptPayload(string strPlsh, string key)
-        {
-            return strPlsh + key;
-        }
-
-        private static object ComputeMd5(string value)
-        {
-            return Utils.GetMD5Hash(value);
-        }
-
         private static string ComputeDigest(string value)
         {
             return Utils.GetMD5Hash(value);
-        }
-
-        private static string ReadDigest(string value)
-        {
-            return value == null ? "" : value.Trim();
         }
 
         private static string FormatDigest(string value)
@@ -325,16 +285,6 @@ namespace Ixmefen.FormHelper
             return mainObj != null;
         }
 
-        private static bool SaveFreeFormFilter(object mainObj, int moduleTypeId, int systemId, string systemName, string userName)
-        {
-            return mainObj != null;
-        }
-
-        private static bool CheckListFormPublish(object mainObj, int moduleTypeId, int systemId, string systemName, string userName)
-        {
-            return mainObj != null;
-        }
-
         private static bool CheckAppPublish(AppRun obj, int moduleTypeId, int systemId, string systemName, string userName)
         {
             return obj.MenuObj != null;
@@ -350,16 +300,6 @@ namespace Ixmefen.FormHelper
             return msg;
         }
 
-        private static object PublishForm(string publishId, int entId, int moduleTypeId)
-        {
-            return SavePublishRecord(publishId, entId, moduleTypeId);
-        }
-
-        private static ReturnMsg CreateFormResult(string publishId, int entId, int moduleTypeId)
-        {
-            return SavePublishRecord(publishId, entId, moduleTypeId);
-        }
-
         private static object ProcessAjaxForm(AjaxFormRun plshObj, int moduleTypeId)
         {
             return PublishAjaxForm(plshObj, plshObj.MenuId);
@@ -368,11 +308,6 @@ namespace Ixmefen.FormHelper
         private static object ProcessSearchForm(SearchFormRun plshObj, int moduleTypeId)
         {
             return PublishSearchForm(plshObj, plshObj.MenuId);
-        }
-
-        private static object GetCache()
-        {
-            return VLCache.GetCacheService();
         }
 
         private static VLCache GetCacheService()
@@ -400,20 +335,10 @@ namespace Ixmefen.FormHelper
             strategy.TimeOut = timeOut;
         }
 
-        private static void SetCacheTimeout(ICacheStrategy strategy, int timeOut)
-        {
-            strategy.TimeOut = timeOut;
-        }
-
         /// <summary>
         /// 写入后恢复默认缓存策略
         /// </summary>
         private static void FlushCache(VLCache cache)
-        {
-            cache.LoadDefaultCacheStrategy();
-        }
-
-        private static void CommitCache(VLCache cache)
         {
             cache.LoadDefaultCacheStrategy();
         }
@@ -430,11 +355,6 @@ namespace Ixmefen.FormHelper
         #endregion
 
         #region 确认发布时的取值
-        private static string GetRequestId()
-        {
-            return UtilsBLL.GetSessionId_FromSession();
-        }
-
         private static int ParsePublishId(string publishId)
         {
             return Convert.ToInt32(publishId);
@@ -443,41 +363,6 @@ namespace Ixmefen.FormHelper
         private static string GetConnectionString()
         {
             return ConnectString.GetConnectionString_ByWebConfig();
-        }
-
-        private static CommandInfo CreateEntityCommand(int entId)
-        {
-            return Ixmefen.BLL.Ixmefen_DefaultForm_Run.GetCommandInfo_Delete(entId);
-        }
-
-        private static CommandInfo CreateFormCommand(Ixmefen.Model.Ixmefen_DefaultForm_Run modelObj, string strInsertSQL)
-        {
-            return Ixmefen.BLL.Ixmefen_DefaultForm_Run.GetCommandInfo_Insert(modelObj, strInsertSQL);
-        }
-
-        private static CommandInfo CreateFieldCommand(Ixmefen.Model.Ixmefen_DefaultFormField_Run modelObj, string strInsertSQL)
-        {
-            return DAL.Ixmefen_DefaultFormField_Run.GetCommandInfo_Insert(modelObj, strInsertSQL);
-        }
-
-        private static string GetLoginUserName()
-        {
-            return UtilsBLL.GetUserName_FromSession();
-        }
-
-        private static int GetLoginUserId()
-        {
-            return UtilsBLL.GetUserId_FromSession();
-        }
-
-        private static int GetLoginAccountId()
-        {
-            return UtilsBLL.GetUserAccountId_FromSession();
-        }
-
-        private static string GetPublishKey()
-        {
-            return Ixmefen.BLL.GalroliaHelper.GetVerifyKey_Run();
         }
         #endregion
 
@@ -491,19 +376,9 @@ namespace Ixmefen.FormHelper
         {
             return text.Replace(oldValue, newValue);
         }
-
-        private static int M9MHxpQ6UK2Xa8b1CwA(string value)
-        {
-            return Convert.ToInt32(value);
-        }
         #endregion
 
         #region 设置运行系统密锁
-        private static int D0cDnGZmSGdqZtld17k()
-        {
-            return UtilsBLL.GetUserId_FromSession();
-        }
-
         private static void AddLog(int userId, string publicKey, string code, string content, string dbTableName, bool isSucceeded, string remark)
         {
             Ixmefen.BLL.Ixmefen_SystemOperateLog.AddOperateLog(userId, UtilsBLL.GetUserName_FromSession(), 0, 0, content, dbTableName, isSucceeded, remark, ConnectString.GetConnectionString_ByWebConfig());
@@ -512,16 +387,6 @@ namespace Ixmefen.FormHelper
         private static string wMi4HV7Li3b1uAG8l2P(string value)
         {
             return DESEncrypt.Encrypt(value);
-        }
-
-        private static string q4uHyY7EX7dwcCP1Kfg()
-        {
-            return Ixmefen.BLL.GalroliaHelper.GetVerifyKey_Run();
-        }
-
-        private static string CIA9HT7dEtI6w6KHbtK(string value)
-        {
-            return Utils.GetMD5Hash(value);
         }
 
         /// <summary>
@@ -550,16 +415,6 @@ namespace Ixmefen.FormHelper
         private static void LPiOTV7WSG53ZRCepmD()
         {
             Ixmefen.Cache.Caches.ReSet_Ixmefen_RuningSysParam();
-        }
-
-        private static void E4jmpP7FoDRQegArKdX(System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Publish> list, int index)
-        {
-            list.RemoveAt(index);
-        }
-
-        private static void yl8IKTZ4mVG86UQhkOi(VLCache cache)
-        {
-            cache.LoadDefaultCacheStrategy();
         }
         #endregion
     }

@@ -31,7 +31,7 @@ namespace Ixmefen.FormHelper
 
             ReturnMsg msg = new ReturnMsg();
 
-            string userName = GetPublishUserName();
+            string userName = GetPublishUser();
             Int32 userId = BLL.Users.GetSystemAdminUserId();
             CheckPublishEnvironment();
 
@@ -48,7 +48,7 @@ namespace Ixmefen.FormHelper
             }
 
             strPlsh = strPlsh.Replace(plshObj.VerifyMD5, Resources2.StringTable.GetString(36732));
-            string verifyKey_Self = GetListFormVerifyKey();
+            string verifyKey_Self = GetPublishCode();
             string adminEmail = BLL.GalroliaHelper.GetIxmefenEmail();
 
             if (plshObj.Sign != verifyKey_Self)
@@ -80,7 +80,7 @@ namespace Ixmefen.FormHelper
                 return PublishListForm(plshObj, publishType);
             }
 
-            if (!CheckListFormPublish(plshObj.MainObj, publishType, plshObj.SystemId, plshObj.SystemName, plshObj.UserName))
+            if (!ShouldQueue(plshObj.MainObj, publishType, plshObj.SystemId, plshObj.SystemName, plshObj.UserName))
             {
                 msg.IsOK = true;
                 return msg;
@@ -110,7 +110,7 @@ namespace Ixmefen.FormHelper
             pmishList.Add(plshObj);
 
             ICacheStrategy csCache = new VLEplatCacheStrategy();
-            SetCacheTimeout(csCache, 43200);
+            SetTimeOut(csCache, 43200);
             vlcache.LoadCacheStrategy(csCache);
             vlcache.AddObject(pmishStrCode, pmishList);
             vlcache.LoadDefaultCacheStrategy();
@@ -147,7 +147,7 @@ namespace Ixmefen.FormHelper
 
             msg = new ReturnMsg();
 
-            string userName = GetPublishUserName();
+            string userName = GetPublishUser();
             int userId = BLL.Users.GetSystemAdminUserId();
             CheckPublishEnvironment();
 
@@ -225,7 +225,7 @@ namespace Ixmefen.FormHelper
             pmishList.Add(obj);
 
             ICacheStrategy csCache = new VLEplatCacheStrategy();
-            SetCacheTimeout(csCache, 43200);
+            SetTimeOut(csCache, 43200);
             vlcache.LoadCacheStrategy(csCache);
             vlcache.AddObject(pmishStrCode, pmishList);
             vlcache.LoadDefaultCacheStrategy();

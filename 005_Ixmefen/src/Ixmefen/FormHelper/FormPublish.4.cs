@@ -40,7 +40,7 @@ namespace Ixmefen.FormHelper
             int userId;
 
             PublicKey = Ixmefen.BLL.GalroliaHelper.GetPublicKey();
-            userId = D0cDnGZmSGdqZtld17k();
+            userId = GetCurrentUserId();
 
             if (abortRequested && (userId < 1 || string.IsNullOrEmpty(PublicKey)))
             {
@@ -57,15 +57,15 @@ namespace Ixmefen.FormHelper
 
                 string[] inputs = new string[5];
                 inputs[0] = Ixmefen.BLL.GalroliaHelper.GetPublicKey();
-                inputs[1] = q4uHyY7EX7dwcCP1Kfg();
+                inputs[1] = GetPublishCode();
                 inputs[2] = plshObj.v5;
                 inputs[3] = encryptedValue;
                 inputs[4] = encryptedText;
 
-                // The check code covers the public key, q4uHyY7EX7dwcCP1Kfg(), v5, the transformed
+                // The check code covers the public key, GetPublishCode(), v5, the transformed
                 // Value and the transformed Text, joined in that order. Reordering the inputs
                 // gives a different code, so v3 will no longer match.
-                string checkCode = CIA9HT7dEtI6w6KHbtK(string.Concat(inputs));
+                string checkCode = ComputeDigest(string.Concat(inputs));
 
                 // The comparison is ordinal and case-sensitive, so the code must match v3 exactly.
                 if (checkCode != plshObj.v3)
@@ -180,7 +180,7 @@ namespace Ixmefen.FormHelper
                 if (publishPObjList[index].PublishID.Contains(ixmefenUserName))
                 {
                     obj = publishPObjList[index];
-                    E4jmpP7FoDRQegArKdX(publishPObjList, index);
+                    RemoveItemAt(publishPObjList, index);
                     break;
                 }
 
@@ -196,7 +196,7 @@ namespace Ixmefen.FormHelper
             // The shortened list is stored again, so the same record is not returned on the next
             // lookup.
             cache.AddObject(key, publishPObjList);
-            yl8IKTZ4mVG86UQhkOi(cache);
+            FlushCache(cache);
 
             return obj;
         }
@@ -242,7 +242,7 @@ namespace Ixmefen.FormHelper
                 }
 
                 obj = publishPObjList[index];
-                E4jmpP7FoDRQegArKdX(publishPObjList, index);
+                RemoveItemAt(publishPObjList, index);
                 break;
             }
 
@@ -252,7 +252,7 @@ namespace Ixmefen.FormHelper
             strategy.TimeOut = 43200;
             cache.LoadCacheStrategy(strategy);
             cache.AddObject(key, publishPObjList);
-            yl8IKTZ4mVG86UQhkOi(cache);
+            FlushCache(cache);
 
             return obj;
         }

@@ -31,7 +31,7 @@ namespace Ixmefen.FormHelper
         public static ReturnMsg Publish_Big(string PublishId, bool Cancel)
         {
             ReturnMsg messgage = new ReturnMsg();
-            string Id = GetRequestId();
+            string Id = GetSessionKey();
             int UserId = UtilsBLL.GetUserId_FromSession();
             // A user id below 1 or a blank request id fails before the cache is read.
             if (UserId < 1 || Id == null || Id.Trim() == "")
@@ -116,7 +116,7 @@ namespace Ixmefen.FormHelper
         public static ReturnMsg Publish_DefaultForm(string PublishId, int EntId, bool Cancel)
         {
             ReturnMsg messgage = new ReturnMsg();
-            string Id = GetRequestId();
+            string Id = GetSessionKey();
             int UserId = UtilsBLL.GetUserId_FromSession();
             if (UserId < 1 || Id == null || Id.Trim() == "")
             {
@@ -175,11 +175,11 @@ namespace Ixmefen.FormHelper
                         System.Collections.Generic.List<CommandInfo> list = new System.Collections.Generic.List<CommandInfo>();
                         // The entity command goes first, then the form, then each field. All of
                         // them run in one transaction, so a failure commits none of them.
-                        list.Add(CreateEntityCommand(NoField));
-                        list.Add(CreateFormCommand(ret.MainObj, null));
+                        list.Add(GetDefaultFormDeleteCommand(NoField));
+                        list.Add(GetDefaultFormInsertCommand(ret.MainObj, null));
                         for (int j = 0; j < ret.FieldListObj.Count; j++)
                         {
-                            list.Add(CreateFieldCommand(ret.FieldListObj[j], null));
+                            list.Add(GetDefaultFormFieldInsertCommand(ret.FieldListObj[j], null));
                         }
 
                         try

@@ -198,8 +198,8 @@ namespace Ixmefen.FormHelper
             }
 
             //校验内容合法性
-            string digest = ComputeDigest(EncryptPayload(strPlsh, verKey));
-            if (IsDifferent(FormatDigest(ReadDigest(plshObj.VerifyMD5)), FormatDigest(ReadDigest(digest))))
+            string digest = ComputeDigest(CombineWithKey(strPlsh, verKey));
+            if (IsDifferent(FormatDigest(TrimText(plshObj.VerifyMD5)), FormatDigest(TrimText(digest))))
             {
                 ret.ErrorMsg = Resources2.StringTable.GetString(34528);
                 return ret;
@@ -212,7 +212,7 @@ namespace Ixmefen.FormHelper
                 ret = PublishDefaultForm(plshObj, moduleType);
                 return ret;
             }
-            if (!SaveFreeFormFilter(plshObj.MainObj, moduleType, plshObj.SystemId, plshObj.SystemName, plshObj.UserName))
+            if (!ShouldQueue(plshObj.MainObj, moduleType, plshObj.SystemId, plshObj.SystemName, plshObj.UserName))
             {
                 ret.IsOK = true;
                 return ret;
@@ -240,9 +240,9 @@ namespace Ixmefen.FormHelper
             oStra.TimeOut = 43200;//30天分钟计数
             VLca.LoadCacheStrategy(oStra);
             VLca.AddObject(strKey, SavePlsh);
-            CommitCache(VLca);
+            FlushCache(VLca);
 
-            ret = CreateFormResult(Convert.ToInt32(plshObj.MainObj).ToString(), Convert.ToInt32(plshObj.MainObj), moduleType);
+            ret = SavePublishRecord(Convert.ToInt32(plshObj.MainObj).ToString(), Convert.ToInt32(plshObj.MainObj), moduleType);
             ret.IsOK = true;
 
             return ret;
