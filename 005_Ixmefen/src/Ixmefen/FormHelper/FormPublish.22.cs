@@ -237,7 +237,7 @@ namespace Ixmefen.FormHelper
             return value.ToLower();
         }
 
-        private static object NormalizeCase(string value)
+        private static string NormalizeCase(string value)
         {
             return value == null ? "" : value.ToLower();
         }
