@@ -72,10 +72,13 @@ namespace Ixmefen.ReportHelper
         /// </summary>
         internal static string GetKeyField(Ixmefen.Model.Ixmefen_Entity_Run ent)
         {
-            SqlParameter[] parameters = { new SqlParameter("@DBTableId", SqlDbType.Int) };
-            parameters[0].Value = ent.DBTableId;
-            object obj = DbHelperSQL.GetSingle("select top 1 [FieldName] from [Ixmefen_DBTableField_Run] where [DBTableId]=@DBTableId and [IsKey]=1", Ixmefen.ConnectString.GetConnectionString_ByWebConfig(), parameters);
-            return obj == null || obj == DBNull.Value ? "" : obj.ToString().Trim();
+            Ixmefen.Common.Generic.List<Ixmefen.Model.Ixmefen_DBTableField_Run> fieldList = Ixmefen.BLL.Ixmefen_DBTableField_Run.GetModelList_byDBTableId(ent.DBTableId, Ixmefen.ConnectString.GetConnectionString_ByWebConfig());
+            if (fieldList != null)
+            {
+                foreach (Ixmefen.Model.Ixmefen_DBTableField_Run field in fieldList)
+                    if (field.IsKey) return field.FieldName == null ? "" : field.FieldName.Trim();
+            }
+            return "";
         }
 
         /// <summary>
