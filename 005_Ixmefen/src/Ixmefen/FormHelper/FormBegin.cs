@@ -61,7 +61,7 @@ namespace Ixmefen.FormHelper
         public static string GetAjaxForm(int EntId, string MKeyFieldValue, int OperateType, bool AlwayInsertState, ref StringBuilder strHead, ref StringBuilder strFormHtml, bool CheckPower)
         {
             Ixmefen_AjaxForm_Run formObj = DAL.Ixmefen_AjaxForm_Run.GetIxmefen_AjaxForm_RunModel(EntId);
-            Ixmefen.Common.Generic.List<Ixmefen_AjaxFormField_Run> fieldList = ToList(DAL.Ixmefen_AjaxFormField_Run.GetAllModel_ByForm_EntId(EntId));
+            Ixmefen.Common.Generic.List<Ixmefen_AjaxFormField_Run> fieldList = Ixmefen.BLL.UtilsBLL.ToList(DAL.Ixmefen_AjaxFormField_Run.GetAllModel_ByForm_EntId(EntId));
             if (formObj == null) return "";
             string ctrlPrex = CtrlPrefixConvertor.CtrlPrefix2String(CtrlPrefix.AjaxFormArea);
             AjaxForm<Ixmefen_AjaxFormField_Run, Ixmefen_AjaxForm_Run>.Create_AjaxForm(ref formObj, ref fieldList, EntId, MKeyFieldValue, OperateType, AlwayInsertState, ref strHead, ref strFormHtml, CheckPower, false, ctrlPrex, formObj.NoInit);
@@ -74,7 +74,7 @@ namespace Ixmefen.FormHelper
         public static string GetDefaultForm(int EntId, string MKeyFieldValue, int OperateType, bool AlwayInsertState, ref StringBuilder strHead, ref StringBuilder strFormHtml, bool CheckPower)
         {
             Ixmefen_DefaultForm_Run formObj = DAL.Ixmefen_DefaultForm_Run.GetIxmefen_DefaultForm_RunModel(EntId);
-            Ixmefen.Common.Generic.List<Ixmefen_DefaultFormField_Run> fieldList = ToList(DAL.Ixmefen_DefaultFormField_Run.GetAllModel_ByForm_EntId(EntId));
+            Ixmefen.Common.Generic.List<Ixmefen_DefaultFormField_Run> fieldList = Ixmefen.BLL.UtilsBLL.ToList(DAL.Ixmefen_DefaultFormField_Run.GetAllModel_ByForm_EntId(EntId));
             if (formObj == null) return "";
             string ctrlPrex = CtrlPrefixConvertor.CtrlPrefix2String(CtrlPrefix.DefaultFormArea);
             AjaxForm<Ixmefen_DefaultFormField_Run, Ixmefen_DefaultForm_Run>.Create_AjaxForm(ref formObj, ref fieldList, EntId, MKeyFieldValue, OperateType, AlwayInsertState, ref strHead, ref strFormHtml, CheckPower, false, ctrlPrex, formObj.NoInit);
@@ -89,10 +89,10 @@ namespace Ixmefen.FormHelper
             string connectionString = ConnectString.GetConnectionString(dbConnectId);
             if (IsAjaxFormPrex(CtrlPrex))
             {
-                Ixmefen.Common.Generic.List<Ixmefen_AjaxFormField_Run> ajaxFields = ToList(DAL.Ixmefen_AjaxFormField_Run.GetAllModel_ByForm_EntId(EntId));
+                Ixmefen.Common.Generic.List<Ixmefen_AjaxFormField_Run> ajaxFields = Ixmefen.BLL.UtilsBLL.ToList(DAL.Ixmefen_AjaxFormField_Run.GetAllModel_ByForm_EntId(EntId));
                 return AjaxForm<Ixmefen_AjaxFormField_Run, Ixmefen_AjaxForm_Run>.GetDefaultFormData(EntId, ref ajaxFields, connectionString);
             }
-            Ixmefen.Common.Generic.List<Ixmefen_DefaultFormField_Run> fieldList = ToList(DAL.Ixmefen_DefaultFormField_Run.GetAllModel_ByForm_EntId(EntId));
+            Ixmefen.Common.Generic.List<Ixmefen_DefaultFormField_Run> fieldList = Ixmefen.BLL.UtilsBLL.ToList(DAL.Ixmefen_DefaultFormField_Run.GetAllModel_ByForm_EntId(EntId));
             return AjaxForm<Ixmefen_DefaultFormField_Run, Ixmefen_DefaultForm_Run>.GetDefaultFormData(EntId, ref fieldList, connectionString);
         }
 
@@ -104,10 +104,10 @@ namespace Ixmefen.FormHelper
             string connectionString = ConnectString.GetConnectionString(dbConnectId);
             if (IsAjaxFormPrex(CtrlPrex))
             {
-                Ixmefen.Common.Generic.List<Ixmefen_AjaxFormField_Run> ajaxFields = ToList(DAL.Ixmefen_AjaxFormField_Run.GetAllModel_ByForm_EntId(EntId));
+                Ixmefen.Common.Generic.List<Ixmefen_AjaxFormField_Run> ajaxFields = Ixmefen.BLL.UtilsBLL.ToList(DAL.Ixmefen_AjaxFormField_Run.GetAllModel_ByForm_EntId(EntId));
                 return AjaxForm<Ixmefen_AjaxFormField_Run, Ixmefen_AjaxForm_Run>.GetDefaultFormDataJson(EntId, ref ajaxFields, connectionString);
             }
-            Ixmefen.Common.Generic.List<Ixmefen_DefaultFormField_Run> fieldList = ToList(DAL.Ixmefen_DefaultFormField_Run.GetAllModel_ByForm_EntId(EntId));
+            Ixmefen.Common.Generic.List<Ixmefen_DefaultFormField_Run> fieldList = Ixmefen.BLL.UtilsBLL.ToList(DAL.Ixmefen_DefaultFormField_Run.GetAllModel_ByForm_EntId(EntId));
             return AjaxForm<Ixmefen_DefaultFormField_Run, Ixmefen_DefaultForm_Run>.GetDefaultFormDataJson(EntId, ref fieldList, connectionString);
         }
 
@@ -117,7 +117,7 @@ namespace Ixmefen.FormHelper
         public static ReturnValue GetDefaultForm_DataJson(int CurEntId, string MKeyFieldValue, bool CheckPower, int dbConnectId)
         {
             Ixmefen_DefaultForm_Run formObj = DAL.Ixmefen_DefaultForm_Run.GetIxmefen_DefaultForm_RunModel(CurEntId);
-            Ixmefen.Common.Generic.List<Ixmefen_DefaultFormField_Run> fieldList = ToList(DAL.Ixmefen_DefaultFormField_Run.GetAllModel_ByForm_EntId(CurEntId));
+            Ixmefen.Common.Generic.List<Ixmefen_DefaultFormField_Run> fieldList = Ixmefen.BLL.UtilsBLL.ToList(DAL.Ixmefen_DefaultFormField_Run.GetAllModel_ByForm_EntId(CurEntId));
             return GetFormDataJson<Ixmefen_DefaultFormField_Run, Ixmefen_DefaultForm_Run>(CurEntId, formObj, fieldList, MKeyFieldValue, dbConnectId);
         }
 
@@ -127,7 +127,7 @@ namespace Ixmefen.FormHelper
         public static ReturnValue GetAjaxForm_DataJson(int CurEntId, string MKeyFieldValue, bool CheckPower, int dbConnectId)
         {
             Ixmefen_AjaxForm_Run formObj = DAL.Ixmefen_AjaxForm_Run.GetIxmefen_AjaxForm_RunModel(CurEntId);
-            Ixmefen.Common.Generic.List<Ixmefen_AjaxFormField_Run> fieldList = ToList(DAL.Ixmefen_AjaxFormField_Run.GetAllModel_ByForm_EntId(CurEntId));
+            Ixmefen.Common.Generic.List<Ixmefen_AjaxFormField_Run> fieldList = Ixmefen.BLL.UtilsBLL.ToList(DAL.Ixmefen_AjaxFormField_Run.GetAllModel_ByForm_EntId(CurEntId));
             return GetFormDataJson<Ixmefen_AjaxFormField_Run, Ixmefen_AjaxForm_Run>(CurEntId, formObj, fieldList, MKeyFieldValue, dbConnectId);
         }
 
@@ -226,16 +226,6 @@ namespace Ixmefen.FormHelper
         {
             if (string.IsNullOrEmpty(script) || script.Trim() == "") return;
             strHead.Append("<script type=\"text/javascript\">\n" + script + "\n</script>\n");
-        }
-
-        private static Ixmefen.Common.Generic.List<T> ToList<T>(System.Collections.Generic.List<T> list)
-        {
-            if (list == null) return null;
-            Ixmefen.Common.Generic.List<T> ret = list as Ixmefen.Common.Generic.List<T>;
-            if (ret != null) return ret;
-            ret = new Ixmefen.Common.Generic.List<T>();
-            ret.AddRange(list);
-            return ret;
         }
         #endregion
     }
