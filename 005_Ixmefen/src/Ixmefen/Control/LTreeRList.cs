@@ -8,6 +8,7 @@ using Ixmefen.Model;
 namespace Ixmefen.Control
 {
     using SysList = System.Collections.Generic;
+    using ReportCommonHelper = Ixmefen.ReportHelper.ReportCommonHelper;
     /// <summary>
     /// 左树：按 Ixmefen_Tree_Run（树的定义，一或两个数据源）与 Ixmefen_TreeCell_Run（树外围的Html）生成树的Html。
     /// 节点为 &lt;li value="节点值"&gt;，子节点在其 &lt;ul&gt; 中；动态树（Tree_Dynamic1/2）只生成一层，子节点由
@@ -115,7 +116,7 @@ namespace Ixmefen.Control
                 string searchField = FieldName != null && valueField != null && FieldName.Trim() == valueField.Trim() ? valueField : textField;
                 foreach (DataRow dr in ctx.GetRows(ds).Rows)
                 {
-                    if (GetValue(dr, searchField).IndexOf(find, StringComparison.OrdinalIgnoreCase) < 0) continue;
+                    if (ReportCommonHelper.GetValue(dr, searchField).IndexOf(find, StringComparison.OrdinalIgnoreCase) < 0) continue;
                     AppendNode(ctx, html, ds, dr, ParentIndex, false);
                 }
             }
@@ -191,8 +192,8 @@ namespace Ixmefen.Control
             if (noParentField && parent != (top == null ? "" : top.Trim())) return rows;
             foreach (DataRow dr in ctx.GetRows(ds).Rows)
             {
-                if (!noParentField && GetValue(dr, parentField).Trim() != parent) continue;
-                if (LinkValue != null && GetValue(dr, ctx.Tree.LinkFieldName).Trim() != LinkValue.Trim()) continue;
+                if (!noParentField && ReportCommonHelper.GetValue(dr, parentField).Trim() != parent) continue;
+                if (LinkValue != null && ReportCommonHelper.GetValue(dr, ctx.Tree.LinkFieldName).Trim() != LinkValue.Trim()) continue;
                 rows.Add(dr);
             }
             return rows;
@@ -221,10 +222,10 @@ namespace Ixmefen.Control
         private static void AppendNode(TreeContext ctx, StringBuilder html, int ds, DataRow dr, int ParentIndex, bool recursive)
         {
             Ixmefen.Model.Ixmefen_Tree_Run tree = ctx.Tree;
-            string text = GetValue(dr, ds == 1 ? tree.TextFieldName1 : tree.TextFieldName2);
-            string value = GetValue(dr, ds == 1 ? tree.ValueFieldName1 : tree.ValueFieldName2);
-            string icon = GetValue(dr, ds == 1 ? tree.IconUrlFieldName1 : tree.IconUrlFieldName2);
-            string url = GetValue(dr, ds == 1 ? tree.UrlFieldName1 : tree.UrlFieldName2);
+            string text = ReportCommonHelper.GetValue(dr, ds == 1 ? tree.TextFieldName1 : tree.TextFieldName2);
+            string value = ReportCommonHelper.GetValue(dr, ds == 1 ? tree.ValueFieldName1 : tree.ValueFieldName2);
+            string icon = ReportCommonHelper.GetValue(dr, ds == 1 ? tree.IconUrlFieldName1 : tree.IconUrlFieldName2);
+            string url = ReportCommonHelper.GetValue(dr, ds == 1 ? tree.UrlFieldName1 : tree.UrlFieldName2);
             string click = ds == 1 ? ctx.Click1 : ctx.Click2;
             bool dynamic = ds == 1 ? tree.Tree_Dynamic1 : tree.Tree_Dynamic2;
             int index = ++ctx.MaxIndex;
@@ -253,14 +254,6 @@ namespace Ixmefen.Control
                 ctx.Depth--;
             }
             html.Append("</li>\n");
-        }
-
-        private static string GetValue(DataRow dr, string fieldName)
-        {
-            if (Ixmefen.Common.Utils.StrIsNullOrEmpty(fieldName)) return "";
-            string n = fieldName.Trim();
-            if (!dr.Table.Columns.Contains(n) || dr[n] == DBNull.Value) return "";
-            return dr[n].ToString();
         }
         #endregion
             /// <summary>
