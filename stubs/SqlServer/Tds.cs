@@ -41,12 +41,12 @@ class TT
     /// <summary>The T-SQL type name of a parameter's TDS type (for variables made from RPC parameters).</summary>
     public string Decl() => Type switch
     {
-        0x26 or 0x30 or 0x34 or 0x38 or 0x7F => Len switch { 1 => "tinyint", 2 => "smallint", 8 => "bigint", _ => "int" },
-        0x68 or 0x32 => "bit",
+        0x26 => Len switch { 1 => "tinyint", 2 => "smallint", 8 => "bigint", _ => "int" },
+        0x68 => "bit",
         0x6A or 0x6C => $"decimal({Prec},{Scale})",
-        0x6E or 0x3C or 0x7A => "money",
-        0x6D or 0x3E or 0x3B => Len == 4 ? "real" : "float",
-        0x6F or 0x3D or 0x3A => "datetime",
+        0x6E => "money",
+        0x6D => Len == 4 ? "real" : "float",
+        0x6F => "datetime",
         0x24 => "uniqueidentifier",
         0xA5 or 0xAD or 0x22 => "varbinary",
         0xA7 or 0xAF or 0x23 => "varchar",
@@ -58,9 +58,6 @@ class TT
         var t = new TT { Type = r.ReadByte() };
         switch (t.Type)
         {
-            case 0x30: t.Len = 1; break; case 0x34: t.Len = 2; break; case 0x38: t.Len = 4; break; case 0x7F: t.Len = 8; break;
-            case 0x32: t.Len = 1; break; case 0x3B: t.Len = 4; break; case 0x3E: t.Len = 8; break; case 0x3D: t.Len = 8; break;
-            case 0x3A: t.Len = 4; break; case 0x3C: t.Len = 8; break; case 0x7A: t.Len = 4; break; case 0x1F: break;
             case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: t.Len = r.ReadByte(); break;
             case 0x6A: case 0x6C: t.Len = r.ReadByte(); t.Prec = r.ReadByte(); t.Scale = r.ReadByte(); break;
             case 0xA7: case 0xAF: case 0xE7: case 0xEF: t.Len = r.ReadUInt16(); t.Coll = r.ReadBytes(5); break;
@@ -90,14 +87,6 @@ class TT
 
     public object ReadValue(BinaryReader r)
     {
-        switch (Type)
-        {
-            case 0x1F: return null;
-            case 0x30: return r.ReadByte(); case 0x34: return r.ReadInt16(); case 0x38: return r.ReadInt32(); case 0x7F: return r.ReadInt64();
-            case 0x32: return r.ReadByte() != 0; case 0x3B: return r.ReadSingle(); case 0x3E: return r.ReadDouble();
-            case 0x3D: return Tds.ReadDateTime(r, 8); case 0x3A: return Tds.ReadDateTime(r, 4);
-            case 0x3C: return Tds.ReadMoney(r, 8); case 0x7A: return Tds.ReadMoney(r, 4);
-        }
         if (Plp)
         {
             ulong total = r.ReadUInt64(); if (total == ulong.MaxValue) return null;
@@ -194,12 +183,12 @@ class TT
         {
             switch (Type)
             {
-                case 0x26: case 0x30: case 0x34: case 0x38: case 0x7F:
+                case 0x26:
                     {
                         long l = v is string s ? (long)decimal.Parse(s.Trim(), System.Globalization.CultureInfo.InvariantCulture) : v is double dd ? (long)dd : Convert.ToInt64(v);
                         return Len switch { 1 => (object)(byte)l, 2 => (short)l, 4 => (int)l, _ => l };
                     }
-                case 0x68: case 0x32: return v is string bs ? (bs.Trim() == "1" || bs.Trim().Equals("true", StringComparison.OrdinalIgnoreCase)) : Convert.ToDouble(v) != 0;
+                case 0x68: return v is string bs ? (bs.Trim() == "1" || bs.Trim().Equals("true", StringComparison.OrdinalIgnoreCase)) : Convert.ToDouble(v) != 0;
                 case 0x6A: case 0x6C: case 0x6E: return v is string ds ? decimal.Parse(ds.Trim(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDecimal(v);
                 case 0x6D: return Len == 4 ? Convert.ToSingle(v, System.Globalization.CultureInfo.InvariantCulture) : Convert.ToDouble(v, System.Globalization.CultureInfo.InvariantCulture);
                 case 0x6F: return Fn.ParseDate(v);
