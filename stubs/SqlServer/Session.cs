@@ -12,7 +12,6 @@ class Var { public string Type; public object Val; }
 class Scope
 {
     public Dictionary<string, Var> Vars = new(StringComparer.OrdinalIgnoreCase);
-    public string Proc = "";
     public Var Get(string n) => Vars.TryGetValue(n, out var v) ? v : null;
 }
 
@@ -227,7 +226,7 @@ class Session : IDisposable
     (int, Scope) CallProc(string name, List<(string Name, object Val)> args)
     {
         var p = Catalog.Proc(name) ?? throw new SqlError(2812, $"Could not find stored procedure '{Catalog.Bare(name)}'.");
-        var sc = new Scope { Proc = Catalog.Bare(name) };
+        var sc = new Scope();
         for (int i = 0; i < p.Parameters.Count; i++)
         {
             var par = p.Parameters[i]; var pn = par.VariableName.Value; var ty = Catalog.TypeName(par.DataType);
@@ -244,7 +243,7 @@ class Session : IDisposable
 
     Scope FuncScope(FunctionStatementBody f, IList<object> vals)
     {
-        var sc = new Scope { Proc = Catalog.Name(f.Name) };
+        var sc = new Scope();
         for (int i = 0; i < f.Parameters.Count; i++)
         {
             var ty = Catalog.TypeName(f.Parameters[i].DataType);
