@@ -3230,7 +3230,8 @@ GO
 
 CREATE TABLE [Ixmefen_LinkManGroup] (
     [GroupId] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [CreatorId] int NULL
+    [CreatorId] int NULL,
+    [GroupName] varchar(100) NULL
 )
 GO
 
@@ -3950,12 +3951,9 @@ CREATE TABLE [Sample_Goods] (
     [AddTime] datetime NULL
 )
 GO
--- ==== h007b: instant messaging (WebIM, UserPool, MessagePool): friend group names and the IxmefenRun_IM_* procedures, written from the DAL's callers ====
+-- ==== h007b: instant messaging (WebIM, UserPool, MessagePool): the IxmefenRun_IM_* procedures, written from the DAL's callers ====
 -- Ixmefen_LinkMan: [CreatorId] owns the row, [UserId]/[UserName] is the friend, [LinkTime] the seconds since 2000 of the last talk.
 -- Chat messages: each side hides a message for himself ([SenderDelete]/[ReceiverDelete]); room messages are deleted by their sender or the room's creator.
-ALTER TABLE [Ixmefen_LinkManGroup] ADD [GroupName] varchar(100) NULL
-GO
-
 CREATE PROCEDURE [IxmefenRun_IM_AddFriend2]
     @groupId int, @userId int, @userName varchar(500), @friendId int, @friendName varchar(500), @accountId int
 AS
