@@ -49,8 +49,18 @@ static class Catalog
         bool pkIsIdent(IList<ColumnWithSortOrder> cs) => ident != null && cs.Count == 1 && Ci.Equals(cs[0].Column.MultiPartIdentifier.Identifiers[^1].Value, ident.ColumnIdentifier.Value);
         foreach (var c in def.ColumnDefinitions)
         {
+            var cn = Rewriter.Q(c.ColumnIdentifier.Value);
             var ty = TypeName(c.DataType); types[c.ColumnIdentifier.Value] = ty;
-            parts.Add(c == ident ? Rewriter.Q(c.ColumnIdentifier.Value) + " INTEGER PRIMARY KEY AUTOINCREMENT" : ColumnSql(rw, c, ty, ident == null));
+            if (c == ident) { parts.Add($"{cn} INTEGER PRIMARY KEY AUTOINCREMENT"); continue; }
+            var s = cn + " " + (ty.Contains("max") ? ty[..ty.IndexOf('(')] : ty);
+            foreach (var k in c.Constraints)
+            {
+                if (k is NullableConstraintDefinition nc && !nc.Nullable) s += " NOT NULL";
+                if (k is UniqueConstraintDefinition u) s += u.IsPrimaryKey == true && ident == null ? " PRIMARY KEY" : " UNIQUE";
+            }
+            if (c.DefaultConstraint != null) s += " DEFAULT (" + rw.Sql(c.DefaultConstraint.Expression) + ")";
+            if (IsText(ty)) s += " COLLATE NOCASE";
+            parts.Add(s);
         }
         foreach (var k in def.TableConstraints.OfType<UniqueConstraintDefinition>())
         {
@@ -59,18 +69,5 @@ static class Catalog
         }
         SetCols(name, types);
         return $"CREATE TABLE {Rewriter.Q(name)} ({string.Join(", ", parts)})";
-    }
-
-    /// <summary>One column's SQLite definition (CREATE TABLE, ALTER TABLE … ADD): type, NOT NULL, key, DEFAULT, and NOCASE for text.</summary>
-    public static string ColumnSql(Rewriter rw, ColumnDefinition c, string ty, bool canBePrimaryKey)
-    {
-        var s = Rewriter.Q(c.ColumnIdentifier.Value) + " " + (ty.Contains("max") ? ty[..ty.IndexOf('(')] : ty);
-        foreach (var k in c.Constraints)
-        {
-            if (k is NullableConstraintDefinition nc && !nc.Nullable) s += " NOT NULL";
-            if (k is UniqueConstraintDefinition u) s += u.IsPrimaryKey == true && canBePrimaryKey ? " PRIMARY KEY" : " UNIQUE";
-        }
-        if (c.DefaultConstraint != null) s += " DEFAULT (" + rw.Sql(c.DefaultConstraint.Expression) + ")";
-        return IsText(ty) ? s + " COLLATE NOCASE" : s;
     }
 }

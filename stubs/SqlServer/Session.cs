@@ -166,14 +166,6 @@ class Session : IDisposable
             case ReturnStatement r: throw new ReturnSignal { Value = r.Expression == null ? null : Eval(r.Expression, sc) };
             case ExecuteStatement es: Execute(es.ExecuteSpecification, sc); break;
             case CreateTableStatement ct: Run(Catalog.CreateTableSql(rw, Catalog.Name(ct.SchemaObjectName), ct.Definition)); break;
-            case AlterTableAddTableElementStatement at:
-                foreach (var c in at.Definition.ColumnDefinitions)
-                {
-                    var tn = Catalog.Name(at.SchemaObjectName); var ty = Catalog.TypeName(c.DataType);
-                    Run($"ALTER TABLE {Rewriter.Q(tn)} ADD COLUMN {Catalog.ColumnSql(rw, c, ty, true)}");
-                    lock (Catalog.Cols) if (Catalog.Cols.TryGetValue(tn, out var cols)) cols[c.ColumnIdentifier.Value] = ty;
-                }
-                break;
             case CreateViewStatement v:
                 {
                     var n = Catalog.Name(v.SchemaObjectName);
