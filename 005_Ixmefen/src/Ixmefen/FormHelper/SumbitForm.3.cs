@@ -75,14 +75,6 @@ namespace Ixmefen.FormHelper
 
 
         /// <summary>
-        /// 插入一个新的消息(未指定接收者)
-        /// </summary>
-        public static void InsertNewMsgToList(int menuId, int entId, string entName, string fileJson, string keyValue, string msgContent)
-        {
-            InsertNewMsgToList(menuId, entId, entName, fileJson, keyValue, msgContent, null, null);
-        }
-
-        /// <summary>
         /// 插入一个新的消息
         /// </summary>
         /// <param name="menuId">菜单编号</param>
