@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Text;
 using Ixmefen.DBUtility;
 
 namespace Ixmefen.DAL
@@ -42,7 +41,7 @@ namespace Ixmefen.DAL
                 new SqlParameter("@TableType2", SqlDbType.NVarChar, 20) };
             parameters[0].Value = GetDbTable ? "BASE TABLE" : "VIEW";
             parameters[1].Value = GetView ? "VIEW" : "BASE TABLE";
-            return JoinFirstColumn(DbHelperSQL.Query(strSql, parameters));
+            return GalroliaHelper.GetFieldValues("TABLE_NAME", DbHelperSQL.Query(strSql, parameters).Tables[0].Select());
         }
 
         /// <summary>
@@ -56,19 +55,7 @@ namespace Ixmefen.DAL
                 new SqlParameter("@TableType", SqlDbType.NVarChar, 20) };
             parameters[0].Value = dbTableName;
             parameters[1].Value = isView ? "VIEW" : "BASE TABLE";
-            return JoinFirstColumn(DbHelperSQL.Query(strSql, parameters));
-        }
-
-        private static string JoinFirstColumn(DataSet ds)
-        {
-            StringBuilder sb = new StringBuilder();
-            if (ds == null || ds.Tables.Count == 0) return "";
-            foreach (DataRow row in ds.Tables[0].Rows)
-            {
-                if (sb.Length > 0) sb.Append(",");
-                sb.Append(row[0].ToString());
-            }
-            return sb.ToString();
+            return GalroliaHelper.GetFieldValues("COLUMN_NAME", DbHelperSQL.Query(strSql, parameters).Tables[0].Select());
         }
 	}
 }
