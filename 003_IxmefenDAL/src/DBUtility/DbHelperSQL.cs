@@ -142,21 +142,7 @@ namespace Ixmefen.DBUtility
         /// </summary>
         public static bool ExecuteNonQuery(string SQLString, string connectionString, SqlParameter[] cmdParms)
         {
-            using (SqlConnection connection = new SqlConnection(GetConnString(connectionString)))
-            {
-                using (SqlCommand cmd = new SqlCommand())
-                {
-                    PrepareCommand(cmd, connection, null, SQLString, cmdParms);
-                    try
-                    {
-                        return cmd.ExecuteNonQuery() > 0;
-                    }
-                    finally
-                    {
-                        cmd.Parameters.Clear();
-                    }
-                }
-            }
+            return SqlHelper.ExecuteNonQuery(GetConnString(connectionString), CommandType.Text, SQLString, cmdParms) > 0;
         }
 
         /// <summary>
@@ -172,24 +158,10 @@ namespace Ixmefen.DBUtility
         /// </summary>
         public static object GetSingle(string SQLString, string connectionString, SqlParameter[] cmdParms)
         {
-            using (SqlConnection connection = new SqlConnection(GetConnString(connectionString)))
-            {
-                using (SqlCommand cmd = new SqlCommand())
-                {
-                    PrepareCommand(cmd, connection, null, SQLString, cmdParms);
-                    try
-                    {
-                        object obj = cmd.ExecuteScalar();
-                        if ((Object.Equals(obj, null)) || (Object.Equals(obj, System.DBNull.Value)))
-                            return null;
-                        return obj;
-                    }
-                    finally
-                    {
-                        cmd.Parameters.Clear();
-                    }
-                }
-            }
+            object obj = SqlHelper.ExecuteScalar(GetConnString(connectionString), CommandType.Text, SQLString, cmdParms);
+            if ((Object.Equals(obj, null)) || (Object.Equals(obj, System.DBNull.Value)))
+                return null;
+            return obj;
         }
 
         /// <summary>
@@ -301,21 +273,7 @@ namespace Ixmefen.DBUtility
         /// </summary>
         public static SqlDataReader ExecuteReader(string strSQL, string connectionString, SqlParameter[] cmdParms)
         {
-            SqlConnection connection = new SqlConnection(GetConnString(connectionString));
-            SqlCommand cmd = new SqlCommand();
-            try
-            {
-                PrepareCommand(cmd, connection, null, strSQL, cmdParms);
-                SqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-                cmd.Parameters.Clear();
-                return myReader;
-            }
-            catch
-            {
-                cmd.Parameters.Clear();
-                connection.Close();
-                throw;
-            }
+            return SqlHelper.ExecuteReader(GetConnString(connectionString), CommandType.Text, strSQL, cmdParms);
         }
 
         #endregion
