@@ -12,8 +12,7 @@ namespace Ixmefen.BLL
         /// </summary>
         public static int GetSystemAdminUserId()
         {
-            Ixmefen.Model.Ixmefen_User user = Ixmefen.DAL.Ixmefen_User.GetModel_ByUserName("admin");
-            return user == null ? -1 : user.UserId;
+            return Ixmefen.DAL.Ixmefen_User.GetUserId("admin");
         }
     }
 }
