@@ -60,17 +60,8 @@ namespace Ixmefen.BLL
         /// </summary>
         public static Ixmefen.Common.Generic.List<TextValue> GetAllPublish_Simple()
         {
-            Ixmefen.Common.Generic.List<TextValue> list = new Ixmefen.Common.Generic.List<TextValue>();
-            DataTable dt = Ixmefen.DAL.Ixmefen_Publish.GetAll_Ixmefen_Publish();
-            if (dt != null)
-                foreach (DataRow dr in dt.Rows)
-                {
-                    TextValue tv = new TextValue();
-                    tv.Text = dr["ModuleName"].ToString().Trim();
-                    tv.Value = dr["PublishId"].ToString().Trim();
-                    list.Add(tv);
-                }
-            return list;
+            DataRow[] drs = Ixmefen.DAL.Ixmefen_Publish.GetAll_Ixmefen_Publish().Select();
+            return Ixmefen.DAL.TextValue.ConvertObjToModelList(ref drs, "ModuleName", "PublishId");
         }
 
         /// <summary>
@@ -78,10 +69,7 @@ namespace Ixmefen.BLL
         /// </summary>
         public static Ixmefen.Model.Ixmefen_Publish GetPublish(string PublishId, int ModuleTypeId)
         {
-            DataRow dr = Ixmefen.DAL.Ixmefen_Publish.Get_Ixmefen_Publish_byPublishId(PublishId);
-            if (dr == null)
-                return null;
-            Ixmefen.Model.Ixmefen_Publish model = Ixmefen.DAL.Ixmefen_Publish.ConvertToObj(dr);
+            Ixmefen.Model.Ixmefen_Publish model = Ixmefen.DAL.Ixmefen_Publish.GetModel_ByPublishId(PublishId);
             return model != null && model.ModuleTypeId == ModuleTypeId ? model : null;
         }
     }
