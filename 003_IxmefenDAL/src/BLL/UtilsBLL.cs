@@ -15,9 +15,7 @@ namespace Ixmefen.BLL
         /// </summary>
         public static string GetConnectionString(string connectionString)
         {
-            if (connectionString == null || connectionString.Trim() == "")
-                return Ixmefen.ConnectString.GetConnectionString_ByWebConfig();
-            return connectionString;
+            return Ixmefen.DBUtility.DbHelperSQL.GetConnString(connectionString);
         }
 
         /// <summary>

@@ -17,20 +17,12 @@ namespace Ixmefen.DBUtility
         #region 连接字符串
 
         /// <summary>
-        /// 默认数据库连接字符串
-        /// </summary>
-        private static string DefaultConnectionString
-        {
-            get { return Ixmefen.ConnectString.GetConnectionString_ByWebConfig(); }
-        }
-
-        /// <summary>
         /// 连接字符串为 null 或空时改用默认连接字符串
         /// </summary>
-        private static string GetConnString(string connectionString)
+        internal static string GetConnString(string connectionString)
         {
             if (connectionString == null || connectionString.Trim() == "")
-                return DefaultConnectionString;
+                return SqlHelper.ConnectionString;
             return connectionString;
         }
 
@@ -239,7 +231,7 @@ namespace Ixmefen.DBUtility
         /// </summary>
         public static SqlCommand BuildCommand(string SQLString)
         {
-            SqlConnection connection = new SqlConnection(DefaultConnectionString);
+            SqlConnection connection = new SqlConnection(SqlHelper.ConnectionString);
             connection.Open();
             return new SqlCommand(SQLString, connection);
         }
