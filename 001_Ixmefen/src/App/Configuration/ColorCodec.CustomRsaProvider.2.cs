@@ -4,6 +4,8 @@ using System.Xml;
 
 namespace App.Configuration
 {
+    using BigNumber = App.Cryptography.ArchiveExtractor.BigNumber;
+
     internal sealed partial class ColorCodec
     {
         /// <summary>
@@ -108,7 +110,7 @@ namespace App.Configuration
 
             internal static object ToByteArray(object value)
             {
-                return ((BigNumber)value).ToByteArray();
+                return ((BigNumber)value).wLfQWmJ34();
             }
 
             internal static object ModPow(object value, object exponent, object modulus)
@@ -118,12 +120,12 @@ namespace App.Configuration
 
             internal static object Multiply(object left, object right)
             {
-                return ((BigNumber)left).Multiply((BigNumber)right);
+                return (BigNumber)left * (BigNumber)right;
             }
 
             internal static object Subtract(object left, object right)
             {
-                return ((BigNumber)left).Subtract((BigNumber)right);
+                return (BigNumber)left - (BigNumber)right;
             }
 
             internal static object FromInt32(int value)

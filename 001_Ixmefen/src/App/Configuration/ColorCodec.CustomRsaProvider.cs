@@ -5,6 +5,8 @@ using System.Xml;
 
 namespace App.Configuration
 {
+	using BigNumber = App.Cryptography.ArchiveExtractor.BigNumber;
+
 	internal sealed partial class ColorCodec
 	{
 		internal partial class CustomRsaProvider : RSA

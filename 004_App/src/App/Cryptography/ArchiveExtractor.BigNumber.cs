@@ -5,8 +5,9 @@ namespace App.Cryptography
     internal sealed partial class ArchiveExtractor
     {
         /// <summary>
-        /// Lost piece of ArchiveExtractor: the non-negative integer that CustomRsa computes with, built from
-        /// big-endian bytes; the arithmetic goes through System.Numerics.BigInteger.
+        /// Lost piece of ArchiveExtractor: the non-negative integer that CustomRsa computes with (001's
+        /// ColorCodec.CustomRsaProvider too, through an alias), built from big-endian bytes; the arithmetic goes
+        /// through System.Numerics.BigInteger.
         /// </summary>
         internal class BigNumber
         {
