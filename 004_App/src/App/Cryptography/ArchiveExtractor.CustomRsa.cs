@@ -39,15 +39,24 @@ namespace App.Cryptography
             /// </summary>
             public byte[] e4cwZialS(byte[] hash, HashAlgorithmId kind)
             {
+                return DecryptRaw(BuildSignatureBlock(hash, kind, KeySizeBits));
+            }
+
+            /// <summary>
+            /// The PKCS#1 v1.5 block for the hash kind, keySize bytes long (001's ColorCodec.CustomRsaProvider.EncryptOaep
+            /// signs this block too).
+            /// </summary>
+            internal static byte[] BuildSignatureBlock(byte[] hash, HashAlgorithmId kind, int keySize)
+            {
                 int hashLength = hash.Length;
-                int padLength = KeySizeBits - 3 - hashLength;
+                int padLength = keySize - 3 - hashLength;
                 if (kind == HashAlgorithmId.Sha1)
                 {
                     if (hashLength != 20)
                     {
                         throw new ArgumentException();
                     }
-                    padLength = KeySizeBits - 3 - 35;
+                    padLength = keySize - 3 - 35;
                 }
                 else if (kind == HashAlgorithmId.Md5)
                 {
@@ -55,13 +64,13 @@ namespace App.Cryptography
                     {
                         throw new ArgumentException();
                     }
-                    padLength = KeySizeBits - 3 - 34;
+                    padLength = keySize - 3 - 34;
                 }
                 if (padLength < 8)
                 {
                     throw new ArgumentException();
                 }
-                byte[] block = new byte[KeySizeBits];
+                byte[] block = new byte[keySize];
                 block[0] = 0;
                 block[1] = 1;
                 for (int index = 0; index < padLength; index++)
@@ -84,7 +93,7 @@ namespace App.Cryptography
                 {
                     Array.Copy(hash, 0, block, padLength + 3, hashLength);
                 }
-                return DecryptRaw(block);
+                return block;
             }
 
             // Signing and checking data with a HashAlgorithm: in the other copies of this runtime
