@@ -1,4 +1,4 @@
-// Stand-in for Bootstrap.Stub, the obfuscator's start-up hook of part 002 (ProgressForm, PrecisionTimer, TableExtractor).
+// Stand-in for Bootstrap.Stub, the obfuscator's start-up hook of part 002 (PrecisionTimer, TableExtractor).
 // Empty: it does nothing.
 namespace Bootstrap
 {

@@ -13,10 +13,5 @@ namespace Resources2
         {
             return false;
         }
-
-        public static bool v2o5MyA7w(int index)
-        {
-            return false;
-        }
     }
 }

@@ -24,11 +24,6 @@ namespace Resources2
             return string.Empty;
         }
 
-        public static bool CbyexHK7L(int index)
-        {
-            return false;
-        }
-
         public static bool gZR9qfDD9(int index)
         {
             return false;
