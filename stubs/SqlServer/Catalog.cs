@@ -33,8 +33,6 @@ static class Catalog
             case SqlDataTypeReference s:
                 var n = s.SqlDataTypeOption.ToString().ToLowerInvariant();
                 return s.Parameters.Count == 0 ? n : n + "(" + string.Join(",", s.Parameters.Select(p => p.Value.ToLowerInvariant())) + ")";
-            case UserDataTypeReference u: return u.Name.BaseIdentifier.Value.ToLowerInvariant() == "sysname" ? "nvarchar(128)" : u.Name.BaseIdentifier.Value.ToLowerInvariant();
-            case XmlDataTypeReference: return "xml";
             default: return "nvarchar";
         }
     }
