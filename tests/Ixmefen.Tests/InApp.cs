@@ -21,7 +21,11 @@ namespace Ixmefen.Tests
         static InApp Create()
         {
             string web = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../web"));
-            string app = Path.GetFullPath(Path.Combine(web, "../run/tests-app"));
+            // A new folder each run: ASP.NET keeps shadow copies by the application's path, and a stale copy of an earlier
+            // build made the new domain fail to load Ixmefen.Web now and then.
+            string root = Path.GetFullPath(Path.Combine(web, "../run/tests-app"));
+            if (Directory.Exists(root)) Directory.Delete(root, true);
+            string app = Path.Combine(root, System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
             Directory.CreateDirectory(Path.Combine(app, "bin"));
             File.Copy(Path.Combine(web, "Web.config"), Path.Combine(app, "Web.config"), true);
             // Ixmefen.Web.dll with the libraries beside it in web/bin (NPOI for the Excel export).
