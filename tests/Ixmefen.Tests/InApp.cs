@@ -21,8 +21,7 @@ namespace Ixmefen.Tests
         static InApp Create()
         {
             string web = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../web"));
-            // A new folder each run: ASP.NET keeps shadow copies by the application's path, and a stale copy of an earlier
-            // build made the new domain fail to load Ixmefen.Web now and then.
+            // A new folder each run: in a reused one the new domain failed now and then to load Ixmefen.Web.
             string root = Path.GetFullPath(Path.Combine(web, "../run/tests-app"));
             if (Directory.Exists(root)) Directory.Delete(root, true);
             string app = Path.Combine(root, System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
