@@ -5,6 +5,10 @@ using System.Web;
 using System.Web.Hosting;
 using System.Web.SessionState;
 
+// The test classes run one after another: Mono's cross-domain calls into the ASP.NET domain, made from several
+// threads at once, now and then failed to load Ixmefen.Web there or crashed the test host.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Ixmefen.Tests
 {
     /// <summary>
@@ -21,10 +25,7 @@ namespace Ixmefen.Tests
         static InApp Create()
         {
             string web = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../web"));
-            // A new folder each run: in a reused one the new domain failed now and then to load Ixmefen.Web.
-            string root = Path.GetFullPath(Path.Combine(web, "../run/tests-app"));
-            if (Directory.Exists(root)) Directory.Delete(root, true);
-            string app = Path.Combine(root, System.Diagnostics.Process.GetCurrentProcess().Id.ToString());
+            string app = Path.GetFullPath(Path.Combine(web, "../run/tests-app"));
             Directory.CreateDirectory(Path.Combine(app, "bin"));
             File.Copy(Path.Combine(web, "Web.config"), Path.Combine(app, "Web.config"), true);
             // Ixmefen.Web.dll with the libraries beside it in web/bin (NPOI for the Excel export).
