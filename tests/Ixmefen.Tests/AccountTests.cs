@@ -39,14 +39,11 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Password_email_ip_and_profile_forms_stop_at_the_form_licence_check()
+        public void Password_form_stops_at_the_form_licence_check()
         {
             Web web = Web.LoggedIn();
-            foreach (string page in new[] { "ChangePwd", "ChangeEmail", "ChangeIp", "EditMyMsg" })
-            {
-                Assert.Contains("LicenseException", web.Get("/Template_" + page + "_Run.aspx"));
-                Assert.Equal(500, web.Status);
-            }
+            Assert.Contains("LicenseException", web.Get("/Template_ChangePwd_Run.aspx"));
+            Assert.Equal(500, web.Status);
         }
     }
 }

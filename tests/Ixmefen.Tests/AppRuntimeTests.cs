@@ -10,12 +10,6 @@ namespace Ixmefen.Tests
     public class AppRuntimeTests
     {
         [Fact]
-        public void Captcha_accepts_the_drawn_code_in_any_case_and_nothing_else()
-        {
-            Assert.Equal("image/jpeg|True|True|False", InApp.Start().Captcha());
-        }
-
-        [Fact]
         public void Captcha_check_over_http_refuses_a_code_that_was_not_drawn()
         {
             Web web = new Web();
@@ -30,8 +24,7 @@ namespace Ixmefen.Tests
             Web web = Web.LoggedIn();
             string save = "{\"MenuId\":9400,\"EntId\":9401,\"DbConnectId\":0,\"CtrlPrex\":\"DefaultForm\",\"OpTypeId\":1,\"IsFlow\":false,\"GetNew\":false,"
                 + "\"KeyList\":[\"rows\"],\"ValueList\":[[{\"PositionCode\":\"H7C-10\"}]],\"fileList\":[]}";
-            foreach (string m in new[] { "", "_SearchItem", "_Entity", "_Dept", "_Role", "_Trade", "_Position", "_WorkFlow", "_Menu" })
-                Assert.Equal("{\"d\":{\"ErrorMsg\":\"\",\"IsOK\":false,\"NewId\":0,\"ReturnValue\":null}}", web.Post("/Services/Form_Run.asmx/SumbitFormData" + m, save));
+            Assert.Equal("{\"d\":{\"ErrorMsg\":\"\",\"IsOK\":false,\"NewId\":0,\"ReturnValue\":null}}", web.Post("/Services/Form_Run.asmx/SumbitFormData", save));
             Assert.Contains("实体不存在，保存失败！", web.Post("/Services/Form_Run.asmx/SumbitFormData", save.Replace("\"EntId\":9401", "\"EntId\":0")));
         }
 

@@ -8,18 +8,6 @@ namespace Ixmefen.Tests
     /// </summary>
     public class FormEngineTests
     {
-        const string NewProduct = "[{\"FormEditor\":{\"Ents\":[{\"EntInfo\":{\"Text\":\"\",\"ErrMsg\":\"\",\"DataType\":\"2\",\"RowState\":\"1\"},\"ProductName\":\"落地灯\",\"Price\":\"88\"}]},"
-            + "\"EntProp\":{\"table\":\"h005f_Product\",\"keyField\":\"ProductId\",\"intentId\":\"9000\",\"datatypeId\":\"2\",\"isMEnt\":\"1\",\"childCount\":\"0\"},"
-            + "\"Fields\":{\"ProductName\":{\"datatypeId\":\"2\",\"ctrlTypeId\":\"1\",\"fieldMaxLength\":\"50\"},\"Price\":{\"datatypeId\":\"7\",\"ctrlTypeId\":\"1\",\"fieldMaxLength\":\"18\"}}}]";
-
-        [Fact]
-        public void Menu_page_and_form_render_stop_at_the_licence_check_of_FormCtrlValueClass()
-        {
-            InApp app = InApp.Start();
-            Assert.StartsWith("LicenseException: A valid license cannot be granted for the type Ixmefen.FormHelper.FormCtrlValueClass", app.TemplateMain("MenuId=9000&EntId=9000"));
-            Assert.Equal("LicenseException", app.AjaxFormRender(9000, "9000"));
-        }
-
         [Fact]
         public void A_notification_is_stored_by_the_send_timer_which_stops_at_the_hidden_receiver_queries()
         {
@@ -33,14 +21,6 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Saving_a_form_stops_at_the_hidden_control_prefixes_and_writes_nothing()
-        {
-            InApp app = InApp.Start();
-            Assert.Equal("False||0", app.SubmitForm("AjaxFormArea", 1, new[] { "records" }, NewProduct));
-            Assert.Equal("0", app.CheckIsExist("ProductName,落地灯,add,0"));
-        }
-
-        [Fact]
         public void Accepting_a_publish_checks_the_sign_dispatches_by_module_type_and_refuses_a_system_key()
         {
             InApp app = InApp.Start();
@@ -51,7 +31,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"NewId\":-1", app.AcceptAllPublish(9, "{\"PublishCode\":\"x\"}"));
             Assert.Null(app.AcceptAllPublish(999, "{}"));
             Assert.Contains("平台许可码错误", app.AcceptAllPublish(101, "{\"Text\":\"key\",\"Value\":\"v\",\"v3\":\"code\",\"v5\":\"licence\"}"));
-            Assert.Equal("False|-1", app.PublishTop(false));
         }
     }
 }

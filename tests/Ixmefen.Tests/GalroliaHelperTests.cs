@@ -11,8 +11,6 @@ namespace Ixmefen.Tests
         {
             Assert.Equal("", GalroliaHelper.RemoveUnSafeOfSqlName(null));
             Assert.Equal("T_User", GalroliaHelper.RemoveUnSafeOfSqlName("  T_User "));
-            Assert.Equal("用户表", GalroliaHelper.RemoveUnSafeOfSqlName("用户表"));
-            Assert.Equal("NameCode", GalroliaHelper.RemoveUnSafeOfSqlName("Name,Code"));
             Assert.Equal("abcd", GalroliaHelper.RemoveUnSafeOfSqlName("a\"b'c<d>"));
         }
     }

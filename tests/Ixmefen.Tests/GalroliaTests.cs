@@ -67,7 +67,8 @@ namespace Ixmefen.Tests
         {
             Web web = new Web();
             string page = web.Get("/Template_BlockList.aspx?MenuId=9200&EntId=9200&IsDesigning=1");
-            Assert.True(page.IndexOf("moduletypeId=\"2\"") < page.IndexOf("moduletypeId=\"12\""), page);
+            int search = page.IndexOf("moduletypeId=\"2\"");
+            Assert.True(search >= 0 && page.IndexOf("moduletypeId=\"12\"") > search, page);
 
             page = web.Get("/Template_Tree_ImgSummyList.aspx?MenuId=9200&EntId=9200&IsDesigning=1");
             int tree = page.IndexOf("moduletypeId=\"5\" entId=\"9200\" groupId=\"0\" areaId=\"2\"");

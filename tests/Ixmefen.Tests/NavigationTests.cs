@@ -80,9 +80,11 @@ namespace Ixmefen.Tests
             Web web = Web.LoggedIn();
             Assert.Equal("{\"d\":9300}", web.Post("/Services/Comman.asmx/gpd"));
             Assert.Equal("{\"d\":-1}", new Web().Post("/Services/Comman.asmx/gpd"));
+            string count = "/MainProgram_Ajax_ExecuteSQL.aspx?EntId=9300&getdatastr="
+                + Ixmefen.Common.DESEncrypt.Encrypt("select count(*) from Ixmefen_SiteVisit where PageId=9399 and UserName='admin'");
+            int before = int.Parse(web.Get(count).Replace("*vla*", ""));
             web.Post("/Services/Comman.asmx/AddSiteVisitLog", "{\"pageId\":9399,\"isVisit\":true}");
-            string count = Ixmefen.Common.DESEncrypt.Encrypt("select count(*) from Ixmefen_SiteVisit where PageId=9399 and UserName='admin'");
-            Assert.NotEqual("0*vla*", web.Get("/MainProgram_Ajax_ExecuteSQL.aspx?EntId=9300&getdatastr=" + count));
+            Assert.Equal(before + 1 + "*vla*", web.Get(count));
         }
     }
 }

@@ -27,6 +27,19 @@ namespace Ixmefen.Tests
             return "[{\"NewGuid\":\"" + guid + "\",\"FileName\":\"" + name + "\",\"FileSize\":3}]";
         }
 
+        /// <summary>How many notices with this content user2 has sent, once the send timer (1 s) stored them; asked for 30 s at most.</summary>
+        static string StoredNotices(Web web, string content)
+        {
+            string count = Ixmefen.Common.DESEncrypt.Encrypt("select count(*) from Ixmefen_Message where SenderId=9500 and MsgContent='" + content + "'");
+            string answer = "";
+            for (int i = 0; i < 60 && answer != "1*vla*"; i++)
+            {
+                System.Threading.Thread.Sleep(500);
+                answer = web.Get("/MainProgram_Ajax_ExecuteSQL.aspx?getdatastr=" + count);
+            }
+            return answer;
+        }
+
         // J007-38
         [Fact]
         public void Diary_lists_and_reads_my_entries()
@@ -229,6 +242,7 @@ namespace Ixmefen.Tests
             Assert.Equal("{\"d\":true}", web.Post("/Services/Schedule.asmx/vjq", "{\"sId\":" + id + "}"));
             web.Post("/Services/Schedule.asmx/uyu", "{\"obj\":{\"Title\":\"y\"," + Entry + "}}");
             Assert.Equal("{\"d\":true}", web.Post("/Services/Schedule.asmx/DeleteMyAllSdule"));
+            Assert.Equal("{\"d\":null}", web.Post("/Services/Schedule.asmx/wcx", "{\"modeType\":0,\"fromDate\":null,\"toDate\":null}"));
         }
 
         // J007-46
@@ -248,9 +262,10 @@ namespace Ixmefen.Tests
         public void Announcement_is_published_with_its_notice_queued()
         {
             Web web = Web.LoggedIn("user2", "user2");
-            string answer = web.Post("/Services/News.asmx/SendMsg", "{\"msgContent\":\"published\",\"msgContent2\":\"a notice\",\"fileList\":" + Upload("weiBo", "n.txt") + "}");
+            string answer = web.Post("/Services/News.asmx/SendMsg", "{\"msgContent\":\"published\",\"msgContent2\":\"a news notice\",\"fileList\":" + Upload("weiBo", "n.txt") + "}");
             Assert.Contains("\"IsOK\":true", answer);
             Assert.Contains("published", web.Post("/Services/News.asmx/GetNews", "{\"nId\":" + NewId(answer) + "}"));
+            Assert.Equal("1*vla*", StoredNotices(web, "a news notice"));
             Assert.Equal("{\"d\":null}", web.Post("/Services/News.asmx/SendMsg", "{\"msgContent\":\"\",\"msgContent2\":\"\",\"fileList\":null}"));
         }
 
@@ -301,10 +316,11 @@ namespace Ixmefen.Tests
         public void Post_shares_a_document_and_queues_its_notice()
         {
             Web web = Web.LoggedIn("user2", "user2");
-            string answer = web.Post("/Services/WeiBo.asmx/SendMsg", "{\"msgContent\":\"shared\",\"msgContent2\":\"a notice\",\"fileList\":" + Upload("weiBo", "w.txt") + "}");
+            string answer = web.Post("/Services/WeiBo.asmx/SendMsg", "{\"msgContent\":\"shared\",\"msgContent2\":\"a post notice\",\"fileList\":" + Upload("weiBo", "w.txt") + "}");
             string path = Regex.Match(answer, "FilePath\\\\\":\\\\\"([^\\\\]+)").Groups[1].Value;
             Assert.True(File.Exists(WebDir + path.Replace("//", "/")), path);
             Assert.Contains("shared", web.Post("/Services/WeiBo.asmx/GetWeiBo", "{\"wId\":" + NewId(answer) + "}"));
+            Assert.Equal("1*vla*", StoredNotices(web, "a post notice"));
         }
 
         // J007-52
