@@ -25,7 +25,7 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Who_am_I_reads_the_session_that_the_login_set()
+        public void Who_am_I_reads_the_session_that_the_login_set_and_a_wrong_password_sets_none()
         {
             Web web = Web.LoggedIn();
             Assert.Contains("\"UserName\":\"admin\",\"RealName\":\"管理员\"", web.Post("/Services/Comman.asmx/zom"));
@@ -34,6 +34,7 @@ namespace Ixmefen.Tests
             Assert.Equal("{\"d\":1}", web.Post("/Services/Comman.asmx/mfj"));
             Assert.Equal("{\"d\":true}", web.Post("/Services/Comman.asmx/IsLogined"));
             Web anonymous = new Web();
+            Assert.Contains("用户名或密码错误！", anonymous.Post("/Services/LoginSystem.asmx/Login", "{\"UserName\":\"admin\",\"PassWord\":\"wrong\",\"RemeberMe\":false}"));
             Assert.Equal("{\"d\":false}", anonymous.Post("/Services/Comman.asmx/IsLogined"));
             Assert.Equal("{\"d\":null}", anonymous.Post("/Services/Comman.asmx/zom"));
         }
