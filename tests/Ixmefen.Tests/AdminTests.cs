@@ -59,10 +59,14 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Designer_saves_a_menu_and_reads_its_design_state()
+        public void Designer_saves_a_menu_which_shows_at_once_and_reads_its_design_state()
         {
             Web web = Web.LoggedIn();
-            Assert.Contains("\"IsOK\":true,\"NewId\":9302", web.Post("/Services/Menu_Run.asmx/SaveMenu", "{\"MenuObj\":{\"MenuId\":9302,\"MenuName\":\"h007a page\",\"ParentId\":9300}}"));
+            string name = "h007a page " + System.DateTime.Now.Ticks;
+            Assert.Contains("menu_9301", web.Post("/Services/Menu_Run.asmx/GetTreeNodeHtml", "{\"TopMenuId\":9300}"));  // fills the menu cache
+            Assert.Contains("\"IsOK\":true,\"NewId\":9302", web.Post("/Services/Menu_Run.asmx/SaveMenu", "{\"MenuObj\":{\"MenuId\":9302,\"MenuName\":\"" + name + "\",\"ParentId\":9300}}"));
+            Assert.Contains(name, web.Post("/Services/Menu_Run.asmx/GetTreeNodeHtml", "{\"TopMenuId\":9300}"));
+            Assert.Equal("{\"d\":\"/Tp_ListReport.aspx?MenuId=9302\"}", web.Post("/Services/Menu_Run.asmx/GetMenuUrl", "{\"MenuId\":9302}"));
             Assert.Contains("\"NewId\":6", web.Post("/Services/Menu_Run.asmx/gjfstate", "{\"menuId\":9301}"));
             Assert.Contains("-5", new Web().Post("/Services/Menu_Run.asmx/gjfstate", "{\"menuId\":9301}"));
         }
@@ -83,18 +87,20 @@ namespace Ixmefen.Tests
         [Fact]
         public void Administration_pages_are_for_the_system_manager_only()
         {
-            string[] pages = { "Tp_Form_AppPower.aspx?MenuId=3286&EntId=2023", "Tp_Form_MenuPower.aspx?MenuId=3288&EntId=2029",
-                "Tp_Form_RoleMng.aspx?MenuId=3416&EntId=2278", "Tp_Form_MnSearchItem.aspx?MenuId=3294&EntId=2019",
-                "Tp_Form_List_Tree_InviteUser.aspx?MenuId=3274&EntId=2292", "Tp_Form_List_Tree_SetSystemEmail.aspx?MenuId=3420&EntId=2293",
-                "Tp_ListReport_UserMng.aspx?MenuId=9303&EntId=9303", "Tp_ListReport_EmployeeMng.aspx?MenuId=9303&EntId=9303" };
+            // Each page with what the administrator sees: its list, or the form licence check where the page is a form.
+            string licence = "Ixmefen.FormHelper.FormCtrlValueClass";
+            string[,] pages = { { "Tp_Form_AppPower.aspx?MenuId=3286&EntId=2023", "<td>系统管理员</td><td>9000</td>" },
+                { "Tp_Form_MenuPower.aspx?MenuId=3288&EntId=2029", "<th fieldname=\"MenuName\">MenuName</th><th fieldname=\"RoleName\">" },
+                { "Tp_Form_RoleMng.aspx?MenuId=3416&EntId=2278", "<td>系统管理员</td>" }, { "Tp_Form_MnSearchItem.aspx?MenuId=3294&EntId=2019", "<td>通讯录</td><td>通讯录</td>" },
+                { "Tp_Form_List_Tree_InviteUser.aspx?MenuId=3274&EntId=2292", licence }, { "Tp_Form_List_Tree_SetSystemEmail.aspx?MenuId=3420&EntId=2293", licence },
+                { "Tp_ListReport_UserMng.aspx?MenuId=9303&EntId=9303", "<td>h007a</td><td>普通用户</td>" }, { "Tp_ListReport_EmployeeMng.aspx?MenuId=9303&EntId=9303", "<ul class=\"nav\">" } };
             Web admin = Web.LoggedIn(), user = Web.LoggedIn("h007a", "admin");
-            foreach (string page in pages)
+            for (int i = 0; i < pages.GetLength(0); i++)
             {
-                Assert.Contains("<ul class=\"nav\">", admin.Get("/" + page));
-                Assert.Equal("您无权限进行操作。", user.Get("/" + page));
+                Assert.Contains(pages[i, 1], admin.Get("/" + pages[i, 0]));
+                Assert.Equal("您无权限进行操作。", user.Get("/" + pages[i, 0]));
             }
-            Assert.Contains("<td>h007a</td><td>普通用户</td>", admin.Get("/Tp_ListReport_UserMng.aspx?MenuId=9303&EntId=9303"));
-            Assert.Contains("<ul class=\"nav\">", user.Get("/Tp_Form_List_Tree_InitMyMsg.aspx?MenuId=3415&EntId=2291"));
+            Assert.Contains(licence, user.Get("/Tp_Form_List_Tree_InitMyMsg.aspx?MenuId=3415&EntId=2291"));
         }
 
         [Fact]

@@ -1,10 +1,12 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Ixmefen.Tests
 {
     /// <summary>
     /// Part 005's form engine and page template on the sample app of db/data.sql (menu 9000, entity 9000 on table
-    /// h005f_Product, with its search, Ajax, default and list forms), through InApp.
+    /// h005f_Product, with its search, Ajax, default and list forms), through InApp; the list form's rows over HTTP.
     /// </summary>
     public class FormEngineTests
     {
@@ -52,6 +54,17 @@ namespace Ixmefen.Tests
             Assert.Null(app.AcceptAllPublish(999, "{}"));
             Assert.Contains("平台许可码错误", app.AcceptAllPublish(101, "{\"Text\":\"key\",\"Value\":\"v\",\"v3\":\"code\",\"v5\":\"licence\"}"));
             Assert.Equal("False|-1", app.PublishTop(false));
+        }
+
+        [Fact]
+        public void List_form_rows_come_a_page_at_a_time_and_for_the_search_value()
+        {
+            Web web = new Web();
+            System.Func<string, string, string> productIds = (page, search) => string.Join(",", Regex.Matches(web.Post("/Services/FormHelp.asmx/GetListForm_DataJson",
+                "{\"sqlCdtn\":{\"EntId\":9000,\"PageSize\":2,\"CurrentPage\":" + page + search + "},\"TypeId\":1}"), "ProductId\\\\\":(\\d+)").Cast<Match>().Select(m => m.Groups[1].Value));
+            Assert.Equal("9000,9001", productIds("1", ""));
+            Assert.Equal("9002", productIds("2", ""));
+            Assert.Equal("9001", productIds("1", ",\"SqlParamList\":[{\"FieldName\":\"ProductName\",\"Value\":\"鼠\",\"DataTypeId\":2,\"Length\":50}]"));
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Ixmefen.Tests
     /// <summary>The 006 pages and document services over HTTP, on the rows of db/data.sql (ids 9200-9299).</summary>
     public class GalroliaTests
     {
-        /// <summary>J006-01, J006-04: a designed form (one record, or the editable list) passes the form engine's licence check per field, which refuses here.</summary>
+        /// <summary>J006-01, J006-04: a designed form (one record, the menu's Ajax form, or the editable list) passes the form engine's licence check per field, which refuses here.</summary>
         [Fact]
         public void Form_pages_stop_at_the_form_licence_check()
         {
@@ -16,9 +16,10 @@ namespace Ixmefen.Tests
             Assert.Contains("Ixmefen.FormHelper.FormCtrlValueClass", page);
             Assert.Contains("Ixmefen.FormHelper.FormCtrlValueClass", web.Get("/Tp_Form_ListForm.aspx?MenuId=9000&EntId=9000"));
             Assert.Equal(500, web.Status);
+            Assert.Contains("at Ixmefen.FormHelper.FormBegin.GetAjaxForm", web.Get("/Template_AjaxForm.aspx?MenuId=9000&EntId=9000"));
         }
 
-        /// <summary>J006-02: the browse page shows the record the URL names; the browse page with a tree adds the entity's tree.</summary>
+        /// <summary>J006-02: the browse pages show the record the URL names (none for an unknown key); the browse page with a tree adds the entity's tree.</summary>
         [Fact]
         public void Browse_pages_show_the_record_and_the_tree()
         {
@@ -26,20 +27,31 @@ namespace Ixmefen.Tests
             string page = web.Get("/Template_Browse.aspx?MenuId=9200&EntId=9200&MKeyFieldValue=2");
             Assert.Equal(200, web.Status);
             Assert.Contains("<tr><th>GoodsName</th><td>Notebook</td></tr>", page);
+            Assert.Contains("<tr><th>GoodsName</th><td>Notebook</td></tr>", web.Get("/default_browse.aspx?MenuId=9200&EntId=9200&MKeyFieldValue=2"));
+            Assert.Contains("<tr><th>GoodsName</th><td></td></tr>", web.Get("/default_browse.aspx?MenuId=9200&EntId=9200&MKeyFieldValue=99"));
 
             page = web.Get("/Template_Tree_Detail.aspx?MenuId=9200&EntId=9200");
             Assert.Contains("<div class=\"TreeTitle\">Categories</div>", page);
             Assert.Contains("<span>Office</span>", page);
         }
 
-        /// <summary>J006-03: the search list shows the records; the tree list report stops at its own licence check.</summary>
+        /// <summary>J006-03: the search list and the title, summary, block and image lists show the records (those the keys name, none for an
+        /// unknown key); the tree list report stops at its own licence check.</summary>
         [Fact]
-        public void Search_list_shows_the_records_and_the_tree_list_report_stops_at_its_licence()
+        public void Lists_show_the_records_and_the_tree_list_report_stops_at_its_licence()
         {
             Web web = new Web();
             string page = web.Get("/Template_SearchList.aspx?MenuId=9200&EntId=9200");
             Assert.Equal(200, web.Status);
             Assert.Contains("<td>A4 paper</td><td>25.50</td>", page);
+            page = web.Get("/Template_Tree_TitleList.aspx?MenuId=9200&EntId=9200&MKeyFieldValue=1,3");
+            Assert.Contains("<li keyvalue=\"1\"><span>A4 paper</span></li>\n<li keyvalue=\"3\"><span>Ballpoint pen</span></li>\n</ul>", page);
+            Assert.Contains("<span>Notebook</span>", web.Get("/Tp_Report_TitleList1111.aspx?MenuId=9200&EntId=9200"));
+            foreach (string list in new[] { "tree_list", "Template_BlockList", "Template_Tree_BlockList", "Template_Tree_ImgSummyList" })
+            {
+                Assert.Contains("<div fieldname=\"GoodsName\">Notebook</div>", web.Get("/" + list + ".aspx?MenuId=9200&EntId=9200"));
+                Assert.DoesNotContain("<div class=\"item\"", web.Get("/" + list + ".aspx?MenuId=9200&EntId=9200&MKeyFieldValue=99"));
+            }
 
             page = web.Get("/Template_Tree_ListReport.aspx?MenuId=9200&EntId=9200");
             Assert.Equal(500, web.Status);

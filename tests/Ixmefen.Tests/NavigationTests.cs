@@ -15,7 +15,7 @@ namespace Ixmefen.Tests
             Assert.Contains("menu_9300", web.Post("/Services/Menu_Run.asmx/GetTopMenuHtml", "{\"TopCount\":20}"));
             Assert.Contains("menu_9301", web.Post("/Services/Menu_Run.asmx/GetTreeNodeHtml", "{\"TopMenuId\":9300}"));
             Assert.Contains("\"MenuId\":9300", web.Post("/Services/Menu_Run.asmx/GetHomePageMenu"));
-            Assert.Equal("{\"d\":\"/Template.aspx?MenuId=9301\"}", web.Post("/Services/MenuAppArea.asmx/ctw", "{\"MenuId\":9301}"));
+            Assert.Equal("{\"d\":\"/Tp_ListReport.aspx?MenuId=9301\"}", web.Post("/Services/MenuAppArea.asmx/ctw", "{\"MenuId\":9301}"));
             Assert.Contains("\"EntId\":9300", web.Post("/Services/Entity_Run.asmx/GetEntityList_CheckPower", "{\"MenuId\":9301}"));
             Assert.Contains("\"MenuList\":[{\"MenuId\":9301", web.Post("/Services/Entity_Run.asmx/GetEntityAndMenuList", "{\"EntId\":9300}"));
         }

@@ -206,16 +206,17 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 替换实体SQL中的系统变量，并按行号范围（startRow 至 endRow）分页
+        /// 按行号范围（startRow 至 endRow）分页、替换查询参数，再替换实体SQL中的系统变量（SQLReplaceAll 把余下的 {{@…@}} 都替换掉）
         /// </summary>
         public static string DealWithEntitySQL(string LoadingSql, string KeyFieldName, SqlCondition sqlCondition, string MKeyFieldValue, int startRow, int endRow)
         {
-            string sql = Ixmefen.DAL.GalroliaHelper.SQLReplaceAll(LoadingSql == null ? "" : LoadingSql, sqlCondition == null ? -1 : sqlCondition.EntId, KeyFieldName, null, MKeyFieldValue);
-            return sql.Replace("{{@StartRow@}}", startRow.ToString()).Replace("{{@EndRow@}}", endRow.ToString());
+            string sql = (LoadingSql == null ? "" : LoadingSql).Replace("{{@StartRow@}}", startRow.ToString()).Replace("{{@EndRow@}}", endRow.ToString());
+            sql = SQLReplaceSearchFormParam(sql, sqlCondition == null ? null : sqlCondition.SqlParamList);
+            return Ixmefen.DAL.GalroliaHelper.SQLReplaceAll(sql, sqlCondition == null ? -1 : sqlCondition.EntId, KeyFieldName, null, MKeyFieldValue);
         }
 
         /// <summary>
-        /// 以查询参数的值替换SQL中的 @字段名
+        /// 以查询参数替换SQL字符串中的 {{@字段名@}}（如 like '%{{@字段名@}}%'）：有值的参数接成 ' + @字段名 + '；没有值的留给 SQLReplaceAll 替换为空
         /// </summary>
         public static string SQLReplaceSearchFormParam(string strSQL, System.Collections.Generic.List<SqlParam> SqlParamList)
         {
@@ -223,8 +224,8 @@ namespace Ixmefen.BLL
                 return strSQL;
             foreach (SqlParam p in SqlParamList)
             {
-                if (p != null && !string.IsNullOrEmpty(p.FieldName) && strSQL.IndexOf("{{@" + p.FieldName + "@}}") >= 0)
-                    strSQL = strSQL.Replace("{{@" + p.FieldName + "@}}", "@" + p.FieldName);
+                if (p != null && !string.IsNullOrEmpty(p.FieldName) && p.Value != null && p.Value.Trim() != "" && strSQL.IndexOf("{{@" + p.FieldName + "@}}") >= 0)
+                    strSQL = strSQL.Replace("{{@" + p.FieldName + "@}}", "' + @" + p.FieldName + " + '");
             }
             return strSQL;
         }

@@ -33,12 +33,15 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 菜单中显示该实体的表单区域类型（3：Ajax表单），没有时返回 -1
+        /// 菜单中显示该实体的表单区域类型（3：Ajax表单，18：默认表单），没有时返回 -1
         /// </summary>
         public static int GetContainFormType(int MenuId, int EntId)
         {
             System.Collections.Generic.List<Ixmefen.Model.Ixmefen_MenuAppArea> list = Ixmefen.DAL.Ixmefen_MenuAppArea.GetAllModel_ByMenuId(MenuId, EntId);
-            return list == null || list.Count < 1 ? -1 : list[0].ModuleTypeId;
+            if (list != null)
+                foreach (Ixmefen.Model.Ixmefen_MenuAppArea area in list)
+                    if (area.ModuleTypeId == (int)Ixmefen.Model.ModuleType.AjaxForm || area.ModuleTypeId == (int)Ixmefen.Model.ModuleType.DefaultForm) return area.ModuleTypeId;
+            return -1;
         }
 
         /// <summary>

@@ -16,7 +16,9 @@ namespace Ixmefen.BLL
         /// </summary>
         public static int Add(Ixmefen.Model.Ixmefen_Menu_Run model, string myConnectionString)
         {
-            return Ixmefen.DAL.Ixmefen_Menu_Run.Add(model, UtilsBLL.GetConnectionString(myConnectionString));
+            int menuId = Ixmefen.DAL.Ixmefen_Menu_Run.Add(model, UtilsBLL.GetConnectionString(myConnectionString));
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_Menu_Run();
+            return menuId;
         }
 
         /// <summary>
@@ -56,7 +58,9 @@ namespace Ixmefen.BLL
         /// </summary>
         public static bool Update(Ixmefen.Model.Ixmefen_Menu_Run model, string myConnectionString)
         {
-            return Ixmefen.DAL.Ixmefen_Menu_Run.Update(model, UtilsBLL.GetConnectionString(myConnectionString));
+            bool ok = Ixmefen.DAL.Ixmefen_Menu_Run.Update(model, UtilsBLL.GetConnectionString(myConnectionString));
+            Ixmefen.Cache.Caches.ReSet_Ixmefen_Menu_Run();
+            return ok;
         }
 
         /// <summary>
@@ -80,7 +84,7 @@ namespace Ixmefen.BLL
                 return "";
             if (menu.ProPath != null && menu.ProPath.Trim() != "")
                 return menu.ProPath.Trim();
-            return "/Template.aspx?" + GalroliaHelper.cst_Parameter_MenuId + "=" + menu.MenuId;
+            return "/Tp_ListReport.aspx?" + GalroliaHelper.cst_Parameter_MenuId + "=" + menu.MenuId;
         }
 
         /// <summary>
