@@ -1,7 +1,7 @@
-// Stands in for the designer site that publishing calls (Ixmefen.FormHelper.FormPublish.CheckCanStart): a GET of
-// Web_FormPublishUrl (web/Web.config) followed by the publish id. `dotnet DesignerSite.dll <port>` answers HTTP on
-// 127.0.0.1:<port>: a GET whose last query value (the publish id) is not empty answers the plain body CAN_CREATE
-// (Ixmefen.FormHelper.RegName.CAN_CREATE, the answer that lets the publish start); any other request answers 404.
+// Stands in for the online form designer's site, a host that can't be had here. Publishing asks it whether a publish may
+// start (Ixmefen.FormHelper.FormPublish.CheckCanStart: a GET of Web_FormPublishUrl, web/Web.config, followed by the publish
+// id). It checks nothing: a GET whose last query value (the publish id) is not empty answers the plain body CAN_CREATE,
+// which lets the publish start; any other request answers 404. `dotnet DesignerSite.dll <port>` listens on 127.0.0.1:<port>.
 using System.Net;
 using System.Text;
 

@@ -23,11 +23,12 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Publishing_a_form_asks_the_designer_site_then_finds_no_pending_form_when_nothing_was_received()
+        public void Publishing_a_form_asks_the_designer_site_each_time_then_finds_no_pending_form_when_nothing_was_received()
         {
             Web web = Web.LoggedIn("h007c", "admin");
-            string answer = web.Post(Service + "Publish", "{\"PublishId\":\"H7C-PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}");
-            Assert.Contains("\"ErrorMsg\":\"No pending publish was found for this form.\",\"IsOK\":false", answer);
+            for (int i = 0; i < 3; i++)
+                Assert.Contains("\"ErrorMsg\":\"No pending publish was found for this form.\",\"IsOK\":false",
+                    web.Post(Service + "Publish", "{\"PublishId\":\"H7C-PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}"));
             Assert.Contains("The designer site does not let this publish start.", web.Post(Service + "Publish", "{\"PublishId\":\"\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}"));
             // The top-level publish looks for the user's pending record under a hidden cache key: it stops there.
             Assert.Equal("{\"d\":{\"ErrorMsg\":\"\",\"IsOK\":false,\"NewId\":-1,\"ReturnValue\":null}}", web.Post(Service + "Publish_Top", "{\"Cancel\":false}"));
@@ -48,24 +49,30 @@ namespace Ixmefen.Tests
         [Fact]
         public void Designer_form_saves_replace_the_form_and_its_fields_for_a_logged_in_user()
         {
-            string form = "{\"FieldObj\":{\"EntId\":9411,\"MainObj\":{\"EntId\":9411,\"FormName\":\"h007c 设计\"},\"FieldListObj\":[{\"FldUId\":\"94110000-0000-0000-0000-000000000001\","
-                + "\"Form_EntId\":9411,\"EntId\":9411,\"FieldNO\":1,\"FieldName\":\"PositionCode\",\"CtrlTypeId\":1}]}}";
+            string Field(int no, string name) => "{\"FldUId\":\"94110000-0000-0000-0000-00000000000" + no + "\",\"Form_EntId\":9411,\"EntId\":9411,\"FieldNO\":" + no
+                + ",\"FieldName\":\"" + name + "\",\"CtrlTypeId\":1}";
+            string form = "{\"FieldObj\":{\"EntId\":9411,\"MainObj\":{\"EntId\":9411,\"FormName\":\"h007c 设计\"},\"FieldListObj\":[" + Field(1, "PositionCode") + "," + Field(2, "PositionName") + "]}}";
             Assert.Contains("您的登陆信息已过期", new Web().Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm", form));
             Web web = Web.LoggedIn();
             Assert.Contains("参数为空，保存失败！", web.Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm", "{\"FieldObj\":{\"EntId\":9411}}"));
             Assert.Contains("\"IsOK\":true", web.Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm", form));
+            // Saved again with PositionName dropped and OrderNO added: the form ends with the fields sent.
+            Assert.Contains("\"IsOK\":true", web.Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm", form.Replace(Field(2, "PositionName"), Field(3, "OrderNO"))));
             string saved = Ixmefen.Common.DESEncrypt.Encrypt("select FormName from Ixmefen_DefaultForm_Run where EntId=9411") + "*vla*"
-                + Ixmefen.Common.DESEncrypt.Encrypt("select FieldName from Ixmefen_DefaultFormField_Run where Form_EntId=9411");
-            Assert.Equal("h007c 设计*vla*PositionCode*vla*", web.Get("/MainProgram_Ajax_ExecuteSQL.aspx?getdatastr=" + saved));
+                + Ixmefen.Common.DESEncrypt.Encrypt("select count(*) from Ixmefen_DefaultFormField_Run where Form_EntId=9411") + "*vla*"
+                + Ixmefen.Common.DESEncrypt.Encrypt("select FieldName from Ixmefen_DefaultFormField_Run where Form_EntId=9411 and FieldNO=3");
+            Assert.Equal("h007c 设计*vla*2*vla*OrderNO*vla*", web.Get("/MainProgram_Ajax_ExecuteSQL.aspx?getdatastr=" + saved));
         }
 
         [Fact]
-        public void Receiving_a_publish_answers_the_hidden_refusal_for_a_form_without_fields_and_AcceptAllPublish_the_admin_name_check()
+        public void Receiving_a_publish_answers_the_hidden_refusal_for_a_form_without_fields_and_AcceptAllPublish_lets_the_admin_only()
         {
             // The designer site posts the published object as the raw body (not as a JSON web-method call, which Web.Post makes).
             Assert.Equal("{\"ErrorMsg\":\"\",\"IsOK\":false,\"NewId\":-1,\"ReturnValue\":null}", new System.Net.WebClient().UploadString(Web.BaseUrl
                 + "/Publish_AcceptForm.aspx?ModuleTypeId=3", "{\"EntId\":9401,\"MenuId\":9400,\"PublishCode\":\"H7C\",\"UserName\":\"h007c\"}"));
-            Assert.Contains("您无权限发布应用", Web.LoggedIn().Post(Service + "AcceptAllPublish", "{\"ModuleTypeId\":3,\"plshObj\":\"{}\"}"));
+            Assert.Equal("{\"d\":\"{\\\"ErrorMsg\\\":\\\"\\\",\\\"IsOK\\\":false,\\\"NewId\\\":-1,\\\"ReturnValue\\\":null}\"}",
+                Web.LoggedIn().Post(Service + "AcceptAllPublish", "{\"ModuleTypeId\":3,\"plshObj\":\"{}\"}"));
+            Assert.Contains("您无权限发布应用", Web.LoggedIn("user2", "user2").Post(Service + "AcceptAllPublish", "{\"ModuleTypeId\":3,\"plshObj\":\"{}\"}"));
         }
     }
 }

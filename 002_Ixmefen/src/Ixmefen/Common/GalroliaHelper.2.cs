@@ -199,7 +199,7 @@ namespace Ixmefen.Common
         public static Boolean IsAdmin()
         {
             Boolean IsAdmin = false;
-            if (GetUserName_FromSession() == "ADMIN_USER_NAME")
+            if (GetUserName_FromSession() == "admin")
             {
                 IsAdmin = true;
             }

@@ -161,14 +161,15 @@ namespace Ixmefen.FormHelper
                 {
                     retString.Append((char)myStreamReader.Read());
                 }
+                httpWebResponse.Close();
                 if (retString.ToString() == RegName.CAN_CREATE)
                 {
                     return true;
                 }
             }
-            catch (Exception)
+            catch (Exception exception)
             {
-
+                (exception as System.Net.WebException)?.Response?.Close();
             }
 
             return false;

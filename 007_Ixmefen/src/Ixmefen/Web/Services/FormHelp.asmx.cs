@@ -81,6 +81,7 @@ namespace Ixmefen.Web.Services
             Ixmefen.Common.Generic.List<Ixmefen_DefaultFormField_Run> fieldList = new Ixmefen.Common.Generic.List<Ixmefen_DefaultFormField_Run>();
             List<CommandInfo> cmdList = new List<CommandInfo>();
             cmdList.Add(Ixmefen_DefaultForm_Run.GetCommandInfo_Delete(FieldObj.EntId));
+            cmdList.Add(Ixmefen.BLL.Ixmefen_DefaultFormField_Run.GetCommandInfo_Delete_byForm_EntId(FieldObj.EntId));
             cmdList.Add(Ixmefen_DefaultForm_Run.GetCommandInfo_Insert(FieldObj.MainObj));
             for (int i = 0; i < FieldObj.FieldListObj.Count; i++)
             {
@@ -139,6 +140,7 @@ namespace Ixmefen.Web.Services
             Ixmefen.Common.Generic.List<Ixmefen_AjaxFormField_Run> fieldList = new Ixmefen.Common.Generic.List<Ixmefen_AjaxFormField_Run>();
             List<CommandInfo> cmdList = new List<CommandInfo>();
             cmdList.Add(Ixmefen_AjaxForm_Run.GetCommandInfo_Delete(FieldObj.EntId));
+            cmdList.Add(Ixmefen.DAL.Ixmefen_AjaxFormField_Run.GetCommandInfo_Delete_byForm_EntId(FieldObj.EntId));
             cmdList.Add(Ixmefen_AjaxForm_Run.GetCommandInfo_Insert(FieldObj.MainObj));
             for (int i = 0; i < FieldObj.FieldListObj.Count; i++)
             {
@@ -197,6 +199,7 @@ namespace Ixmefen.Web.Services
             Ixmefen.Common.Generic.List<Ixmefen_ListFormField_Run> fieldList = new Ixmefen.Common.Generic.List<Ixmefen_ListFormField_Run>();
             List<CommandInfo> cmdList = new List<CommandInfo>();
             cmdList.Add(Ixmefen_ListForm_Run.GetCommandInfo_Delete(FieldObj.EntId));
+            cmdList.Add(Ixmefen.DAL.Ixmefen_ListFormField_Run.GetCommandInfo_Delete_byForm_EntId(FieldObj.EntId));
             cmdList.Add(Ixmefen_ListForm_Run.GetCommandInfo_Insert(FieldObj.MainObj));
             for (int i = 0; i < FieldObj.FieldListObj.Count; i++)
             {
@@ -255,6 +258,7 @@ namespace Ixmefen.Web.Services
             Ixmefen.Common.Generic.List<Ixmefen_SearchFormField_Run> fieldList = new Ixmefen.Common.Generic.List<Ixmefen_SearchFormField_Run>();
             List<CommandInfo> cmdList = new List<CommandInfo>();
             cmdList.Add(Ixmefen_SearchForm_Run.GetCommandInfo_Delete(FieldObj.EntId));
+            cmdList.Add(Ixmefen.DAL.Ixmefen_SearchFormField_Run.GetCommandInfo_Delete_byForm_EntId(FieldObj.EntId));
             cmdList.Add(Ixmefen_SearchForm_Run.GetCommandInfo_Insert(FieldObj.MainObj));
             for (int i = 0; i < FieldObj.FieldListObj.Count; i++)
             {
