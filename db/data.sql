@@ -222,3 +222,9 @@ INSERT INTO [Ixmefen_BrowseReport_Run] ([ReportId], [ReportName], [EntId], [Modu
 INSERT INTO [Ixmefen_BrowseReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9202, NEWID(), 9200, 9200, 9101, 'GoodsName', 1, 2, 1, 0, 0)
 INSERT INTO [Ixmefen_BrowseReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9203, NEWID(), 9200, 9200, 9103, 'Price', 2, 7, 1, 0, 0)
 GO
+-- ==== i17: a new user who may not log in before his activation link (user name i17a, password admin) and its unused verify row ====
+SET IDENTITY_INSERT [Ixmefen_User] ON
+INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9170, 1, 'i17a', N'新用户', 1, 0, 0, '2C9945D4AA2C60BE', 1, 0, GETDATE())
+SET IDENTITY_INSERT [Ixmefen_User] OFF
+INSERT INTO [Ixmefen_UserVerify] ([GuidCode], [UserId], [AccountId], [CreateDate], [State], [EmailIsSend]) VALUES ('a0179170-0000-4000-8000-000000009170', 9170, 1, GETDATE(), 0, 1)
+GO

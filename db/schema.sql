@@ -4322,3 +4322,22 @@ BEGIN
     UPDATE [Ixmefen_MenuAppArea] SET [EntId] = @EntId WHERE [EntId] = @OldEntId
 END
 GO
+
+-- ==== i17: account activation (RegisterVerify_Run.aspx through DAL.Ixmefen_User.ActivateAccount): an unused verify row is used once and its user may log in; answers 1, else 0 ====
+CREATE PROCEDURE [Ixmefen_Account_ActivateAccount]
+    @ValidateCode uniqueidentifier,
+    @AccountId int,
+    @UserId int
+AS
+BEGIN
+    UPDATE [Ixmefen_UserVerify] SET [State] = 1, [VerifyDate] = GETDATE()
+    WHERE [GuidCode] = @ValidateCode AND [AccountId] = @AccountId AND [UserId] = @UserId AND ISNULL([State], 0) = 0
+    IF @@ROWCOUNT > 0
+    BEGIN
+        UPDATE [Ixmefen_User] SET [CanLogin] = 1 WHERE [UserId] = @UserId AND [AccountId] = @AccountId
+        SELECT 1
+    END
+    ELSE
+        SELECT 0
+END
+GO

@@ -3,17 +3,21 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// Account jobs (J007-01, 02, 04): the session that the login sets, the activation link; on the administrator and user h007a
-    /// (no administrator) of db/data.sql and its activation row a0079300-….
+    /// Account jobs (J007-01, 02, 04): the session that the login sets, the activation link; on the administrator, user h007a
+    /// (no administrator) and the new user i17a (not yet activated) of db/data.sql with its activation row a0179170-….
     /// </summary>
     public class AccountTests
     {
         [Fact]
-        public void Activation_link_sends_a_valid_key_to_the_login_page_and_refuses_others()
+        public void Activation_link_activates_the_new_user_once_and_refuses_others()
         {
             Web web = new Web();
-            Assert.Contains("login.html", web.Get("/RegisterVerify_Run.aspx?verify=a0079300-0000-4000-8000-000000009300"));
-            Assert.Equal("验证码无效！", web.Get("/RegisterVerify_Run.aspx?verify=a0079300-0000-4000-8000-000000009301"));
+            const string Login = "{\"UserName\":\"i17a\",\"PassWord\":\"admin\",\"RemeberMe\":false}";
+            Assert.Contains("\"IsOK\":false", web.Post("/Services/LoginSystem.asmx/Login", Login));
+            Assert.Contains("login.html", web.Get("/RegisterVerify_Run.aspx?verify=a0179170-0000-4000-8000-000000009170"));
+            Assert.Contains("\"IsOK\":true", web.Post("/Services/LoginSystem.asmx/Login", Login));
+            Assert.Equal("验证码无效！", web.Get("/RegisterVerify_Run.aspx?verify=a0179170-0000-4000-8000-000000009170"));
+            Assert.Equal("验证码无效！", web.Get("/RegisterVerify_Run.aspx?verify=a0179170-0000-4000-8000-000000009171"));
             Assert.Equal("验证码格式不正确！", web.Get("/RegisterVerify_Run.aspx?verify=not-a-key"));
         }
 

@@ -82,13 +82,14 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Export_writes_the_app_rows_to_an_Excel_file_for_a_logged_in_user()
+        public void Export_sends_the_app_rows_as_an_Excel_download_to_a_logged_in_user()
         {
-            string folder = System.IO.Path.GetFullPath(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../../../../web/UploadFiles/downloads"));
-            System.DateTime start = System.DateTime.Now.AddSeconds(-2);
-            Web.LoggedIn().Get("/Ajax_ExportToExcel.aspx?ajax=1&EntId=9401");
-            string file = System.Linq.Enumerable.Single(System.IO.Directory.GetFiles(folder, "9401_*.xls"), f => System.IO.File.GetLastWriteTime(f) >= start);
-            Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0 }, System.Linq.Enumerable.Take(System.IO.File.ReadAllBytes(file), 4));
+            Web web = Web.LoggedIn();
+            string xls = web.Get("/Ajax_ExportToExcel.aspx?ajax=1&EntId=9401"); // redirected to /Ajax/DownLoad.ashx
+            Assert.Equal(200, web.Status);
+            Assert.Contains("H7C-03", xls);
+            web.Get("/Ajax/DownLoad.ashx?filePath=%2fUploadFiles%2fdownloads%2f..%2f..%2fWeb.config");
+            Assert.Equal(403, web.Status);
             Assert.Equal("请登陆系统。", new Web().Get("/Ajax_ExportToExcel.aspx?ajax=1&EntId=9401"));
         }
 

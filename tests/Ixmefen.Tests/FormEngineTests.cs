@@ -1,16 +1,25 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Ixmefen.Tests
 {
     /// <summary>
     /// Part 005's form engine and page template on the sample app of db/data.sql (menu 9000, entity 9000 on table
-    /// h005f_Product, with its search, Ajax, default and list forms), through InApp.
+    /// h005f_Product, with its search, Ajax, default and list forms), through InApp; saves over HTTP (Form_Run.asmx).
     /// </summary>
     public class FormEngineTests
     {
-        const string NewProduct = "[{\"FormEditor\":{\"Ents\":[{\"EntInfo\":{\"Text\":\"\",\"ErrMsg\":\"\",\"DataType\":\"2\",\"RowState\":\"1\"},\"ProductName\":\"落地灯\",\"Price\":\"88\"}]},"
-            + "\"EntProp\":{\"table\":\"h005f_Product\",\"keyField\":\"ProductId\",\"intentId\":\"9000\",\"datatypeId\":\"2\",\"isMEnt\":\"1\",\"childCount\":\"0\"},"
-            + "\"Fields\":{\"ProductName\":{\"datatypeId\":\"2\",\"ctrlTypeId\":\"1\",\"fieldMaxLength\":\"50\"},\"Price\":{\"datatypeId\":\"7\",\"ctrlTypeId\":\"1\",\"fieldMaxLength\":\"18\"}}}]";
+        /// <summary>A save of app 9000 as Form_Run.asmx/SumbitFormData receives it: a new product with a child row (a product joined by its Remark).</summary>
+        static string Save(string ctrlPrex, string name)
+        {
+            const string Row = "{\"EntInfo\":{\"Text\":\"\",\"ErrMsg\":\"\",\"DataType\":\"2\",\"RowState\":\"1\"},\"ProductName\":\"";
+            const string Head = "\"EntProp\":{\"table\":\"h005f_Product\",\"keyField\":\"ProductId\",\"intentId\":\"9000\",\"datatypeId\":\"2\",";
+            const string Fields = "\"Fields\":{\"ProductName\":{\"datatypeId\":\"2\",\"ctrlTypeId\":\"1\",\"isDbField\":\"true\",\"fieldMaxLength\":\"50\"}}}";
+            string child = "{\"FormEditor\":{\"Ents\":[" + Row + name + "罩\"}]}," + Head + "\"isMEnt\":\"0\",\"joinKeyField\":\"Remark\"}," + Fields;
+            string record = "{\"FormEditor\":{\"Ents\":[" + Row + name + "\",\"attribute\":{\"children\":[" + child + "]}}]}," + Head + "\"isMEnt\":\"1\",\"childCount\":\"1\"}," + Fields;
+            return "{\"MenuId\":9000,\"EntId\":9000,\"DbConnectId\":0,\"CtrlPrex\":\"" + ctrlPrex + "\",\"OpTypeId\":1,\"IsFlow\":false,\"GetNew\":false,"
+                + "\"KeyList\":[\"records\"],\"ValueList\":[[" + record + "]],\"fileList\":null}";
+        }
 
         [Fact]
         public void Menu_page_and_form_render_stop_at_the_licence_check_of_FormCtrlValueClass()
@@ -33,11 +42,14 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void Saving_a_form_stops_at_the_hidden_control_prefixes_and_writes_nothing()
+        public void Saving_a_form_stops_at_the_hidden_control_prefixes_and_with_the_empty_one_saves_its_child_rows()
         {
-            InApp app = InApp.Start();
-            Assert.Equal("False||0", app.SubmitForm("AjaxFormArea", 1, new[] { "records" }, NewProduct));
-            Assert.Equal("0", app.CheckIsExist("ProductName,落地灯,add,0"));
+            Web web = Web.LoggedIn();
+            Assert.Equal("{\"d\":{\"ErrorMsg\":\"\",\"IsOK\":false,\"NewId\":0,\"ReturnValue\":null}}", web.Post("/Services/Form_Run.asmx/SumbitFormData", Save("AjaxFormArea", "落地灯")));
+            Assert.Equal("0", InApp.Start().CheckIsExist("ProductName,落地灯,add,0"));
+            string saved = web.Post("/Services/Form_Run.asmx/SumbitFormData", Save("", "吊灯"));
+            Assert.Contains("\"IsOK\":true", saved);
+            Assert.Equal(2, Regex.Matches(saved, "成功").Count);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -13,6 +14,8 @@ namespace Ixmefen.Tests
         const string User2 = "[{\"UserId\":9500,\"UserName\":\"user2\"}]";
 
         static int NewId(string answer, string field) => int.Parse(Regex.Match(answer, "\"" + field + "\":(\\d+)").Groups[1].Value);
+
+        static string UserNames(string answer) => string.Join(",", Regex.Matches(answer, "\"UserName\":\"(\\w+)\"").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(n => n));
 
         // J007-66
         [Fact]
@@ -89,13 +92,16 @@ namespace Ixmefen.Tests
 
         // J007-71
         [Fact]
-        public void Address_book_lists_link_men_and_groups()
+        public void Address_book_lists_my_own_link_men_and_groups()
         {
-            Web admin = Web.LoggedIn();
-            admin.Post("/Services/WebIM.asmx/AddFriends2", "{\"groupId\":0,\"friends\":" + User2 + "}");
-            Assert.Contains("\"UserName\":\"user2\"", admin.Post("/Services/WebIM.asmx/GetLinkMansAndGroups"));
-            Assert.StartsWith("{\"d\":[", admin.Post("/Services/WebIM.asmx/GetLinkMans"));
-            Assert.StartsWith("{\"d\":[", admin.Post("/Services/WebIM.asmx/GetLinkMansByGroupId", "{\"groupId\":0}"));
+            Web admin = Web.LoggedIn(), user2 = Web.LoggedIn("user2", "user2");
+            int groupId = NewId(admin.Post("/Services/WebIM.asmx/CreateGroup", "{\"groupName\":\"Book\"}"), "GroupId");
+            admin.Post("/Services/WebIM.asmx/AddFriends2", "{\"groupId\":" + groupId + ",\"friends\":" + User2 + "}");
+            admin.Post("/Services/WebIM.asmx/AddFriends2", "{\"groupId\":0,\"friends\":[{\"UserId\":9300,\"UserName\":\"h007a\"}]}");
+            user2.Post("/Services/WebIM.asmx/AddTempFriends", "{\"friends\":[{\"UserId\":1,\"UserName\":\"admin\"}]}");
+            Assert.Equal("h007a,user2", UserNames(admin.Post("/Services/WebIM.asmx/GetLinkMansAndGroups")));
+            Assert.Equal("h007a,user2", UserNames(admin.Post("/Services/WebIM.asmx/GetLinkMans")));
+            Assert.Equal("user2", UserNames(admin.Post("/Services/WebIM.asmx/GetLinkMansByGroupId", "{\"groupId\":" + groupId + "}")));
         }
 
         // J007-72
@@ -113,7 +119,7 @@ namespace Ixmefen.Tests
             Assert.Contains("\"IsOK\":true", admin.Post("/Services/WebIM.asmx/DeleteRoomLgr", "{\"roomId\":" + roomId + ",\"roomLgr\":" + User2 + "}"));
             Assert.Contains("\"IsOK\":true", admin.Post("/Services/WebIM.asmx/AddRoomLgr", "{\"roomId\":" + roomId + ",\"roomLgr\":" + User2 + "}"));
             Assert.Contains("\"IsOK\":true", user2.Post("/Services/WebIM.asmx/DeleteRoom", "{\"roomId\":" + roomId + "}"));
-            Assert.Contains("\"RoomId\":" + roomId + ",", admin.Post("/Services/WebIM.asmx/GetMyRooms"));
+            Assert.Contains("\"RoomId\":" + roomId + ",\"RoomName\":\"Crew\",\"CreatorId\":1,\"CreatorName\":\"admin\",\"LgrCount\":1,", admin.Post("/Services/WebIM.asmx/GetMyRooms"));
             Assert.Contains("\"IsOK\":true", admin.Post("/Services/WebIM.asmx/DeleteRoom", "{\"roomId\":" + roomId + "}"));
             Assert.DoesNotContain("\"RoomId\":" + roomId + ",", admin.Post("/Services/WebIM.asmx/GetMyRooms"));
         }

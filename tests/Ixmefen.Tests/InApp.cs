@@ -166,25 +166,6 @@ namespace Ixmefen.Tests
             return string.Join("|", codes);
         }
 
-        /// <summary>SumbitForm.Main through the constructor Form_Run calls, the records as the page posts them (JSON); answers "IsOK|ErrorMsg|NewId" or the exception's type.</summary>
-        public string SubmitForm(string ctrlPrex, int opTypeId, string[] keys, string recordsJson)
-        {
-            AdminRequest("Services/Form_Run.asmx", "");
-            var keyList = new System.Collections.Generic.List<string>(keys);
-            var valueList = new System.Collections.Generic.List<object>();
-            valueList.Add(new System.Web.Script.Serialization.JavaScriptSerializer().DeserializeObject(recordsJson));
-            try
-            {
-                var form = new Ixmefen.FormHelper.SumbitForm(9000, 9000, 0, ctrlPrex, opTypeId, false, false, ref keyList, ref valueList, null);
-                Ixmefen.Model.ReturnMsg r = form.Main();
-                return r.IsOK + "|" + r.ErrorMsg + "|" + r.NewId;
-            }
-            catch (Exception ex)
-            {
-                return (ex.InnerException ?? ex).GetType().Name + ": " + (ex.InnerException ?? ex).Message;
-            }
-        }
-
         /// <summary>FormPublish.Publish_Top as the admin; answers "IsOK|NewId".</summary>
         public string PublishTop(bool cancel)
         {

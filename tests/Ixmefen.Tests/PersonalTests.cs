@@ -17,15 +17,8 @@ namespace Ixmefen.Tests
         static int D(string answer) => int.Parse(Regex.Match(answer, "\"d\":(-?\\d+)").Groups[1].Value);
         static int NewId(string answer) => int.Parse(Regex.Match(answer, "\"NewId\":(\\d+)").Groups[1].Value);
 
-        /// <summary>An upload as the upload handler leaves it in a temp folder the service names (a new guid a run: stored files stay).</summary>
-        static string Upload(string folder, string name)
-        {
-            string guid = Guid.NewGuid().ToString("N");
-            string dir = Path.Combine(WebDir, "UploadFiles/user/9500", folder, "Temp");
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, guid + name), "abc");
-            return "[{\"NewGuid\":\"" + guid + "\",\"FileName\":\"" + name + "\",\"FileSize\":3}]";
-        }
+        /// <summary>Files uploaded through /Ajax/UpLoad.ashx into the temp folder of a module; answers the fileList the services take.</summary>
+        static string Upload(Web web, string module, params string[] names) => web.PostFiles("/Ajax/UpLoad.ashx?module=" + module, names);
 
         // J007-38
         [Fact]
@@ -41,14 +34,19 @@ namespace Ixmefen.Tests
 
         // J007-39
         [Fact]
-        public void Diary_entry_is_written_with_its_file_moved_out_of_temp()
+        public void Diary_entry_is_written_with_its_uploaded_files_moved_out_of_temp()
         {
-            Web web = Web.LoggedIn("user2", "user2");
-            string answer = web.Post("/Services/Diary.asmx/SendMsg", "{\"msgContent\":\"with a file\",\"fileList\":" + Upload("diary", "d.txt") + "}");
+            Web web = Web.LoggedIn("user2", "user2"), anonymous = new Web();
+            string answer = web.Post("/Services/Diary.asmx/SendMsg", "{\"msgContent\":\"with a file\",\"fileList\":" + Upload(web, "diary", "d.txt", "e.txt") + "}");
             Assert.Contains("\"IsOK\":true", answer);
-            string path = Regex.Match(answer, "FilePath\\\\\":\\\\\"([^\\\\]+)").Groups[1].Value;
-            Assert.True(File.Exists(WebDir + path.Replace("//", "/")), path);
+            Assert.DoesNotContain("FileId\\\":0,", answer);
+            MatchCollection paths = Regex.Matches(answer, "FilePath\\\\\":\\\\\"([^\\\\]+)");
+            Assert.Equal(2, paths.Count);
+            foreach (Match path in paths)
+                Assert.True(File.Exists(WebDir + path.Groups[1].Value.Replace("//", "/")), path.Value);
             Assert.Contains("with a file", web.Post("/Services/Diary.asmx/GetDiary", "{\"dyId\":" + NewId(answer) + "}"));
+            Upload(anonymous, "diary", "f.txt");
+            Assert.Equal(403, anonymous.Status);
         }
 
         // J007-40
@@ -112,7 +110,7 @@ namespace Ixmefen.Tests
         {
             Web web = Web.LoggedIn("user2", "user2");
             int folder = NewId(web.Post("/Services/Document.asmx/bns", "{\"parentId\":0,\"fileName\":\"Uploads\"}"));
-            string answer = web.Post("/Services/Document.asmx/AddDocuments", "{\"parentId\":" + folder + ",\"fileList\":" + Upload("mydisk", "u.txt") + "}");
+            string answer = web.Post("/Services/Document.asmx/AddDocuments", "{\"parentId\":" + folder + ",\"fileList\":" + Upload(web, "mydisk", "u.txt") + "}");
             Assert.Contains("\"ParentId\":" + folder, answer);
             string path = Regex.Match(answer, "\"FilePath\":\"([^\"]+)").Groups[1].Value;
             Assert.True(File.Exists(WebDir + path.Replace("//", "/")), path);
@@ -136,12 +134,12 @@ namespace Ixmefen.Tests
         public void Documents_are_deleted_with_their_file_and_the_temp_folder_is_cleared()
         {
             Web web = Web.LoggedIn("user2", "user2");
-            string answer = web.Post("/Services/Document.asmx/AddDocuments", "{\"parentId\":0,\"fileList\":" + Upload("mydisk", "x.txt") + "}");
+            string answer = web.Post("/Services/Document.asmx/AddDocuments", "{\"parentId\":0,\"fileList\":" + Upload(web, "mydisk", "x.txt") + "}");
             int id = int.Parse(Regex.Match(answer, "\"FileId\":(\\d+)").Groups[1].Value);
             string path = WebDir + Regex.Match(answer, "\"FilePath\":\"([^\"]+)").Groups[1].Value.Replace("//", "/");
             Assert.Contains("\"IsOK\":true", web.Post("/Services/Document.asmx/DeleteDocument", "{\"fileId\":" + id + "}"));
             Assert.False(File.Exists(path));
-            Upload("mydisk", "t.txt");
+            Upload(web, "mydisk", "t.txt");
             Assert.Equal("{\"d\":true}", web.Post("/Services/Document.asmx/mal"));
             Assert.False(Directory.Exists(Path.Combine(WebDir, "UploadFiles/user/9500/mydisk/Temp")));
         }
@@ -248,7 +246,7 @@ namespace Ixmefen.Tests
         public void Announcement_is_published_with_its_notice_queued()
         {
             Web web = Web.LoggedIn("user2", "user2");
-            string answer = web.Post("/Services/News.asmx/SendMsg", "{\"msgContent\":\"published\",\"msgContent2\":\"a notice\",\"fileList\":" + Upload("weiBo", "n.txt") + "}");
+            string answer = web.Post("/Services/News.asmx/SendMsg", "{\"msgContent\":\"published\",\"msgContent2\":\"a notice\",\"fileList\":" + Upload(web, "weiBo", "n.txt") + "}");
             Assert.Contains("\"IsOK\":true", answer);
             Assert.Contains("published", web.Post("/Services/News.asmx/GetNews", "{\"nId\":" + NewId(answer) + "}"));
             Assert.Equal("{\"d\":null}", web.Post("/Services/News.asmx/SendMsg", "{\"msgContent\":\"\",\"msgContent2\":\"\",\"fileList\":null}"));
@@ -301,7 +299,7 @@ namespace Ixmefen.Tests
         public void Post_shares_a_document_and_queues_its_notice()
         {
             Web web = Web.LoggedIn("user2", "user2");
-            string answer = web.Post("/Services/WeiBo.asmx/SendMsg", "{\"msgContent\":\"shared\",\"msgContent2\":\"a notice\",\"fileList\":" + Upload("weiBo", "w.txt") + "}");
+            string answer = web.Post("/Services/WeiBo.asmx/SendMsg", "{\"msgContent\":\"shared\",\"msgContent2\":\"a notice\",\"fileList\":" + Upload(web, "weiBo", "w.txt") + "}");
             string path = Regex.Match(answer, "FilePath\\\\\":\\\\\"([^\\\\]+)").Groups[1].Value;
             Assert.True(File.Exists(WebDir + path.Replace("//", "/")), path);
             Assert.Contains("shared", web.Post("/Services/WeiBo.asmx/GetWeiBo", "{\"wId\":" + NewId(answer) + "}"));

@@ -30,6 +30,15 @@ namespace Ixmefen.Tests
             return Send(path, "POST", "application/json; charset=utf-8", json == null ? null : Encoding.UTF8.GetBytes(json));
         }
 
+        /// <summary>POSTs files as a form does (multipart/form-data, each file holding "abc"); answers the body.</summary>
+        public string PostFiles(string path, params string[] fileNames)
+        {
+            string boundary = Guid.NewGuid().ToString("N"), body = "";
+            foreach (string name in fileNames)
+                body += "--" + boundary + "\r\nContent-Disposition: form-data; name=\"file\"; filename=\"" + name + "\"\r\nContent-Type: text/plain\r\n\r\nabc\r\n";
+            return Send(path, "POST", "multipart/form-data; boundary=" + boundary, Encoding.UTF8.GetBytes(body + "--" + boundary + "--\r\n"));
+        }
+
         /// <summary>GETs a page; answers its body, whatever the status.</summary>
         public string Get(string path) => Send(path, "GET", null, null);
 

@@ -61,7 +61,7 @@ namespace Ixmefen.BLL
         }
 
         /// <summary>
-        /// 验证注册链接（verify 为 Ixmefen_UserVerify 的 GuidCode）
+        /// 验证注册链接并激活帐号（verify 为 Ixmefen_UserVerify 的 GuidCode，只能使用一次）
         /// </summary>
         public static bool Validate(string verify, ref int UserID, ref int UserType, ref string str_Error)
         {
@@ -69,7 +69,7 @@ namespace Ixmefen.BLL
             try { guidCode = new Guid(verify); }
             catch { str_Error = "验证码格式不正确！"; return false; }
             Ixmefen.Model.Ixmefen_UserVerify obj = Ixmefen.DAL.Ixmefen_UserVerify.GetModel(guidCode, UtilsBLL.GetConnectionString(null));
-            if (obj == null || obj.UserId < 1)
+            if (obj == null || obj.UserId < 1 || !Ixmefen.DAL.Ixmefen_User.ActivateAccount(guidCode, obj.AccountId, obj.UserId))
             {
                 str_Error = "验证码无效！";
                 return false;

@@ -55,7 +55,7 @@ namespace Ixmefen.FormHelper
         }
 
         /// <summary>
-        /// 提交的表单: KeyList 为控件名, ValueList 为对应的值, fileList 为随表单上传的文档 (the lists as the JSON reader builds them, copied into Ixmefen.Common.Generic.List)
+        /// 提交的表单: KeyList 为控件名, ValueList 为对应的值, fileList 为随表单上传的文档 (the lists as the JSON reader builds them, copied into Ixmefen.Common.Generic.List, nested arrays as object[])
         /// </summary>
         public SumbitForm(int MenuId, int EntId, int DbConnectId, string CtrlPrex, int OpTypeId, bool IsFlow, bool GetNew,
             ref System.Collections.Generic.List<string> KeyList, ref System.Collections.Generic.List<object> ValueList, System.Collections.Generic.List<Ixmefen.Model.Ixmefen_Document> fileList)
@@ -69,8 +69,24 @@ namespace Ixmefen.FormHelper
             this.IsFlow = IsFlow;
             this.GetNew = GetNew;
             this.KeyList = Ixmefen.BLL.UtilsBLL.ToList(KeyList);
-            this.ValueList = Ixmefen.BLL.UtilsBLL.ToList(ValueList);
+            this.ValueList = Ixmefen.BLL.UtilsBLL.ToList(ValueList == null ? null : ValueList.ConvertAll(ToArrays));
             this.documentList = Ixmefen.BLL.UtilsBLL.ToList(fileList);
+        }
+
+        /// <summary>
+        /// JSON 数组（Mono 的 JSON 读取器给出 ArrayList）在任何层次都换成 Main 所转换的 object[]，字典中的值也一样
+        /// </summary>
+        private static object ToArrays(object value)
+        {
+            if (value is System.Collections.IList list)
+            {
+                object[] array = new object[list.Count];
+                for (int i = 0; i < array.Length; i++) array[i] = ToArrays(list[i]);
+                return array;
+            }
+            if (value is Dictionary<string, object> dict)
+                foreach (string key in new List<string>(dict.Keys)) dict[key] = ToArrays(dict[key]);
+            return value;
         }
 
 

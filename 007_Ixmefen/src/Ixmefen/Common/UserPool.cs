@@ -433,7 +433,9 @@ namespace Ixmefen.Common
         /// </summary>
         public ReturnMsg DeleteRoom(int roomId)
         {
-            return new ReturnMsg("", roomId, Ixmefen.DAL.Ixmefen_IMRoomLgr.DeleteRoom(roomId, GalroliaHelper.GetUserId_FromSession()));
+            bool ok = Ixmefen.DAL.Ixmefen_IMRoomLgr.DeleteRoom(roomId, GalroliaHelper.GetUserId_FromSession());
+            Ixmefen.DAL.Ixmefen_IMRoomLgr.UpdateRoomLgrCount(roomId);
+            return new ReturnMsg("", roomId, ok);
         }
 
         /// <summary>
