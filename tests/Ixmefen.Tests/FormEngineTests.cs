@@ -6,10 +6,22 @@ namespace Ixmefen.Tests
 {
     /// <summary>
     /// Part 005's form engine and page template on the sample app of db/data.sql (menu 9000, entity 9000 on table
-    /// h005f_Product, with its search, Ajax, default and list forms), through InApp; the list form's rows over HTTP.
+    /// h005f_Product, with its search, Ajax, default and list forms), through InApp; the list form's rows and saves over HTTP (Form_Run.asmx).
     /// </summary>
     public class FormEngineTests
     {
+        /// <summary>A save of app 9000 as Form_Run.asmx/SumbitFormData receives it, with the empty control prefix that the empty hidden string lets pass: a new product with a child row (a product joined by its Remark).</summary>
+        static string Save(string name)
+        {
+            const string Row = "{\"EntInfo\":{\"Text\":\"\",\"ErrMsg\":\"\",\"DataType\":\"2\",\"RowState\":\"1\"},\"ProductName\":\"";
+            const string Head = "\"EntProp\":{\"table\":\"h005f_Product\",\"keyField\":\"ProductId\",\"intentId\":\"9000\",\"datatypeId\":\"2\",";
+            const string Fields = "\"Fields\":{\"ProductName\":{\"datatypeId\":\"2\",\"ctrlTypeId\":\"1\",\"isDbField\":\"true\",\"fieldMaxLength\":\"50\"}}}";
+            string child = "{\"FormEditor\":{\"Ents\":[" + Row + name + "罩\"}]}," + Head + "\"isMEnt\":\"0\",\"joinKeyField\":\"Remark\"}," + Fields;
+            string record = "{\"FormEditor\":{\"Ents\":[" + Row + name + "\",\"attribute\":{\"children\":[" + child + "]}}]}," + Head + "\"isMEnt\":\"1\",\"childCount\":\"1\"}," + Fields;
+            return "{\"MenuId\":9000,\"EntId\":9000,\"DbConnectId\":0,\"CtrlPrex\":\"\",\"OpTypeId\":1,\"IsFlow\":false,\"GetNew\":false,"
+                + "\"KeyList\":[\"records\"],\"ValueList\":[[" + record + "]],\"fileList\":null}";
+        }
+
         [Fact]
         public void A_notification_is_stored_by_the_send_timer_which_stops_at_the_hidden_receiver_queries()
         {
@@ -20,6 +32,14 @@ namespace Ixmefen.Tests
         public void CheckIsExist_finds_a_value_leaves_out_the_record_itself_and_refuses_unsafe_names()
         {
             Assert.Equal("1|0|0|-1", InApp.Start().CheckIsExist("ProductName,键盘,add,0", "ProductName,键盘,update,9000", "ProductName,台灯 ;,add,0", "Product Name,x,add,0"));
+        }
+
+        [Fact]
+        public void Saving_a_record_with_a_nested_child_row_past_the_empty_control_prefix_saves_both()
+        {
+            string saved = Web.LoggedIn().Post("/Services/Form_Run.asmx/SumbitFormData", Save("吊灯"));
+            Assert.Contains("\"IsOK\":true", saved);
+            Assert.Equal(2, Regex.Matches(saved, "成功").Count);
         }
 
         [Fact]
