@@ -34,7 +34,7 @@ INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUE
 INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUES (N'Ballpoint pen', 3, 2.50, GETDATE())
 GO
 -- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search item, position, home page, a notice;
--- user h007a (password admin), no administrator; an activation link for admin) ====
+-- user h007a (password admin), no administrator) ====
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, N'办公', 0, 0, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9301, N'通讯录', 9300, 1, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, 9301, N'通讯录', 1, 0, 0, 'Ixmefen_LinkMan', 0, 1, 0, 1, 0, 0, 0, 1, 'admin', GETDATE(), 1)
@@ -57,7 +57,6 @@ UPDATE [Ixmefen_RuningSysParam] SET [HomePageMenuId] = 9300 WHERE [AccountId] = 
 SET IDENTITY_INSERT [Ixmefen_User] ON
 INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9300, 1, 'h007a', N'普通用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
 SET IDENTITY_INSERT [Ixmefen_User] OFF
-INSERT INTO [Ixmefen_UserVerify] ([GuidCode], [UserId], [AccountId], [CreateDate], [State], [EmailIsSend]) VALUES ('a0079300-0000-4000-8000-000000009300', 1, 1, GETDATE(), 0, 1)
 -- The system's own pages that 007 names by fixed id: the change-password/e-mail/IP and profile forms (apps 2274-2277,
 -- each a default form with one field over Ixmefen_User) and the administration pages (apps and menus of the Tp_* pages).
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2274, 0, N'我的资料', 1, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
