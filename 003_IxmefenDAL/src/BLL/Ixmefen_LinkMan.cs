@@ -28,7 +28,7 @@ namespace Ixmefen.BLL
         private static Ixmefen.Common.Generic.List<Ixmefen.Model.Ixmefen_LinkMan> GetModelList(string strWhere, string myConnectionString, params SqlParameter[] parameters)
         {
             DataSet ds = Ixmefen.DAL.Ixmefen_LinkMan.GetList(strWhere, UtilsBLL.GetConnectionString(myConnectionString), parameters);
-            DataRow[] drs = ds == null || ds.Tables.Count < 1 ? new DataRow[0] : ds.Tables[0].Select();
+            DataRow[] drs = ds == null || ds.Tables.Count < 1 ? new DataRow[0] : ds.Tables[0].Select("", "LinkTime desc");
             return Ixmefen.DAL.Ixmefen_LinkMan.ConvertObjToEntityList(ref drs);
         }
     }

@@ -1,6 +1,4 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using Ixmefen.Common.Generic;
 using Ixmefen.Model;
 
@@ -119,9 +117,7 @@ namespace Ixmefen.Common
         /// </summary>
         public List<Ixmefen.Model.Ixmefen_LinkMan> GetAllLinkMans(string userName)
         {
-            DataSet ds = Ixmefen.DAL.Ixmefen_LinkMan.GetList("[CreatorId]=@CreatorId", ConnStr, new SqlParameter("@CreatorId", GalroliaHelper.GetUserId_FromSession()));
-            DataRow[] drs = ds == null || ds.Tables.Count < 1 ? new DataRow[0] : ds.Tables[0].Select("", "LinkTime desc");
-            return Ixmefen.DAL.Ixmefen_LinkMan.ConvertObjToEntityList(ref drs);
+            return Ixmefen.BLL.Ixmefen_LinkMan.GetModelList_byUserId(GalroliaHelper.GetUserId_FromSession(), ConnStr);
         }
 
         private List<FriendInfo> ToFriendInfos(List<Ixmefen.Model.Ixmefen_LinkMan> linkMans)
