@@ -33,7 +33,7 @@ INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUE
 INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUES (N'Notebook', 2, 8.00, GETDATE())
 INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUES (N'Ballpoint pen', 3, 2.50, GETDATE())
 GO
--- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search item, position, home page, a notice;
+-- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search items (a second on menu 9303), position, home page, a notice;
 -- user h007a (password admin), no administrator) ====
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, N'办公', 0, 0, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9301, N'通讯录', 9300, 1, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
@@ -43,6 +43,7 @@ INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId]
 SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
 SET IDENTITY_INSERT [Ixmefen_SearchItem] ON
 INSERT INTO [Ixmefen_SearchItem] ([SearchId], [Title], [EntId], [MenuName], [MenuId], [SortOrder], [FieldName], [CompareOperatorType], [OpenMode], [IsDefault], [AccountId]) VALUES (9300, N'通讯录', 9300, N'通讯录', 9301, 1, 'LinkManName', 'like', 0, 1, 1)
+INSERT INTO [Ixmefen_SearchItem] ([SearchId], [Title], [EntId], [MenuName], [MenuId], [SortOrder], [FieldName], [CompareOperatorType], [OpenMode], [IsDefault], [AccountId]) VALUES (9303, N'用户管理', 9303, N'用户管理', 9303, 2, 'UserName', 'like', 0, 1, 1)
 SET IDENTITY_INSERT [Ixmefen_SearchItem] OFF
 SET IDENTITY_INSERT [Ixmefen_Position] ON
 INSERT INTO [Ixmefen_Position] ([PositionId], [PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES (9300, '9300', N'经理', 0, 1, 1)
@@ -270,4 +271,13 @@ SET IDENTITY_INSERT [Ixmefen_User] ON
 INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9170, 1, 'i17a', N'新用户', 1, 0, 0, '2C9945D4AA2C60BE', 1, 0, GETDATE())
 SET IDENTITY_INSERT [Ixmefen_User] OFF
 INSERT INTO [Ixmefen_UserVerify] ([GuidCode], [UserId], [AccountId], [CreateDate], [State], [EmailIsSend]) VALUES ('a0179170-0000-4000-8000-000000009170', 9170, 1, GETDATE(), 0, 1)
+GO
+-- ==== i21: a chat room of admin (its controller) with member user2, and a message from each ====
+SET IDENTITY_INSERT [Ixmefen_IMRoom] ON
+INSERT INTO [Ixmefen_IMRoom] ([RoomId], [RoomName], [CreatorId], [CreatorName], [LgrCount], [CreateDate], [AccountId]) VALUES (9500, 'i21 room', 1, 'admin', 2, GETDATE(), 1)
+SET IDENTITY_INSERT [Ixmefen_IMRoom] OFF
+INSERT INTO [Ixmefen_IMRoomLgr] ([RoomId], [UserId], [UserName], [IsController], [CreateDate], [AccountId]) VALUES (9500, 1, 'admin', 1, GETDATE(), 1)
+INSERT INTO [Ixmefen_IMRoomLgr] ([RoomId], [UserId], [UserName], [IsController], [CreateDate], [AccountId]) VALUES (9500, 9500, 'user2', 0, GETDATE(), 1)
+INSERT INTO [Ixmefen_IMRoomMsg] ([MsgId], [RoomId], [SenderId], [SenderName], [MsgContent], [SentDate], [Sms], [FileJson], [AccountId]) VALUES (9500, 9500, 1, 'admin', 'i21 hello from admin', GETDATE(), 0, '', 1)
+INSERT INTO [Ixmefen_IMRoomMsg] ([MsgId], [RoomId], [SenderId], [SenderName], [MsgContent], [SentDate], [Sms], [FileJson], [AccountId]) VALUES (9501, 9500, 9500, 'user2', 'i21 hello from user2', GETDATE(), 0, '', 1)
 GO

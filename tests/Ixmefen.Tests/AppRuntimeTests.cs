@@ -10,12 +10,12 @@ namespace Ixmefen.Tests
     public class AppRuntimeTests
     {
         [Fact]
-        public void Captcha_check_over_http_refuses_a_code_that_was_not_drawn()
+        public void Captcha_check_accepts_the_code_that_the_image_put_in_the_session_and_refuses_another()
         {
             Web web = new Web();
             web.Get("/VerifyImage.ashx");
             Assert.Equal(200, web.Status);
-            Assert.Equal("{\"d\":false}", web.Post("/Services/Form_Run.asmx/rnk", "{\"code\":\"0000\"}"));
+            Assert.Equal("True|False", InApp.Start().Captcha());
         }
 
         [Fact]

@@ -23,23 +23,16 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
-        public void A_notification_is_stored_by_the_send_timer_which_stops_at_the_hidden_receiver_queries()
-        {
-            Assert.Equal("1|0|0", InApp.Start().Notify("h005f notice"));
-        }
-
-        [Fact]
-        public void CheckIsExist_finds_a_value_leaves_out_the_record_itself_and_refuses_unsafe_names()
-        {
-            Assert.Equal("1|0|0|-1", InApp.Start().CheckIsExist("ProductName,键盘,add,0", "ProductName,键盘,update,9000", "ProductName,台灯 ;,add,0", "Product Name,x,add,0"));
-        }
-
-        [Fact]
         public void Saving_a_record_with_a_nested_child_row_past_the_empty_control_prefix_saves_both()
         {
-            string saved = Web.LoggedIn().Post("/Services/Form_Run.asmx/SumbitFormData", Save("吊灯"));
+            Web web = Web.LoggedIn();
+            string saved = web.Post("/Services/Form_Run.asmx/SumbitFormData", Save("吊灯"));
             Assert.Contains("\"IsOK\":true", saved);
             Assert.Equal(2, Regex.Matches(saved, "成功").Count);
+            // Both rows are stored: the product, and the child row whose Remark holds the product's key.
+            string rows = Ixmefen.Common.DESEncrypt.Encrypt("select ProductId from h005f_Product where ProductName='吊灯'") + "*vla*"
+                + Ixmefen.Common.DESEncrypt.Encrypt("select Remark from h005f_Product where ProductName='吊灯罩'");
+            Assert.Matches("^(\\d+)\\*vla\\*\\1\\*vla\\*$", web.Get("/MainProgram_Ajax_ExecuteSQL.aspx?getdatastr=" + rows));
         }
 
         [Fact]

@@ -126,14 +126,20 @@ namespace Ixmefen.Tests
 
         // J007-73
         [Fact]
-        public void Room_messages_are_read_by_members_only_and_cleared()
+        public void Room_messages_are_read_by_members_only_and_cleared_by_the_room_controller()
         {
+            // Room 9500 of db/data.sql: admin controls it, user2 is a member, one message from each.
             Web admin = Web.LoggedIn(), user2 = Web.LoggedIn("user2", "user2");
-            int roomId = NewId(admin.Post("/Services/WebIM.asmx/CreateRoom", "{\"roomId\":0,\"roomName\":\"Quiet\",\"roomLgr\":[]}"), "RoomId");
-            Assert.Equal("{\"d\":{\"MsgList\":null,\"Count\":0}}", admin.Post("/Services/WebIM.asmx/GetRoomMessage", "{\"pageIndex\":1,\"roomId\":" + roomId + ",\"getCount\":true}"));
-            Assert.Equal("{\"d\":0}", admin.Post("/Services/WebIM.asmx/GetRoomMessageCount", "{\"roomId\":" + roomId + "}"));
-            Assert.Equal("{\"d\":false}", admin.Post("/Services/WebIM.asmx/DeleteRoomMsg", "{\"roomId\":" + roomId + ",\"msgId\":1}"));
-            Assert.Equal("{\"d\":false}", user2.Post("/Services/WebIM.asmx/DeleteRoomAllMsg", "{\"roomId\":" + roomId + "}"));
+            const string Room = "\"roomId\":9500";
+            string read = user2.Post("/Services/WebIM.asmx/GetRoomMessage", "{\"pageIndex\":1," + Room + ",\"getCount\":true}");
+            Assert.Equal(2, Regex.Matches(read, "\"MsgId\":950[01],").Count);
+            Assert.Contains("\"Count\":2}", read);
+            Assert.Contains("\"MsgList\":null", Web.LoggedIn("h007a", "admin").Post("/Services/WebIM.asmx/GetRoomMessage", "{\"pageIndex\":1," + Room + ",\"getCount\":false}"));
+            Assert.Equal("{\"d\":true}", user2.Post("/Services/WebIM.asmx/DeleteRoomMsg", "{" + Room + ",\"msgId\":9501}"));
+            Assert.Equal("{\"d\":1}", user2.Post("/Services/WebIM.asmx/GetRoomMessageCount", "{" + Room + "}"));
+            Assert.Equal("{\"d\":false}", user2.Post("/Services/WebIM.asmx/DeleteRoomAllMsg", "{" + Room + "}"));
+            Assert.Equal("{\"d\":true}", admin.Post("/Services/WebIM.asmx/DeleteRoomAllMsg", "{" + Room + "}"));
+            Assert.Equal("{\"d\":0}", admin.Post("/Services/WebIM.asmx/GetRoomMessageCount", "{" + Room + "}"));
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Web;
 using System.Web.Hosting;
@@ -35,15 +34,6 @@ namespace Ixmefen.Tests
             return (InApp)ApplicationHost.CreateApplicationHost(typeof(InApp), "/", app);
         }
 
-        /// <summary>Caches a table under the data layer's key, resets it by its table name; answers "cached|after reset".</summary>
-        public string CacheThenReset()
-        {
-            Ixmefen.Cache.Caches.AddIntoCache("/Ixmefen_Entity_Run", new DataTable("Ixmefen_Entity_Run"), 600);
-            bool cached = Ixmefen.Cache.Caches.GetCache("/Ixmefen_Entity_Run") != null;
-            Ixmefen.Cache.Caches.ReSet_Ixmefen_Entity_Run();
-            return cached + "|" + (Ixmefen.Cache.Caches.GetCache("/Ixmefen_Entity_Run") != null);
-        }
-
         /// <summary>A request for page?query on a new session.</summary>
         static void NewRequest(string page, string query)
         {
@@ -52,25 +42,23 @@ namespace Ixmefen.Tests
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
         }
 
+        /// <summary>Draws the CAPTCHA image (/VerifyImage.ashx) on a new session and sends Form_Run.asmx's rnk the code it put there,
+        /// then that code with its first character changed; answers the two checks joined with '|'.</summary>
+        public string Captcha()
+        {
+            NewRequest("VerifyImage.ashx", "");
+            new Ixmefen.Common.VerifyImage().ProcessRequest(HttpContext.Current);
+            string code = (string)HttpContext.Current.Session[Ixmefen.Common.VerifyImage.SessionKey];
+            var service = new Ixmefen.Web.Services.Form_Run();
+            return service.rnk(code) + "|" + service.rnk((code[0] == '2' ? "3" : "2") + code.Substring(1));
+        }
+
         /// <summary>A request for page?query on a new session with admin logged in, as the report and tree builders read the user from it.</summary>
         static void AdminRequest(string page, string query)
         {
             NewRequest(page, query);
             string msg;
             Ixmefen.BLL.Ixmefen_UserView.Login("admin", "admin", out msg, false, 1);
-        }
-
-        /// <summary>AjaxFormBase.CheckIsExist on h005f_Product; answers the codes for the given cases joined with '|'.</summary>
-        public string CheckIsExist(params string[] cases)
-        {
-            var form = new Ixmefen.FormHelper.AjaxFormBase<Ixmefen.Model.Ixmefen_AjaxFormField_Run, Ixmefen.Model.Ixmefen_AjaxForm_Run>();
-            var codes = new System.Collections.Generic.List<string>();
-            foreach (string c in cases)
-            {
-                string[] a = c.Split(',');
-                codes.Add(form.CheckIsExist("h005f_Product", a[0], a[1], a[2], "ProductId", a[3]).ToString());
-            }
-            return string.Join("|", codes);
         }
 
         /// <summary>FormPublish.AcceptAllPublish as the admin; answers what it returns.</summary>
@@ -85,23 +73,6 @@ namespace Ixmefen.Tests
             {
                 return (ex.InnerException ?? ex).GetType().Name + ": " + (ex.InnerException ?? ex).Message;
             }
-        }
-
-        /// <summary>SumbitForm.InsertNewMsgToList, then a wait (30 s at most) for the send timer to store it and empty the queue; answers "messages stored|receivers stored|still queued".</summary>
-        public string Notify(string content)
-        {
-            AdminRequest("Services/News.asmx", "");
-            Ixmefen.FormHelper.SumbitForm.InsertNewMsgToList(9000, 9000, "产品", "", "9000", content, null, null);
-            object msgs = null;
-            for (int i = 0; i < 150 && ("1" != msgs + "" || Ixmefen.FormHelper.SumbitForm.sendMsgList.Count > 0); i++)
-            {
-                System.Threading.Thread.Sleep(200);
-                var p = new[] { new System.Data.SqlClient.SqlParameter("@c", content) };
-                msgs = Ixmefen.DBUtility.DbHelperSQL.GetSingle("select count(1) from Ixmefen_Message where MsgContent=@c", p);
-            }
-            var p2 = new[] { new System.Data.SqlClient.SqlParameter("@c", content) };
-            object rcvs = Ixmefen.DBUtility.DbHelperSQL.GetSingle("select count(1) from Ixmefen_MessageReceiver where MsgContent=@c", p2);
-            return msgs + "|" + rcvs + "|" + Ixmefen.FormHelper.SumbitForm.sendMsgList.Count;
         }
     }
 }

@@ -3,7 +3,7 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// Navigation and home (J007-32…36): top menu 9300, page 9301 with app 9300 in its area, home page 9300, search item 9300,
+    /// Navigation and home (J007-32…36): top menu 9300, page 9301 with app 9300 in its area, home page 9300, search items 9300 and 9303,
     /// notice 9300 of db/data.sql; the administrator's shortcuts and search choices.
     /// </summary>
     public class NavigationTests
@@ -49,9 +49,12 @@ namespace Ixmefen.Tests
         public void Search_items_are_filtered_by_my_choice()
         {
             Web web = Web.LoggedIn();
-            Assert.Contains("\"IsOK\":true", web.Post("/Services/HomePageWS.asmx/hbm", "{\"list\":[{\"SearchId\":9300}]}"));
-            Assert.Contains("\"SearchId\":9300", web.Post("/Services/HomePageWS.asmx/GetSearchItemList"));
-            Assert.Contains("\"SearchId\":9300", web.Post("/Services/HomePageWS.asmx/uzf"));
+            Assert.Contains("\"IsOK\":true", web.Post("/Services/HomePageWS.asmx/hbm", "{\"list\":[{\"SearchId\":9303}]}"));
+            foreach (string items in new[] { web.Post("/Services/HomePageWS.asmx/GetSearchItemList"), web.Post("/Services/HomePageWS.asmx/uzf") })
+            {
+                Assert.Contains("\"SearchId\":9303", items);
+                Assert.DoesNotContain("\"SearchId\":9300", items);
+            }
         }
 
         [Fact]

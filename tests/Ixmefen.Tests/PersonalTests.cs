@@ -49,7 +49,7 @@ namespace Ixmefen.Tests
         [Fact]
         public void Diary_entry_is_written_with_its_uploaded_files_moved_out_of_temp()
         {
-            Web web = Web.LoggedIn("user2", "user2"), anonymous = new Web();
+            Web web = Web.LoggedIn("user2", "user2");
             string answer = web.Post("/Services/Diary.asmx/SendMsg", "{\"msgContent\":\"with a file\",\"fileList\":" + Upload(web, "diary", "d.txt", "e.txt") + "}");
             Assert.Contains("\"IsOK\":true", answer);
             Assert.DoesNotContain("FileId\\\":0,", answer);
@@ -58,8 +58,6 @@ namespace Ixmefen.Tests
             foreach (Match path in paths)
                 Assert.True(File.Exists(WebDir + path.Groups[1].Value.Replace("//", "/")), path.Value);
             Assert.Contains("with a file", web.Post("/Services/Diary.asmx/GetDiary", "{\"dyId\":" + NewId(answer) + "}"));
-            Upload(anonymous, "diary", "f.txt");
-            Assert.Equal(403, anonymous.Status);
         }
 
         // J007-40

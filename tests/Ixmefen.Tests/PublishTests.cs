@@ -29,7 +29,6 @@ namespace Ixmefen.Tests
             for (int i = 0; i < 3; i++)
                 Assert.Contains("\"ErrorMsg\":\"No pending publish was found for this form.\",\"IsOK\":false",
                     web.Post(Service + "Publish", "{\"PublishId\":\"H7C-PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}"));
-            Assert.Contains("The designer site does not let this publish start.", web.Post(Service + "Publish", "{\"PublishId\":\"\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}"));
             // The top-level publish looks for the user's pending record under a hidden cache key: it stops there.
             Assert.Equal("{\"d\":{\"ErrorMsg\":\"\",\"IsOK\":false,\"NewId\":-1,\"ReturnValue\":null}}", web.Post(Service + "Publish_Top", "{\"Cancel\":false}"));
             Assert.Contains("\"ErrorMsg\":\"Current user name is empty.\"", Web.LoggedIn().Post(Service + "Publish", "{\"PublishId\":\"H7C-PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}"));

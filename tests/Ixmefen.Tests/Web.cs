@@ -14,13 +14,13 @@ namespace Ixmefen.Tests
         public static readonly string BaseUrl = Environment.GetEnvironmentVariable("IXMEFEN_URL") ?? "http://127.0.0.1:8080";
         readonly CookieContainer cookies = new CookieContainer();
 
-        /// <summary>A client logged in through LoginSystem.asmx/Login (admin / admin of db/data.sql unless told).</summary>
+        /// <summary>A client logged in through LoginSystem.asmx/Login (admin / admin of db/data.sql unless told); a refused login throws.</summary>
         public static Web LoggedIn(string userName = "admin", string password = "admin")
         {
             Web web = new Web();
             string answer = web.Post("/Services/LoginSystem.asmx/Login",
                 "{\"UserName\":\"" + userName + "\",\"PassWord\":\"" + password + "\",\"RemeberMe\":false}");
-            if (!answer.Contains("\"d\"")) throw new InvalidOperationException("login failed: " + answer);
+            if (!answer.Contains("\"IsOK\":true")) throw new InvalidOperationException("login failed: " + answer);
             return web;
         }
 
