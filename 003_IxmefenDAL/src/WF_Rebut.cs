@@ -696,7 +696,7 @@ namespace Ixmefen.DAL
                 {
                     sb.Append(" and " + strWhere);
                 }
-                sb.Append(" order by [SortOrder] asc,[Id] desc");
+                sb.Append(" order by  [Id] desc");
             }
 
 
