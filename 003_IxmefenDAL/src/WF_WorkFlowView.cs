@@ -780,8 +780,8 @@ Insert into [WF_WorkFlowView] (
                 strSql.Append(limit.ToString());
                 strSql.Append("  [SortNo],[SortName],[FlowId],[FlowName],[FlowNo],[SortId],[Detail],[AutoName],[ManageUsers],[QueryUsers],[QueryItem],[AttachMaxSize],[ManageNames],[QueryNames],[FlowAttach],[CanStartUsers],[CanStartRoles],[CanStartRolesId],[CanStartNames],[EntId],[EntName],[ISPigeonhole],[PigeonholedSQL],[IsFreeFlow],[Creator],[CreateTime],[LaunchIsOpen]   ");
                 strSql.Append(" FROM [" + TableName + "] ");
-                strSql.Append("  where [" + KeyField + "]> ");
-                strSql.Append(" (select max ([" + KeyField + "]) from ");
+                strSql.Append("  where [" + KeyField + "] not in ");
+                strSql.Append(" (select [" + KeyField + "] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [" + KeyField + "] from  ");
@@ -832,7 +832,7 @@ Insert into [WF_WorkFlowView] (
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(" " + strSort);
+                strSql.Append(GetOrderByClause(strSort));
             }
             else
             {
@@ -850,17 +850,29 @@ Insert into [WF_WorkFlowView] (
                 }
                 else
                     strSql.Append(" [" + TableName + "] ");
-                strSql.Append(" " + strSort + ") ");
+                strSql.Append(GetOrderByClause(strSort) + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" " + strSort);
+                strSql.Append(GetOrderByClause(strSort));
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
             else
                 return DbHelperSQL.Query(strSql.ToString());
+        }
+
+        /// <summary>
+        /// 生成排序子句
+        /// </summary>
+        /// <param name="strSort">排序字段和排序方式</param>
+        /// <returns></returns>
+        private static string GetOrderByClause(string strSort)
+        {
+            if (Utils.StrIsNullOrEmpty(strSort) || strSort.Trim().StartsWith("order ", StringComparison.OrdinalIgnoreCase))
+                return " " + strSort;
+            return " order by " + strSort;
         }
 
         /// <summary>
@@ -914,7 +926,7 @@ Insert into [WF_WorkFlowView] (
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[" + KeyField + "] desc");
+                strSql.Append(" order by [" + KeyField + "] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
