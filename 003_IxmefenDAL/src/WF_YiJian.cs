@@ -505,8 +505,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [Id],[Text],[Value],[OrderNo]   ");
                 strSql.Append(" FROM [WF_YiJian] ");
-                strSql.Append("  where [Id]> ");
-                strSql.Append(" (select max ([Id]) from ");
+                strSql.Append("  where [Id] not in ");
+                strSql.Append(" (select [Id] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [Id] from  ");
@@ -618,7 +618,7 @@ namespace Ixmefen.DAL
 			 	 {
 				strSql.Append(" and " + strWhere);
 				}
-                strSql.Append(" order by [SortOrder] asc,[Id] desc");
+                strSql.Append(" order by  [Id] desc");
 			}
 			#endregion
             if (myConnectionString != null && myConnectionString != "")
