@@ -468,7 +468,7 @@ namespace Ixmefen.DAL
         {
             SqlParameter[] parameters = 
 					{
-                    new SqlParameter("@IMail_ids",SqlDbType.VarChar,10)
+                    new SqlParameter("@IMail_ids",SqlDbType.VarChar,500)
                     }
                     ;
             parameters[0].Value = IMail_ids;
