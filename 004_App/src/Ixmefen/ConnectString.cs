@@ -53,13 +53,14 @@ namespace Ixmefen
                 {
                     lock (syn_Obj)
                     {
-                        m_ConnectionString = BaseConfigs.GetDBConnectString;
+                        string conStr = BaseConfigs.GetDBConnectString;
                         // Whether to decrypt depends only on the global encrypt flag. The cached
                         // value is the decrypted text, so decryption runs once per load.
                         if (BaseConfigs.GetConStringEncrypt)
                         {
-                            m_ConnectionString = DESEncrypt.Decrypt(m_ConnectionString);
+                            conStr = DESEncrypt.Decrypt(conStr);
                         }
+                        m_ConnectionString = conStr;
                     }
                 }
 
@@ -113,19 +114,20 @@ namespace Ixmefen
         {
             if (m_DBConnectString_DB1 == null)
             {
-                m_DBConnectString_DB1 = BaseConfigs.GetDBConnectString1;
+                string conStr = BaseConfigs.GetDBConnectString1;
                 // An unconfigured slot returns before the encrypt flag is consulted, so an empty
                 // value is never passed to Decrypt.
-                if (Utils.StrIsNullOrEmpty(m_DBConnectString_DB1))
+                if (Utils.StrIsNullOrEmpty(conStr))
                 {
                     return null;
                 }
                 if (BaseConfigs.GetConStringEncrypt)
                 {
-                    // The decrypted text replaces the raw value in the cache, so later calls
+                    // Only the decrypted text is stored in the cache, so later calls
                     // return it without decrypting again. Slots 2 to 9 follow the same pattern.
-                    m_DBConnectString_DB1 = DESEncrypt.Decrypt(m_DBConnectString_DB1);
+                    conStr = DESEncrypt.Decrypt(conStr);
                 }
+                m_DBConnectString_DB1 = conStr;
             }
 
             return m_DBConnectString_DB1;
@@ -142,15 +144,16 @@ namespace Ixmefen
         {
             if (m_DBConnectString_DB2 == null)
             {
-                m_DBConnectString_DB2 = BaseConfigs.GetDBConnectString2;
-                if (Utils.StrIsNullOrEmpty(m_DBConnectString_DB2))
+                string conStr = BaseConfigs.GetDBConnectString2;
+                if (Utils.StrIsNullOrEmpty(conStr))
                 {
                     return null;
                 }
                 if (BaseConfigs.GetConStringEncrypt)
                 {
-                    m_DBConnectString_DB2 = DESEncrypt.Decrypt(m_DBConnectString_DB2);
+                    conStr = DESEncrypt.Decrypt(conStr);
                 }
+                m_DBConnectString_DB2 = conStr;
             }
 
             return m_DBConnectString_DB2;
@@ -167,15 +170,16 @@ namespace Ixmefen
         {
             if (m_DBConnectString_DB3 == null)
             {
-                m_DBConnectString_DB3 = BaseConfigs.GetDBConnectString3;
-                if (Utils.StrIsNullOrEmpty(m_DBConnectString_DB3))
+                string conStr = BaseConfigs.GetDBConnectString3;
+                if (Utils.StrIsNullOrEmpty(conStr))
                 {
                     return null;
                 }
                 if (BaseConfigs.GetConStringEncrypt)
                 {
-                    m_DBConnectString_DB3 = DESEncrypt.Decrypt(m_DBConnectString_DB3);
+                    conStr = DESEncrypt.Decrypt(conStr);
                 }
+                m_DBConnectString_DB3 = conStr;
             }
 
             return m_DBConnectString_DB3;
@@ -192,15 +196,16 @@ namespace Ixmefen
         {
             if (m_DBConnectString_DB4 == null)
             {
-                m_DBConnectString_DB4 = BaseConfigs.GetDBConnectString4;
-                if (Utils.StrIsNullOrEmpty(m_DBConnectString_DB4))
+                string conStr = BaseConfigs.GetDBConnectString4;
+                if (Utils.StrIsNullOrEmpty(conStr))
                 {
                     return null;
                 }
                 if (BaseConfigs.GetConStringEncrypt)
                 {
-                    m_DBConnectString_DB4 = DESEncrypt.Decrypt(m_DBConnectString_DB4);
+                    conStr = DESEncrypt.Decrypt(conStr);
                 }
+                m_DBConnectString_DB4 = conStr;
             }
 
             return m_DBConnectString_DB4;
@@ -217,15 +222,16 @@ namespace Ixmefen
         {
             if (m_DBConnectString_DB5 == null)
             {
-                m_DBConnectString_DB5 = BaseConfigs.GetDBConnectString5;
-                if (Utils.StrIsNullOrEmpty(m_DBConnectString_DB5))
+                string conStr = BaseConfigs.GetDBConnectString5;
+                if (Utils.StrIsNullOrEmpty(conStr))
                 {
                     return null;
                 }
                 if (BaseConfigs.GetConStringEncrypt)
                 {
-                    m_DBConnectString_DB5 = DESEncrypt.Decrypt(m_DBConnectString_DB5);
+                    conStr = DESEncrypt.Decrypt(conStr);
                 }
+                m_DBConnectString_DB5 = conStr;
             }
 
             return m_DBConnectString_DB5;
@@ -242,15 +248,16 @@ namespace Ixmefen
         {
             if (m_DBConnectString_DB6 == null)
             {
-                m_DBConnectString_DB6 = BaseConfigs.GetDBConnectString6;
-                if (Utils.StrIsNullOrEmpty(m_DBConnectString_DB6))
+                string conStr = BaseConfigs.GetDBConnectString6;
+                if (Utils.StrIsNullOrEmpty(conStr))
                 {
                     return null;
                 }
                 if (BaseConfigs.GetConStringEncrypt)
                 {
-                    m_DBConnectString_DB6 = DESEncrypt.Decrypt(m_DBConnectString_DB6);
+                    conStr = DESEncrypt.Decrypt(conStr);
                 }
+                m_DBConnectString_DB6 = conStr;
             }
 
             return m_DBConnectString_DB6;
@@ -266,15 +273,16 @@ namespace Ixmefen
         {
             if (m_DBConnectString_DB7 == null)
             {
-                m_DBConnectString_DB7 = BaseConfigs.GetDBConnectString7;
-                if (Utils.StrIsNullOrEmpty(m_DBConnectString_DB7))
+                string conStr = BaseConfigs.GetDBConnectString7;
+                if (Utils.StrIsNullOrEmpty(conStr))
                 {
                     return null;
                 }
                 if (BaseConfigs.GetConStringEncrypt)
                 {
-                    m_DBConnectString_DB7 = DESEncrypt.Decrypt(m_DBConnectString_DB7);
+                    conStr = DESEncrypt.Decrypt(conStr);
                 }
+                m_DBConnectString_DB7 = conStr;
             }
 
             return m_DBConnectString_DB7;
@@ -291,15 +299,16 @@ namespace Ixmefen
         {
             if (m_DBConnectString_DB8 == null)
             {
-                m_DBConnectString_DB8 = BaseConfigs.GetDBConnectString8;
-                if (Utils.StrIsNullOrEmpty(m_DBConnectString_DB8))
+                string conStr = BaseConfigs.GetDBConnectString8;
+                if (Utils.StrIsNullOrEmpty(conStr))
                 {
                     return null;
                 }
                 if (BaseConfigs.GetConStringEncrypt)
                 {
-                    m_DBConnectString_DB8 = DESEncrypt.Decrypt(m_DBConnectString_DB8);
+                    conStr = DESEncrypt.Decrypt(conStr);
                 }
+                m_DBConnectString_DB8 = conStr;
             }
 
             return m_DBConnectString_DB8;
@@ -316,15 +325,16 @@ namespace Ixmefen
         {
             if (m_DBConnectString_DB9 == null)
             {
-                m_DBConnectString_DB9 = BaseConfigs.GetDBConnectString9;
-                if (Utils.StrIsNullOrEmpty(m_DBConnectString_DB9))
+                string conStr = BaseConfigs.GetDBConnectString9;
+                if (Utils.StrIsNullOrEmpty(conStr))
                 {
                     return null;
                 }
                 if (BaseConfigs.GetConStringEncrypt)
                 {
-                    m_DBConnectString_DB9 = DESEncrypt.Decrypt(m_DBConnectString_DB9);
+                    conStr = DESEncrypt.Decrypt(conStr);
                 }
+                m_DBConnectString_DB9 = conStr;
             }
 
             return m_DBConnectString_DB9;
