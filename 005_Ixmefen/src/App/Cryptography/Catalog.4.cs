@@ -144,7 +144,7 @@ namespace App.Cryptography
             public bool ValidatePrivateKey()
             {
                 // Needs P and Q. Returns false unless P * Q equals the modulus and ComponentB
-                // leaves remainder 1 modulo (P - 1)(Q - 1).
+                // is coprime to (P - 1)(Q - 1).
                 BigNum product = (BigNum)Multiply(ComponentD, ComponentC);
                 if (IsNotEqual(product, ComponentA))
                 {
@@ -153,7 +153,7 @@ namespace App.Cryptography
                 BigNum pMinusOne = (BigNum)Subtract(ComponentD, ToLargeNumber(1));
                 BigNum qMinusOne = (BigNum)Subtract(ComponentC, ToLargeNumber(1));
                 BigNum phi = pMinusOne * qMinusOne;
-                BigNum remainder = (BigNum)Remainder(ComponentB, phi);
+                BigNum remainder = ComponentB.Gcd(phi);
                 if (IsNotEqualToUInt(remainder, 1u))
                 {
                     return false;

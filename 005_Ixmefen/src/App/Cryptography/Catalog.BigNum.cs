@@ -58,6 +58,11 @@ namespace App.Cryptography
 				return FromBigInteger(BigInteger.Remainder(this.ToBigInteger(), divisor.ToBigInteger()));
 			}
 
+			public BigNum Gcd(BigNum other)
+			{
+				return FromBigInteger(BigInteger.GreatestCommonDivisor(this.ToBigInteger(), other.ToBigInteger()));
+			}
+
 			public static BigNum operator *(BigNum left, BigNum right)
 			{
 				return FromBigInteger(left.ToBigInteger() * right.ToBigInteger());
