@@ -43,6 +43,11 @@ namespace Ixmefen.FormHelper
             // other script, then the second custom block. Each page script relies on what precedes
             // it.
             Create_AjaxForm(ref FormObj, ref FormFieldList, CurEntId, MKeyFieldValue, OperateType, AlwayInsertState, ref sqlParamList, ref jsPublic, ref jsInitForm, ref jsOther, ref diyJsCss, ref diyJsCss2, ref strFormHtml, CheckPower, IsSingleEntity, CtrlPrex, NoInit);
+            // The inner builder defaults an empty prefix only in its own copy; the head uses the same default.
+            if (Ixmefen.Common.Utils.StrIsNullOrEmpty(CtrlPrex))
+            {
+                CtrlPrex = Ixmefen.Model.CtrlPrefixConvertor.CtrlPrefix2String((Ixmefen.Model.CtrlPrefix)12);
+            }
             strFormHead.Append(diyJsCss.ToString() + Resources2.StringTable.lMtlC009t(24422));
             strFormHead.Append(Resources2.StringTable.lMtlC009t(24430) + CtrlPrex.Trim() + CurEntId + Resources2.StringTable.lMtlC009t(24554));
             strFormHead.Append(jsPublic.ToString() + Resources2.StringTable.lMtlC009t(24566));
@@ -175,7 +180,7 @@ namespace Ixmefen.FormHelper
                 if ((OperateType == 2) || (OperateType == 3))
                 {
                     ds = FormCommonHelper.GetLoadingSql(entId, FormObj.LoadingSql, false);
-                    dataSet = Ixmefen.BLL.GalroliaHelper.GetDataSet(entId, ds, MKeyFieldValue, unKnowUserName, keyField, myConnectionString);
+                    dataSet = Ixmefen.BLL.GalroliaHelper.GetDataSet(entId, ds, MKeyFieldValue, userName, entKeyField, myConnectionString);
                 }
                 FormBase<Field, Form>.Get_FormDSourceList(ref dSourceList, entId, entKeyField, keyField, MKeyFieldValue);
                 dictionary = GetFormAllCtrlValue(ref dataSet, entId, ref FormEntFieldViewList, ref dSourceList, false, flag, flag2, userName, MKeyFieldValue, entKeyField, keyField, false, myConnectionString);
@@ -218,7 +223,7 @@ namespace Ixmefen.FormHelper
                 if ((OperateType == 2) || (OperateType == 3))
                 {
                     ds = FormCommonHelper.GetLoadingSql(entId, FormObj.LoadingSql, false);
-                    dataSet = Ixmefen.BLL.GalroliaHelper.GetDataSet(entId, ds, MKeyFieldValue, entKeyField, keyField, myConnectionString);
+                    dataSet = Ixmefen.BLL.GalroliaHelper.GetDataSet(entId, ds, MKeyFieldValue, userName, entKeyField, myConnectionString);
                 }
                 FormBase<Field, Form>.Get_FormDSourceList(ref dSourceList, entId, entKeyField, keyField, MKeyFieldValue);
                 DataSet dataSet2 = null;
@@ -292,7 +297,6 @@ namespace Ixmefen.FormHelper
                         // controls.
                         strFormHtml.Append(baseModel.BeforeHtml);
                         strFormHtml.Append(Resources2.StringTable.lMtlC009t(25416) + CtrlPrex + baseModel.EntId + Resources2.StringTable.lMtlC009t(25456));
-                        htmlDict[baseModel.EntId].Append(Resources2.StringTable.lMtlC009t(25592));
                         int htmlEntId = baseModel.EntId;
                         // Fields with no entity of their own (EntId < 1) are placed in the
                         // template of their form entity.
@@ -300,12 +304,14 @@ namespace Ixmefen.FormHelper
                         {
                             htmlEntId = baseModel.Form_EntId;
                         }
+                        htmlDict[htmlEntId].Append(Resources2.StringTable.lMtlC009t(25592));
                         htmlDict[htmlEntId].Append(baseModel.LastHtml);
                         for (k++; k < FormEntFieldViewList.Count; k++)
                         {
                             baseModel = FormEntFieldViewList[k];
                             if (tableCountIndex != baseModel.TableIndex)
                             {
+                                k--;
                                 break;
                             }
                             // Fields without a control (CtrlTypeId <= 0) and type 20 fields only
