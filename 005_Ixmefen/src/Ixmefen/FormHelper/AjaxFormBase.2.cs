@@ -181,7 +181,7 @@ namespace Ixmefen.FormHelper
                             {
                                 DataSet temp_DS = ds.drs_FormDataSource;
 
-                                FormCtrlValue = temp_DS.Tables[0].Rows[0][temp_Ary.GetValue(1).ToString().Trim()].ToString();
+                                FormCtrlValue = temp_DS.Tables[0].Rows.Count > 0 ? temp_DS.Tables[0].Rows[0][temp_Ary.GetValue(1).ToString().Trim()].ToString() : "";
 
                                 if (FormFieldObj.FieldDataTypeId == 5)
                                 {
