@@ -313,7 +313,7 @@ namespace Ixmefen.FormHelper
                         if (SystemVariables[k].Trim() != "")
                         {
                             SystemVariablesResult = Ixmefen.BLL.GalroliaHelper.ReplaceSystemVariable(SystemVariables[k].Trim(), EntId, KeyField, KeyFieldValue, MKeyFieldValue);
-                            FormCtrlValue = FormCtrlValue.Replace(SystemVariables[k], SystemVariablesResult);
+                            FormCtrlValue = FormCtrlValue.Replace(SystemVariables[k].Trim(), SystemVariablesResult);
                         }
                     }
                 }

@@ -149,7 +149,7 @@ namespace Ixmefen.FormHelper
                             if (aSystemVariables[i].Trim() != "")
                             {
                                 string strReplace = Ixmefen.BLL.GalroliaHelper.ReplaceSystemVariable(aSystemVariables[i].Trim(), EntId, KeyField, KeyFieldValue, MKeyFieldValue);
-                                FormCtrlValue = FormCtrlValue.Replace(aSystemVariables[i], strReplace);
+                                FormCtrlValue = FormCtrlValue.Replace(aSystemVariables[i].Trim(), strReplace);
                             }
                         }
                     }
