@@ -283,7 +283,7 @@ namespace Ixmefen.FormHelper
 
                 if (FormFieldObj.ValueType == 2 && FormCtrlValueObj != null && FormCtrlValueObj.DrowDownHtml != null && FormCtrlValueObj.DrowDownHtml.Trim() != "")
                 {
-                    JS_InitForm.Insert(0, "$or(\"#" + FormFieldObj.EntId + " *[name='" + FormFieldObj.FieldName + "']\").val( \"" + Ixmefen.Common.Json2.FilterSpecial(FormCtrlValueObj.DrowDownHtml.Trim()) + "\");");
+                    JS_InitForm.Insert(0, "$(\"#" + FormFieldObj.EntId + " *[name='" + FormFieldObj.FieldName + "']\").val( \"" + Ixmefen.Common.Json2.FilterSpecial(FormCtrlValueObj.DrowDownHtml.Trim()) + "\");");
                 }
                 else if (FormFieldObj.ValueType == 2)
                 {
@@ -319,7 +319,7 @@ namespace Ixmefen.FormHelper
                     Div_DropDownHtml.Append(FormCtrlValueObj.DrowDownHtml);
                 }
 
-                if (IsEdit == true || (FormCtrlValueObj.DefaultValue != null && FormCtrlValueObj.DefaultValue != ""))
+                if (IsEdit == true || (FormCtrlValueObj != null && FormCtrlValueObj.DefaultValue != null && FormCtrlValueObj.DefaultValue != ""))
                 {
                     JS_InitForm_SetCtrlValue.Append("$(\"#" + FormFieldObj.EntId + " #" + CtrlPrex + FormFieldObj.FieldName + "\").val( \"" + HttpUtility.JavaScriptStringEncode(FormCtrlValueObj.DefaultValue) + "\").attr(\"ctrltype\", \"" + FormFieldObj.CtrlTypeId + "\")");
                 }
@@ -405,7 +405,7 @@ namespace Ixmefen.FormHelper
 
                 CtrlHtml.Append(Div_DropDownHtml);
 
-                if (IsEdit == true || (FormCtrlValueObj.DefaultValue != null && FormCtrlValueObj.DefaultValue != ""))
+                if (IsEdit == true || (FormCtrlValueObj != null && FormCtrlValueObj.DefaultValue != null && FormCtrlValueObj.DefaultValue != ""))
                 {
                     JS_InitForm_SetCtrlValue.Append("$(\"#" + FormFieldObj.FldId + ",#" + FormFieldObj.EntId + " #" + CtrlPrex + FormFieldObj.FieldName + "\").val( \"" + HttpUtility.JavaScriptStringEncode(FormCtrlValueObj.DefaultValue) + "\")");
                 }
