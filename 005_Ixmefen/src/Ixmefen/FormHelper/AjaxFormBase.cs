@@ -57,12 +57,12 @@ namespace Ixmefen.FormHelper
 
             sql = "";
 
-            if (sv_OperateType == "update" || sv_OperateType == "Insert")
+            if (sv_OperateType == "update" || sv_OperateType == "Update" || sv_OperateType == "Insert")
             {
                 // Table and column names are concatenated only after the IsSafeSqlName check; the
-                // values go through VarChar(200) parameters. For "update" or "Insert" (case as
-                // written), the row whose key equals sv_KeyFieldValue is excluded, so a record is
-                // not counted against itself.
+                // values go through VarChar(200) parameters. For "update", "Update" or "Insert"
+                // (case as written), the row whose key equals sv_KeyFieldValue is excluded, so a
+                // record is not counted against itself.
                 sql = "select COUNT(*) from " + sv_TableName + " where " + sv_FieldName + " = @FieldValue and " + sv_KeyField + "<> @KeyFieldValue";
             }
             else
