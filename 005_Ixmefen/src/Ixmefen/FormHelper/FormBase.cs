@@ -206,7 +206,7 @@ namespace Ixmefen.FormHelper
                     {
                         keyFieldVal = Json2.StringFormat(field.DefaultValue, keyDataType);
                     }
-                    rv.Append(field.FieldName.Trim() + "\":" + keyFieldVal);
+                    rv.Append("\"" + field.FieldName.Trim() + "\":" + keyFieldVal);
                     rv.Append(",");
                 }
                 // This adds the key column even when no listed field covers it, so every row
@@ -215,7 +215,7 @@ namespace Ixmefen.FormHelper
                 {
                     keyDataType = table.Columns[KeyFieldName].DataType;
                     keyFieldVal = Json2.StringFormat(table.Rows[i][KeyFieldName].ToString().Trim(), keyDataType);
-                    rv.Append(KeyFieldName + "\":" + keyFieldVal + ",");
+                    rv.Append("\"" + KeyFieldName + "\":" + keyFieldVal + ",");
                 }
                 // This drops the comma left after the last pair.
                 rv.Remove(rv.Length - 1, 1);
