@@ -29,9 +29,9 @@ namespace Ixmefen.FormHelper
                 }
                 else
                 {
-                    // Quotes inside the text are escaped with a backslash, so He said "hi" becomes
-                    // "He said \"hi\"".
-                    str = "\"" + str.Replace("\"", "\\\"") + "\"";
+                    // Quotes inside the text are doubled, so He said "hi" becomes
+                    // "He said ""hi""".
+                    str = "\"" + str.Replace("\"", "\"\"") + "\"";
                 }
             }
             else if (type == typeof(System.DateTime))
@@ -42,7 +42,7 @@ namespace Ixmefen.FormHelper
                 }
                 else
                 {
-                    str = "\"Convert.ToDateTime(" + str + ")\"";
+                    str = "\"" + str + "\"";
                 }
             }
             else if (type == typeof(bool))
@@ -199,13 +199,13 @@ namespace Ixmefen.FormHelper
                     }
 
                     TypeCs = row[i].GetType();
-                    sbHead.Append("[" + dt.Columns[i].ColumnName.ToString().Trim() + "]");
-                    sbValues.Append(CopyRuningApp_StringFormat(row[i].ToString().Trim(), TypeCs));
-                    if (i < dt.Columns.Count - 1)
+                    if (sbHead[sbHead.Length - 1] != '(')
                     {
                         sbHead.Append(",");
                         sbValues.Append(",");
                     }
+                    sbHead.Append("[" + dt.Columns[i].ColumnName.ToString().Trim() + "]");
+                    sbValues.Append(CopyRuningApp_StringFormat(row[i].ToString().Trim(), TypeCs));
                 }
 
                 sbHead.Append(")");
