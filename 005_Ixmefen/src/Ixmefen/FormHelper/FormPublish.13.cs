@@ -1,6 +1,7 @@
 using System;
 using System.Web;
 using System.Data;
+using System.Text.RegularExpressions;
 using Ixmefen.Model;
 using Ixmefen.ReportHelper;
 using System.Web.UI;
@@ -71,14 +72,19 @@ namespace Ixmefen.FormHelper
 		/// <param name="dsRowIndex">数据行索引</param>
 		public static void ReplaceReportFieldMain(ref DataSet ds, string oldValue, string newValue, int dsRowIndex)
 		{
-			// String.Replace swaps every substring match, so old id 12 with new id 34 turns
-			// "id=120" into "id=340". A null cell reads as an empty string through DBNull.ToString
+			// Only whole numbers are swapped, so old id 12 with new id 34 leaves "id=120" as it
+			// is. A null cell reads as an empty string through DBNull.ToString
 			// and is written back as empty.
-			ds.Tables[0].Rows[dsRowIndex]["cacheSql"] = ds.Tables[0].Rows[dsRowIndex]["cacheSql"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-			ds.Tables[0].Rows[dsRowIndex]["domAttribute2"] = ds.Tables[0].Rows[dsRowIndex]["domAttribute2"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-			ds.Tables[0].Rows[dsRowIndex]["entUrl"] = ds.Tables[0].Rows[dsRowIndex]["entUrl"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-			ds.Tables[0].Rows[dsRowIndex]["letterTag"] = ds.Tables[0].Rows[dsRowIndex]["letterTag"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-			ds.Tables[0].Rows[dsRowIndex]["typeId"] = ds.Tables[0].Rows[dsRowIndex]["typeId"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+			ds.Tables[0].Rows[dsRowIndex]["cacheSql"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["cacheSql"].ToString(), oldValue, newValue);
+			ds.Tables[0].Rows[dsRowIndex]["domAttribute2"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["domAttribute2"].ToString(), oldValue, newValue);
+			ds.Tables[0].Rows[dsRowIndex]["entUrl"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["entUrl"].ToString(), oldValue, newValue);
+			ds.Tables[0].Rows[dsRowIndex]["letterTag"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["letterTag"].ToString(), oldValue, newValue);
+			ds.Tables[0].Rows[dsRowIndex]["typeId"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["typeId"].ToString(), oldValue, newValue);
+		}
+
+		internal static string ReplaceWholeNumber(string text, string oldValue, string newValue)
+		{
+			return Regex.Replace(text, "(?<!\\d)" + Regex.Escape(oldValue) + "(?!\\d)", m => newValue);
 		}
 
 		/// <summary>
@@ -128,8 +134,8 @@ namespace Ixmefen.FormHelper
 		/// <param name="dsRowIndex">数据行索引</param>
 		public static void ReplaceOutPutMain(ref DataSet ds, string oldValue, string newValue, int dsRowIndex)
 		{
-			ds.Tables[0].Rows[dsRowIndex]["adUrl"] = ds.Tables[0].Rows[dsRowIndex]["adUrl"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-			ds.Tables[0].Rows[dsRowIndex]["cacheSql"] = ds.Tables[0].Rows[dsRowIndex]["cacheSql"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+			ds.Tables[0].Rows[dsRowIndex]["adUrl"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["adUrl"].ToString(), oldValue.ToString(), newValue.ToString());
+			ds.Tables[0].Rows[dsRowIndex]["cacheSql"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["cacheSql"].ToString(), oldValue.ToString(), newValue.ToString());
 		}
 
 		/// <summary>
