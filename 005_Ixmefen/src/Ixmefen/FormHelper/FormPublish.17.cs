@@ -203,9 +203,8 @@ namespace Ixmefen.FormHelper
                     SetDBTableCreator(Table.DbTableObj, UserName);
                     SetDBTableCreatorAccountId(Table.DbTableObj, AccId);
                     SetDbTableCreateTime(Table.DbTableObj, DateTime.Now);
-                    // The id is read before the remapping below. Both delete commands target the
-                    // row under this id, while in copy mode the insert writes the row under the n
-                    // taken from NewDbTable.
+                    // The id is read before the remapping below and is used to find the table's
+                    // NewDbTable entry. The delete commands and the insert use the id after remapping.
                     int TableId = GetDBTableId(TableObj);
 
                     // Without a NewDbTable map, the table only gets the app's system key. With a
@@ -246,8 +245,8 @@ namespace Ixmefen.FormHelper
                     // fields, insert the table, insert the fields. A failure returns the error,
                     // but tables published in earlier iterations stay in the live database.
                     CmdList = new List<CommandInfo>();
-                    CmdList.Add(Ixmefen.BLL.Ixmefen_DBTable_Run.GetCommandInfo_Delete(TableId));
-                    CmdList.Add(Ixmefen.BLL.Ixmefen_DBTableField_Run.GetCommandInfo_Delete_byDBTableId(TableId));
+                    CmdList.Add(Ixmefen.BLL.Ixmefen_DBTable_Run.GetCommandInfo_Delete(GetDBTableId(TableObj)));
+                    CmdList.Add(Ixmefen.BLL.Ixmefen_DBTableField_Run.GetCommandInfo_Delete_byDBTableId(GetDBTableId(TableObj)));
                     CmdList.Add(GetDBTableInsertCommand(Table.DbTableObj, null));
                     if (Table.DbFieldList != null)
                     {
@@ -550,7 +549,7 @@ namespace Ixmefen.FormHelper
                     {
                         Ixmefen.Model.Ixmefen_MenuRelated Related = e.MenuRelated[j];
                         if (GetMenuRelatedEntId(Related) != OldEntId) continue;
-                        Related.MenuId = GetEntityEntId(EntObj);
+                        Related.EntId = GetEntityEntId(EntObj);
                     }
 
                     #endregion
@@ -1143,8 +1142,8 @@ namespace Ixmefen.FormHelper
 
                                 for (int q = 0; q < CountFlowTypePrivileges(Module.wfPrvg); q++)
                                 {
-                                    ObjectId = GetFlowNodePrivilegeObjectId(Module.wfNodePrvg[q]);
-                                    IdType = GetFlowNodePrivilegeIdType(Module.wfNodePrvg[q]);
+                                    ObjectId = Module.wfPrvg[q].ObjectId;
+                                    IdType = Module.wfPrvg[q].IdType;
                                     Name = null;
 
                                     if (IdType == 1)
@@ -1247,8 +1246,8 @@ namespace Ixmefen.FormHelper
                                 {
                                     Module.wfPrvg[q].FlowId = FlowId;
                                     SetPrivilegeAccountId(Module.wfPrvg[q], AccId);
-                                    ObjectId = GetFlowNodePrivilegeObjectId(Module.wfNodePrvg[q]);
-                                    IdType = GetFlowNodePrivilegeIdType(Module.wfNodePrvg[q]);
+                                    ObjectId = Module.wfPrvg[q].ObjectId;
+                                    IdType = Module.wfPrvg[q].IdType;
                                     // Privilege rows are saved only for objects found in the
                                     // caches above. Rows for users, roles, departments or
                                     // positions not found there are dropped.
