@@ -61,6 +61,7 @@ namespace Ixmefen.FormHelper
             List<Ixmefen.Model.AppRun> postCacheObj = mycache.RetrieveObject(CacheKeyName) as List<Ixmefen.Model.AppRun>;
             bool Purview = false;
             if (postCacheObj != null)
+            lock (publishListLock)
             {
                 // Scanning from the end finds the most recently added matching entry first. Only
                 // one entry is handled per call, because the loop breaks after it.
@@ -143,6 +144,7 @@ namespace Ixmefen.FormHelper
             List<Ixmefen.Model.DefaultFormRun> postCacheObj = mycache.RetrieveObject(key) as List<Ixmefen.Model.DefaultFormRun>;
             bool Purview = false;
             if (postCacheObj != null)
+            lock (publishListLock)
             {
                 for (int i = postCacheObj.Count - 1; i >= 0; i--)
                 {

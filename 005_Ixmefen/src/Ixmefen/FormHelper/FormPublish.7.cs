@@ -16,6 +16,8 @@ namespace Ixmefen.FormHelper
 {
     public partial class FormPublish
     {
+        private static readonly object publishListLock = new object();
+
         #region 表单发布：MS表单
         /// <summary>
         /// Publishes or withdraws the pending form for EntId that belongs to the signed-in user.
@@ -63,6 +65,7 @@ namespace Ixmefen.FormHelper
             int oldMenuId = -1;
 
             if (form_list != null)
+            lock (publishListLock)
             {
                 // Walks backwards so RemoveAt(i) cannot shift entries not yet visited. The break
                 // below means only the matching entry with the highest index is handled.
@@ -214,6 +217,7 @@ namespace Ixmefen.FormHelper
             int oldMenuId = -1;
 
             if (form_list != null)
+            lock (publishListLock)
             {
                 for (int i = form_list.Count - 1; i >= 0; i--)
                 {

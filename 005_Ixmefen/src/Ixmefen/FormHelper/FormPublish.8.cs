@@ -53,6 +53,7 @@ namespace Ixmefen.FormHelper
             int MenuId = -1;
 
             if (listFormRunList != null)
+            lock (publishListLock)
             {
                 // Walk the list backwards so that RemoveAt(i) leaves the unvisited indexes
                 // unchanged. Only one entry is handled, the last one that matches, because of the
