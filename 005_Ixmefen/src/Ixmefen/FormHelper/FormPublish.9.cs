@@ -165,8 +165,8 @@ namespace Ixmefen.FormHelper
 
             #region 实体、表单、报表
 
-            // strEntCode is rebuilt for each entity and joins the shared batch only when the pass
-            // reaches its end.
+            // strEntCode is rebuilt for each entity and joins the shared batch at the end of the
+            // pass, or before the early continue for an entity with a positive link id.
             for (int i = 0; i < ixmefenObj.NewEnt.Count; i++)
             {
                 strEntCode = new StringBuilder();
@@ -261,10 +261,11 @@ namespace Ixmefen.FormHelper
 
                 #endregion
 
-                // Entities with a positive link id stop here. Their form, report, output and view
-                // copies below are skipped, along with the rest of this pass.
+                // Entities with a positive link id stop here: their privilege rows join the batch,
+                // and their form, report, output and view copies below are skipped.
                 if (linkEntId > 0)
                 {
+                    strCode.Append(strEntCode.ToString());
                     continue;
                 }
 
@@ -489,8 +490,8 @@ namespace Ixmefen.FormHelper
 
                 #endregion
 
-                // Per-entity code reaches the shared batch only here, after all of that entity's
-                // sections are built.
+                // Per-entity code reaches the shared batch here, after all of that entity's sections
+                // are built (a linked entity's privilege rows join it before its continue above).
                 strCode.Append(strEntCode.ToString());
             }
 
@@ -635,11 +636,11 @@ namespace Ixmefen.FormHelper
                 Ixmefen.Model.WF_FlowType wFTypeObj = (Ixmefen.Model.WF_FlowType)ConvertRowToFlowType(dsWFType.Tables[0].Rows[0]);
                 SetFlowTypeId(wFTypeObj, -1);
                 SetFlowTypeEntId(wFTypeObj, NewEntId);
-                SetFlowTypeId(wFTypeObj, AddFlowType(wFTypeObj, connectionString));
                 wFTypeObj.CreatorId = NewEntCreatorId;
                 wFTypeObj.Creator = NewEntCreator;
                 wFTypeObj.AccountId = AccountId > 0 ? AccountId : 1;
                 SetFlowTypeCreateTime(wFTypeObj, DateTime.Now);
+                SetFlowTypeId(wFTypeObj, AddFlowType(wFTypeObj, connectionString));
                 // The id returned by AddFlowType is the one every privilege, node and node child
                 // row below refers to.
                 int NewWFTypeId = GetFlowTypeId(wFTypeObj);
