@@ -81,11 +81,9 @@ namespace Ixmefen.FormHelper
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48250), LmD3dFZhfMNhnom92Ny(GetRowValue(row, Resources2.StringTable.lMtlC009t(48278)).ToString(), oldValue.ToString(), newValue.ToString()));
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48306), LmD3dFZhfMNhnom92Ny(GetRowValue(row, Resources2.StringTable.lMtlC009t(48326)).ToString(), oldValue.ToString(), newValue.ToString()));
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48346), LmD3dFZhfMNhnom92Ny(GetRowValue(row, Resources2.StringTable.lMtlC009t(48368)).ToString(), oldValue.ToString(), newValue.ToString()));
-            // Plain String.Replace is ordinal and replaces every occurrence, even inside a longer
-            // number: replacing "7" with "9" turns "17" into "19".
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48390), GetRowValue(row, Resources2.StringTable.lMtlC009t(48414)).ToString().Replace(oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48390), ReplaceWholeNumber(GetRowValue(row, Resources2.StringTable.lMtlC009t(48414)).ToString(), oldValue.ToString(), newValue.ToString()));
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48438), LmD3dFZhfMNhnom92Ny(row[Resources2.StringTable.lMtlC009t(48464)].ToString(), oldValue.ToString(), newValue.ToString()));
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48490), row[Resources2.StringTable.lMtlC009t(48514)].ToString().Replace(oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48490), ReplaceWholeNumber(row[Resources2.StringTable.lMtlC009t(48514)].ToString(), oldValue.ToString(), newValue.ToString()));
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48538), LmD3dFZhfMNhnom92Ny(row[Resources2.StringTable.lMtlC009t(48558)].ToString(), oldValue.ToString(), newValue.ToString()));
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48578), LmD3dFZhfMNhnom92Ny(row[Resources2.StringTable.lMtlC009t(48608)].ToString(), oldValue.ToString(), newValue.ToString()));
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48638), LmD3dFZhfMNhnom92Ny(GetRowValue(row, Resources2.StringTable.lMtlC009t(48668)).ToString(), oldValue.ToString(), newValue.ToString()));

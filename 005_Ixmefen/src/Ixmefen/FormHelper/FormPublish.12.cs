@@ -10,19 +10,18 @@ namespace Ixmefen.FormHelper
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReplaceFormFieldMain(ref DataSet ds, string oldValue, string newValue, int dsRowIndex)
         {
-            // Replace swaps every substring, not whole ids: with 12 → 34, the text 120 also
-            // becomes 340. A DBNull column is written back as an empty string, and an empty
-            // oldValue makes Replace throw.
-            ds.Tables[0].Rows[dsRowIndex]["form_application"] = ds.Tables[0].Rows[dsRowIndex]["form_application"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["form_title"] = ds.Tables[0].Rows[dsRowIndex]["form_title"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["form_content_js"] = ds.Tables[0].Rows[dsRowIndex]["form_content_js"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["form_content_ext"] = ds.Tables[0].Rows[dsRowIndex]["form_content_ext"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["form_content"] = ds.Tables[0].Rows[dsRowIndex]["form_content"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["form_objects_bind_js"] = ds.Tables[0].Rows[dsRowIndex]["form_objects_bind_js"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["form_template_html"] = ds.Tables[0].Rows[dsRowIndex]["form_template_html"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["form_field_8"] = ds.Tables[0].Rows[dsRowIndex]["form_field_8"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["form_field_9"] = ds.Tables[0].Rows[dsRowIndex]["form_field_9"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["form_field_10"] = ds.Tables[0].Rows[dsRowIndex]["form_field_10"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+            // Only whole numbers are swapped: with 12 → 34, the text 120 stays as it is. A DBNull
+            // column is written back as an empty string.
+            ds.Tables[0].Rows[dsRowIndex]["form_application"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["form_application"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["form_title"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["form_title"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["form_content_js"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["form_content_js"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["form_content_ext"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["form_content_ext"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["form_content"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["form_content"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["form_objects_bind_js"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["form_objects_bind_js"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["form_template_html"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["form_template_html"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["form_field_8"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["form_field_8"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["form_field_9"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["form_field_9"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["form_field_10"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["form_field_10"].ToString(), oldValue.ToString(), newValue.ToString());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -50,8 +49,7 @@ namespace Ixmefen.FormHelper
             row.BeginEdit();
             row["report_guid"] = NewGuid();
             row["menu_id"] = newEntId;
-            // Entity ids are replaced before menu ids. With entity 5 → 7, a menu id 15 already
-            // reads 17 when the menu pass looks for "15".
+            // Entity ids are replaced before menu ids.
             ReplaceReportMain(ref ds, oldEntId.ToString(), newEntId.ToString(), 0);
             ReplaceReportMain(ref ds, oldMenuId.ToString(), newMenuId.ToString(), 0);
             ds.Tables[0].Rows[0]["created_by"] = userName;
@@ -87,15 +85,15 @@ namespace Ixmefen.FormHelper
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ReplaceReportMain(ref DataSet ds, string oldValue, string newValue, int dsRowIndex)
         {
-            // The same substring replacement as for forms, applied to the query text as well.
-            ds.Tables[0].Rows[dsRowIndex]["report_content_js"] = ds.Tables[0].Rows[dsRowIndex]["report_content_js"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["report_content_ext"] = ds.Tables[0].Rows[dsRowIndex]["report_content_ext"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["report_action_execute_js"] = ds.Tables[0].Rows[dsRowIndex]["report_action_execute_js"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["report_content"] = ds.Tables[0].Rows[dsRowIndex]["report_content"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["report_datasource_sql"] = ds.Tables[0].Rows[dsRowIndex]["report_datasource_sql"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["report_datasource_treename"] = ds.Tables[0].Rows[dsRowIndex]["report_datasource_treename"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["report_datasource_cond_or"] = ds.Tables[0].Rows[dsRowIndex]["report_datasource_cond_or"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["report_content_cssjs"] = ds.Tables[0].Rows[dsRowIndex]["report_content_cssjs"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+            // The same whole-number replacement as for forms, applied to the query text as well.
+            ds.Tables[0].Rows[dsRowIndex]["report_content_js"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["report_content_js"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["report_content_ext"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["report_content_ext"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["report_action_execute_js"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["report_action_execute_js"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["report_content"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["report_content"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["report_datasource_sql"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["report_datasource_sql"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["report_datasource_treename"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["report_datasource_treename"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["report_datasource_cond_or"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["report_datasource_cond_or"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["report_content_cssjs"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["report_content_cssjs"].ToString(), oldValue.ToString(), newValue.ToString());
         }
     }
 }

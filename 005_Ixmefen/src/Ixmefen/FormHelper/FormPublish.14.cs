@@ -21,13 +21,12 @@ namespace Ixmefen.FormHelper
         /// <param name="dsRowIndex"></param>
         public static void ReplaceOutPutFieldMain(ref DataSet ds, string oldValue, string newValue, int dsRowIndex)
         {
-            // Plain substring replacement: every occurrence changes, including one inside a longer
-            // number (old 12, new 40 turns "112" into "140"). A DBNull column is written back as
-            // an empty string. Table 0 must hold row dsRowIndex or indexing throws.
-            ds.Tables[0].Rows[dsRowIndex]["field_formula"] = ds.Tables[0].Rows[dsRowIndex]["field_formula"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["field_formula_text"] = ds.Tables[0].Rows[dsRowIndex]["field_formula_text"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["field_condition"] = ds.Tables[0].Rows[dsRowIndex]["field_condition"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["field_sql"] = ds.Tables[0].Rows[dsRowIndex]["field_sql"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+            // Whole-number replacement: old 12, new 40 leaves "112" as it is. A DBNull column is
+            // written back as an empty string. Table 0 must hold row dsRowIndex or indexing throws.
+            ds.Tables[0].Rows[dsRowIndex]["field_formula"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["field_formula"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["field_formula_text"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["field_formula_text"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["field_condition"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["field_condition"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["field_sql"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["field_sql"].ToString(), oldValue.ToString(), newValue.ToString());
         }
 
         /// <summary>
@@ -58,8 +57,8 @@ namespace Ixmefen.FormHelper
 
                 #region 重置原表ID
                 // Entity ids are replaced before menu ids. The second pass also runs over the text
-                // the first pass produced, so any old menu id inside the new entity id text is
-                // rewritten too.
+                // the first pass produced, so a new entity id equal to an old menu id is rewritten
+                // too.
                 ReplaceFilterViewMain(ref ds, oldEntId.ToString(), newEntId.ToString(), 0);
                 #endregion
 
@@ -108,12 +107,12 @@ namespace Ixmefen.FormHelper
         /// <param name="dsRowIndex"></param>
         public static void ReplaceFilterViewMain(ref DataSet ds, string oldValue, string newValue, int dsRowIndex)
         {
-            // Same substring rule as the formula replacement above: an empty oldValue makes
-            // String.Replace throw, and DBNull becomes an empty string.
-            ds.Tables[0].Rows[dsRowIndex]["filter_sql"] = ds.Tables[0].Rows[dsRowIndex]["filter_sql"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["filter_text"] = ds.Tables[0].Rows[dsRowIndex]["filter_text"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["filter_condition"] = ds.Tables[0].Rows[dsRowIndex]["filter_condition"].ToString().Replace(oldValue.ToString(), newValue.ToString());
-            ds.Tables[0].Rows[dsRowIndex]["filter_formula"] = ds.Tables[0].Rows[dsRowIndex]["filter_formula"].ToString().Replace(oldValue.ToString(), newValue.ToString());
+            // Same whole-number rule as the formula replacement above; DBNull becomes an empty
+            // string.
+            ds.Tables[0].Rows[dsRowIndex]["filter_sql"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["filter_sql"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["filter_text"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["filter_text"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["filter_condition"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["filter_condition"].ToString(), oldValue.ToString(), newValue.ToString());
+            ds.Tables[0].Rows[dsRowIndex]["filter_formula"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["filter_formula"].ToString(), oldValue.ToString(), newValue.ToString());
         }
 
         /// <summary>

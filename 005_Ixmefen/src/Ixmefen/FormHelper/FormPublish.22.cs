@@ -374,7 +374,7 @@ namespace Ixmefen.FormHelper
 
         private static string LmD3dFZhfMNhnom92Ny(string text, string oldValue, string newValue)
         {
-            return text.Replace(oldValue, newValue);
+            return ReplaceWholeNumber(text, oldValue, newValue);
         }
         #endregion
 

@@ -271,32 +271,32 @@ namespace Ixmefen.FormHelper
         /// </summary>
         public static void ReplacePublishFormMain2(ref Main mainObj, string oldValue, string newValue, ref System.Collections.Generic.List<Field> fieldList, bool IsEntity)
         {
-            mainObj.DropDownHtml = Utils.StrIsNullOrEmpty(mainObj.DropDownHtml) ? null : mainObj.DropDownHtml.Replace(oldValue.ToString(), newValue.ToString());
-            mainObj.AutoPublicJs = Utils.StrIsNullOrEmpty(mainObj.AutoPublicJs) ? null : mainObj.AutoPublicJs.Replace(oldValue.ToString(), newValue.ToString());
-            mainObj.DIYJsCss = Utils.StrIsNullOrEmpty(mainObj.DIYJsCss) ? null : mainObj.DIYJsCss.Replace(oldValue.ToString(), newValue.ToString());
-            mainObj.DIYJsCss2 = Utils.StrIsNullOrEmpty(mainObj.DIYJsCss2) ? null : mainObj.DIYJsCss2.Replace(oldValue.ToString(), newValue.ToString());
-            mainObj.StaticHtml = Utils.StrIsNullOrEmpty(mainObj.StaticHtml) ? null : mainObj.StaticHtml.Replace(oldValue.ToString(), newValue.ToString());
-            mainObj.AutoInitJs = Utils.StrIsNullOrEmpty(mainObj.AutoInitJs) ? null : mainObj.AutoInitJs.Replace(oldValue.ToString(), newValue.ToString());
-            mainObj.AutoOtherJS = Utils.StrIsNullOrEmpty(mainObj.AutoOtherJS) ? null : mainObj.AutoOtherJS.Replace(oldValue.ToString(), newValue.ToString());
-            mainObj.LoadingSql = Utils.StrIsNullOrEmpty(mainObj.LoadingSql) ? null : mainObj.LoadingSql.Replace(oldValue.ToString(), newValue.ToString());
-            mainObj.InsertTrigger = Utils.StrIsNullOrEmpty(mainObj.InsertTrigger) ? null : mainObj.InsertTrigger.Replace(oldValue.ToString(), newValue.ToString());
-            mainObj.UpdateTrigger = Utils.StrIsNullOrEmpty(mainObj.UpdateTrigger) ? null : mainObj.UpdateTrigger.Replace(oldValue.ToString(), newValue.ToString());
-            mainObj.DeleteTrigger = Utils.StrIsNullOrEmpty(mainObj.DeleteTrigger) ? null : mainObj.DeleteTrigger.Replace(oldValue.ToString(), newValue.ToString());
-            mainObj.OtherMsg = Utils.StrIsNullOrEmpty(mainObj.OtherMsg) ? null : mainObj.OtherMsg.Replace(oldValue.ToString(), newValue.ToString());
+            mainObj.DropDownHtml = Utils.StrIsNullOrEmpty(mainObj.DropDownHtml) ? null : FormPublish.ReplaceWholeNumber(mainObj.DropDownHtml, oldValue.ToString(), newValue.ToString());
+            mainObj.AutoPublicJs = Utils.StrIsNullOrEmpty(mainObj.AutoPublicJs) ? null : FormPublish.ReplaceWholeNumber(mainObj.AutoPublicJs, oldValue.ToString(), newValue.ToString());
+            mainObj.DIYJsCss = Utils.StrIsNullOrEmpty(mainObj.DIYJsCss) ? null : FormPublish.ReplaceWholeNumber(mainObj.DIYJsCss, oldValue.ToString(), newValue.ToString());
+            mainObj.DIYJsCss2 = Utils.StrIsNullOrEmpty(mainObj.DIYJsCss2) ? null : FormPublish.ReplaceWholeNumber(mainObj.DIYJsCss2, oldValue.ToString(), newValue.ToString());
+            mainObj.StaticHtml = Utils.StrIsNullOrEmpty(mainObj.StaticHtml) ? null : FormPublish.ReplaceWholeNumber(mainObj.StaticHtml, oldValue.ToString(), newValue.ToString());
+            mainObj.AutoInitJs = Utils.StrIsNullOrEmpty(mainObj.AutoInitJs) ? null : FormPublish.ReplaceWholeNumber(mainObj.AutoInitJs, oldValue.ToString(), newValue.ToString());
+            mainObj.AutoOtherJS = Utils.StrIsNullOrEmpty(mainObj.AutoOtherJS) ? null : FormPublish.ReplaceWholeNumber(mainObj.AutoOtherJS, oldValue.ToString(), newValue.ToString());
+            mainObj.LoadingSql = Utils.StrIsNullOrEmpty(mainObj.LoadingSql) ? null : FormPublish.ReplaceWholeNumber(mainObj.LoadingSql, oldValue.ToString(), newValue.ToString());
+            mainObj.InsertTrigger = Utils.StrIsNullOrEmpty(mainObj.InsertTrigger) ? null : FormPublish.ReplaceWholeNumber(mainObj.InsertTrigger, oldValue.ToString(), newValue.ToString());
+            mainObj.UpdateTrigger = Utils.StrIsNullOrEmpty(mainObj.UpdateTrigger) ? null : FormPublish.ReplaceWholeNumber(mainObj.UpdateTrigger, oldValue.ToString(), newValue.ToString());
+            mainObj.DeleteTrigger = Utils.StrIsNullOrEmpty(mainObj.DeleteTrigger) ? null : FormPublish.ReplaceWholeNumber(mainObj.DeleteTrigger, oldValue.ToString(), newValue.ToString());
+            mainObj.OtherMsg = Utils.StrIsNullOrEmpty(mainObj.OtherMsg) ? null : FormPublish.ReplaceWholeNumber(mainObj.OtherMsg, oldValue.ToString(), newValue.ToString());
 
 
             for (int i = 0; i < fieldList.Count; i++)
             {
-                fieldList[i].BeforeHtml = Utils.StrIsNullOrEmpty(fieldList[i].BeforeHtml) ? null : fieldList[i].BeforeHtml.Replace(oldValue.ToString(), newValue.ToString());
-                fieldList[i].DefaultValue = Utils.StrIsNullOrEmpty(fieldList[i].DefaultValue) ? null : fieldList[i].DefaultValue.Replace(oldValue.ToString(), newValue.ToString());
-                fieldList[i].LastHtml = Utils.StrIsNullOrEmpty(fieldList[i].LastHtml) ? null : fieldList[i].LastHtml.Replace(oldValue.ToString(), newValue.ToString());
-                fieldList[i].CtrlfrontHtml = Utils.StrIsNullOrEmpty(fieldList[i].CtrlfrontHtml) ? null : fieldList[i].CtrlfrontHtml.Replace(oldValue.ToString(), newValue.ToString());
-                fieldList[i].CtrlbackHtml = Utils.StrIsNullOrEmpty(fieldList[i].CtrlbackHtml) ? null : fieldList[i].CtrlbackHtml.Replace(oldValue.ToString(), newValue.ToString());
-                fieldList[i].CtrlBeforeHtml = Utils.StrIsNullOrEmpty(fieldList[i].CtrlBeforeHtml) ? null : fieldList[i].CtrlBeforeHtml.Replace(oldValue.ToString(), newValue.ToString());
-                fieldList[i].CtrlLastHtml = Utils.StrIsNullOrEmpty(fieldList[i].CtrlLastHtml) ? null : fieldList[i].CtrlLastHtml.Replace(oldValue.ToString(), newValue.ToString());
-                fieldList[i].ParentFields = Utils.StrIsNullOrEmpty(fieldList[i].ParentFields) ? null : fieldList[i].ParentFields.Replace(oldValue.ToString(), newValue.ToString());
-                fieldList[i].UploadPath = Utils.StrIsNullOrEmpty(fieldList[i].UploadPath) ? null : fieldList[i].UploadPath.Replace(oldValue.ToString(), newValue.ToString());
-                fieldList[i].Div_DropDownHtml = Utils.StrIsNullOrEmpty(fieldList[i].Div_DropDownHtml) ? null : fieldList[i].Div_DropDownHtml.Replace(oldValue.ToString(), newValue.ToString());
+                fieldList[i].BeforeHtml = Utils.StrIsNullOrEmpty(fieldList[i].BeforeHtml) ? null : FormPublish.ReplaceWholeNumber(fieldList[i].BeforeHtml, oldValue.ToString(), newValue.ToString());
+                fieldList[i].DefaultValue = Utils.StrIsNullOrEmpty(fieldList[i].DefaultValue) ? null : FormPublish.ReplaceWholeNumber(fieldList[i].DefaultValue, oldValue.ToString(), newValue.ToString());
+                fieldList[i].LastHtml = Utils.StrIsNullOrEmpty(fieldList[i].LastHtml) ? null : FormPublish.ReplaceWholeNumber(fieldList[i].LastHtml, oldValue.ToString(), newValue.ToString());
+                fieldList[i].CtrlfrontHtml = Utils.StrIsNullOrEmpty(fieldList[i].CtrlfrontHtml) ? null : FormPublish.ReplaceWholeNumber(fieldList[i].CtrlfrontHtml, oldValue.ToString(), newValue.ToString());
+                fieldList[i].CtrlbackHtml = Utils.StrIsNullOrEmpty(fieldList[i].CtrlbackHtml) ? null : FormPublish.ReplaceWholeNumber(fieldList[i].CtrlbackHtml, oldValue.ToString(), newValue.ToString());
+                fieldList[i].CtrlBeforeHtml = Utils.StrIsNullOrEmpty(fieldList[i].CtrlBeforeHtml) ? null : FormPublish.ReplaceWholeNumber(fieldList[i].CtrlBeforeHtml, oldValue.ToString(), newValue.ToString());
+                fieldList[i].CtrlLastHtml = Utils.StrIsNullOrEmpty(fieldList[i].CtrlLastHtml) ? null : FormPublish.ReplaceWholeNumber(fieldList[i].CtrlLastHtml, oldValue.ToString(), newValue.ToString());
+                fieldList[i].ParentFields = Utils.StrIsNullOrEmpty(fieldList[i].ParentFields) ? null : FormPublish.ReplaceWholeNumber(fieldList[i].ParentFields, oldValue.ToString(), newValue.ToString());
+                fieldList[i].UploadPath = Utils.StrIsNullOrEmpty(fieldList[i].UploadPath) ? null : FormPublish.ReplaceWholeNumber(fieldList[i].UploadPath, oldValue.ToString(), newValue.ToString());
+                fieldList[i].Div_DropDownHtml = Utils.StrIsNullOrEmpty(fieldList[i].Div_DropDownHtml) ? null : FormPublish.ReplaceWholeNumber(fieldList[i].Div_DropDownHtml, oldValue.ToString(), newValue.ToString());
             }
         }
         #endregion

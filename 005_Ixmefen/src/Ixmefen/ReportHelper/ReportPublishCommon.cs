@@ -299,7 +299,7 @@ namespace Ixmefen.ReportHelper
 
         private static string Replace(string text, string oldValue, string newValue)
         {
-            return Utils.StrIsNullOrEmpty(text) ? null : text.Replace(oldValue, newValue);
+            return Utils.StrIsNullOrEmpty(text) ? null : Ixmefen.FormHelper.FormPublish.ReplaceWholeNumber(text, oldValue, newValue);
         }
     }
 }
