@@ -107,8 +107,12 @@ namespace Ixmefen.FormHelper
       // The head order is fixed: custom JS/CSS, then public script, init script, other script, and
       // the second custom block last. Scripts that use names defined earlier depend on this order.
       strFormHead.Append(sb_DIY_JsCss.ToString() + Resources2.StringTable.GetString(29222));
-      // CtrlPrex must not be null here. Create_ListForm replaces an empty prefix only in its own
-      // copy, so the caller's null still reaches Trim.
+      // Create_ListForm replaces an empty prefix only in its own copy, so the same fc prefix is
+      // applied here to keep the head ids in line with the body.
+      if (CtrlPrex == null || CtrlPrex == "")
+      {
+        CtrlPrex = Ixmefen.Model.CtrlPrefixConvertor.CtrlPrefix2String(CtrlPrefix.fc);
+      }
       strFormHead.Append(string.Concat(Resources2.StringTable.GetString(29230), CtrlPrex.Trim(), CurEntId, Resources2.StringTable.GetString(29354)));
       strFormHead.Append(sb_JS_Public.ToString() + Resources2.StringTable.GetString(29366));
       strFormHead.Append(Resources2.StringTable.GetString(29374));
@@ -174,6 +178,10 @@ namespace Ixmefen.FormHelper
       strFormHead.Append(sb_DIY_JsCss.ToString() + Resources2.StringTable.GetString(29576));
       // Same head layout as the overload above, but it is built from the caller's data set and
       // record count.
+      if (CtrlPrex == null || CtrlPrex == "")
+      {
+        CtrlPrex = Ixmefen.Model.CtrlPrefixConvertor.CtrlPrefix2String(CtrlPrefix.fc);
+      }
       strFormHead.Append(string.Concat(Resources2.StringTable.GetString(29584), CtrlPrex.Trim(), CurEntId, Resources2.StringTable.GetString(29708)));
       strFormHead.Append(sb_JS_Public.ToString() + Resources2.StringTable.GetString(29720));
       strFormHead.Append(Resources2.StringTable.GetString(29728));
@@ -654,14 +662,13 @@ namespace Ixmefen.FormHelper
             {
               strFormHtml.Append(formEntFieldView.BeforeHtml);
               strFormHtml.Append(string.Concat(Resources2.StringTable.GetString(30378), CtrlPrex, formEntFieldView.EntId, Resources2.StringTable.GetString(30418)));
-              dic_Layout[formEntFieldView.EntId].Append(Resources2.StringTable.GetString(30520));
-
               // Layout content goes to the field's EntId, or to Form_EntId when EntId is below 1.
               layoutEntId = formEntFieldView.EntId;
               if (formEntFieldView.EntId < 1)
               {
                 layoutEntId = formEntFieldView.Form_EntId;
               }
+              dic_Layout[layoutEntId].Append(Resources2.StringTable.GetString(30520));
               dic_Layout[layoutEntId].Append(formEntFieldView.LastHtml);
 
               for (j++; j < FormEntFieldViewList.Count; j++)
@@ -722,6 +729,8 @@ namespace Ixmefen.FormHelper
                   dic_Layout[layoutEntId].Append(formEntFieldView.LastHtml);
                 }
               }
+              // Step back so the outer walk sees the field that ended the sub-section.
+              j--;
             }
             else
             {
@@ -787,9 +796,11 @@ namespace Ixmefen.FormHelper
       JS_Data.Append(string.Concat(Resources2.StringTable.GetString(31674), ShowMode, Resources2.StringTable.GetString(31716)));
       JS_Data.Append(string.Concat(Resources2.StringTable.GetString(31724), PageSize, Resources2.StringTable.GetString(31762)));
       JS_Data.Append(string.Concat(Resources2.StringTable.GetString(31768), CurrentPage, Resources2.StringTable.GetString(31814)));
-      // Unlike the guarded append above, this lookup requires CurEntId to equal FormObj.EntId, the
-      // only key stored, or it throws KeyNotFoundException.
-      JS_Data.Append(string.Concat(Resources2.StringTable.GetString(31820), dic_RecordCount[CurEntId], Resources2.StringTable.GetString(31864)));
+      // Like the append above, this is written only when a count was stored for CurEntId.
+      if (dic_RecordCount.ContainsKey(CurEntId))
+      {
+        JS_Data.Append(string.Concat(Resources2.StringTable.GetString(31820), dic_RecordCount[CurEntId], Resources2.StringTable.GetString(31864)));
+      }
 
       for (int i = 0; i < EntIdList.Count; i++)
       {
