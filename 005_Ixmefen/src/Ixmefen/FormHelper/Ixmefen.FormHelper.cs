@@ -50,7 +50,7 @@ namespace Ixmefen.FormHelper
 			}
 			text2 = global::Resources2.StringTable.lMtlC009t(18010);
 			num = -1;
-			i = i + 4 + NodeId.ToString().Length;
+			i = i + text.Length;
 			num = strSql.IndexOf(text2, i);
 			if (num < 0)
 			{
