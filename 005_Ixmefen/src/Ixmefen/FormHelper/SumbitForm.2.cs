@@ -371,8 +371,12 @@ namespace Ixmefen.FormHelper
                             // does not store or push to them a second time.
                             if (AllReceiverUserIds != null && AllReceiverUserIds.Contains(userId))
                             {
-                                AllReceiverUserIds.Remove(userId);
-                                AllReceiverUserNames.Remove(userName);
+                                int listIndex = AllReceiverUserIds.IndexOf(userId);
+                                AllReceiverUserIds.RemoveAt(listIndex);
+                                if (AllReceiverUserNames.Count > listIndex)
+                                {
+                                    AllReceiverUserNames.RemoveAt(listIndex);
+                                }
                             }
                             if (UserList != null)
                             {
