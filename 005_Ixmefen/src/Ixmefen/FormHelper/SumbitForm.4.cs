@@ -130,7 +130,7 @@ namespace Ixmefen.FormHelper
 
 
             //生成触发器
-            if (IsFlow || (adTriggerState != 0 && auTriggerState != 0))
+            if (IsFlow || adTriggerState != 0 || auTriggerState != 0)
             {
                 foreach (string fdKey in MEnt_Fields.Keys)
                 {
@@ -297,6 +297,10 @@ namespace Ixmefen.FormHelper
                 {
                     sqlTransaction.Commit();
                     sqlTransaction = sqlConnection.BeginTransaction();
+                    if (appDeleteCmd != null)
+                    {
+                        appDeleteCmd.Transaction = sqlTransaction;
+                    }
                 }
             }
 
@@ -325,26 +329,17 @@ namespace Ixmefen.FormHelper
 
                 if (optMethod == 3)
                 {
-                    if (sDeleteSQL == null)
-                    {
-                        sDeleteSQL = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(formHead.DeleteTrigger, lastMsgId, formHead.KeyField, tmpKeyValue, parentKeyValue);
-                    }
+                    sDeleteSQL = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(formHead.DeleteTrigger, lastMsgId, formHead.KeyField, tmpKeyValue, parentKeyValue);
                     sqlByTrigger = sDeleteSQL;
                 }
                 else if (optMethod == 2)
                 {
-                    if (sUpdateSQL == null)
-                    {
-                        sUpdateSQL = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(formHead.UpdateTrigger, lastMsgId, formHead.KeyField, tmpKeyValue, parentKeyValue);
-                    }
+                    sUpdateSQL = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(formHead.UpdateTrigger, lastMsgId, formHead.KeyField, tmpKeyValue, parentKeyValue);
                     sqlByTrigger = sUpdateSQL;
                 }
                 else
                 {
-                    if (sInsertSQL == null)
-                    {
-                        sInsertSQL = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(formHead.InsertTrigger, lastMsgId, formHead.KeyField, tmpKeyValue, parentKeyValue);
-                    }
+                    sInsertSQL = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(formHead.InsertTrigger, lastMsgId, formHead.KeyField, tmpKeyValue, parentKeyValue);
                     sqlByTrigger = sInsertSQL;
                     textValue = null;
                     tmpKeyValue = null;
