@@ -112,9 +112,9 @@ namespace Ixmefen.FormHelper
             message.MsgContent = (string)GetDeputeNoteContent(dpObj);
             message.SenderAccountId = GetCurrentAccountId();
             message.SendOther = new MessageSendOther();
-            message.SendOther.Note = false;
-            message.SendOther.Sms = false;
-            message.SendOther.Email = false;
+            message.SendOther.Note = note;
+            message.SendOther.Sms = sms;
+            message.SendOther.Email = email;
             message.OtherReceiver = new MessageOtherReceiver();
             message.OtherReceiver.MyDept = false;
             message.OtherReceiver.All = false;
