@@ -120,6 +120,7 @@ namespace Galrolia.Web.Services
 
 		  catch
 		  {
+			  throw;
 		  }
 
 

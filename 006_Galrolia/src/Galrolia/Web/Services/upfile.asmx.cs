@@ -92,6 +92,7 @@ namespace Galrolia.Web.Services
 			}
 			catch	
 			{
+				throw;
 			}
 			finally
 			{
