@@ -111,6 +111,9 @@ namespace Galrolia.Web
                         }
                         IsList = true;
                         break;
+                    case (int)Ixmefen.Model.ModuleType.BlockList:
+                        IsList = true;
+                        break;
                     case (int)Ixmefen.Model.ModuleType.View:
                         IsView = true;
                         break;

@@ -129,6 +129,9 @@ namespace Galrolia.Web
                             strHead.Append("[ListHead]");
                         IsList = true;
                         break;
+                    case 12:
+                        IsList = true;
+                        break;
                     case 2:
                         IsSearch = true;
                         break;

@@ -194,6 +194,9 @@ namespace Ixmefen.Web
                         }
                         IsList = true;
                         break;
+                    case 12:
+                        IsList = true;
+                        break;
                     case 2:
                         IsSearch = true;
                         break;
