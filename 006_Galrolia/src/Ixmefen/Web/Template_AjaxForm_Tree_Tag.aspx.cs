@@ -173,23 +173,25 @@ namespace Ixmefen.Web
                         CtrlPrex = CtrlPrefixConvertor.CtrlPrefix2String(CtrlPrefix.CtrlPrex_Form);
                         // The form builder appends to both the head and the form HTML; with
                         // several form areas, EntName comes from the last one.
-                        EntName = Ixmefen.FormHelper.FormBegin.GetAjaxForm(EntId, MKeyFieldValue, OperateType, false, ref strHead, ref strFormHtml, true);
+                        StringBuilder ajaxFormHtml = new StringBuilder();
+                        EntName = Ixmefen.FormHelper.FormBegin.GetAjaxForm(EntId, MKeyFieldValue, OperateType, false, ref strHead, ref ajaxFormHtml, true);
                         if (isDesigning)
                         {
-                            // The wrapper is inserted at the start of all form HTML built so far,
-                            // so it also encloses earlier form areas.
-                            strFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(ltArea[i].ModuleId, ltArea[i].MenuModuleId, isDesigning, ltArea[i].ModuleTypeId, ltArea[i].MenuId, ltArea[i].EntId, ltArea[i].TemplateId, ltArea[i].GroupId, ltArea[i].AreaId));
-                            strFormHtml.Append(Template.GetDesigningContainerHtml_end(isDesigning));
+                            ajaxFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(ltArea[i].ModuleId, ltArea[i].MenuModuleId, isDesigning, ltArea[i].ModuleTypeId, ltArea[i].MenuId, ltArea[i].EntId, ltArea[i].TemplateId, ltArea[i].GroupId, ltArea[i].AreaId));
+                            ajaxFormHtml.Append(Template.GetDesigningContainerHtml_end(isDesigning));
                         }
+                        strFormHtml.Append(ajaxFormHtml.ToString());
                         break;
                     case 18:
                         CtrlPrex = CtrlPrefixConvertor.CtrlPrefix2String(CtrlPrefix.CtrlPrex_FormView);
-                        EntName = Ixmefen.FormHelper.FormBegin.GetDefaultForm(EntId, MKeyFieldValue, OperateType, false, ref strHead, ref strFormHtml, true);
+                        StringBuilder defaultFormHtml = new StringBuilder();
+                        EntName = Ixmefen.FormHelper.FormBegin.GetDefaultForm(EntId, MKeyFieldValue, OperateType, false, ref strHead, ref defaultFormHtml, true);
                         if (isDesigning)
                         {
-                            strFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(ltArea[i].ModuleId, ltArea[i].MenuModuleId, isDesigning, ltArea[i].ModuleTypeId, ltArea[i].MenuId, ltArea[i].EntId, ltArea[i].TemplateId, ltArea[i].GroupId, ltArea[i].AreaId));
-                            strFormHtml.Append(Template.GetDesigningContainerHtml_end(isDesigning));
+                            defaultFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(ltArea[i].ModuleId, ltArea[i].MenuModuleId, isDesigning, ltArea[i].ModuleTypeId, ltArea[i].MenuId, ltArea[i].EntId, ltArea[i].TemplateId, ltArea[i].GroupId, ltArea[i].AreaId));
+                            defaultFormHtml.Append(Template.GetDesigningContainerHtml_end(isDesigning));
                         }
+                        strFormHtml.Append(defaultFormHtml.ToString());
                         break;
                     case 5:
                         strTreeHtml.Append(Ixmefen.Control.LTreeRList.GetSuperTreeHtml(EntId, CtrlPrex, ref ErrorMsg, ConnectString.GetConnectionString_ByWebConfig()));

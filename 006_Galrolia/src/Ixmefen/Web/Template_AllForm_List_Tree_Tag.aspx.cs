@@ -234,6 +234,9 @@ namespace Ixmefen.Web
                         }
                         IsList = true;
                         break;
+                    case 12:
+                        IsList = true;
+                        break;
                     case 2:
                         IsSearch = true;
                         break;
@@ -342,12 +345,14 @@ namespace Ixmefen.Web
                         // Set again here so that a tree area later in the list gets the AjaxForm
                         // prefix.
                         CtrlPrex = CtrlPrefixConvertor.CtrlPrefix2String(CtrlPrefix.AjaxForm);
-                        EntName = FormBegin.GetAjaxForm(EntId, MKeyFieldValue, OperateType, false, ref strHead, ref strFormHtml, true);
+                        StringBuilder ajaxFormHtml = new StringBuilder();
+                        EntName = FormBegin.GetAjaxForm(EntId, MKeyFieldValue, OperateType, false, ref strHead, ref ajaxFormHtml, true);
                         if (isDesigning)
                         {
-                            strFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(maas[j].ModuleId, maas[j].MenuModuleId, isDesigning, maas[j].ModuleTypeId, maas[j].MenuId, maas[j].EntId, maas[j].TemplateId, maas[j].GroupId, maas[j].AreaId));
-                            strFormHtml.Append(Template.GetDesigningContainerHtml_end(isDesigning));
+                            ajaxFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(maas[j].ModuleId, maas[j].MenuModuleId, isDesigning, maas[j].ModuleTypeId, maas[j].MenuId, maas[j].EntId, maas[j].TemplateId, maas[j].GroupId, maas[j].AreaId));
+                            ajaxFormHtml.Append(Template.GetDesigningContainerHtml_end(isDesigning));
                         }
+                        strFormHtml.Append(ajaxFormHtml.ToString());
                         break;
 
                     case 5:
@@ -378,24 +383,28 @@ namespace Ixmefen.Web
                         break;
 
                     case 17:
-                        EntName = FormBegin.GetListForm(EntId, MKeyFieldValue, ViewOptionIds, ConditionFromLeftTree, OtherCondition, SearchArea, PageSize, CurrentPage, ref strHead, ref strFormHtml, true);
+                        StringBuilder listFormHtml = new StringBuilder();
+                        EntName = FormBegin.GetListForm(EntId, MKeyFieldValue, ViewOptionIds, ConditionFromLeftTree, OtherCondition, SearchArea, PageSize, CurrentPage, ref strHead, ref listFormHtml, true);
                         if (isDesigning)
                         {
-                            strFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(maas[j].ModuleId, maas[j].MenuModuleId, isDesigning, maas[j].ModuleTypeId, maas[j].MenuId, maas[j].EntId, maas[j].TemplateId, maas[j].GroupId, maas[j].AreaId));
-                            strFormHtml.Append(Template.GetDesigningContainerHtml_end(isDesigning));
+                            listFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(maas[j].ModuleId, maas[j].MenuModuleId, isDesigning, maas[j].ModuleTypeId, maas[j].MenuId, maas[j].EntId, maas[j].TemplateId, maas[j].GroupId, maas[j].AreaId));
+                            listFormHtml.Append(Template.GetDesigningContainerHtml_end(isDesigning));
                         }
+                        strFormHtml.Append(listFormHtml.ToString());
                         break;
 
                     case 18:
                         // Like case 3, this resets the prefix that any tree area rendered
                         // afterwards will use.
                         CtrlPrex = CtrlPrefixConvertor.CtrlPrefix2String(CtrlPrefix.Forms);
-                        EntName = FormBegin.GetDefaultForm(EntId, MKeyFieldValue, OperateType, false, ref strHead, ref strFormHtml, true);
+                        StringBuilder defaultFormHtml = new StringBuilder();
+                        EntName = FormBegin.GetDefaultForm(EntId, MKeyFieldValue, OperateType, false, ref strHead, ref defaultFormHtml, true);
                         if (isDesigning)
                         {
-                            strFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(maas[j].ModuleId, maas[j].MenuModuleId, isDesigning, maas[j].ModuleTypeId, maas[j].MenuId, maas[j].EntId, maas[j].TemplateId, maas[j].GroupId, maas[j].AreaId));
-                            strFormHtml.Append(Template.GetDesigningContainerHtml_end(isDesigning));
+                            defaultFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(maas[j].ModuleId, maas[j].MenuModuleId, isDesigning, maas[j].ModuleTypeId, maas[j].MenuId, maas[j].EntId, maas[j].TemplateId, maas[j].GroupId, maas[j].AreaId));
+                            defaultFormHtml.Append(Template.GetDesigningContainerHtml_end(isDesigning));
                         }
+                        strFormHtml.Append(defaultFormHtml.ToString());
                         break;
                 }//end switch
             }//end for

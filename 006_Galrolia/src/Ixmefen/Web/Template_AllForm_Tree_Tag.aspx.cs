@@ -267,12 +267,14 @@ namespace Ixmefen.Web
                         this.CtrlPrex = CtrlPrefixConvertor.CtrlPrefix2String(CtrlPrefix.Form_Ajax);
                         // Ajax, list and default forms all append to strFormHtml, and EntName
                         // keeps the value from the last form built.
-                        EntName = FormBegin.GetAjaxForm(EntId, MKeyFieldValue, OperateType, false, ref strHead, ref strFormHtml, true);
+                        StringBuilder ajaxFormHtml = new StringBuilder();
+                        EntName = FormBegin.GetAjaxForm(EntId, MKeyFieldValue, OperateType, false, ref strHead, ref ajaxFormHtml, true);
                         if (blnIsDesigning)
                         {
-                            strFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(li_MenuAppArea[i].ModuleId, li_MenuAppArea[i].MenuModuleId, blnIsDesigning, li_MenuAppArea[i].ModuleTypeId, li_MenuAppArea[i].MenuId, li_MenuAppArea[i].EntId, li_MenuAppArea[i].TemplateId, li_MenuAppArea[i].GroupId, li_MenuAppArea[i].AreaId));
-                            strFormHtml.Append(Template.GetDesigningContainerHtml_end(blnIsDesigning));
+                            ajaxFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(li_MenuAppArea[i].ModuleId, li_MenuAppArea[i].MenuModuleId, blnIsDesigning, li_MenuAppArea[i].ModuleTypeId, li_MenuAppArea[i].MenuId, li_MenuAppArea[i].EntId, li_MenuAppArea[i].TemplateId, li_MenuAppArea[i].GroupId, li_MenuAppArea[i].AreaId));
+                            ajaxFormHtml.Append(Template.GetDesigningContainerHtml_end(blnIsDesigning));
                         }
+                        strFormHtml.Append(ajaxFormHtml.ToString());
                         break;
                     case 5:
                         strTreeHtml.Append(Ixmefen.Control.LTreeRList.GetSuperTreeHtml(EntId, CtrlPrex, ref ErrorMsg, ConnectString.GetConnectionString_ByWebConfig()));
@@ -289,21 +291,25 @@ namespace Ixmefen.Web
                         }
                         break;
                     case 17:
-                        EntName = FormBegin.GetListForm(EntId, MKeyFieldValue, ViewOptionIds, ConditionFromLeftTree, OtherCondition, SearchArea, PageSize, CurrentPage, ref strHead, ref strFormHtml, true);
+                        StringBuilder listFormHtml = new StringBuilder();
+                        EntName = FormBegin.GetListForm(EntId, MKeyFieldValue, ViewOptionIds, ConditionFromLeftTree, OtherCondition, SearchArea, PageSize, CurrentPage, ref strHead, ref listFormHtml, true);
                         if (blnIsDesigning)
                         {
-                            strFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(li_MenuAppArea[i].ModuleId, li_MenuAppArea[i].MenuModuleId, blnIsDesigning, li_MenuAppArea[i].ModuleTypeId, li_MenuAppArea[i].MenuId, li_MenuAppArea[i].EntId, li_MenuAppArea[i].TemplateId, li_MenuAppArea[i].GroupId, li_MenuAppArea[i].AreaId));
-                            strFormHtml.Append(Template.GetDesigningContainerHtml_end(blnIsDesigning));
+                            listFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(li_MenuAppArea[i].ModuleId, li_MenuAppArea[i].MenuModuleId, blnIsDesigning, li_MenuAppArea[i].ModuleTypeId, li_MenuAppArea[i].MenuId, li_MenuAppArea[i].EntId, li_MenuAppArea[i].TemplateId, li_MenuAppArea[i].GroupId, li_MenuAppArea[i].AreaId));
+                            listFormHtml.Append(Template.GetDesigningContainerHtml_end(blnIsDesigning));
                         }
+                        strFormHtml.Append(listFormHtml.ToString());
                         break;
                     case 18:
                         this.CtrlPrex = CtrlPrefixConvertor.CtrlPrefix2String(CtrlPrefix.Form_S);
-                        EntName = FormBegin.GetDefaultForm(EntId, MKeyFieldValue, OperateType, false, ref strHead, ref strFormHtml, true);
+                        StringBuilder defaultFormHtml = new StringBuilder();
+                        EntName = FormBegin.GetDefaultForm(EntId, MKeyFieldValue, OperateType, false, ref strHead, ref defaultFormHtml, true);
                         if (blnIsDesigning)
                         {
-                            strFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(li_MenuAppArea[i].ModuleId, li_MenuAppArea[i].MenuModuleId, blnIsDesigning, li_MenuAppArea[i].ModuleTypeId, li_MenuAppArea[i].MenuId, li_MenuAppArea[i].EntId, li_MenuAppArea[i].TemplateId, li_MenuAppArea[i].GroupId, li_MenuAppArea[i].AreaId));
-                            strFormHtml.Append(Template.GetDesigningContainerHtml_end(blnIsDesigning));
+                            defaultFormHtml.Insert(0, Template.GetDesigningContainerHtml_head(li_MenuAppArea[i].ModuleId, li_MenuAppArea[i].MenuModuleId, blnIsDesigning, li_MenuAppArea[i].ModuleTypeId, li_MenuAppArea[i].MenuId, li_MenuAppArea[i].EntId, li_MenuAppArea[i].TemplateId, li_MenuAppArea[i].GroupId, li_MenuAppArea[i].AreaId));
+                            defaultFormHtml.Append(Template.GetDesigningContainerHtml_end(blnIsDesigning));
                         }
+                        strFormHtml.Append(defaultFormHtml.ToString());
                         break;
                     default: break;
                 }
