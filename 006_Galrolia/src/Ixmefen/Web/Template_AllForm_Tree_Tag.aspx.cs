@@ -191,11 +191,12 @@ namespace Ixmefen.Web
                         {
                             this.CtrlPrex = CtrlPrefixConvertor.CtrlPrefix2String(CtrlPrefix.Form_ListDesigner);
                         }
-                        if (!IsForm)
+                        if (!IsListForm)
                         {
                             strHead.Append(Resources2.FeatureFlags.fy(5224));
                         }
                         IsForm = true;
+                        IsListForm = true;
                         break;
                     case 18:
                         this.CtrlPrex = CtrlPrefixConvertor.CtrlPrefix2String(CtrlPrefix.Form_S);
