@@ -211,7 +211,7 @@ public partial class Ajax_RemoveEntityData : System.Web.UI.Page
                 }
                 if (!IsOK)
                 {
-                    Response.Write(Str_Error);
+                    Response.Write(HttpUtility.HtmlEncode(Str_Error));
                     Response.End();
                     return;
                 }
