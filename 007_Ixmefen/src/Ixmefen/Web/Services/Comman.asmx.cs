@@ -438,8 +438,10 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description = "获取数据表", EnableSession = true)]
         public void GetDbTableList_noSysTem(bool GetDbTable, bool GetView)
         {
+            if (!Ixmefen.Common.GalroliaHelper.IsLogined())
+                return;
             //获取参数名:参数值
-            string method = System.Web.HttpContext.Current.Request.Params["jsoncallback"] != null ? System.Web.HttpContext.Current.Request.Params["jsoncallback"] : "";
+            string method = SafeCallback(System.Web.HttpContext.Current.Request.Params["jsoncallback"]);
             
 
             string text = DbOperate.GetDbTableList_noSysTem2(GetDbTable, GetView);
@@ -452,11 +454,21 @@ namespace Ixmefen.Web.Services
 
 
 
+        private static string SafeCallback(string name)
+        {
+            if (string.IsNullOrEmpty(name))
+                return "";
+            foreach (char c in name)
+                if (!(char.IsLetterOrDigit(c) || c == '_' || c == '$' || c == '.'))
+                    return "";
+            return name;
+        }
+
         [WebMethod]
         public void HelloWorld(string city)
         {
             //获取参数名:参数值
-            string method = System.Web.HttpContext.Current.Request.Params["jsoncallback"] != null ? System.Web.HttpContext.Current.Request.Params["jsoncallback"] : "";
+            string method = SafeCallback(System.Web.HttpContext.Current.Request.Params["jsoncallback"]);
             city = string.IsNullOrEmpty(city) ? "北京" : "沈阳";
             string tmp = method + "({\"city\":\"" + city + "\", \"dateTime\":\"" + System.DateTime.Now + "\"});";
             System.Web.HttpContext.Current.Response.Write(tmp);
@@ -468,9 +480,9 @@ namespace Ixmefen.Web.Services
         public void ws(string name, string time)
         {
             HttpRequest request = HttpContext.Current.Request;
-            string callbackName = request["callback"];
+            string callbackName = SafeCallback(request["callback"]);
             HttpResponse response = HttpContext.Current.Response;
-            response.Write(callbackName + "({msg:'this is" + name + "jsonp'})");
+            response.Write(callbackName + "({msg:'this is" + HttpUtility.JavaScriptStringEncode(name) + "jsonp'})");
             response.End();
         }
 
@@ -482,11 +494,13 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description = "获取字段", EnableSession = true)]
         public void tdj(string dbTableName, bool isView)
         {
+            if (!Ixmefen.Common.GalroliaHelper.IsLogined())
+                return;
 
             string fields = DbOperate.GetFieldList(dbTableName, isView);
 
             //获取参数名:参数值
-            string method = System.Web.HttpContext.Current.Request.Params["jsoncallback"] != null ? System.Web.HttpContext.Current.Request.Params["jsoncallback"] : "";
+            string method = SafeCallback(System.Web.HttpContext.Current.Request.Params["jsoncallback"]);
 
             string tmp = method + "({\"Result\":\"" + fields + "\", \"dateTime\":\"" + System.DateTime.Now + "\"});";
             System.Web.HttpContext.Current.Response.Write(tmp);
