@@ -106,18 +106,25 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description = "获取在dcxCreator的用户名", EnableSession = true)]
         public string bhsKey()
         {
+            if (!GalroliaHelper.IsLogined())
+                return null;
+
             return Ixmefen.BLL.Ixmefen_RuningSysParam.GetSystemKey();
         }
 
         [WebMethod(Description = "设置在dcxCreator的用户名", EnableSession = true)]
         public bool SetSystemKey(string SystemKey)
         {
+            if (!GalroliaHelper.IsLogined())
+                return false;
             return Ixmefen.BLL.Ixmefen_RuningSysParam.SetSystemKey(SystemKey);
         }
 
         [WebMethod(Description = "获取发布的配置信息", EnableSession = true)]
         public List<string> htvSetMsg()
         {
+            if (!GalroliaHelper.IsLogined())
+                return null;
             List<string> strlist = new List<string>();
             strlist.Add(Ixmefen.BLL.Ixmefen_User.GetMyIxmefenUserName());
             strlist.Add(Ixmefen.BLL.Ixmefen_RuningSysParam.GetSystemKey());
@@ -128,6 +135,8 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description = "设置发布的配置信息", EnableSession = true)]
         public ReturnMsg SetPublishSetMsg(string IxmefenUserName, string SystemKey)
         {
+            if (!GalroliaHelper.IsLogined())
+                return null;
             ReturnMsg r = new ReturnMsg();
 
             if (Ixmefen.BLL.Ixmefen_User.SetMyIxmefenUserName(IxmefenUserName))
