@@ -213,6 +213,13 @@ namespace Ixmefen.Web.Services
         [WebMethod(Description = "邀请客户", EnableSession = true)]
         public ReturnMsg Invite(Ixmefen.Model.Ixmefen_UserInvite obj)
         {
+            if (!GalroliaHelper.IsLogined())
+            {
+                ReturnMsg r = new ReturnMsg();
+                r.ErrorMsg = "您未登陆系统！";
+                return r;
+            }
+
             return Ixmefen.BLL.Ixmefen_UserInvite.Invite(obj);
         }
 
