@@ -145,6 +145,14 @@ namespace Ixmefen.Web.Services
                 string newFilePath = null;
                 string tmpFileCmpPath = null;
                 string newFileCmpPath = null;
+                foreach (Ixmefen.Model.Ixmefen_Document doc in fileList)
+                {
+                    string docName = doc.NewGuid + doc.FileName;
+                    if ((docName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0) || (docName.Trim() == "..") || (docName.Trim() == "."))
+                    {
+                        return null;
+                    }
+                }
                 FileOperate.CreateFolder(newDir + "cmps/");
                 for (int i = 0; i < fileList.Count; i++)
                 {
