@@ -563,8 +563,8 @@ namespace Ixmefen.Web.Services
         /// 删除日期之前的消息
         /// </summary>
         /// <returns></returns>
-        [WebMethod(Description = "删除 时间之后的消息", EnableSession = true)]
-        public static bool DeleteMsg(int friendId, Nullable<DateTime> fromDate)
+        [WebMethod(Description = "删除 时间之后的消息", EnableSession = true, MessageName = "DeleteMsgByDate")]
+        public bool DeleteMsg(int friendId, Nullable<DateTime> fromDate)
         {
             if (!Ixmefen.BLL.GalroliaHelper.IsLogined())
             {
@@ -603,8 +603,8 @@ namespace Ixmefen.Web.Services
         /// 删除日期之前的消息
         /// </summary>
         /// <returns></returns>
-        [WebMethod(Description = "删除 时间之后群的消息", EnableSession = true)]
-        public static bool DeleteRoomMsg(int roomId, Nullable<DateTime> fromDate)
+        [WebMethod(Description = "删除 时间之后群的消息", EnableSession = true, MessageName = "DeleteRoomMsgByDate")]
+        public bool DeleteRoomMsg(int roomId, Nullable<DateTime> fromDate)
         {
             if (!Ixmefen.BLL.GalroliaHelper.IsLogined())
             {
