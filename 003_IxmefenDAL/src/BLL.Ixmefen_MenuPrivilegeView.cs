@@ -1524,8 +1524,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [MenuPrivilegeId],[MenuId],[RoleId],[CanViewList],[CanBrowse],[CanInsert],[CanDelete],[CanUpdate],[CanOutPut],[CanInput],[CanCopy],[CanPrint],[CanCheck],[CanClean],[CanRecycle],[ExtendField1],[ExtendField2],[ExtendField3],[ExtendField4],[ExtendField5],[ExtendField6],[ExtendField7],[ExtendField8],[ExtendField9],[ExtendField10],[Expr1],[MenuName],[ParentId],[ProPath],[TemplateId],[ImgPath],[ExImgPath],[OrderBy],[Target],[IsOpen],[IsHidden]   ");
                 strSql.Append(" FROM [Ixmefen_MenuPrivilegeView] ");
-                strSql.Append("  where [MenuPrivilegeId]> ");
-                strSql.Append(" (select max ([MenuPrivilegeId]) from ");
+                strSql.Append("  where [MenuPrivilegeId] not in ");
+                strSql.Append(" (select [MenuPrivilegeId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [MenuPrivilegeId] from  ");
@@ -1652,7 +1652,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[MenuPrivilegeId] desc");
+                strSql.Append(" order by [MenuPrivilegeId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

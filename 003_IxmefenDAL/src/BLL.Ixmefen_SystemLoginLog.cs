@@ -657,8 +657,8 @@ namespace Ixmefen.DAL
 				strSql.Append(limit.ToString());
 				strSql.Append("  [Id],[Guid],[UserName],[PWD],[LoginTime],[LogoutTime],[IP],[MAC],[Region],[IsSucceeded],[Remark]   ");
 				strSql.Append(" FROM [Ixmefen_SystemLoginLog] ");
-				strSql.Append("  where [Guid]> ");
-				strSql.Append(" (select max ([Guid]) from ");
+				strSql.Append("  where [Guid] not in ");
+				strSql.Append(" (select [Guid] from ");
 				strSql.Append(" (select top ");
 				strSql.Append(start.ToString());
 				strSql.Append(" [Guid] from  ");

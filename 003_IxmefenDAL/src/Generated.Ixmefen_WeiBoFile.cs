@@ -776,7 +776,7 @@ namespace Ixmefen.DAL
 
         /// <summary>
         /// 分页获取数据列表.
-        /// 结果集按字段[FileId] 降序排列,字段[SortOrder] 升序排序。
+        /// 结果集按字段[FileId] 降序排列。
         /// </summary>
         public static DataSet Query_desc(int start, int limit, string strWhere, string myConnectionString)
         {
@@ -819,7 +819,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[FileId] desc");
+                strSql.Append(" order by [FileId] desc");
             }
 
             if (myConnectionString != null && myConnectionString != "")
@@ -1138,7 +1138,7 @@ namespace Ixmefen.DAL
         { return Query(start, limit, strWhere, ConnectionString); }
         /// <summary>
         /// 分页-降序
-        /// 结果集按字段[FileId] 降序排列,字段[SortOrder] 升序排序。
+        /// 结果集按字段[FileId] 降序排列。
         /// </summary>
         public DataSet Query_desc(int start, int limit, string strWhere)
         { return Query_desc(start, limit, strWhere, ConnectionString); }

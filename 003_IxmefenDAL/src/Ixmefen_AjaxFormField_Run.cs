@@ -712,8 +712,8 @@ namespace Ixmefen.DAL
                 newsql.Append(limit.ToString());
                 newsql.Append("  [FldId],[FldUId],[Form_EntId],[EntId],[EntUId],[FieldName],[FieldDataTypeId],[RunDataTypeId],[DBFieldId],[DefaultValue],[ValueType],[RunValueType],[IsSingleChoice],[CtrlStyleId],[CtrlTypeId],[FieldTypeId],[RepeatColumns],[FieldNO],[TreeId],[Reflash],[ValueLock],[UploadPath],[UploadFileType],[ParentFields],[SystemVariables],[BeforeHtml],[LastHtml],[Div_DropDownHtml],[CtrlBeforeHtml],[CtrlfrontHtml],[CtrlbackHtml],[CtrlLastHtml],[TableIndex],[RowIndex],[Parent_TableIndex],[Parent_RowIndex],[HaveChildEntity],[SameRowChildEntId]   ");
                 newsql.Append(" FROM [Ixmefen_AjaxFormField_Run] ");
-                newsql.Append("  where [FldUId]> ");
-                newsql.Append(" (select max ([FldUId]) from ");
+                newsql.Append("  where [FldUId] not in ");
+                newsql.Append(" (select [FldUId] from ");
                 newsql.Append(" (select top ");
                 newsql.Append(start.ToString());
                 newsql.Append(" [FldUId] from  ");
@@ -828,7 +828,7 @@ namespace Ixmefen.DAL
                 {
                     newsql.Append(" and " + strWhere);
                 }
-                newsql.Append(" order by [SortOrder] asc,[FldUId] desc");
+                newsql.Append(" order by [FldUId] desc");
             }
 
             if (myConnectionString != null && myConnectionString != "")

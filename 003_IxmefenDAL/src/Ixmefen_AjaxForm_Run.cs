@@ -461,6 +461,7 @@ namespace Ixmefen.DAL
         {
 
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @EntId ");
             SqlParameter[] parameters = GetSqlParameter(model);//准备参数
 
             object obj = null;
@@ -836,7 +837,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[EntId] desc");
+                strSql.Append(" order by [EntId] desc");
             }
             if (myConnectionString != null && myConnectionString != "") return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString); else return DbHelperSQL.Query(strSql.ToString());
         }

@@ -760,8 +760,8 @@ namespace Ixmefen.DAL
 				strSql.Append(limit.ToString());
 				strSql.Append("  [AnalysisId],[AnalysisNo],[AnalysisName],[EntId],[EntName],[OrderNo],[TypeId],[TypeName],[FoldId],[FoldName],[RowFieldName1],[RowSort1],[RowDateGroupBy1],[RowFieldName2],[RowSort2],[RowDateGroupBy2],[ColumnFieldName1],[ColumnSort1],[ColumnDateGroupBy1],[ColumnFieldName2],[ColumnSort2],[ColumnDateGroupBy2],[RowDbTableName1],[RowDbTableName2],[ColumnDbTableName1],[ColumnDbTableName2],[Creator],[CreatorId],[CreateTime],[EditorId],[EditorTime],[BelongUser],[BelongUserId],[BelongDeptId],[BelongDeptName],[OrderFieldName],[OrderType],[ShowRowCount],[OtherRowFieldName],[IsYStatis],[IsXStatis]   ");
                 strSql.Append(" FROM [Ixmefen_Analysis] ");
-				strSql.Append("  where [AnalysisId]> ");
-				strSql.Append(" (select max ("+KeyField+") from ");
+				strSql.Append("  where [AnalysisId] not in ");
+				strSql.Append(" (select "+KeyField+" from ");
 				strSql.Append(" (select top ");
 				strSql.Append(start.ToString());
                 strSql.Append(" [AnalysisId] from  ");

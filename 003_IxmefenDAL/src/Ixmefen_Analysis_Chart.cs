@@ -745,8 +745,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [Id],[AnalysisId],[AnalysisNo],[AnalysisName],[ChartType],[YFieldName],[XFieldName],[ChartSize],[ChartPoint],[ChartTitle],[ChartColor],[TitleSize],[BgShadowColor],[BgShadowStartColor],[BgShadowEndColor]   ");
                 strSql.Append(" FROM [Ixmefen_Analysis_Chart] ");
-                strSql.Append("  where [Id]> ");
-                strSql.Append(" (select max ([Id]) from ");
+                strSql.Append("  where [Id] not in ");
+                strSql.Append(" (select [Id] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [Id] from  ");

@@ -652,8 +652,8 @@ cmd.Parameters[9].Value = model.SQLExpression;
                 strSql.Append("  [Id],[AnalysisId],[AnalysisNo],[AnalysisName],[FieldName],[ConditionRelation],[CompareType],[DataType],[CompareValue],[SQLExpression]  ");
                 strSql.Append(" FROM [Ixmefen_Analysis_Condition] ");
 
-				strSql.Append("  where [Id]> ");
-				strSql.Append(" (select max ([Id]) from ");
+				strSql.Append("  where [Id] not in ");
+				strSql.Append(" (select [Id] from ");
 
 
 				strSql.Append(" (select top ");

@@ -696,8 +696,8 @@ namespace Ixmefen.DAL
                 strSql.Append(
                     "  [Id],[AnalysisId],[AnalysisNo],[AnalysisName],[FieldName],[StatisType],[IsOrderField],[OrderType]   ");
                 strSql.Append(" FROM [Ixmefen_Analysis_Field] ");
-                strSql.Append("  where [Id]> ");
-                strSql.Append(" (select max ([Id]) from ");
+                strSql.Append("  where [Id] not in ");
+                strSql.Append(" (select [Id] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [Id] from  ");

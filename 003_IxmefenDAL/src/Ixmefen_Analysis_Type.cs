@@ -752,8 +752,8 @@ namespace Ixmefen.DAL
                 sb.Append(limit.ToString());
                 sb.Append("  [TypeId],[TypeName],[FoldId],[OrderNo],[ParentId],[ParentName],[DbTableName1],[DbTableName2],[FieldName1],[FieldName2],[Creator],[CreatorId],[CreateTime],[EditorId],[EditorTime],[BelongUser],[BelongUserId],[BelongDeptId],[BelongDeptName]   ");
                 sb.Append(" FROM [Ixmefen_Analysis_Type] ");
-                sb.Append("  where [TypeId]> ");
-                sb.Append(" (select max ([TypeId]) from ");
+                sb.Append("  where [TypeId] not in ");
+                sb.Append(" (select [TypeId] from ");
                 sb.Append(" (select top ");
                 sb.Append(start.ToString());
                 sb.Append(" [TypeId] from  ");

@@ -356,6 +356,7 @@ namespace Ixmefen.DAL
             if (model.UserName == null) return -1;
             if (model.Location == null) return -1;
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @Id ");
             SqlParameter[] parameters = GetSqlParameter(model);
 
             object obj = null;
@@ -606,8 +607,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [Id],[Ip1],[Ip2],[Ip3],[Ip4],[AccountId],[UserId],[UserName],[Dateline],[Expiration],[Location]   ");
                 strSql.Append(" FROM [Ixmefen_BannedIP] ");
-                strSql.Append("  where [Id]> ");
-                strSql.Append(" (select max ([Id]) from ");
+                strSql.Append("  where [Id] not in ");
+                strSql.Append(" (select [Id] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [Id] from  ");

@@ -691,8 +691,8 @@ namespace Ixmefen.DAL
 				strSql.Append(limit.ToString());
 				strSql.Append("  [FldId],[FldUId],[Report_EntId],[EntId],[EntUId],[DBFieldId],[FieldName],[FieldNO],[ColumnTypeId],[FieldDataType],[FieldDataTypeId],[FieldTypeId],[TotalUp],[SystemVariable],[CalculateFormula],[FrontHtml],[BeforeHtml],[LastHtml],[RowIndex],[TableIndex],[Parent_RowIndex],[Parent_TableIndex],[HaveChildEntity],[SameRowChildEntId]   ");
 				strSql.Append(" FROM [Ixmefen_BrowseReportField_Run] ");
-				strSql.Append("  where [FldUId]> ");	
-				strSql.Append(" (select max ("+KeyField+") from ");
+				strSql.Append("  where [FldUId] not in ");	
+				strSql.Append(" (select "+KeyField+" from ");
 				strSql.Append(" (select top ");
 				strSql.Append(start.ToString());
 				strSql.Append(" ["+KeyField+"] from  ");

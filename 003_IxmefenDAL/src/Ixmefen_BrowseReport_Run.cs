@@ -394,6 +394,7 @@ namespace Ixmefen.DAL
         public static int Add(Ixmefen.Model.IReport_Run model, string strAddSQL, string myConnectionString)
 		{
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @EntId ");
             SqlParameter[] parameters = GetSqlParameter(model);
             object obj;
             if (myConnectionString != null && myConnectionString != "")

@@ -744,8 +744,8 @@ namespace Ixmefen.DAL
                 strSQL.Append(limit.ToString());
                 strSQL.Append("  [CompanyId],[CompanyCode],[CompanyName],[Telephone],[Address],[PostalCode],[Email],[URL],[Accounts],[Principal],[ComOrder],[Remark],[AccountId]   ");
                 strSQL.Append(" FROM [Ixmefen_Company] ");
-                strSQL.Append("  where [CompanyId]> ");
-                strSQL.Append(" (select max ([CompanyId]) from ");
+                strSQL.Append("  where [CompanyId] not in ");
+                strSQL.Append(" (select [CompanyId] from ");
                 strSQL.Append(" (select top ");
                 strSQL.Append(start.ToString());
                 strSQL.Append(" [CompanyId] from  ");

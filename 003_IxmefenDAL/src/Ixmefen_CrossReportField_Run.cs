@@ -707,8 +707,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [FldId],[FldUId],[Report_EntId],[EntId],[EntUId],[DBFieldId],[FieldName],[ColumnByname],[FieldNO],[ColumnTypeId],[FieldDataType],[FieldDataTypeId],[FieldTypeId],[TotalUp],[SystemVariable],[CalculateFormula],[FrontHtml],[BeforeHtml],[LastHtml],[RowIndex],[TableIndex],[Parent_RowIndex],[Parent_TableIndex],[HaveChildEntity],[SameRowChildEntId],[HengXiangGroup],[ZongXiangGroup],[OrderDirection]   ");
                 strSql.Append(" FROM [Ixmefen_CrossReportField_Run] ");
-                strSql.Append("  where [FldUId]> ");
-                strSql.Append(" (select max ([FldUId]) from ");
+                strSql.Append("  where [FldUId] not in ");
+                strSql.Append(" (select [FldUId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [FldUId] from  ");

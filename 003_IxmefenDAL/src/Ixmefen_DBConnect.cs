@@ -616,8 +616,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
 			    strSql.Append("  [DBConnectId],[DBConnectName],[DBConnectStr],[DBType],[DBDrive],[DBPassword],[DBUserName],[DBConnectOutTime],[CreatorAccountId],[CreatorId],[Creator],[CreateTime],[EditorId],[Editor],[EditTime],[Remark],[AccountId]   ");
 			    strSql.Append(" FROM [Ixmefen_DBConnect] ");
-			    strSql.Append("  where [DBConnectId]> ");
-                strSql.Append(" (select max ([DBConnectId]) from ");
+			    strSql.Append("  where [DBConnectId] not in ");
+                strSql.Append(" (select [DBConnectId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [DBConnectId] from  ");

@@ -433,6 +433,7 @@ namespace Ixmefen.DAL
                 return -1;
 
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);            
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @DBTableId ");
 
             SqlParameter[] parameters = GetSqlParameter(model);
 
@@ -733,8 +734,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [DBTableId],[DBConnectId],[DBTableName],[DBTableByName],[IsForbid],[IsPublic],[IsView],[IsDesigning],[BuildTable],[IsSuportWorkFlow],[SystemId],[CreatorAccountId],[CreatorId],[Creator],[CreateTime],[EditorId],[Editor],[EditTime],[SQL_CreateTable],[Remark],[SSystemId],[SDbTableId],[IsChange],[IsSystem]   ");
                 strSql.Append(" FROM [Ixmefen_DBTable_Run] ");
-                strSql.Append("  where [DBTableId]> ");
-                strSql.Append(" (select max ([DBTableId]) from ");
+                strSql.Append("  where [DBTableId] not in ");
+                strSql.Append(" (select [DBTableId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [DBTableId] from  ");
@@ -877,7 +878,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
 
-                strSql.Append(" order by [SortOrder] asc,[DBTableId] desc");
+                strSql.Append(" order by [DBTableId] desc");
             }
 
             if (myConnectionString == null || myConnectionString == "")

@@ -666,8 +666,8 @@ namespace Ixmefen.DAL
             {
                 strSql.Append("select top " + limit.ToString() + "  [FldId],[FldUId],[Report_EntId],[EntId],[EntUId],[DBFieldId],[FieldName],[FieldNO],[ColumnTypeId],[FieldDataType],[FieldDataTypeId],[FieldTypeId],[TotalUp],[SystemVariable],[CalculateFormula],[FrontHtml],[BeforeHtml],[LastHtml],[RowIndex],[TableIndex],[Parent_RowIndex],[Parent_TableIndex],[HaveChildEntity],[SameRowChildEntId]  ");
                 strSql.Append(" FROM [Ixmefen_DefaultBrowseField_Run] ");
-                strSql.Append("  where [FldUId]> ");
-                strSql.Append(" (select max ([FldUId]) from ");
+                strSql.Append("  where [FldUId] not in ");
+                strSql.Append(" (select [FldUId] from ");
                 strSql.Append(" (select top " + start.ToString() + " [FldUId] from  ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
@@ -777,7 +777,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[FldUId] desc");
+                strSql.Append(" order by [FldUId] desc");
 
 
 

@@ -758,8 +758,8 @@ namespace Ixmefen.DAL
 				strSql.Append(limit.ToString());
 				strSql.Append("  [FldId],[FldUId],[Form_EntId],[EntId],[EntUId],[FieldNO],[FieldName],[FieldDataTypeId],[RunDataTypeId],[DBFieldId],[DefaultValue],[ValueType],[RunValueType],[IsSingleChoice],[CtrlStyleId],[CtrlTypeId],[FieldTypeId],[RepeatColumns],[TreeId],[Reflash],[ValueLock],[UploadPath],[UploadFileType],[ParentFields],[SystemVariables],[BeforeHtml],[LastHtml],[Div_DropDownHtml],[CtrlBeforeHtml],[CtrlfrontHtml],[CtrlbackHtml],[CtrlLastHtml],[TableIndex],[RowIndex],[Parent_TableIndex],[Parent_RowIndex],[HaveChildEntity],[SameRowChildEntId]   ");
 				strSql.Append(" FROM [Ixmefen_DefaultFormField_Run] ");
-                strSql.Append("  where [" + KeyField + "]> ");
-                strSql.Append(" (select max ([" + KeyField + "]) from ");
+                strSql.Append("  where [" + KeyField + "] not in ");
+                strSql.Append(" (select [" + KeyField + "] from ");
 				strSql.Append(" (select top ");
 				strSql.Append(start.ToString());
                 strSql.Append(" [" + KeyField + "] from  ");

@@ -495,6 +495,7 @@ namespace Ixmefen.DAL
         public static int Add(IForm_Run model, string strAddSQL, string myConnectionString)
 		{
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @EntId ");
 
 			SqlParameter[] parameters = GetSqlParameter(model);
 

@@ -754,8 +754,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [DeptId],[DeptCode],[DeptName],[CompanyId],[DeptOrder],[ParentId],[Telephone],[PostalCode],[Address],[Email],[URL],[Accounts],[Principal],[Remark],[AccountId]   ");
                 strSql.Append(" FROM [Ixmefen_Dept] ");
-                strSql.Append("  where [DeptId]> ");
-                strSql.Append(" (select max ([DeptId]) from ");
+                strSql.Append("  where [DeptId] not in ");
+                strSql.Append(" (select [DeptId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [DeptId] from  ");

@@ -744,8 +744,8 @@ Insert into Ixmefen_DeptCompanyView (
                 strSql.Append("  [DeptId],[DeptCode],[DeptName],[CompanyId],[DeptOrder],[ParentId],[Telephone],[PostalCode],[Address],[Email],[URL],[Accounts],[Principal],[Remark],[CompanyCode],[CompanyName],[CompanyTelephone],[CompanyAddress],[CompanyPostalCode],[CompanyEmail],[CompanyURL],[CompanyAccounts],[CompanyPrincipal],[ComOrder],[CompanyRemark]   ");
 	            strSql.Append(" FROM [Ixmefen_DeptCompanyView] ");
 
-                strSql.Append("  where [DeptId]> ");
-                strSql.Append(" (select max ([DeptId]) from ");
+                strSql.Append("  where [DeptId] not in ");
+                strSql.Append(" (select [DeptId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
 				strSql.Append(" [DeptId] from  ");
@@ -896,7 +896,7 @@ Insert into Ixmefen_DeptCompanyView (
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[DeptId] desc");
+                strSql.Append(" order by [DeptId] desc");
             }
 
             if (myConnectionString!=null && myConnectionString!="")

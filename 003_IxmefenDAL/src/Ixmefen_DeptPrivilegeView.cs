@@ -367,7 +367,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by "+ ("[SortOrder] asc,["+Ixmefen_DeptPrivilegeView.KeyField+"] desc"));
+                strSql.Append(" order by "+ ("["+Ixmefen_DeptPrivilegeView.KeyField+"] desc"));
             }
             if (myConnectionString != null && myConnectionString != "")
                 return Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString(strSql.ToString(),myConnectionString);

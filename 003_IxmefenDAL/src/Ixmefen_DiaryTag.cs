@@ -684,8 +684,8 @@ namespace Ixmefen.DAL
                 strSql.Append("  ");
                 strSql.Append("[TagId],[TagName],[CreatorId],[CreateDate]  ");
                 strSql.Append(" FROM [Ixmefen_DiaryTag] ");
-                strSql.Append("  where [TagId]> ");
-                strSql.Append(" (select max ([TagId]) from ");
+                strSql.Append("  where [TagId] not in ");
+                strSql.Append(" (select [TagId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [TagId] from  ");

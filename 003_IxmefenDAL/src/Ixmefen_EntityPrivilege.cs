@@ -591,8 +591,8 @@ namespace Ixmefen.DAL
 				strSql.Append(limit.ToString());
 				strSql.Append("  [EntityPrivilegeId],[MenuId],[EntId],[RoleId],[CanViewList],[CanBrowse],[CanInsert],[CanDelete],[CanUpdate],[CanOutPut],[CanInput],[CanCopy],[CanPrint],[CanCheck],[CanClean],[CanRecycle],[CanExecute],[CanDesign],[Remark],[RoleName],[AccountId]   ");
 				strSql.Append(" FROM [Ixmefen_EntityPrivilege] ");
-				strSql.Append("  where [EntityPrivilegeId]> ");
-				strSql.Append(" (select max ([EntityPrivilegeId]) from ");
+				strSql.Append("  where [EntityPrivilegeId] not in ");
+				strSql.Append(" (select [EntityPrivilegeId] from ");
 				strSql.Append(" (select top ");
 				strSql.Append(start.ToString());
 				strSql.Append(" [EntityPrivilegeId] from  ");
@@ -701,7 +701,7 @@ namespace Ixmefen.DAL
 				{
 					strSql.Append(" and " +strWhere);
 				}
-				strSql.Append(" order by [SortOrder] asc,[EntityPrivilegeId] desc");
+				strSql.Append(" order by [EntityPrivilegeId] desc");
 			}
 	        if (myConnectionString != null && myConnectionString!="")  return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString); else return DbHelperSQL.Query(strSql.ToString());
  		}

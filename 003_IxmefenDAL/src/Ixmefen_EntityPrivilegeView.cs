@@ -805,8 +805,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [EntityPrivilegeId],[MenuId],[EntId],[RoleId],[Expr1],[CanViewList],[CanBrowse],[CanInsert],[CanDelete],[CanUpdate],[CanOutPut],[CanInput],[CanCopy],[CanPrint],[CanCheck],[CanClean],[CanRecycle],[CanExecute],[CanDesign],[Expr2],[EntName],[MEnt],[DBConnectId],[ParentId],[OrderBy],[CheckPower]   ");
                 strSql.Append(" FROM [Ixmefen_EntityPrivilegeView] ");
-                strSql.Append("  where [EntityPrivilegeId]> ");
-                strSql.Append(" (select max ([" + KeyField + @"]) from ");                
+                strSql.Append("  where [EntityPrivilegeId] not in ");
+                strSql.Append(" (select [" + KeyField + @"] from ");                
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());                                
                 strSql.Append(" [EntityPrivilegeId] from  ");

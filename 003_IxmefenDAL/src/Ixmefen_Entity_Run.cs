@@ -895,6 +895,7 @@ strSql.Append(",AccountId");
 		public static int Add(Ixmefen.Model.Ixmefen_Entity_Run model,string strAddSQL,string myConnectionString)
 		{
 			StringBuilder strSql=GetSqlString_Insert(strAddSQL);
+			if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @EntId ");
 
 			SqlParameter[] parameters = GetSqlParameter(model);
 
@@ -1190,8 +1191,8 @@ strSql.Append(",AccountId");
 				strSql.Append(limit.ToString());
 				strSql.Append(" EntId,MenuId,EntName,MEnt,DBTableId,DBConnectId,DBTableName,ParentId,OrderBy,CheckPower,SSystemId,SEntId,FSystemId,FEntId,SystemId,Remark,IsFlow,IsChecked,FlowId,MaxCount,IsDesigning,ShowTag,AddIxmefenTime,AddIxmefenUserName,AddIxmefenUserId,SqlDelete,SqlInsert,SqlUpdate,SqlSelect,CreatorId,Creator,CreateTime,EditorId,Editor,EditTime,AccountId  ");
 				strSql.Append(" FROM Ixmefen_Entity_Run ");
-				strSql.Append(" where EntId> ");
-				strSql.Append("(select max (EntId) from ");
+				strSql.Append(" where EntId not in ");
+				strSql.Append("(select EntId from ");
 				strSql.Append("(select top ");
 				strSql.Append(start.ToString());  
 				strSql.Append(" EntId from "); 
@@ -1307,7 +1308,7 @@ strSql.Append(",AccountId");
 				{
 					strSql.Append(" and "+strWhere);
 				}
-				strSql.Append(" order by [SortOrder] asc,EntId desc");
+				strSql.Append(" order by EntId desc");
 			}
 
 			if(myConnectionString!=null && myConnectionString!="")

@@ -304,6 +304,7 @@ namespace Ixmefen.DAL
         public static int Add(Ixmefen.Model.Ixmefen_FilterViewCondition_Run model, string strAddSQL, string myConnectionString)
         {
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @ViewOptionId ");
             SqlParameter[] parameters = GetSqlParameter(model);
 
             object obj = null;
@@ -567,8 +568,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [Id],[EntId],[ViewOptionId],[ConditionRelation],[SQLExpression],[AccountId]   ");
                 strSql.Append(" FROM [Ixmefen_FilterViewCondition_Run] ");
-                strSql.Append("  where [ViewOptionId]> ");
-                strSql.Append(" (select max ([ViewOptionId]) from ");
+                strSql.Append("  where [ViewOptionId] not in ");
+                strSql.Append(" (select [ViewOptionId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [ViewOptionId] from  ");
@@ -686,7 +687,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[ViewOptionId] desc");
+                strSql.Append(" order by [ViewOptionId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);//在指定数据库上进行操作

@@ -687,7 +687,7 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [FldId],[FldUId],[Report_EntId],[EntId],[EntUId],[DBFieldId],[FieldName],[FieldNO],[ColumnTypeId],[FieldDataType],[FieldDataTypeId],[FieldTypeId],[TotalUp],[SystemVariable],[CalculateFormula],[FrontHtml],[BeforeHtml],[LastHtml],[RowIndex],[TableIndex],[Parent_RowIndex],[Parent_TableIndex],[HaveChildEntity],[SameRowChildEntId],[GroupHeadIdS],[GroupTailIdS],[GroupFieldS]   ");
                 strSql.Append(" FROM [Ixmefen_GroupReportField_Run] ");
-                strSql.Append("  where [FldUId]> (select max ([FldUId]) from  (select top ");
+                strSql.Append("  where [FldUId] not in (select [FldUId] from  (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [FldUId] from  ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
@@ -813,7 +813,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere );
                 }
-                strSql.Append(" order by [SortOrder] asc,[FldUId] desc");
+                strSql.Append(" order by [FldUId] desc");
             }
 
 

@@ -452,6 +452,7 @@ namespace Ixmefen.DAL {
         /// </summary>
         public static int Add(Ixmefen.Model.Ixmefen_GroupReport_Run model, string strAddSQL, string myConnectionString) {
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @EntId ");
             SqlParameter[] parameters = GetSqlParameter(model);
 
 

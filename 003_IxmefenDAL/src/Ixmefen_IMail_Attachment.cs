@@ -700,7 +700,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[AttachmentId] desc");
+                strSql.Append(" order by [AttachmentId] desc");
             }
 
             if (myConnectionString != null && myConnectionString != "")

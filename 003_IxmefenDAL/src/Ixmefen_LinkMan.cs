@@ -906,8 +906,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [Id],[CreatorId],[GroupId],[UserId],[UserName],[LinkTime],[CreateDate],[RoomId],[AccountId]   ");
                 strSql.Append(" FROM [Ixmefen_LinkMan] ");
-                strSql.Append("  where [Id]> ");
-                strSql.Append(" (select max ([Id]) from ");
+                strSql.Append("  where [Id] not in ");
+                strSql.Append(" (select [Id] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [Id] from  ");
@@ -1044,7 +1044,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[Id] desc");
+                strSql.Append(" order by [Id] desc");
             }
 
             if (myConnectionString != null && myConnectionString != "")

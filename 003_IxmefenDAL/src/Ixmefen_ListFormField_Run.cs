@@ -761,8 +761,8 @@ namespace Ixmefen.DAL
 				strSql.Append(limit.ToString());
                 strSql.Append("  [FldId],[FldUId],[Form_EntId],[EntId],[EntUId],[FieldNO],[FieldName],[FieldDataTypeId],[RunDataTypeId],[DBFieldId],[DefaultValue],[ValueType],[RunValueType],[IsSingleChoice],[CtrlStyleId],[CtrlTypeId],[FieldTypeId],[RepeatColumns],[TreeId],[Reflash],[ValueLock],[UploadPath],[UploadFileType],[ParentFields],[SystemVariables],[BeforeHtml],[LastHtml],[Div_DropDownHtml],[CtrlBeforeHtml],[CtrlfrontHtml],[CtrlbackHtml],[CtrlLastHtml],[TableIndex],[RowIndex],[Parent_TableIndex],[Parent_RowIndex],[HaveChildEntity],[SameRowChildEntId]   ");
 				strSql.Append(" FROM [Ixmefen_ListFormField_Run] ");
-				strSql.Append("  where [FldUId]> ");
-                strSql.Append(" (select max ([FldUId]) from ");
+				strSql.Append("  where [FldUId] not in ");
+                strSql.Append(" (select [FldUId] from ");
                 strSql.Append(" (select top ");
 				strSql.Append(start.ToString());
 				strSql.Append(" [FldUId] from  ");

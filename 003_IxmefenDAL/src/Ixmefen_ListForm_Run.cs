@@ -494,6 +494,7 @@ namespace Ixmefen.DAL
     public static int Add(IForm_Run model, string strAddSQL, string myConnectionString)
     {
         StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+        if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @EntId ");
         SqlParameter[] parameters = GetSqlParameter(model);
 
         object obj = null;
@@ -913,7 +914,7 @@ namespace Ixmefen.DAL
             {
                 strSql.Append(" and " + strWhere);
             }
-            strSql.Append(" order by [SortOrder] asc,[" + KeyField + "] desc");
+            strSql.Append(" order by [" + KeyField + "] desc");
         }
 
         if (myConnectionString != null && myConnectionString != "") return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);//多数据库的情况。

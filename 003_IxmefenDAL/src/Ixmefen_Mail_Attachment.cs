@@ -798,7 +798,7 @@ namespace Ixmefen.DAL
                 {
                     StrSql.Append(" and " + strWhere);
                 }
-                StrSql.Append(" order by [SortOrder] asc,[AttachmentId] desc");
+                StrSql.Append(" order by [AttachmentId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(StrSql.ToString(), myConnectionString);

@@ -752,8 +752,8 @@ Insert into "+TableName+@" (
                 strSql.Append(limit.ToString());
                 strSql.Append("  " + SqlString_ReturnListField + "   ");
                 strSql.Append(" FROM ["+TableName+"] ");
-                strSql.Append("  where " + KeyField + "> ");
-                strSql.Append(" (select max (" + KeyField + ") from ");
+                strSql.Append("  where " + KeyField + " not in ");
+                strSql.Append(" (select " + KeyField + " from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" " + KeyField + " from  ");

@@ -651,8 +651,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
             	strSql.Append(" "+" [MenuPrivilegeId],[MenuId],[RoleId],[RoleName],[CanViewList],[CanBrowse],[CanInsert],[CanDelete],[CanUpdate],[CanOutPut],[CanInput],[CanCopy],[CanPrint],[CanCheck],[CanClean]"+"  ");
                 strSql.Append(" FROM [Ixmefen_MenuPrivilegeRoleView] ");
-                strSql.Append("  where [MenuPrivilegeId]> ");
-                strSql.Append(" (select max ([MenuPrivilegeId]) from ");
+                strSql.Append("  where [MenuPrivilegeId] not in ");
+                strSql.Append(" (select [MenuPrivilegeId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [MenuPrivilegeId] from  ");
@@ -733,7 +733,7 @@ namespace Ixmefen.DAL
         }
 
         /// <summary>
-        /// 倒序分页获取数据列表--注意SQL里面必须有SortOrder字段
+        /// 倒序分页获取数据列表
         /// </summary>
         public static DataSet Query_desc(int start, int limit, string strWhere, string myConnectionString)
         {
@@ -775,7 +775,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[MenuPrivilegeId] desc");
+                strSql.Append(" order by [MenuPrivilegeId] desc");
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -648,8 +648,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [Id],[MenuId],[ObjectName],[ObjectId],[SystemId],[EntId],[TypeName],[TypeId],[FilePath],[CodeContent],[Remark],[OrderNo],[IsBefore],[AccountId]   ");
                 strSql.Append(" FROM [Ixmefen_MenuRelated] ");
-                strSql.Append("  where [Id]> ");
-                strSql.Append(" (select max ([Id]) from ");
+                strSql.Append("  where [Id] not in ");
+                strSql.Append(" (select [Id] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [Id] from  ");

@@ -1336,8 +1336,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [MenuId],[MenuUId],[MenuName],[ParentId],[ProPath],[TemplateId],[ImgPath],[ExImgPath],[OrderBy],[Target],[IsOpen],[IsHidden],[Remark],[SSystemId],[SMenuId],[SystemId],[EntityCount],[VersionId],[IsDesigning],[AddIxmefenTime],[AddIxmefenUserName],[AddIxmefenUserId],[CreatorId],[Creator],[CreateTime],[EditorId],[Editor],[EditTime],[AccountId]   ");
                 strSql.Append(" FROM [Ixmefen_Menu_Run] ");
-                strSql.Append("  where [MenuId]> ");
-                strSql.Append(" (select max ([MenuId]) from ");
+                strSql.Append("  where [MenuId] not in ");
+                strSql.Append(" (select [MenuId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [MenuId] from  ");

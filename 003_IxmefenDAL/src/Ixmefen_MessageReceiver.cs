@@ -1210,7 +1210,7 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 				{
 					strSql.Append(" and " + strWhere);
 				}
-				strSql.Append(" order by [SortOrder] asc,["+Ixmefen_MessageReceiver.KeyField+"] desc");
+				strSql.Append(" order by ["+Ixmefen_MessageReceiver.KeyField+"] desc");
 			}
 
 			if (myConnectionString!=null && myConnectionString!="")

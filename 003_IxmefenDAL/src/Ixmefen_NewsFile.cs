@@ -806,7 +806,7 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[FileId] desc");
+                strSql.Append(" order by [FileId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
             {

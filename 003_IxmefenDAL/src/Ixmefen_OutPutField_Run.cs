@@ -985,10 +985,10 @@ cmd.Parameters[27].Value = model.LastHtml;
                 strSql.Append(" FROM [Ixmefen_OutPutField_Run] ");
 
 
-                strSql.Append("  where [FldUId]> ");
+                strSql.Append("  where [FldUId] not in ");
 
 
-                strSql.Append(" (select max ([FldUId]) from ");
+                strSql.Append(" (select [FldUId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [FldUId] from  ");
@@ -1141,7 +1141,7 @@ cmd.Parameters[27].Value = model.LastHtml;
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[FldUId] desc");
+                strSql.Append(" order by [FldUId] desc");
             }
 
 

@@ -620,8 +620,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [PositionId],[PositionCode],[PositionName],[ParentId],[OrderNO],[Remark],[AccountId]   ");
                 strSql.Append(" FROM [Ixmefen_Position] ");
-                strSql.Append("  where [PositionId]> ");
-                strSql.Append(" (select max ([PositionId]) from ");
+                strSql.Append("  where [PositionId] not in ");
+                strSql.Append(" (select [PositionId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [PositionId] from  ");
@@ -744,7 +744,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[PositionId] desc");
+                strSql.Append(" order by [PositionId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

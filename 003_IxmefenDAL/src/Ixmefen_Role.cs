@@ -882,8 +882,8 @@ namespace Ixmefen.DAL
 				strSql.Append(limit.ToString());
 				strSql.Append("  [RoleId],[RoleName],[SystemRoleType],[ParentId],[RoleOrder],[IsDisplay],[RoleTypeId],[CreatorId],[Creator],[CreateTime],[Remark],[EditorId],[EditTime],[AccountId]   ");
 				strSql.Append(" FROM [Ixmefen_Role] ");
-				strSql.Append("  where [RoleId]> ");
-				strSql.Append(" (select max ([RoleId]) from ");
+				strSql.Append("  where [RoleId] not in ");
+				strSql.Append(" (select [RoleId] from ");
 				strSql.Append(" (select top ");
 				strSql.Append(start.ToString());
 				strSql.Append(" [RoleId] from  ");
@@ -983,7 +983,7 @@ namespace Ixmefen.DAL
 		}
 
 		/// <summary>
-		/// 分页读取数据 (反序查询) order by [SortOrder] asc
+		/// 分页读取数据 (反序查询) order by [RoleId] desc
 		/// </summary>
 		/// <param name="start">读取的起始行位置，从0开始</param>
 		/// <param name="limit">每页最大数量</param>
@@ -1033,7 +1033,7 @@ namespace Ixmefen.DAL
 				{
 					strSql.Append(" and " + strWhere);
 				}
-				strSql.Append(" order by [SortOrder] asc,[RoleId] desc");
+				strSql.Append(" order by [RoleId] desc");
 			}
 			if (myConnectionString != null && myConnectionString != "")
 			{
@@ -1484,7 +1484,7 @@ namespace Ixmefen.DAL
 		}
 
 		/// <summary>
-		/// 分页读取数据 (反序查询) order by [SortOrder] asc
+		/// 分页读取数据 (反序查询) order by [RoleId] desc
 		/// </summary>
 		/// <param name="start">读取的起始行位置，从0开始</param>
 		/// <param name="limit">每页最大数量</param>

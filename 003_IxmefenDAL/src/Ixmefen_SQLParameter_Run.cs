@@ -728,7 +728,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[PId] desc");
+                strSql.Append(" order by [PId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

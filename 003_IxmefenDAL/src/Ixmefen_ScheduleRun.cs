@@ -896,7 +896,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[SId] desc");
+                strSql.Append(" order by [SId] desc");
             }
 
             if (myConnectionString != null && myConnectionString != "")

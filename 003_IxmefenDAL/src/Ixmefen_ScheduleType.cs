@@ -870,7 +870,7 @@ namespace Ixmefen.DAL
 
                 }
 
-                strSql.Append(" order by [SortOrder] asc,[TypeId] desc");
+                strSql.Append(" order by [TypeId] desc");
 
 
             }

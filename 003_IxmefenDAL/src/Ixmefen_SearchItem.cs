@@ -645,8 +645,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [SearchId],[Title],[EntId],[MenuName],[MenuId],[SortOrder],[FieldName],[CompareOperatorType],[RunDataTypeId],[FldId],[OpenMode],[IsDefault],[AccountId]   ");
                 strSql.Append(" FROM [Ixmefen_SearchItem] ");
-                strSql.Append("  where [SearchId]> ");
-                strSql.Append(" (select max (" + "[SearchId]" + ") from ");
+                strSql.Append("  where [SearchId] not in ");
+                strSql.Append(" (select " + "[SearchId]" + " from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString() );
                 strSql.Append(" [SearchId] from  ");

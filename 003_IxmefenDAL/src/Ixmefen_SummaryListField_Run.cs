@@ -691,8 +691,8 @@ namespace Ixmefen.DAL
                 strSql.Append("  [FldId],[FldUId],[Report_EntId],[EntId],[EntUId],[DBFieldId],[FieldName],[FieldNO],[ColumnTypeId],[FieldDataType],[FieldDataTypeId],[FieldTypeId],[TotalUp],[SystemVariable],[CalculateFormula],[FrontHtml],[BeforeHtml],[LastHtml],[RowIndex],[TableIndex],[Parent_RowIndex],[Parent_TableIndex],[HaveChildEntity],[SameRowChildEntId]  ");
                 strSql.Append(" FROM [Ixmefen_SummaryListField_Run] ");
 
-                strSql.Append("  where [FldUId]> ");
-                strSql.Append(" (select max ([FldUId]) from ");
+                strSql.Append("  where [FldUId] not in ");
+                strSql.Append(" (select [FldUId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [FldUId] from  ");
@@ -819,7 +819,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[FldUId] desc");
+                strSql.Append(" order by [FldUId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -494,6 +494,7 @@ namespace Ixmefen.DAL
 		public static int Add(Ixmefen.Model.IReport_Run model, string strAddSQL, string myConnectionString)
 		{
 			StringBuilder strSQL = GetSqlString_Insert(strAddSQL);
+			if (strAddSQL == null || strAddSQL.Trim() == "") strSQL.Append(" select @EntId ");
 			SqlParameter[] parameters = GetSqlParameter(model);
             object obj;
             if (myConnectionString != null && myConnectionString != "")

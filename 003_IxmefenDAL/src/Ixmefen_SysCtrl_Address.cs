@@ -679,7 +679,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[Id] desc");
+                strSql.Append(" order by [Id] desc");
             }
             if (MyConnectionString != null && MyConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), MyConnectionString);

@@ -701,8 +701,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [Id],[Guid],[UserId],[UserName],[EntId],[DbTableName],[OperateTime],[IP],[MAC],[Region],[Type],[SQL],[System],[IsSucceeded],[Remark],[AccountId]   ");
                 strSql.Append(" FROM [Ixmefen_SystemOperateLog] ");
-                strSql.Append("  where [Guid]> ");
-                strSql.Append(" (select max ([Guid]) from ");
+                strSql.Append("  where [Guid] not in ");
+                strSql.Append(" (select [Guid] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [Guid] from  ");

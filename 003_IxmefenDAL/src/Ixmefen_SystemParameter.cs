@@ -669,7 +669,7 @@ namespace Ixmefen.DAL
                         else return DbHelperSQL.Query(strSql.ToString());
         }
         /// <summary>
-        /// 查询开始行和之后的记录,[SortOrder] asc,[Id] desc,按降序
+        /// 查询开始行和之后的记录,[Id] desc,按降序
         /// </summary>
         /// <remarks>limit开始行之后的记录数量</remarks>
         /// <param name="start">开始行,例如  start  为0或小于0时是从第一行开始</param>
@@ -717,7 +717,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,"+KeyField+" desc");
+                strSql.Append(" order by "+KeyField+" desc");
             }
 
 
@@ -1137,7 +1137,7 @@ namespace Ixmefen.DAL
             return Query(start, limit, strWhere, ConnectionString);
         }
 		        /// <summary>
-        /// 查询开始行和之后的记录,[SortOrder] asc,[Id] desc,按降序
+        /// 查询开始行和之后的记录,[Id] desc,按降序
         /// </summary>
         /// <remarks>limit开始行之后的记录数量</remarks>
         /// <param name="start">开始行,例如  start  为0或小于0时是从第一行开始</param>

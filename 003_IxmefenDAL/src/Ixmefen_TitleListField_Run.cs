@@ -259,9 +259,9 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [FldId],[FldUId],[Report_EntId],[EntId],[EntUId],[DBFieldId],[FieldName],[FieldNO],[ColumnTypeId],[FieldDataType],[FieldDataTypeId],[FieldTypeId],[TotalUp],[SystemVariable],[CalculateFormula],[FrontHtml],[BeforeHtml],[LastHtml],[RowIndex],[TableIndex],[Parent_RowIndex],[Parent_TableIndex],[HaveChildEntity],[SameRowChildEntId]   ");
                 strSql.Append(" FROM [Ixmefen_TitleListField_Run] ");
-                strSql.Append("  where [FldUId]> ");
+                strSql.Append("  where [FldUId] not in ");
 
-                strSql.Append(" (select max ([FldUId]) from ");
+                strSql.Append(" (select [FldUId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [FldUId] from  ");
@@ -380,7 +380,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[FldUId] desc");
+                strSql.Append(" order by [FldUId] desc");
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -300,6 +300,7 @@ namespace Ixmefen.DAL
         public static int Add(Ixmefen.Model.Ixmefen_TreeCell_Run model,string strAddSQL,string myConnectionString)
         {
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @CellId ");
 			SqlParameter[] parameters = GetSqlParameter(model); 
             //这句返回影响的行数
 

@@ -722,6 +722,7 @@ namespace Ixmefen.DAL
               return -1;
 			
 			StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+			if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @TreeId ");
 			SqlParameter[] cmdParms = GetSqlParameter(model);
 			object obj = null;
 			if(myConnectionString!=null && myConnectionString!="")

@@ -844,8 +844,8 @@ if (model.PWD==null) return -1;
 				strSql.Append(limit.ToString());
 				strSql.Append(@"  [UserId],[UserGuId],[UserName],[UpperName],[RealName],[IxmefenUserName],[Email],[Address],[GroupId],[AccountId],[IsAccountCreator],[CurSystemId],[EmployeeId],[DeptId],[PositionId],[SuperAdmin],[CanLogin],[IP],[RestrictIp],[VisitTime],[Online],[PWD],[LoginDate],[UserOrder],[Sex],[Telephone],[Status],[RegistedDate],[Phone],[Birthday],[Style],[IsNeedKey],[Caste],[Http],[IconPath],[CreatorId],[Creator],[CreateTime],[EditorId],[Editor],[EditTime],[SelftHomePage],[SelftNavMenu],[SelftSearch],[StyleId],[AcceptStrangerIM],[Remark],[DiskSize],[InviteCode],[TopMenuId]   ");
 				strSql.Append(@" FROM [Ixmefen_User] ");
-				strSql.Append(@"  where [UserId]> ");
-				strSql.Append(@" (select max ("+KeyField+@") from ");
+				strSql.Append(@"  where [UserId] not in ");
+				strSql.Append(@" (select "+KeyField+@" from ");
 				strSql.Append(@" (select top ");
 				strSql.Append(start.ToString());
 				strSql.Append(@" ["+KeyField+@"] from  ");
@@ -956,7 +956,7 @@ if (model.PWD==null) return -1;
 	            {
 					strSql.Append(@" and "+strWhere);
 				}
-					strSql.Append(@" order by [SortOrder] asc,[UserId] desc");
+					strSql.Append(@" order by [UserId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

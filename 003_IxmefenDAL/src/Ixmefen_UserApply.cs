@@ -606,8 +606,8 @@ namespace Ixmefen.DAL
 				strSql.Append("  [ApplyId],[CompanyName],[RealName],[Email],[Trade],[CompanyUrl],[Telephone],[QQ],[Province],[Phone],[VersionId],[IsAgree],[IsApprove],[ApproverId],[ApproveTime],[Ip],[MAC],[Region],[CreatorId],[Creator],[CreateTime],[EditorId],[Editor],[EditTime],[Remark]   ");
 				
                 strSql.Append(" FROM [Ixmefen_UserApply] ");
-				strSql.Append("  where [ApplyId]> ");
-				strSql.Append(" (select max ([ApplyId]) from ");
+				strSql.Append("  where [ApplyId] not in ");
+				strSql.Append(" (select [ApplyId] from ");
 				strSql.Append(" (select top ");
 				strSql.Append(start.ToString());
 				strSql.Append(" [ApplyId] from  ");

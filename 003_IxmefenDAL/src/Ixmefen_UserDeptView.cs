@@ -778,8 +778,8 @@ namespace Ixmefen.DAL
 				strSql.Append(limit.ToString());
 				strSql.Append("  [UserId],[AccountId],[UserGuId],[UserName],[RealName],[DeptId],[CurSystemId],[EmployeeId],[PositionId],[SuperAdmin],[CanLogin],[IP],[RestrictIp],[VisitTime],[Online],[PWD],[LoginDate],[UserOrder],[Sex],[Telephone],[Email],[Status],[RegistedDate],[Phone],[Birthday],[Style],[IsNeedKey],[Caste],[Http],[IconPath],[Creator],[CreateTime],[Editor],[EditTime],[DeptCode],[DeptName],[CompanyId],[DeptParentId]   ");
 				strSql.Append(" FROM [Ixmefen_UserDeptView] ");
-				strSql.Append("  where ["+KeyField+"]> ");
-				strSql.Append(" (select max (["+KeyField+"]) from ");
+				strSql.Append("  where ["+KeyField+"] not in ");
+				strSql.Append(" (select ["+KeyField+"] from ");
 				strSql.Append(" (select top ");
 				strSql.Append(start.ToString());	
 				strSql.Append(" ["+KeyField+"] from  ");	
@@ -904,7 +904,7 @@ namespace Ixmefen.DAL
 				{
 					strSql.Append(" and "+strWhere);
 				}
-				strSql.Append(" order by [SortOrder] asc,["+KeyField+"] desc");					
+				strSql.Append(" order by ["+KeyField+"] desc");					
 			}
 			//----------------
 			if(myConnectionString!=null && myConnectionString!="")

@@ -1109,7 +1109,7 @@ namespace Ixmefen.DAL
         }
 
         /// <summary>
-        /// 分页当前表或视图。 按ID顺序
+        /// 分页当前表或视图。 按OrderByStr顺序
         /// 把这里的代码复制出去，并根据自己的情况适当调整。
         /// 请保证自己已建立好了索引和视图，以便获得较好的速度，
         /// 如果没有主键及索引，无法实现分页，但可以用GetList获取多行结果，并自己在C#中实现分页。
@@ -1138,8 +1138,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [UserId],[AccountId],[UserGuId],[UserName],[RealName],[DeptId],[EmployeeId],[PositionId],[SuperAdmin],[CanLogin],[IP],[CurSystemId],[RestrictIp],[VisitTime],[Online],[PWD],[LoginDate],[UserOrder],[Sex],[Telephone],[Email],[Status],[RegistedDate],[Phone],[Birthday],[Style],[IsNeedKey],[Caste],[Http],[IconPath],[Creator],[CreateTime],[Editor],[EditTime],[EmployeeCode],[Age],[Nation],[NativePlace],[Marriage],[Membership],[WageLevel],[PositionName],[State],[EntryDate],[ServiceYear],[PermanentDate],[LeaveOfficeDate],[BaseWage],[MeritWage],[ProbationWage],[ProbationMeritWage],[ComputerAllowance],[ComputerAllowanceAmount],[CameraAllowance],[CameraAllowanceAmount],[SocialInsurance],[SocialInsuranceAmount],[PersonalCapitalReserve],[PersonalCapitalReserveAmount],[CompanyReserve],[CompanyReserveAmount],[SocialInsuranceAmountByCompany],[AresAllowance],[PlaceOfSocialInsurance],[BankAccount],[Contract],[ContractDate],[MaturityDate],[ContractPeriod],[Education],[College],[GraduationDate],[Speciality],[SpecialSkill],[QualificationCertificate],[PositionalTitles],[InsurancePeriod],[InsuranceDeadline],[Address],[Remark],[Photo],[QQ],[Qualifications],[ExperienceGrade],[MarketingGrade],[CraftsmanshipGrade],[manageGrade],[PerformanceGrade],[CheckUpMonthCount]  ");
                 strSql.Append(" FROM [Ixmefen_UserEmployeeView] ");
-                strSql.Append("  where [UserId]> ");
-                strSql.Append(" (select max (" + KeyField + ") from ");
+                strSql.Append("  where [UserId] not in ");
+                strSql.Append(" (select " + KeyField + " from ");
                 strSql.Append(" (select top " + start.ToString() + " [UserId] from  ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
@@ -1260,7 +1260,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[UserId] desc");
+                strSql.Append(" order by [UserId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -1757,7 +1757,7 @@ namespace Ixmefen.DAL
         }
 
         /// <summary>
-        /// 分页当前表或视图。 按ID顺序
+        /// 分页当前表或视图。 按OrderByStr顺序
         /// 把这里的代码复制出去，并根据自己的情况适当调整。
         /// 如果没有主键及索引，无法实现分页，但可以用GetList获取多行结果，并自己在C#中实现分页。
         /// </summary>

@@ -572,8 +572,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [UserRoleId],[UserId],[RoleId],[IsMainRole],[UserName],[AccountId]   ");
                 strSql.Append(" FROM [Ixmefen_UserInRole] ");
-                strSql.Append("  where [UserRoleId]> ");
-                strSql.Append(" (select max ([UserRoleId]) from ");
+                strSql.Append("  where [UserRoleId] not in ");
+                strSql.Append(" (select [UserRoleId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [UserRoleId] from  ");
@@ -703,7 +703,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[UserRoleId] desc");
+                strSql.Append(" order by [UserRoleId] desc");
             }
 
 

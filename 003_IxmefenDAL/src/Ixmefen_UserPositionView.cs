@@ -785,9 +785,9 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [UserId],[AccountId],[UserGuId],[UserName],[RealName],[DeptId],[CurSystemId],[EmployeeId],[PositionId],[SuperAdmin],[CanLogin],[IP],[RestrictIp],[VisitTime],[Online],[PWD],[LoginDate],[UserOrder],[Sex],[Telephone],[Email],[Status],[RegistedDate],[Phone],[Birthday],[Style],[IsNeedKey],[Caste],[Http],[IconPath],[Creator],[CreateTime],[Editor],[EditTime],[PositionCode],[PositionName],[PositionParentId]   ");
                 strSql.Append(" FROM [Ixmefen_UserPositionView] ");
-                strSql.Append("  where [UserId]> ");
+                strSql.Append("  where [UserId] not in ");
 
-                strSql.Append(" (select max ([UserId]) from ");
+                strSql.Append(" (select [UserId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [UserId] from  ");
@@ -906,7 +906,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[UserId] desc");
+                strSql.Append(" order by [UserId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

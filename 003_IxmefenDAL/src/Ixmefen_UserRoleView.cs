@@ -787,8 +787,8 @@ public class Ixmefen_UserRoleView
                 strSql.Append(limit.ToString());
                 strSql.Append("  [UserRoleId],[UserId],[AccountId],[UserGuId],[UserName],[GroupId],[CurSystemId],[RealName],[DeptId],[EmployeeId],[PositionId],[SuperAdmin],[CanLogin],[IP],[RestrictIp],[VisitTime],[Online],[PWD],[LoginDate],[UserOrder],[Sex],[Telephone],[Email],[Status],[RegistedDate],[Phone],[Birthday],[Style],[IsNeedKey],[Caste],[Http],[IconPath],[Creator],[CreateTime],[Editor],[EditTime],[RoleId],[IsMainRole],[RoleName]   ");
                 strSql.Append(" FROM [Ixmefen_UserRoleView] ");
-                strSql.Append("  where [UserRoleId]> ");
-                strSql.Append(" (select max ([UserRoleId]) from ");
+                strSql.Append("  where [UserRoleId] not in ");
+                strSql.Append(" (select [UserRoleId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [UserRoleId] from  ");
@@ -906,7 +906,7 @@ public class Ixmefen_UserRoleView
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[UserRoleId] desc");
+                strSql.Append(" order by [UserRoleId] desc");
             }
 
             if (myConnectionString != null && myConnectionString != "")

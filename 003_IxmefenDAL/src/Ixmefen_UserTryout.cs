@@ -876,10 +876,10 @@ namespace Ixmefen.DAL
 
                 strSql.Append(" FROM [Ixmefen_UserTryout] ");
 
-                strSql.Append("  where [Id]> ");
+                strSql.Append("  where [Id] not in ");
 
 
-                strSql.Append(" (select max ([Id]) from ");
+                strSql.Append(" (select [Id] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
 

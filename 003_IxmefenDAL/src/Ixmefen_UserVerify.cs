@@ -629,7 +629,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
 
-                strSql.Append(" order by [SortOrder] asc,[GuidCode] desc");
+                strSql.Append(" order by [GuidCode] desc");
             }
             if (MyConnectionString != null && MyConnectionString != ""){return DbHelperSQL.Query_MyConnString(strSql.ToString(), MyConnectionString);}else return DbHelperSQL.Query(strSql.ToString());
         }

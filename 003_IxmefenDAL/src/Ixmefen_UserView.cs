@@ -1042,9 +1042,9 @@ namespace Ixmefen.DAL
 
                 strSql.Append(" FROM [Ixmefen_UserView] ");
 
-                strSql.Append("  where [UserId]> ");
+                strSql.Append("  where [UserId] not in ");
 
-                strSql.Append(" (select max ([UserId]) from ");
+                strSql.Append(" (select [UserId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [UserId] from  ");
@@ -1192,7 +1192,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
 
-                strSql.Append(" order by [SortOrder] asc,[UserId] desc");
+                strSql.Append(" order by [UserId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

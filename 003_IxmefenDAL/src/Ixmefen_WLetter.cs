@@ -731,7 +731,7 @@ namespace Ixmefen.DAL
 				{
 					strSql.Append(" and "+strWhere);
 				}
-				strSql.Append(" order by [SortOrder] asc,[LId] desc");
+				strSql.Append(" order by [LId] desc");
 			}
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

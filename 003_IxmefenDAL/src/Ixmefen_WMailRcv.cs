@@ -929,7 +929,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[RcvId] desc");
+                strSql.Append(" order by [RcvId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

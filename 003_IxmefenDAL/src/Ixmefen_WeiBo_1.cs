@@ -766,7 +766,7 @@ namespace Ixmefen.DAL
                 {
                     builder.Append(" and " + strWhere);
                 }
-                builder.Append(" order by [SortOrder] asc,[WId]" + " desc");
+                builder.Append(" order by [WId]" + " desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(builder.ToString(), myConnectionString);

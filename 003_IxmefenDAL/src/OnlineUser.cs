@@ -870,8 +870,8 @@ namespace Ixmefen.DAL
             strSql.Append(limit.ToString());
             strSql.Append(@"  [OnLineId],[UserId],[SystemId],[AccountId],[UserGuId],[UserName],[RealName],[LoginTime],[ActiveTime],[LastRefreshTime],[RoleId],[RoleName],[RoleIds],[RoleNames],[DeptId],[DeptName],[EmployeeId],[PositionId],[PositionName],[SuperAdmin],[CanLogin],[IP],[RestrictIp],[VisitTime],[Online],[PWD],[UserOrder],[Sex],[Telephone],[Email],[Status],[RegistedDate],[Phone],[Birthday],[Style],[IsNeedKey],[Caste],[Http],[IconPath],[Creator],[CreateTime]   ");
             strSql.Append(" FROM [Ixmefen_OnlineUser] ");
-            strSql.Append("  where [OnLineId]> ");
-            strSql.Append(" (select max ([OnLineId]) from ");
+            strSql.Append("  where [OnLineId] not in ");
+            strSql.Append(" (select [OnLineId] from ");
             strSql.Append(" (select top ");
             strSql.Append(start.ToString());
             strSql.Append(" [OnLineId] from  ");

@@ -435,8 +435,8 @@ namespace Ixmefen.DAL
             }
             else
             {
-                strSql.Append("  where [Id]> ");
-                strSql.Append(" (select max ([Id]) from ");
+                strSql.Append("  where [Id] not in ");
+                strSql.Append(" (select [Id] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [Id] from  ");
@@ -524,7 +524,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [Id] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                     strSql.Append(" and " + strWhere);
-                strSql.Append(" order by [SortOrder] asc,[Id] desc");
+                strSql.Append(" order by [Id] desc");
             }
 
             if (HasConnString(myConnectionString))

@@ -392,6 +392,7 @@ namespace Ixmefen.DAL
         public static int Add(Ixmefen.Model.WF_FlowDepute model, string strAddSQL, string myConnectionString)
         {
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @Id ");
             SqlParameter[] parameters = GetSqlParameter(model);
 
 

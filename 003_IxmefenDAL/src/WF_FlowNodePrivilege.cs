@@ -817,7 +817,7 @@ namespace Ixmefen.DAL
                     {
                         strSql.Append(" and " + strWhere);
                     }
-                    strSql.Append(" order by [SortOrder] asc,[PrivilegeId] desc");
+                    strSql.Append(" order by [PrivilegeId] desc");
                 }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

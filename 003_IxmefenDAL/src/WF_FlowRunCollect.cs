@@ -664,7 +664,7 @@ Insert into WF_FlowRunCollect (
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[Id] desc");
+                strSql.Append(" order by [Id] desc");
             }
             return myConnectionString != null && myConnectionString != ""
               ? Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString)

@@ -737,7 +737,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[" + KeyField + "] desc");
+                strSql.Append(" order by [" + KeyField + "] desc");
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -738,8 +738,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [MsgId],[FlowId],[RunId],[PrcsId],[NodeId],[MsgContent],[CreatorId],[CreatorName],[CreateDate],[PrcsName],[KeyFieldValue],[EntId],[EntName],[MenuId],[FileJson],[OpType],[AccountId]   ");
                 strSql.Append(" FROM [WF_FlowRunHsty] ");
-                strSql.Append("  where [MsgId]> ");
-                strSql.Append(" (select max ([MsgId]) from ");
+                strSql.Append("  where [MsgId] not in ");
+                strSql.Append(" (select [MsgId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [MsgId] from  ");

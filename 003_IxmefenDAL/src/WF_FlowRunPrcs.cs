@@ -1049,8 +1049,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [PrcsId],[RunId],[RunName],[FlowId],[FlowName],[NodeId],[PrcsName],[MainUserId],[UserId],[UserName],[DealIds],[AcceptTime],[PrcsTime],[DeliverTime],[DeadTime],[PrcsFlag],[NextPrcsId],[ParentId],[FirstManFlag],[Step],[FirstStepFlag],[IsRebut],[PrcsStep],[PrcsUsers],[PrcsRoles],[CreatorName],[EntId],[EntName],[TransactorS],[WorkCreatorId],[Pointx],[Pointy],[NodeType],[ApproveType],[ToNextType],[ArriveType],[NotifyMode],[NotifyType],[NotifyContent],[TurnFlowId],[TurnFlowRunId],[Feedback],[CreatorBoss],[PositionDept],[Creator],[AccountId]   ");
                 strSql.Append(" FROM [WF_FlowRunPrcs] ");
-                strSql.Append("  where [PrcsId]> ");
-                strSql.Append(" (select max ([PrcsId]) from ");
+                strSql.Append("  where [PrcsId] not in ");
+                strSql.Append(" (select [PrcsId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [PrcsId] from  ");
@@ -1170,7 +1170,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" order by [SortOrder] asc,[PrcsId] desc");
+                strSql.Append(" order by [PrcsId] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

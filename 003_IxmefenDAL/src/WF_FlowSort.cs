@@ -557,8 +557,8 @@ namespace Ixmefen.DAL
 				strSql.Append(limit.ToString());
                 strSql.Append("  [SortId],[SortNo],[SortName],[CreateTime],[Creator],[CreatorId],[AccountId]   ");
 				strSql.Append(" FROM [WF_FlowSort] ");
-				strSql.Append("  where [SortId]> ");
-				strSql.Append(" (select max (["+KeyField+"]) from ");
+				strSql.Append("  where [SortId] not in ");
+				strSql.Append(" (select ["+KeyField+"] from ");
 				strSql.Append(" (select top ");
 				strSql.Append(start.ToString());
 				strSql.Append(" [SortId] from  ");
@@ -671,7 +671,7 @@ namespace Ixmefen.DAL
 				{
 					strSql.Append(" and "+strWhere);
 				}
-				strSql.Append(" order by [SortOrder] asc,["+KeyField+"] desc");
+				strSql.Append(" order by ["+KeyField+"] desc");
 			}
             if (myConnectionString != null && myConnectionString != "") return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString); else return DbHelperSQL.Query(strSql.ToString());
 		}

@@ -643,8 +643,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [FlowId],[FlowName],[FlowNo],[SortId],[EntId],[EntName],[AutoName],[ManageUsers],[ManageNames],[QueryUsers],[QueryNames],[CanQueryRoles],[CanQueryRolesId],[CanManageRoles],[CanManageRolesId],[CanStartUsers],[CanStartNames],[CanStartRoles],[CanStartRolesId],[AttachMaxSize],[FlowAttach],[IsPigeonhole],[PigeonholedSQL],[IsFreeFlow],[QueryItem],[LaunchIsOpen],[FormUrl],[BrowseUrl],[ListUrl],[Detail],[CreatorId],[Creator],[CreateTime],[EditTime],[Editor],[EditorId],[AccountId]  ");
                 strSql.Append(" FROM [WF_FlowType] ");
-				strSql.Append("  where [FlowId]> ");
-                strSql.Append(" (select max ([FlowId]) from ");
+				strSql.Append("  where [FlowId] not in ");
+                strSql.Append(" (select [FlowId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [FlowId] from  ");
@@ -761,7 +761,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                 strSql.Append(" order by [SortOrder] asc,[FlowId] desc");
+                 strSql.Append(" order by [FlowId] desc");
             }
 
 			if (myConnectionString!=null && myConnectionString!="")
