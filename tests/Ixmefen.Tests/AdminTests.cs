@@ -45,6 +45,10 @@ namespace Ixmefen.Tests
             string answer = Web.LoggedIn().Post("/Services/LoginSystem.asmx/Invite", "{\"obj\":{\"Email\":\"" + to + "\",\"RealName\":\"h007a\"}}");
             Assert.Contains("\"IsOK\":true", answer);
             Assert.Contains(Messages(), f => File.ReadAllText(f).Contains("RCPT TO:<" + to + ">"));
+            // No invitation is mailed for a caller who has not logged in.
+            string other = "h007b-" + Guid.NewGuid().ToString("N") + "@localhost";
+            Assert.Contains("您未登陆系统！", new Web().Post("/Services/LoginSystem.asmx/Invite", "{\"obj\":{\"Email\":\"" + other + "\",\"RealName\":\"h007b\"}}"));
+            Assert.DoesNotContain(Messages(), f => File.ReadAllText(f).Contains("RCPT TO:<" + other + ">"));
         }
 
         [Fact]
@@ -111,6 +115,7 @@ namespace Ixmefen.Tests
             Assert.Equal("{\"d\":\"unlogin\"}", new Web().Post("/Services/Comman.asmx/rch", "{\"taskId\":1,\"value1\":\"x\",\"value2\":\"\",\"value3\":\"\"}"));
             Assert.Contains("Ixmefen_UserView", web.Post("/Services/Comman.asmx/GetDbTableList_noSysTem?jsoncallback=cb", "{\"GetDbTable\":false,\"GetView\":true}"));
             Assert.StartsWith("cb({\"Result\":\"DeptId,DeptCode,DeptName,", web.Post("/Services/Comman.asmx/tdj?jsoncallback=cb", "{\"dbTableName\":\"Ixmefen_Dept\",\"isView\":false}"));
+            Assert.Equal("{\"d\":null}", new Web().Post("/Services/Comman.asmx/tdj?jsoncallback=cb", "{\"dbTableName\":\"Ixmefen_Dept\",\"isView\":false}"));
             Assert.Contains("\"Text\":\"办公\"", web.Post("/Services/Comman.asmx/dwgList"));
         }
 

@@ -55,6 +55,8 @@ namespace Ixmefen.Tests
             System.Func<string, string, string> productIds = (page, search) => string.Join(",", Regex.Matches(web.Post("/Services/FormHelp.asmx/GetListForm_DataJson",
                 "{\"sqlCdtn\":{\"EntId\":9000,\"PageSize\":2,\"CurrentPage\":" + page + search + "},\"TypeId\":1}"), "ProductId\\\\\":(\\d+)").Cast<Match>().Select(m => m.Groups[1].Value));
             Assert.Equal("9000,9001", productIds("1", ""));
+            // The key, which no listed field holds, is written as a quoted JSON name like the fields.
+            Assert.Contains(",\\\"ProductId\\\":9000", web.Post("/Services/FormHelp.asmx/GetListForm_DataJson", "{\"sqlCdtn\":{\"EntId\":9000,\"PageSize\":2,\"CurrentPage\":1},\"TypeId\":1}"));
             Assert.Equal("9002", productIds("2", ""));
             Assert.Equal("9001", productIds("1", ",\"SqlParamList\":[{\"FieldName\":\"ProductName\",\"Value\":\"鼠\",\"DataTypeId\":2,\"Length\":50}]"));
         }

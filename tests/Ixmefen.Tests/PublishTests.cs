@@ -20,6 +20,9 @@ namespace Ixmefen.Tests
             web.Post(Service + "Seturo", "{\"Auto\":true}");
             Assert.Equal("{\"d\":true}", web.Post(Service + "gwz"));
             Assert.Equal("{\"d\":null}", new Web().Post(Service + "sck"));
+            // The system key is neither read nor set without a login.
+            Assert.Equal("{\"d\":null}", new Web().Post(Service + "bhsKey"));
+            Assert.Equal("{\"d\":false}", new Web().Post(Service + "SetSystemKey", "{\"SystemKey\":\"\"}"));
         }
 
         [Fact]
