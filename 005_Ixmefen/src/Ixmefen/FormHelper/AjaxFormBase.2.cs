@@ -181,7 +181,7 @@ namespace Ixmefen.FormHelper
                             {
                                 DataSet temp_DS = ds.drs_FormDataSource;
 
-                                FormCtrlValue = temp_DS.Tables[0].Rows[0][temp_Ary.GetValue(1).ToString().Trim()].ToString();
+                                FormCtrlValue = temp_DS.Tables[0].Rows.Count > 0 ? temp_DS.Tables[0].Rows[0][temp_Ary.GetValue(1).ToString().Trim()].ToString() : "";
 
                                 if (FormFieldObj.FieldDataTypeId == 5)
                                 {
@@ -313,7 +313,7 @@ namespace Ixmefen.FormHelper
                         if (SystemVariables[k].Trim() != "")
                         {
                             SystemVariablesResult = Ixmefen.BLL.GalroliaHelper.ReplaceSystemVariable(SystemVariables[k].Trim(), EntId, KeyField, KeyFieldValue, MKeyFieldValue);
-                            FormCtrlValue = FormCtrlValue.Replace(SystemVariables[k], SystemVariablesResult);
+                            FormCtrlValue = FormCtrlValue.Replace(SystemVariables[k].Trim(), SystemVariablesResult);
                         }
                     }
                 }
