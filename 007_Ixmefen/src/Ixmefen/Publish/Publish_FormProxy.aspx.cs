@@ -40,7 +40,7 @@ namespace Ixmefen.Publish
             context.Response.Write(strPackFunName + "([ { name:\"John\"}])");
         }
 
-        private static bool IsCallbackName(string name)
+        internal static bool IsCallbackName(string name)
         {
             if (string.IsNullOrEmpty(name))
                 return false;

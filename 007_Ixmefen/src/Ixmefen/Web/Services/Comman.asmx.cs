@@ -456,12 +456,7 @@ namespace Ixmefen.Web.Services
 
         private static string SafeCallback(string name)
         {
-            if (string.IsNullOrEmpty(name))
-                return "";
-            foreach (char c in name)
-                if (!(char.IsLetterOrDigit(c) || c == '_' || c == '$' || c == '.'))
-                    return "";
-            return name;
+            return Ixmefen.Publish.Publish_FormProxy.IsCallbackName(name) ? name : "";
         }
 
         [WebMethod]

@@ -147,8 +147,7 @@ namespace Ixmefen.Web.Services
                 string newFileCmpPath = null;
                 foreach (Ixmefen.Model.Ixmefen_Document doc in fileList)
                 {
-                    string docName = doc.NewGuid + doc.FileName;
-                    if ((docName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0) || (docName.Trim() == "..") || (docName.Trim() == "."))
+                    if (!WeiBo.IsPlainFileName(doc.NewGuid + doc.FileName))
                     {
                         return null;
                     }

@@ -232,7 +232,7 @@ namespace Ixmefen.Web.Services
 
         }
 
-        private static bool IsPlainFileName(string name)
+        internal static bool IsPlainFileName(string name)
         {
             if (string.IsNullOrEmpty(name) || name == "." || name == "..")
                 return false;
