@@ -153,8 +153,8 @@ namespace App.Cryptography
                 BigNum pMinusOne = (BigNum)Subtract(ComponentD, ToLargeNumber(1));
                 BigNum qMinusOne = (BigNum)Subtract(ComponentC, ToLargeNumber(1));
                 BigNum phi = pMinusOne * qMinusOne;
-                BigNum remainder = ComponentB.Gcd(phi);
-                if (IsNotEqualToUInt(remainder, 1u))
+                BigNum divisor = ComponentB.Gcd(phi);
+                if (IsNotEqualToUInt(divisor, 1u))
                 {
                     return false;
                 }
