@@ -323,6 +323,7 @@ namespace App.Configuration {
                         // When no '\n' follows, the backslash and the run (minus any '\r') are
                         // kept in the value as they were read.
                         valueBuffer.Append(continuation.ToString());
+                        continue;
                     }
                     if (allowComments && Jd558j87Z(ch))
                     {
