@@ -15,6 +15,7 @@ namespace Ixmefen.Cache
     public partial class Caches
     {
         private static object syncRoot;
+        private static readonly object strategyLock = new object();
         private static Regex identifierPattern;
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -39,11 +40,20 @@ namespace Ixmefen.Cache
             obj.TimeOut = OutTime;
             // The strategy carrying OutTime is applied to the shared cache only for the add below,
             // so the entry is stored with that timeout.
-            ApplyCacheStrategy(vlCache, obj);
-            vlCache.AddObject(Key, dt);
-            // The default strategy is put back straight after the add, so later adds through the
-            // same cache do not pick up this OutTime.
-            ApplyDefaultCacheStrategy(vlCache);
+            lock (strategyLock)
+            {
+                ApplyCacheStrategy(vlCache, obj);
+                try
+                {
+                    vlCache.AddObject(Key, dt);
+                }
+                finally
+                {
+                    // The default strategy is put back straight after the add, so later adds through the
+                    // same cache do not pick up this OutTime.
+                    ApplyDefaultCacheStrategy(vlCache);
+                }
+            }
         }
         #endregion
 
