@@ -40,7 +40,7 @@ namespace HtmlTableParsing
 					{
 						// The whole range up to the closing token is skipped, and no record is
 						// made for it.
-						num = j + 1;
+						num = j;
 						break;
 					}
 					int next = ReadTable(ref list, aResult, num, j);
