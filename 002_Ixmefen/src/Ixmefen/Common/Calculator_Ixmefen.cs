@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
+using System.Globalization;
 
 namespace Ixmefen.Common
 {
@@ -36,7 +37,7 @@ namespace Ixmefen.Common
                 }
                 else
                 {
-                    retVal = Convert.ToDouble(op);
+                    retVal = Convert.ToDouble(op, CultureInfo.InvariantCulture);
                     addDoStack(retVal);
                 }
             }
@@ -118,6 +119,10 @@ namespace Ixmefen.Common
                 else if (op == "^")
                 {
                     addDoStack(Math.Pow(op1, op2));
+                }
+                else if (op == "%")
+                {
+                    addDoStack(op1 % op2);
                 }
             }
             else
