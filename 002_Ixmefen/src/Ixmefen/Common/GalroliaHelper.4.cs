@@ -39,13 +39,13 @@ namespace Ixmefen.Common
 			
 			// 去掉('/"),(;),({0})
 			// eg.sqlPassortNo = "22";delete from sysobjects where name like '%
-			strSql  = Regex.Replace(strSql,"\\\"",  "'",RegexOptions.IgnoreCase); 
+			strSql  = Regex.Replace(strSql,"\\\"",  "",RegexOptions.IgnoreCase); 
 			strSql  = Regex.Replace(strSql,";",  "",RegexOptions.IgnoreCase);
             strSql  = Regex.Replace(strSql,"\\{0\\}",  "",RegexOptions.IgnoreCase);
             
 
 			// 过滤掉如下关键字
-			strSql  = Regex.Replace(strSql,"and",  "",RegexOptions.IgnoreCase); 
+			strSql  = Regex.Replace(strSql,"\\band\\b",  "",RegexOptions.IgnoreCase); 
 			strSql  = Regex.Replace(strSql,"exec",  "",RegexOptions.IgnoreCase); 
 			strSql  = Regex.Replace(strSql,"execute",  "",RegexOptions.IgnoreCase); 
 			strSql  = Regex.Replace(strSql,"insert",  "",RegexOptions.IgnoreCase); 
@@ -169,18 +169,18 @@ namespace Ixmefen.Common
 			strValue  = Regex.Replace(strValue,"CREATE",  "",RegexOptions.IgnoreCase); 
 			         
 			// 过滤掉如下关键字
-			strValue  = Regex.Replace(strValue,"nd",  "",RegexOptions.IgnoreCase); 
-			strValue  = Regex.Replace(strValue,"tec",  "",RegexOptions.IgnoreCase); 
-			strValue  = Regex.Replace(strValue,"tute",  "",RegexOptions.IgnoreCase); 
-			strValue  = Regex.Replace(strValue,"sert",  "",RegexOptions.IgnoreCase); 
-			strValue  = Regex.Replace(strValue,"use",  "",RegexOptions.IgnoreCase); 
-			strValue  = Regex.Replace(strValue,"elete",  "",RegexOptions.IgnoreCase); 
-			strValue  = Regex.Replace(strValue,"date",  "",RegexOptions.IgnoreCase); 
-			strValue  = Regex.Replace(strValue,"ster..",  "",RegexOptions.IgnoreCase); 
-			strValue  = Regex.Replace(strValue,"xtend",  "",RegexOptions.IgnoreCase); 
-			strValue  = Regex.Replace(strValue,"hell",  "",RegexOptions.IgnoreCase); 
-			strValue  = Regex.Replace(strValue,"ects",  "",RegexOptions.IgnoreCase); 
-			strValue  = Regex.Replace(strValue,"ask",  "",RegexOptions.IgnoreCase);
+			strValue  = Regex.Replace(strValue,"\\band\\b",  "",RegexOptions.IgnoreCase); 
+			strValue  = Regex.Replace(strValue,"\\bexec\\b",  "",RegexOptions.IgnoreCase); 
+			strValue  = Regex.Replace(strValue,"\\bexecute\\b",  "",RegexOptions.IgnoreCase); 
+			strValue  = Regex.Replace(strValue,"\\binsert\\b",  "",RegexOptions.IgnoreCase); 
+			strValue  = Regex.Replace(strValue,"\\buse\\b",  "",RegexOptions.IgnoreCase); 
+			strValue  = Regex.Replace(strValue,"\\bdelete\\b",  "",RegexOptions.IgnoreCase); 
+			strValue  = Regex.Replace(strValue,"\\bupdate\\b",  "",RegexOptions.IgnoreCase); 
+			strValue  = Regex.Replace(strValue,"\\bmaster\\.\\.",  "",RegexOptions.IgnoreCase); 
+			strValue  = Regex.Replace(strValue,"\\bsp_addextendedproc\\b",  "",RegexOptions.IgnoreCase); 
+			strValue  = Regex.Replace(strValue,"\\bxp_cmdshell\\b",  "",RegexOptions.IgnoreCase); 
+			strValue  = Regex.Replace(strValue,"\\bsysobjects\\b",  "",RegexOptions.IgnoreCase); 
+			strValue  = Regex.Replace(strValue,"\\bsp_makewebtask\\b",  "",RegexOptions.IgnoreCase);
 			
             return strValue;
 		}
@@ -226,22 +226,22 @@ namespace Ixmefen.Common
                 strValue  = Regex.Replace(strValue,"CREATE",  "",RegexOptions.IgnoreCase); 
 
 			    // 过滤掉如下关键字
-			    strValue  = Regex.Replace(strValue,"nd ",  "",RegexOptions.IgnoreCase); 
-			    strValue  = Regex.Replace(strValue,"tec",  "",RegexOptions.IgnoreCase); 
-			    strValue  = Regex.Replace(strValue,"tute",  "",RegexOptions.IgnoreCase); 
-			    strValue  = Regex.Replace(strValue,"sert",  "",RegexOptions.IgnoreCase); 
-			    strValue  = Regex.Replace(strValue,"use",  "",RegexOptions.IgnoreCase); 
-                strValue = Regex.Replace(strValue, "elect", "", RegexOptions.IgnoreCase);
-			    strValue  = Regex.Replace(strValue,"elete",  "",RegexOptions.IgnoreCase); 
-			    strValue  = Regex.Replace(strValue,"date",  "",RegexOptions.IgnoreCase); 
-			    strValue  = Regex.Replace(strValue,"ster..",  "",RegexOptions.IgnoreCase); 
-			    strValue  = Regex.Replace(strValue,"xtend",  "",RegexOptions.IgnoreCase); 
-			    strValue  = Regex.Replace(strValue,"hell",  "",RegexOptions.IgnoreCase); 
-			    strValue  = Regex.Replace(strValue,"ects",  "",RegexOptions.IgnoreCase); 
-			    strValue  = Regex.Replace(strValue,"ask",  "",RegexOptions.IgnoreCase);
+			    strValue  = Regex.Replace(strValue,"\\band\\b",  "",RegexOptions.IgnoreCase); 
+			    strValue  = Regex.Replace(strValue,"\\bexec\\b",  "",RegexOptions.IgnoreCase); 
+			    strValue  = Regex.Replace(strValue,"\\bexecute\\b",  "",RegexOptions.IgnoreCase); 
+			    strValue  = Regex.Replace(strValue,"\\binsert\\b",  "",RegexOptions.IgnoreCase); 
+			    strValue  = Regex.Replace(strValue,"\\buse\\b",  "",RegexOptions.IgnoreCase); 
+                strValue = Regex.Replace(strValue, "\\bselect\\b", "", RegexOptions.IgnoreCase);
+			    strValue  = Regex.Replace(strValue,"\\bdelete\\b",  "",RegexOptions.IgnoreCase); 
+			    strValue  = Regex.Replace(strValue,"\\bupdate\\b",  "",RegexOptions.IgnoreCase); 
+			    strValue  = Regex.Replace(strValue,"\\bmaster\\.\\.",  "",RegexOptions.IgnoreCase); 
+			    strValue  = Regex.Replace(strValue,"\\bsp_addextendedproc\\b",  "",RegexOptions.IgnoreCase); 
+			    strValue  = Regex.Replace(strValue,"\\bxp_cmdshell\\b",  "",RegexOptions.IgnoreCase); 
+			    strValue  = Regex.Replace(strValue,"\\bsysobjects\\b",  "",RegexOptions.IgnoreCase); 
+			    strValue  = Regex.Replace(strValue,"\\bsp_makewebtask\\b",  "",RegexOptions.IgnoreCase);
 
                 strValue = Regex.Replace(strValue, "nvarchar", "", RegexOptions.IgnoreCase); 
-                strValue = Regex.Replace(strValue, "for", "", RegexOptions.IgnoreCase); 
+                strValue = Regex.Replace(strValue, "\\bfor\\b", "", RegexOptions.IgnoreCase); 
             }
             else
             {
