@@ -67,12 +67,11 @@ namespace Ixmefen.Common
             {
                 return null;
             }
-            var serializer = new BinaryFormatter();
-            var ms = new MemoryStream();
-			serializer.Serialize(ms, ObjectInstance);
-			ms.Seek(0L, SeekOrigin.Begin);
-			DataRow[] result = (DataRow[])serializer.Deserialize(ms);
-			ms.Close();
+			DataRow[] result = new DataRow[ObjectInstance.Length];
+			for (int i = 0; i < ObjectInstance.Length; i++)
+			{
+				result[i] = Clone_DataRow(ObjectInstance[i]);
+			}
 			return result;
 		}
 
@@ -88,12 +87,9 @@ namespace Ixmefen.Common
             {
                 return null;
             }
-            var serializer = new BinaryFormatter();
-            var ms = new MemoryStream();
-			serializer.Serialize(ms, ObjectInstance);
-			ms.Seek(0L, SeekOrigin.Begin);
-			DataRow result = (DataRow)serializer.Deserialize(ms);
-			ms.Close();
+			DataTable table = ObjectInstance.Table.Clone();
+			table.ImportRow(ObjectInstance);
+			DataRow result = table.Rows[0];
 			return result;
 		}
 
