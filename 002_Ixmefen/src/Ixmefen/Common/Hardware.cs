@@ -26,9 +26,10 @@ namespace Ixmefen.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetClientMac()
         {
-            if (_clientMacAddress != null)
+            var cachedMac = _clientMacCache;
+            if (cachedMac != null && cachedMac.Item1 == Request.GetIP().ToString().Trim())
             {
-                return _clientMacAddress;
+                return cachedMac.Item2;
             }
 
             try
@@ -60,6 +61,7 @@ namespace Ixmefen.Common
                     }
                 }
                 _clientMacAddress = newMac;
+                _clientMacCache = Tuple.Create(ip.ToString().Trim(), newMac);
                 return newMac;
             }
             catch (System.Exception)
@@ -473,6 +475,8 @@ namespace Ixmefen.Common
 		}
 
 		private static string _clientMacAddress;
+
+		private static Tuple<string, string> _clientMacCache;
 
 		private static string _macAddress;
 
