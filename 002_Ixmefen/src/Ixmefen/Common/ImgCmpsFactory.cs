@@ -109,7 +109,7 @@ namespace Ixmefen.Common
 
             Bitmap toImg = null;
 
-            Graphics g;
+            Graphics g = null;
 
             try
             {
@@ -136,7 +136,18 @@ namespace Ixmefen.Common
             }
             catch (Exception)
             {
+                if (toImg != null)
+                {
+                    toImg.Dispose();
+                }
                 return null;
+            }
+            finally
+            {
+                if (g != null)
+                {
+                    g.Dispose();
+                }
             }
         }
 
@@ -164,13 +175,20 @@ namespace Ixmefen.Common
 
             g = Graphics.FromImage(ToImg);
 
-            g.Clear(Color.Transparent);
-            g.SmoothingMode = SmoothingMode.HighQuality;
-            g.InterpolationMode = InterpolationMode.High;
+            try
+            {
+                g.Clear(Color.Transparent);
+                g.SmoothingMode = SmoothingMode.HighQuality;
+                g.InterpolationMode = InterpolationMode.High;
 
-            g.DrawImage(fromImg, new Rectangle(0, 0, width, height),
-                        new Rectangle(0, 0, fm_width, fm_height),
-                        GraphicsUnit.Pixel);
+                g.DrawImage(fromImg, new Rectangle(0, 0, width, height),
+                            new Rectangle(0, 0, fm_width, fm_height),
+                            GraphicsUnit.Pixel);
+            }
+            finally
+            {
+                g.Dispose();
+            }
 
             return ToImg;
         }
