@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
@@ -94,13 +95,17 @@ namespace Ixmefen.Common
                 var s = string.Empty;
                 // DateTime, Guid and TimeSpan are written as their quoted ToString() text, without
                 // escaping.
-                if (obj is DateTime || obj is Guid || obj is TimeSpan)
+                if (obj == null)
+                {
+                    s = "null";
+                }
+                else if (obj is DateTime || obj is Guid || obj is TimeSpan)
                 {
                     s = "\"" + obj.ToString() + "\"";
                 }
                 else if (obj is string)
                 {
-                    s = "\"" + ToJson((IEnumerable) obj.ToString()) + "\"";
+                    s = "\"" + FilterSpecial(obj.ToString()) + "\"";
                 }
                 else if (obj is IEnumerable)
                 {
@@ -108,10 +113,10 @@ namespace Ixmefen.Common
                 }
                 else
                 {
-                    s = ToJson((IEnumerable) obj.ToString());
+                    s = StringFormat(Convert.ToString(obj, CultureInfo.InvariantCulture), obj.GetType());
                 }
 
-                text = string.Concat(text, "\"", ToJson((IEnumerable) properties[j].Name), "\":", s, ",");
+                text = string.Concat(text, "\"", FilterSpecial(properties[j].Name), "\":", s, ",");
             }
 
             // The trailing comma is dropped; a type with no public properties gives {}.
@@ -131,7 +136,7 @@ namespace Ixmefen.Common
             {
                 // current is typed object here, so this binds to ToJson(object) at compile time.
                 // Nested sequences are reached through the IEnumerable branch inside it.
-                text = text + ToJson(current) + ",";
+                text = text + (current is string ? "\"" + FilterSpecial((string) current) + "\"" : ToJson(current)) + ",";
             }
 
             // An empty sequence gives [].
@@ -149,7 +154,7 @@ namespace Ixmefen.Common
             var text = "[";
             foreach (var current in array)
             {
-                text = text + ToJson((IEnumerable) current.ToString()) + ",";
+                text = text + "\"" + FilterSpecial(current.ToString()) + "\"" + ",";
             }
 
             if (text.EndsWith(","))
@@ -173,7 +178,7 @@ namespace Ixmefen.Common
                 {
                     var columnName = dt.Columns[j].ColumnName;
                     // DBNull.ToString() is empty, so null cells reach StringFormat as "".
-                    var text = rows[i][j].ToString();
+                    var text = CellText(rows[i][j]);
                     var type = dt.Columns[j].DataType;
                     stringBuilder.Append("\"" + columnName + "\":");
                     text = StringFormat(text, type);
@@ -227,7 +232,7 @@ namespace Ixmefen.Common
                     stringBuilder.Append(string.Concat("\"",
                         dt.Columns[j].ColumnName.ToString(),
                         "\":",
-                        StringFormat(dt.Rows[i][j].ToString(), type)));
+                        StringFormat(CellText(dt.Rows[i][j]), type)));
                     if (j < dt.Columns.Count - 1)
                     {
                         stringBuilder.Append(",");
@@ -257,7 +262,7 @@ namespace Ixmefen.Common
                 {
                     var type = dataReader.GetFieldType(i);
                     var name = dataReader.GetName(i);
-                    var text = dataReader[i].ToString();
+                    var text = CellText(dataReader[i]);
                     stringBuilder.Append("\"" + name + "\":");
                     text = StringFormat(text, type);
                     if (i >= dataReader.FieldCount - 1)
@@ -296,7 +301,7 @@ namespace Ixmefen.Common
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 var stringBuilder = new StringBuilder();
-                stringBuilder.Append("[");
+                stringBuilder.Append("{");
                 foreach (DataTable dataTable in ds.Tables)
                 {
                     if (dataTable == null || dataTable.Rows.Count <= 0)
@@ -311,7 +316,7 @@ namespace Ixmefen.Common
 
                 // At least one table was appended, so this always strips the trailing comma.
                 stringBuilder.Remove(stringBuilder.Length - 1, 1);
-                stringBuilder.Append("]");
+                stringBuilder.Append("}");
                 result = stringBuilder.ToString();
             }
             else
@@ -320,6 +325,13 @@ namespace Ixmefen.Common
             }
 
             return result;
+        }
+
+        private static string CellText(object cell)
+        {
+            return cell is double || cell is float || cell is decimal
+                ? Convert.ToString(cell, CultureInfo.InvariantCulture)
+                : cell.ToString();
         }
 
         /// <summary>
@@ -508,7 +520,7 @@ namespace Ixmefen.Common
                 stringBuilder3.Append("[");
                 for (var j = 0; j < dt.Columns.Count; j++)
                 {
-                    var text = rows[i][j].ToString();
+                    var text = CellText(rows[i][j]);
                     var type = dt.Columns[j].DataType;
                     text = StringFormat(text, type);
                     if (j >= dt.Columns.Count - 1)
