@@ -158,7 +158,7 @@ public static void RenderJson(StringBuilder builder, object obj)
 			||	obj is decimal 
 			)
 			{
-				builder.Append(obj.ToString());
+				builder.Append(Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture));
 			}
 			//bool
 			else if(obj is bool)
@@ -281,7 +281,7 @@ public static string TransferCharForXML(string s)
 			for(i=0; i<len; i++)
 			{
 				c = str[i];
-				if((c >= '\t' && c <= '\r') || c == '"' || c == '\'' || c == '<' || c == '>' || c == '\\') //输出转义字符
+				if((c >= '\t' && c <= '\r') || c == '"' || c == '\'' || c == '<' || c == '>' || c == '\\' || c == '&') //输出转义字符
 				{   
 					// Writes a decimal character reference; for example, '<' becomes &#60;.
 					builder.AppendFormat("&#{0};",((int)c));
@@ -315,11 +315,11 @@ public static string ReplaceChar(Match match)
             char c;
             if(match.Length==4)
 			{ 
-				i = ushort.Parse (match.Value.Substring (2, 2), System.Globalization.NumberStyles.HexNumber);
+				i = ushort.Parse (match.Value.Substring (2, 2), System.Globalization.NumberStyles.Integer);
 			}
             else
 			{ 
-				i = ushort.Parse (match.Value.Substring (2, 4), System.Globalization.NumberStyles.HexNumber);
+				i = ushort.Parse (match.Value.Substring (2, 2), System.Globalization.NumberStyles.Integer);
 			}
             //转换为字符    
             c = Convert.ToChar(i);
