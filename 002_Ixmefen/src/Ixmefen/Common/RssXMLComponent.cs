@@ -69,7 +69,7 @@ namespace Ixmefen.Common
                         {
                             if (SourceDataTable.Select(ParentField + "=" + Convert.ToString(row[Key])).Length >= 0)
                             {
-                                BulidXmlTree(xmlEle, Convert.ToString(row["id"]).Trim());
+                                BulidXmlTree(xmlEle, Convert.ToString(row[Key]).Trim());
                             }
                             else
                             {
@@ -135,7 +135,7 @@ namespace Ixmefen.Common
                         {
                             if (SourceDataTable.Select(ParentField + "=" + Convert.ToString(row[Key])).Length >= 0)
                             {
-                                BulidXmlTree(xmlEle, Convert.ToString(row["id"]).Trim());
+                                BulidXmlTree(xmlEle, Convert.ToString(row[Key]).Trim());
                             }
                             else
                             {
