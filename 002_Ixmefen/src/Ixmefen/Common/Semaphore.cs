@@ -90,6 +90,7 @@ namespace Ixmefen.Common
             try
             {
                 currentCount = count;
+                Monitor.PulseAll(syncRoot);
             }
             finally
             {
