@@ -73,7 +73,7 @@ namespace Ixmefen.Common
          private const int no_error = 0;
          private long oldIdleTime;
          private long oldSystemTime;
-         private double processors;
+         private double processors = Environment.ProcessorCount;
 
          [DllImport("ntdll")]
          private static extern int NtQuerySystemInformation(int infoClass, byte[] info, int length, IntPtr returnLength);
