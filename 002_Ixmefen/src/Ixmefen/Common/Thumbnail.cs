@@ -270,6 +270,7 @@ namespace Ixmefen.Common
             }
             finally
             {
+                dstImage.Dispose();
                 srcImage.Dispose();
             }
         }
