@@ -13,7 +13,7 @@ namespace Ixmefen.Common
  
     public class TreeNodeComponent : XMLComponent
     {
-        string ExportStr = "<TreeNode ExportDate=\"{0}\" Encode=\"{1}\" Xsl=\"{2}\" Version=\"{3}\" Title=\"{4}\">";
+        string ExportStr = "<TreeNode ExportDate=\"{0}\" Encode=\"{1}\" Xsl=\"{2}\" Version=\"{3}\" Title=\"{4}\"></TreeNode>";
         /// <summary>
         /// 返回XML字符串
         /// </summary>
