@@ -105,11 +105,11 @@ namespace Ixmefen.Common
 					// is why index 1 refers to it.
 					document.Application.ActiveDocument.InlineShapes[1].Width = 100f;
 					document.Application.ActiveDocument.InlineShapes[1].Height = 100f;
+					// Converting to a floating shape is what lets square wrapping take effect; inline
+					// shapes ignore wrap settings.
+					Shape shape = document.Application.ActiveDocument.InlineShapes[1].ConvertToShape();
+					shape.WrapFormat.Type = WdWrapType.wdWrapSquare;
 				}
-				// Converting to a floating shape is what lets square wrapping take effect; inline
-				// shapes ignore wrap settings.
-				Shape shape = document.Application.ActiveDocument.InlineShapes[1].ConvertToShape();
-				shape.WrapFormat.Type = WdWrapType.wdWrapSquare;
 				table.Cell(12, 1).Range.Text = Resources2.StringTable.A4mxlFpkj(47308);
 				table.Cell(12, 1).Merge(table.Cell(12, 3));
 				// Passing Missing appends the row at the end, so the 12-row table becomes 13 rows.
@@ -471,8 +471,9 @@ namespace Ixmefen.Common
 			{
 				document = applicationClass.Documents.Open(ref filename, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
 				Table table = document.Tables[1];
-				// True means only that the insert call did not throw.
-				table.Cell(rowIndex, colIndex).Range.InsertParagraphAfter();
+				// True means only that the update and save calls did not throw.
+				table.Cell(rowIndex, colIndex).Range.Text = content;
+				document.Save();
 				result = true;
 			}
 			catch
