@@ -29,6 +29,8 @@ namespace Microsoft.Office.Interop.Word
 
         public InlineShapes InlineShapes { get; set; }
 
+        public Sections Sections { get; set; }
+
         public int MoveDown(ref object p1, ref object p2, ref object p3)
         {
             throw WordNotAvailable.Error();

@@ -322,7 +322,7 @@ namespace compass.Common
 			}
 			else if(strType=="S")
 			{
-				m_WordApp.Selection.Font.Subscript=0;
+				m_WordApp.Selection.Font.Subscript=1;
 			}
 		}
 
@@ -407,9 +407,9 @@ namespace compass.Common
             object unit;
             object Direction;
         
-			unit = WdUnits.wdTable;
+			unit = WdGoToItem.wdGoToTable;
             Direction = WdGoToDirection.wdGoToFirst;
-            object nxtsel = 1;
+            object nxtsel = ntable;
             m_WordApp.Selection.GoTo(ref unit, ref Direction, ref nxtsel, ref missobj);
 		
 			// Clears leftover format criteria so that later Find calls search on text alone.
@@ -479,7 +479,12 @@ namespace compass.Common
 					return;
 			}
 
-			m_WordApp.Selection.HeaderFooter.PageNumbers.Add(ref objAlignment,ref objFirstPage);	
+			HeaderFooter headerFooter;
+			if(bHeader)
+				headerFooter = m_WordApp.Selection.Sections[1].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary];
+			else
+				headerFooter = m_WordApp.Selection.Sections[1].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary];
+			headerFooter.PageNumbers.Add(ref objAlignment,ref objFirstPage);	
 		}
 
 
@@ -553,10 +558,6 @@ namespace compass.Common
 				ref missing, ref missing, ref replaceText,
 				ref Replace, ref missing, ref missing,
 				ref missing, ref missing);
-
-			object range = 1;
-			object oEnd = 1;
-			m_WordApp.Selection.Delete(ref range, ref oEnd);
 		}
 
 
