@@ -770,7 +770,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where "+strWhere);
                 }
 
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [cd]");
 
              }
             else
@@ -792,15 +792,15 @@ namespace Ixmefen.DAL
                     else strSql.Append(" [EW_fscom] ");
 
 
-                    strSql.Append(") as T ");
+                    strSql.Append(" order by [cd]) as T ");
                     strSql.Append(" ) ");
 
                     if (!Utils.StrIsNullOrEmpty(strWhere))
                     {
-                        strSql.Append(" and "+strWhere);
+                        strSql.Append(" and (" + strWhere + ")");
                     }
 
-                    strSql.Append(OrderByStr);
+                    strSql.Append(" order by [cd]");
                 
             }
 
@@ -862,7 +862,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" " + strSort);
@@ -925,7 +925,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" order by [cd] desc");
