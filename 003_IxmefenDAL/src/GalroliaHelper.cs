@@ -1011,7 +1011,7 @@ namespace Ixmefen.DAL
                         if (row["ParamType"].ToString() == "1")
                         {
                             if (HttpContext.Current.Request.QueryString[row["ParameterName"].ToString().Trim()] != null)
-                                SqlStr = SqlStr.Replace(row["ParameterName"].ToString(), HttpContext.Current.Request.QueryString[row["ParameterName"].ToString().Trim()].Trim().Replace("'", "''"));
+                                SqlStr = ReplaceQueryValue(SqlStr, row["ParameterName"].ToString(), HttpContext.Current.Request.QueryString[row["ParameterName"].ToString().Trim()].Trim());
                         }
                         else
                             SqlStr = SqlStr.Replace(row["ParameterName"].ToString(), row["ParameterValue"].ToString());
@@ -1020,6 +1020,35 @@ namespace Ixmefen.DAL
             }
 
             return SqlStr.Trim();
+        }
+
+        private static string ReplaceQueryValue(string sql, string name, string value)
+        {
+            if (name.Length == 0)
+                return sql.Replace(name, value);
+            decimal num;
+            bool isNumber = decimal.TryParse(value, System.Globalization.NumberStyles.AllowDecimalPoint,
+                                             System.Globalization.CultureInfo.InvariantCulture, out num);
+            string quoted = value.Replace("'", "''");
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            int quotes = 0;
+            int start = 0;
+            int pos = sql.IndexOf(name, StringComparison.Ordinal);
+            while (pos >= 0)
+            {
+                for (int k = start; k < pos; k++)
+                    if (sql[k] == '\'')
+                        quotes++;
+                sb.Append(sql, start, pos - start);
+                if (quotes % 2 == 1 || isNumber)
+                    sb.Append(quoted);
+                else
+                    sb.Append("'").Append(quoted).Append("'");
+                start = pos + name.Length;
+                pos = sql.IndexOf(name, start, StringComparison.Ordinal);
+            }
+            sb.Append(sql, start, sql.Length - start);
+            return sb.ToString();
         }
 
         public static string SQLReplaceAll(string SqlStr, int EntId, string KeyFieldName, string KeyFieldValue, string MKeyFieldValue)
