@@ -649,7 +649,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append( " where " + strWhere );
                 }
-                strSql.Append( "" );
+                strSql.Append( " order by [DyId]" );
             }
             else
             {
@@ -668,13 +668,13 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append( " [Ixmefen_Diary] " );
-                strSql.Append( ") as T " );
+                strSql.Append( " order by [DyId]) as T " );
                 strSql.Append( " ) " );
                 if ( !Utils.StrIsNullOrEmpty( strWhere ) )
                 {
-                    strSql.Append( " and " + strWhere );
+                    strSql.Append( " and (" + strWhere + ")" );
                 }
-                strSql.Append( "" );
+                strSql.Append( " order by [DyId]" );
             }
             if ( myConnectionString != null && myConnectionString != "" )
                 return Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString( strSql.ToString() , myConnectionString );
@@ -723,7 +723,7 @@ namespace Ixmefen.DAL
                 strSql.Append( " " + strSort + ") " );
                 if ( !Utils.StrIsNullOrEmpty( strWhere ) )
                 {
-                    strSql.Append( " and " + strWhere );
+                    strSql.Append( " and (" + strWhere + ")" );
                 }
                 strSql.Append( " " + strSort );
             }
@@ -773,7 +773,7 @@ namespace Ixmefen.DAL
                 strSql.Append( " order by  [DyId] desc) " );
                 if ( !Utils.StrIsNullOrEmpty( strWhere ) )
                 {
-                    strSql.Append( " and " + strWhere );
+                    strSql.Append( " and (" + strWhere + ")" );
                 }
                 strSql.Append( " order by [DyId] desc" );
             }
