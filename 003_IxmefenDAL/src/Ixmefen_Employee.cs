@@ -975,7 +975,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [" + KeyField + "]");
             }
             else
             {
@@ -994,13 +994,13 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_Employee] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by [" + KeyField + "]) as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [" + KeyField + "]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(),myConnectionString);
@@ -1056,7 +1056,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" "+strSort);
             }
@@ -1114,7 +1114,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [" + KeyField + "] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by  [" + KeyField + "] desc");
             }
@@ -1414,8 +1414,8 @@ namespace Ixmefen.DAL
             strSql.Append(" FROM [Ixmefen_Employee] ");
             strSql.Append(" where [EmployeeCode]=@EmployeeCode");
             SqlParameter[] parameters = {
-					new SqlParameter("@EmployeeCode", SqlDbType.Int)			};
-            parameters[0].Value = employeeCode;
+					new SqlParameter("@EmployeeCode", SqlDbType.VarChar, 50)			};
+            parameters[0].Value = employeeCode.ToString();
 
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.ExecuteReader(strSql.ToString(), myConnectionString, parameters);
@@ -1428,8 +1428,8 @@ namespace Ixmefen.DAL
         public static DataRow GetDataRow_byEmployeeCode(int employeeCode, string myConnectionString)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@EmployeeCode", SqlDbType.Int)			};
-            parameters[0].Value = employeeCode;
+					new SqlParameter("@EmployeeCode", SqlDbType.VarChar, 50)			};
+            parameters[0].Value = employeeCode.ToString();
             DataSet ds = GetList("[EmployeeCode]=@EmployeeCode", myConnectionString, parameters);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
@@ -1446,8 +1446,8 @@ namespace Ixmefen.DAL
         public static DataSet GetDataSet_byEmployeeCode(int employeeCode, string myConnectionString)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@EmployeeCode", SqlDbType.Int)			};
-            parameters[0].Value = employeeCode;
+					new SqlParameter("@EmployeeCode", SqlDbType.VarChar, 50)			};
+            parameters[0].Value = employeeCode.ToString();
             return GetList("[EmployeeCode]=@EmployeeCode", myConnectionString, parameters);
         }
         /// <summary>
@@ -1476,8 +1476,8 @@ namespace Ixmefen.DAL
             strSql.Append("delete  From [Ixmefen_Employee] ");
             strSql.Append(" where [EmployeeCode]=@EmployeeCode ");
             SqlParameter[] parameters = {
-					new SqlParameter("@EmployeeCode", SqlDbType.Int)			};
-            parameters[0].Value = employeeCode;
+					new SqlParameter("@EmployeeCode", SqlDbType.VarChar, 50)			};
+            parameters[0].Value = employeeCode.ToString();
 
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.ExecuteNonQuery(strSql.ToString(), myConnectionString, parameters);
