@@ -566,7 +566,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
 
-                strSql.Append(" ");
+                strSql.Append(" order by [PlugId]");
             }
             else
             {
@@ -586,13 +586,13 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_HomePagePlug] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by [PlugId]) as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" ");
+                strSql.Append(" order by [PlugId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")
@@ -645,7 +645,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -701,9 +701,9 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [PlugId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" order by [SortOrder] asc,[PlugId] desc");
+                strSql.Append(" order by [PlugId] desc");
             }
 
             if (myConnectionString != null && myConnectionString != "")
