@@ -636,7 +636,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [RId] ");
             }
             else
             { //用分页，稍微消耗点性能
@@ -654,13 +654,13 @@ namespace Ixmefen.DAL
                     strSql.Append(" (select * from [Ixmefen_IMRelationship] where " + strWhere + ") as bravovio_cn_table ");
                 }
                 else strSql.Append(" [Ixmefen_IMRelationship] ");
-                strSql.Append(OrderByStr + ") as T ");
+                strSql.Append(" order by [RId] ) as T ");
                 strSql.Append(" ) ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [RId] ");
             }
             if (myConnectionString != null && myConnectionString != "") return DBUtility.DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
             else return DBUtility.DbHelperSQL.Query(strSql.ToString());
@@ -708,7 +708,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -757,7 +757,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [RId] desc) ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [RId] desc");
             }
