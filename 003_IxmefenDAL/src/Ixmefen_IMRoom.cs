@@ -667,7 +667,7 @@ parameters[0].Value = roomId;
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [RoomId] ");
             }
             else
             {
@@ -687,13 +687,14 @@ parameters[0].Value = roomId;
                 }
                 else
                     strSql.Append(" [Ixmefen_IMRoom] ");
+                strSql.Append(" order by [RoomId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [RoomId] ");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -745,7 +746,7 @@ parameters[0].Value = roomId;
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -798,7 +799,7 @@ parameters[0].Value = roomId;
                 strSql.Append(" order by  [RoomId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [RoomId] desc");
             }
