@@ -714,7 +714,7 @@ namespace Ixmefen.DAL
             {
                 strSql.Append(" where " + strWhere);
             }
-            strSql.Append("" + OrderByStr + "");
+            strSql.Append(" order by [RId]");
         }
         else
         {
@@ -734,12 +734,13 @@ namespace Ixmefen.DAL
             else
                 strSql.Append(" [Ixmefen_IMRoomLgr] ");
 
-            strSql.Append(") as T ");
+            strSql.Append(" order by [RId]) as T ");
             strSql.Append(" ) ");
             if (!Utils.StrIsNullOrEmpty(strWhere))
             {
-                strSql.Append(" and " + strWhere);
+                strSql.Append(" and (" + strWhere + ")");
             }
+            strSql.Append(" order by [RId]");
             strSql.Append("" + OrderByStr + "");
         }
         if (myConnectionString != null && myConnectionString != "")
@@ -796,7 +797,7 @@ namespace Ixmefen.DAL
             strSql.Append(" " + strSort + ") ");
             if (!Utils.StrIsNullOrEmpty(strWhere))
             {
-                strSql.Append(" and " + strWhere);
+                strSql.Append(" and (" + strWhere + ")");
             }
             strSql.Append(" " + strSort + "");
         }
@@ -854,7 +855,7 @@ namespace Ixmefen.DAL
             strSql.Append(" order by  [RId] desc) ");
             if (!Utils.StrIsNullOrEmpty(strWhere))
             {
-                strSql.Append(" and " + strWhere);
+                strSql.Append(" and (" + strWhere + ")");
             }
             strSql.Append(" order by [RId] desc");
         }
