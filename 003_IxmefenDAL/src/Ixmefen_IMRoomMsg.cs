@@ -376,6 +376,8 @@ model.AccountId=Common.TypeConverter.StrToInt(dr["AccountId"].ToString().Trim())
             if (model.MsgContent == null )
                 return -1;
             System.Text.StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "")
+                strSql.Append(" select @MsgId ");
             SqlParameter[] parameters = GetSqlParameter(model);
             object obj = null;
             if (myConnectionString != null && myConnectionString != "")
@@ -688,7 +690,7 @@ model.AccountId=Common.TypeConverter.StrToInt(dr["AccountId"].ToString().Trim())
 				strSql.Append(" ) ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
                 strSql.Append(OrderByStr);
 			}
@@ -750,7 +752,7 @@ model.AccountId=Common.TypeConverter.StrToInt(dr["AccountId"].ToString().Trim())
 
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" " + strSort);
@@ -811,7 +813,7 @@ model.AccountId=Common.TypeConverter.StrToInt(dr["AccountId"].ToString().Trim())
                 
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [MsgId] desc");
             }
