@@ -586,7 +586,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(OrderByStr); // 排序
+                strSql.Append(" order by [NoteId]"); // 排序
             }
             else
             {
@@ -603,13 +603,13 @@ namespace Ixmefen.DAL
                     strSql.Append(" (select * from [Ixmefen_INote] where " + strWhere + ") as bravovio_cn_table ");
                 else
                     strSql.Append(" [Ixmefen_INote] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by [NoteId]) as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(OrderByStr); // 排序
+                strSql.Append(" order by [NoteId]"); // 排序
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -660,7 +660,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -711,7 +711,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [NoteId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [NoteId] desc");
             }
