@@ -502,6 +502,7 @@ namespace Ixmefen.DAL
         public static int Add(Ixmefen.Model.IReport_Run model, string strAddSQL,string myConnectionString)
         {
             StringBuilder strSQL = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSQL.Append(" select @EntId ");
             SqlParameter[] parameters = GetSqlParameter(model);
             object obj = null;
             if (myConnectionString != null && myConnectionString != "")
@@ -846,7 +847,7 @@ namespace Ixmefen.DAL
                 strSQL.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSQL.Append(" and " + strWhere);
+                    strSQL.Append(" and (" + strWhere + ")");
                 }
                 strSQL.Append(OrderByStr);
             }
@@ -904,7 +905,7 @@ namespace Ixmefen.DAL
                 strSQL.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSQL.Append(" and " + strWhere);
+                    strSQL.Append(" and (" + strWhere + ")");
                 }
                 strSQL.Append(" " + strSort);
             }
@@ -960,7 +961,7 @@ namespace Ixmefen.DAL
                 strSQL.Append(" order by  [EntId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSQL.Append(" and " + strWhere);
+                    strSQL.Append(" and (" + strWhere + ")");
                 }
                 strSQL.Append(" order by [EntId] desc");
             }
