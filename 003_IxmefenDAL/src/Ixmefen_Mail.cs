@@ -776,7 +776,7 @@ namespace Ixmefen.DAL
 			    {
 				    strSql.Append(" where " + strWhere);
 			    }
-			    strSql.Append(OrderByStr);
+			    strSql.Append(" order by [MailId]");
 		    }
 		    else
 		    {
@@ -795,13 +795,13 @@ namespace Ixmefen.DAL
 			    }
 			    else
 				    strSql.Append(" [Ixmefen_Mail] ");
-			    strSql.Append(") as T ");
+			    strSql.Append(" order by [MailId]) as T ");
 			    strSql.Append(" ) ");
 			    if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 			    {
-				    strSql.Append(" and " + strWhere);
+				    strSql.Append(" and (" + strWhere + ")");
 			    }
-			    strSql.Append(OrderByStr);
+			    strSql.Append(" order by [MailId]");
 		    }
             if (myConnectionString != null && myConnectionString != "")
     		    return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -860,7 +860,7 @@ namespace Ixmefen.DAL
 			    strSql.Append(" " + strSort + ") ");
 			    if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 			    {
-				    strSql.Append(" and " + strWhere);
+				    strSql.Append(" and (" + strWhere + ")");
 			    }
 			    strSql.Append(" " + strSort);
 		    }
@@ -919,7 +919,7 @@ namespace Ixmefen.DAL
 			    strSql.Append(" order by  [MailId] desc) ");
 			    if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 			    {
-				    strSql.Append(" and " + strWhere);
+				    strSql.Append(" and (" + strWhere + ")");
 			    }
 			    strSql.Append(" order by [MailId] desc");
 		    }
@@ -1076,7 +1076,7 @@ namespace Ixmefen.DAL
 		    StringBuilder strSql = new StringBuilder();
 		    strSql.Append("select  [MailId],[Title],[Body],[MailboxId],[fromAddr],[ToAddr],[CCAddress],[HTMLFormat],[SendUserId],[SenderUserName],[SendDate],[MailSize],[FolderId],[AttachmentFlag],[ReadFlag],[IsUrgency],[ReceiverUserIds],[ReceiverUserNames]   ");
 		    strSql.Append(" FROM [Ixmefen_Mail] ");
-		    strSql.Append(" where [SenderUserId]=@SenderUserId");
+		    strSql.Append(" where [SendUserId]=@SenderUserId");
 		    SqlParameter[] parameters = {
 					new SqlParameter("@SenderUserId", SqlDbType.Int)
 			};
@@ -1099,7 +1099,7 @@ namespace Ixmefen.DAL
 			};
 		    parameters[0].Value = senderUserId ;
 
-		    DataSet ds = GetList("[SenderUserId]=@SenderUserId", myConnectionString, parameters);
+		    DataSet ds = GetList("[SendUserId]=@SenderUserId", myConnectionString, parameters);
 		    DataRow[] drs = null;
 		    if (ds != null && ds.Tables.Count > 0)
 		    {
@@ -1119,7 +1119,7 @@ namespace Ixmefen.DAL
 					new SqlParameter("@SenderUserId", SqlDbType.Int)};
 		    parameters[0].Value = senderUserId ;
 
-		    return GetList("[SenderUserId]=@SenderUserId", myConnectionString, parameters);
+		    return GetList("[SendUserId]=@SenderUserId", myConnectionString, parameters);
 	    }
         /// <summary>
         /// 获得实体集对象，请勿在业务层使用，严格按照外键
@@ -1144,7 +1144,7 @@ namespace Ixmefen.DAL
 	    {
 		    StringBuilder strSql = new StringBuilder();
 		    strSql.Append("delete  From [Ixmefen_Mail] ");
-		    strSql.Append(" where [SenderUserId]=@SenderUserId ");
+		    strSql.Append(" where [SendUserId]=@SenderUserId ");
 		    SqlParameter[] parameters = {
 					new SqlParameter("@SenderUserId", SqlDbType.Int)
 			};
@@ -1165,7 +1165,7 @@ namespace Ixmefen.DAL
         /// <returns></returns>
 	    public static CommandInfo GetCommandInfo_Delete_bySenderUserId(int senderUserId) 
 	    {
-            string strSql_Delete = "delete  From [Ixmefen_Mail]  where [SenderUserId]=@SenderUserId ";
+            string strSql_Delete = "delete  From [Ixmefen_Mail]  where [SendUserId]=@SenderUserId ";
 		    SqlParameter[] parameters = {
 					new SqlParameter("@SenderUserId", SqlDbType.Int)
 			};
