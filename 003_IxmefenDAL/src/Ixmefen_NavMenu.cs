@@ -559,7 +559,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-				strSql.Append(OrderByStr);
+				strSql.Append(" order by [Id]");
             }
             else
             {
@@ -578,13 +578,13 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_NavMenu] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by [Id]) as T ");
                 strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
-				strSql.Append(OrderByStr);
+				strSql.Append(" order by [Id]");
             }
 
 			if(myConnectionString != null && myConnectionString != "")
@@ -633,7 +633,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 				strSql.Append(" " + strSort);
             }
@@ -683,9 +683,9 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [Id] desc) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" order by [SortOrder] asc,[Id] desc");
+                strSql.Append("  order by  [Id] desc");
             }
 
 			if(myConnectionString != null && myConnectionString != "")
