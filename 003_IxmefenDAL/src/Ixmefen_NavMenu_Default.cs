@@ -542,7 +542,7 @@ namespace Ixmefen.DAL
 				 {
 					sqlAll.Append(" where " + strWhere);
 				 }
-                    sqlAll.Append(OrderByStr);
+                    sqlAll.Append(" order by [Id]");
 			}
 			else
 			{
@@ -562,15 +562,15 @@ namespace Ixmefen.DAL
 				}
 				else
 				sqlAll.Append(" [Ixmefen_NavMenu_Default] ");
-				sqlAll.Append(") as T ");
+				sqlAll.Append(" order by [Id]) as T ");
 
 				sqlAll.Append(" ) ");
             
 				if(!Utils.StrIsNullOrEmpty(strWhere) )
 				{
-					sqlAll.Append(" and " + strWhere);
+					sqlAll.Append(" and (" + strWhere + ")");
 				}
-                sqlAll.Append(OrderByStr);
+                sqlAll.Append(" order by [Id]");
 			}
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(sqlAll.ToString(), myConnectionString);
@@ -618,7 +618,7 @@ namespace Ixmefen.DAL
                 sqlAll.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    sqlAll.Append(" and " + strWhere);
+                    sqlAll.Append(" and (" + strWhere + ")");
                 }
                 sqlAll.Append(" " + strSort);
             }
@@ -670,9 +670,9 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    sqlAll.Append(" and " + strWhere);
+                    sqlAll.Append(" and (" + strWhere + ")");
                 }
-                sqlAll.Append(" order by [SortOrder] asc,[Id] desc");
+                sqlAll.Append(" order by  [Id] desc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(sqlAll.ToString(), myConnectionString);
