@@ -673,6 +673,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where "+strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id] ");
             }
             else
             {
@@ -694,15 +695,17 @@ namespace Ixmefen.DAL
                 else
                     strSql.Append(" [Ixmefen_NewsPrivilege] ");
 
+                strSql.Append(" order by [Id] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and "+strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id] ");
             }
 
             if (myConnectionString != null && myConnectionString != "")
@@ -762,7 +765,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" " + strSort);
@@ -821,7 +824,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append("  order by  [Id] desc");
             }
