@@ -780,7 +780,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -800,13 +800,13 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_Publish] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by [Id]) as T ");
                 strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
 
             if (myConnectionString != null && myConnectionString != "")
@@ -860,7 +860,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -914,7 +914,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [Id] desc) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by  [Id] desc");
             }
@@ -1132,7 +1132,7 @@ namespace Ixmefen.DAL
 					new System.Data.SqlClient.SqlParameter("@PublishId", SqlDbType.VarChar,50),
 					new System.Data.SqlClient.SqlParameter("@ModuleTypeId", SqlDbType.Int),
 					new System.Data.SqlClient.SqlParameter("@EntId", SqlDbType.Int),
-					new System.Data.SqlClient.SqlParameter("@ReceiveUserName", SqlDbType.Int),
+					new System.Data.SqlClient.SqlParameter("@ReceiveUserName", SqlDbType.VarChar,50),
 					new System.Data.SqlClient.SqlParameter("@IsPublish", SqlDbType.Int)};
 
             parameters[0].Value = publishId;
@@ -1158,7 +1158,7 @@ namespace Ixmefen.DAL
 					new System.Data.SqlClient.SqlParameter("@PublishId", SqlDbType.VarChar,50),
 					new System.Data.SqlClient.SqlParameter("@ModuleTypeId", SqlDbType.Int),
 					new System.Data.SqlClient.SqlParameter("@EntId", SqlDbType.Int),
-					new System.Data.SqlClient.SqlParameter("@ReceiveUserName", SqlDbType.Int),
+					new System.Data.SqlClient.SqlParameter("@ReceiveUserName", SqlDbType.VarChar,50),
 					new System.Data.SqlClient.SqlParameter("@IsPublish", SqlDbType.Int)};
             parameters[0].Value = publishId;
             parameters[1].Value = moduleTypeId;
@@ -1184,7 +1184,7 @@ namespace Ixmefen.DAL
 					new System.Data.SqlClient.SqlParameter("@PublishId", SqlDbType.VarChar,50),
 					new System.Data.SqlClient.SqlParameter("@ModuleTypeId", SqlDbType.Int),
 					new System.Data.SqlClient.SqlParameter("@EntId", SqlDbType.Int),
-					new System.Data.SqlClient.SqlParameter("@ReceiveUserName", SqlDbType.Int),
+					new System.Data.SqlClient.SqlParameter("@ReceiveUserName", SqlDbType.VarChar,50),
 					new System.Data.SqlClient.SqlParameter("@IsPublish", SqlDbType.Int)};
             parameters[0].Value = publishId;
             parameters[1].Value = moduleTypeId;
@@ -1220,7 +1220,7 @@ namespace Ixmefen.DAL
 					new System.Data.SqlClient.SqlParameter("@PublishId", SqlDbType.VarChar,50),
 					new System.Data.SqlClient.SqlParameter("@ModuleTypeId", SqlDbType.Int),
 					new System.Data.SqlClient.SqlParameter("@EntId", SqlDbType.Int),
-					new System.Data.SqlClient.SqlParameter("@ReceiveUserName", SqlDbType.Int),
+					new System.Data.SqlClient.SqlParameter("@ReceiveUserName", SqlDbType.VarChar,50),
 					new System.Data.SqlClient.SqlParameter("@IsPublish", SqlDbType.Int)};
             parameters[0].Value = publishId;
             parameters[1].Value = moduleTypeId;
