@@ -506,11 +506,11 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_SearchItemInUser] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by [Id]) as T ");
                 strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append("");
             }
@@ -555,7 +555,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -607,9 +607,9 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [Id] desc) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" order by [SortOrder] asc,[Id] desc");
+                strSql.Append(" order by [Id] desc");
             }
             if (myConnectionString != null && myConnectionString != "") return Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString(strSql.ToString(),myConnectionString);
             else return Ixmefen.DBUtility.DbHelperSQL.Query(strSql.ToString());
