@@ -642,7 +642,7 @@ namespace Ixmefen.DAL
 
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -696,7 +696,7 @@ namespace Ixmefen.DAL
 
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" "+strSort);
 			}
@@ -750,9 +750,9 @@ namespace Ixmefen.DAL
 
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
-				strSql.Append(" order by [SortOrder] asc,["+KeyField+"] desc");
+				strSql.Append(" order by  ["+KeyField+"] desc");
 			}
 
 			if(myConnectionString!=null && myConnectionString!=""){
