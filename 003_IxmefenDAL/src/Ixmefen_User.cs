@@ -47,8 +47,8 @@ namespace Ixmefen.DAL
                 dt = ds.Tables[0];
             }
 
-            dt.DefaultView.RowFilter = " ltrim(rtrim([USERNAME]))='" + UserName.Trim() + "'  ";
-            return dt.DefaultView.Table;
+            DataView dv = new DataView(dt, " TRIM([USERNAME])='" + UserName.Trim().Replace("'", "''") + "'  ", "", DataViewRowState.CurrentRows);
+            return dv.ToTable();
         }
       
         /// <summary>    /// UserName   /// </summary>
@@ -63,8 +63,8 @@ namespace Ixmefen.DAL
                 dt = ds.Tables[0];
             }
 
-            dt.DefaultView.RowFilter = "UserName='" + UserName.Trim() + "' ";
-            return dt.DefaultView.Table;
+            DataView dv = new DataView(dt, "UserName='" + UserName.Trim().Replace("'", "''") + "' ", "", DataViewRowState.CurrentRows);
+            return dv.ToTable();
         }
 
         /// <summary>        /// UserName        /// </summary>
@@ -294,7 +294,7 @@ namespace Ixmefen.DAL
         public static int GetUserId(string UserName)
         {
             if (UserName == null || UserName.Trim() == "") return -1;
-            DataRow[] rows = Get_Ixmefen_User_BystrWhere("UserName='" + UserName.Trim() + "'");
+            DataRow[] rows = Get_Ixmefen_User_BystrWhere("UserName='" + UserName.Trim().Replace("'", "''") + "'");
             if(rows==null||rows.Length<1) return -1; else return Ixmefen.Common.TypeConverter.StrToInt(rows[0][KeyField].ToString());
         }
        /// <summary>
@@ -647,7 +647,7 @@ namespace Ixmefen.DAL
                 if (Common.Validator.IsValidInt2(i))
                     _ids += i.Trim() + ",";
             }
-            if (_ids.Length > 1 & _ids[_ids.Length - 1] == ',') _ids = _ids.Substring(0, _ids.Length - 1);
+            if (_ids.Length > 1 && _ids[_ids.Length - 1] == ',') _ids = _ids.Substring(0, _ids.Length - 1);
             SqlParameter[] parameters = {
 					new SqlParameter("@UserIds", SqlDbType.VarChar,6000)};
             parameters[0].Value = _ids;
@@ -1052,7 +1052,9 @@ namespace Ixmefen.DAL
             SqlParameter[] parameters = {
 					new SqlParameter("@UserId", SqlDbType.Int, 4)};
             parameters[0].Value = UserId;
-            return DbHelperSQL.ExecuteNonQuery("Ixmefen_User_DeleteInviteUser", parameters);
+            int ReturnValue = -1;
+            DbHelperSQL.RunProcedure("Ixmefen_User_DeleteInviteUser", parameters, out ReturnValue);
+            if (ReturnValue > 0) return true; else return false;
         }
 
         /// <summary>
@@ -1185,7 +1187,7 @@ namespace Ixmefen.DAL
         public static bool SetCanLogin(int userId, bool canLogin)
         {
             if (Common.GalroliaHelper.IsAdmin())
-                return DbHelperSQL.ExecuteNonQuery("update [Ixmefen_User] set [CanLogin]=(case when [CanLogin]=1 then 0 else 1 end) where  [UserId]=" + userId);
+                return DbHelperSQL.ExecuteNonQuery("update [Ixmefen_User] set [CanLogin]=" + (canLogin ? "1" : "0") + " where  [UserId]=" + userId);
             else
                 return false;
         }
