@@ -924,7 +924,7 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
                 strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and "+strWhere);
+                    strSql.Append(" and ("+strWhere+")");
                 }
                 strSql.Append(OrderByStr);//按照键排序
             }
@@ -987,7 +987,7 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
                 strSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -1048,7 +1048,7 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
                 strSql.Append(" order by  [InviteId] desc) ");//按照键排序
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [InviteId] desc");//按照键排序
             }
