@@ -625,12 +625,13 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_WLetter] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by [LId]) as T ");
 				strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
+                strSql.Append(" order by [LId] ");
 			}
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -679,7 +680,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" " + strSort + ") ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" " + strSort);
 			}
@@ -729,7 +730,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [LId] desc) ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" order by [LId] desc");
 			}
