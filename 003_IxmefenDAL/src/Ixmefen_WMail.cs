@@ -708,15 +708,15 @@ namespace Ixmefen.DAL
 				} 
 				else
 					strSql.Append(" [Ixmefen_WMail] ");
-				strSql.Append(") as T ");
+				strSql.Append(" order by [MId]) as T ");
 				strSql.Append(" ) ");
 				
 				if (Utils.StrIsNullOrEmpty(strWhere) == false)
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				} 
 				
-				strSql.Append(  ""+ 
+				strSql.Append(  (Utils.StrIsNullOrEmpty(OrderByStr) ? " order by [MId]" : "")+ 
                         OrderByStr);
 			}
 
@@ -768,7 +768,7 @@ namespace Ixmefen.DAL
 				
 				if (Utils.StrIsNullOrEmpty(strWhere) == false)
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				} 
 					
 				strSql.Append(" " +strSort);
@@ -821,7 +821,7 @@ namespace Ixmefen.DAL
 				
 				if (Utils.StrIsNullOrEmpty(strWhere) == false)
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				} 
 				strSql.Append(" order by [MId] desc");
 			}
