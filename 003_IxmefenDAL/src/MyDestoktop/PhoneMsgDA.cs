@@ -43,7 +43,7 @@ namespace Ixmefen.DAL.MyDestoktop
 			};
             paramList[0].Value = sn;
             paramList[1].Value = newPwd;
-            // Any exception from the call is discarded, so the caller cannot tell whether the
+            // Any exception from the call is passed on, so the caller can tell whether the
             // password changed.
             try
             {
@@ -51,6 +51,7 @@ namespace Ixmefen.DAL.MyDestoktop
             }
             catch
             {
+                throw;
             }
         }
 
@@ -70,6 +71,7 @@ namespace Ixmefen.DAL.MyDestoktop
             }
             catch
             {
+                throw;
             }
         }
     }
