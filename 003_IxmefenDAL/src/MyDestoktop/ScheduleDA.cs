@@ -254,7 +254,7 @@ namespace Ixmefen.DAL.MyDestoktop
 					new SqlParameter("@subject", SqlDbType.VarChar, 64),
 					new SqlParameter("@schType", SqlDbType.VarChar, 20),
 					new SqlParameter("@place", SqlDbType.VarChar, 50),
-					new SqlParameter("@content", SqlDbType.Text, 16),
+					new SqlParameter("@content", SqlDbType.Text),
 					new SqlParameter("@privflag", SqlDbType.Bit, 1),
 					new SqlParameter("@repeatflag", SqlDbType.Bit, 1),
 					new SqlParameter("@requencate", SqlDbType.Int, 2),
