@@ -84,7 +84,8 @@ namespace Ixmefen.DAL
         //插入新设计的表单绑定表
         public string insert_BindTable(string Form_id, string data_field, string FormItems, string separate_sign, string Field_type, string field_length, string table_name, string items_type)
         {
-            SqlConnection conn = new SqlConnection(MyConnectionStr);
+            using (SqlConnection conn = new SqlConnection(MyConnectionStr))
+            {
             if (conn.State != ConnectionState.Open)
             {
                 conn.Open();
@@ -108,6 +109,7 @@ namespace Ixmefen.DAL
                 conn.Close();
             }
             return ret;
+            }
         }
         //获取表单绑定数据项
         public DataSet Get_Form_items(int form_id)
@@ -671,7 +673,8 @@ namespace Ixmefen.DAL
         //插入附件
         public string insert_Att(string RunId, string PrcsId, string file_name, string file_name2, string file_type, string file_size, string file_path)
         {
-            SqlConnection conn = new SqlConnection(MyConnectionStr);
+            using (SqlConnection conn = new SqlConnection(MyConnectionStr))
+            {
             if (conn.State != ConnectionState.Open)
             {
                 conn.Open();
@@ -694,6 +697,7 @@ namespace Ixmefen.DAL
                 conn.Close();
             }
             return ret;
+            }
         }
 
         //删除附件文件和数据，参数为附件数据库编号
@@ -1306,6 +1310,7 @@ namespace Ixmefen.DAL
             catch (Exception e)
             {
                 trans.Rollback();
+                conn.Close();
                 return false;
             }
         }
@@ -1384,6 +1389,7 @@ namespace Ixmefen.DAL
             catch (Exception e)
             {
                 trans.Rollback();
+                conn.Close();
                 return false;
             }
         }
@@ -1467,6 +1473,7 @@ namespace Ixmefen.DAL
             catch (Exception e)
             {
                 trans.Rollback();
+                conn.Close();
                 return false;
             }
         }
@@ -1551,6 +1558,7 @@ DELETE FROM [" + DBTableName_log + @"] WHERE     流程编号 is null  ";
             catch (Exception err)
             {
                 trans.Rollback();
+                conn.Close();
                 return false;
             }
         }
@@ -2006,7 +2014,7 @@ DELETE FROM [" + DBTableName_log + @"] WHERE     流程编号 is null  ";
             FlowLsh = QuoteSqlString(FlowLsh);
             start = QuoteSqlString(start);
             end = QuoteSqlString(end);
-            string sub_query = " where FinishFlag=0 and exists(select * from WF_FlowType where WF_FlowType.FlowId=WF_FlowRun.FlowId and  ','+WF_FlowType.ManageUsers+',' like '%," + user_name + ",%' ) ";
+            string sub_query = " where exists(select * from WF_FlowType where WF_FlowType.FlowId=WF_FlowRun.FlowId and  ','+WF_FlowType.ManageUsers+',' like '%," + user_name + ",%' ) ";
             if (FlowLsh != "")
                 sub_query += " and WF_FlowRun.FlowLsh='" + FlowLsh + "'";
             if (RunName != "")
@@ -2265,9 +2273,13 @@ DELETE FROM [" + DBTableName_log + @"] WHERE     流程编号 is null  ";
             {
                 return -1;
             }
-            sql = "insert into WF_FlowNode(FlowId,PrcsStep) values (" + FlowId + "," + PrcsStep + ")";
+            sql = "insert into WF_FlowNode(FlowId,PrcsStep) values (@FlowId,@PrcsStep)";
             sql += "SELECT CAST(scope_identity() as VarChar)";
-           int PrcsId = int.Parse(SqlHelper.ExecuteScalar(MyConnectionStr, CommandType.Text, sql).ToString());
+            SqlParameter[] parameters = {
+                    new SqlParameter("@FlowId", (object)FlowId ?? ""),
+                    new SqlParameter("@PrcsStep", (object)PrcsStep ?? "")
+                    };
+           int PrcsId = int.Parse(SqlHelper.ExecuteScalar(MyConnectionStr, CommandType.Text, sql, parameters).ToString());
            return PrcsId;
         }
         //返回表单数据字符串
