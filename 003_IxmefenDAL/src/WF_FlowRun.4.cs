@@ -386,7 +386,8 @@ namespace Ixmefen.DAL
         /// <returns></returns>
         public string insert_Att(string RunId, string PrcsId, string file_name, string file_name2, string file_type, string file_size, string file_path)
         {
-            SqlConnection conn = new SqlConnection(MyConnectionStr);
+            using (SqlConnection conn = new SqlConnection(MyConnectionStr))
+            {
             if (conn.State != ConnectionState.Open)
             {
                 conn.Open();
@@ -415,6 +416,7 @@ namespace Ixmefen.DAL
                 conn.Close();
             }
             return reslut;
+            }
         }
 
 
