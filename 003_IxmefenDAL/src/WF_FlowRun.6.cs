@@ -122,6 +122,7 @@ DELETE FROM [" + li.Tables[0].Rows[i]["DBTableName"].ToString().Trim() + "] WHER
             catch (Exception es)
             {
                 transaction.Rollback();              
+                connection.Close();
                 return false;
                 
             }
@@ -193,6 +194,7 @@ DELETE FROM [" + li.Tables[0].Rows[i]["DBTableName"].ToString().Trim() + "] WHER
             catch (Exception es)
             {
                 transaction.Rollback();
+                connection.Close();
                 return false;
             }
         }
@@ -283,6 +285,7 @@ DELETE FROM [" + DBTableName_log + "] WHERE     流程编号 is null  ";
             catch (Exception es)
             {
                 transaction.Rollback();
+                connection.Close();
                 return false;
             }
         }
