@@ -41,9 +41,8 @@ namespace Ixmefen.DAL
 
             // ManageUsers holds a comma-separated list, so both sides are wrapped in commas to
             // match whole names only; with ManageUsers "li,wang", ",li,wang," matches '%,wang,%'
-            // but not '%,ang,%'. The open-work condition (FinishFlag=0) is always part of the
-            // filter.
-            string query = " where FinishFlag=0 and exists(select * from WF_FlowType where WF_FlowType.FlowId=WF_FlowRun.FlowId and  ','+WF_FlowType.ManageUsers+',' like '%," + EscapeSql(user_name) + ",%' ) ";
+            // but not '%,ang,%'. The FinishFlag condition comes only from work_state below.
+            string query = " where exists(select * from WF_FlowType where WF_FlowType.FlowId=WF_FlowRun.FlowId and  ','+WF_FlowType.ManageUsers+',' like '%," + EscapeSql(user_name) + ",%' ) ";
             if (FlowLsh != "") query = query + " and WF_FlowRun.FlowLsh='" + EscapeSql(FlowLsh) + "'";
             if (RunName != "") query = query + " and WF_FlowRun.RunName='" + EscapeSql(RunName) + "'";
             if (start != "") query = query + " and CreateTime>='" + EscapeSql(start) + "'";
