@@ -294,12 +294,12 @@ end
  [FlowNo],[SortId],[FlowName],[Detail],[AutoName],[ManageUsers],[QueryUsers],[QueryItem],
  [AttachMaxSize],[ManageNames],[QueryNames],[FlowAttach],[CanStartUsers],[CanStartRoles],
  [CanStartRolesId],[CanStartNames],[EntId],[EntName],[ISPigeonhole],[PigeonholedSQL],[IsFreeFlow],
- [Creator],[CreateTime] 
+ [Creator],[CreateTime],[LaunchIsOpen] 
 ) values (
  @FlowNo,@SortId,@FlowName,@Detail,@AutoName,@ManageUsers,@QueryUsers,@QueryItem,
  @AttachMaxSize,@ManageNames,@QueryNames,@FlowAttach,@CanStartUsers,@CanStartRoles,
  @CanStartRolesId,@CanStartNames,@EntId,@EntName,@ISPigeonhole,@PigeonholedSQL,@IsFreeFlow,
- @Creator,@CreateTime 
+ @Creator,@CreateTime,@LaunchIsOpen 
 );select @@IdENTITY ";
                 strSql2.Append(strSql);
             }
@@ -396,7 +396,7 @@ update WF_FlowType set [FlowNo]=@FlowNo,[SortId]=@SortId,[FlowName]=@FlowName,[D
 [ManageUsers]=@ManageUsers,[QueryUsers]=@QueryUsers,[QueryItem]=@QueryItem,[AttachMaxSize]=@AttachMaxSize,[ManageNames]=@ManageNames,
 [QueryNames]=@QueryNames,[FlowAttach]=@FlowAttach,[CanStartUsers]=@CanStartUsers,[CanStartRoles]=@CanStartRoles,[CanStartRolesId]=@CanStartRolesId,
 [CanStartNames]=@CanStartNames,[EntId]=@EntId,[EntName]=@EntName,[ISPigeonhole]=@ISPigeonhole,[PigeonholedSQL]=@PigeonholedSQL,
-[IsFreeFlow]=@IsFreeFlow,[Creator]=@Creator,[CreateTime]=@CreateTime
+[IsFreeFlow]=@IsFreeFlow,[Creator]=@Creator,[CreateTime]=@CreateTime,[LaunchIsOpen]=@LaunchIsOpen
  where FlowId=@FlowId 
 
 set @EntId=isnull(@EntId,0)
