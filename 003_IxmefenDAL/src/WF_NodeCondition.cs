@@ -578,8 +578,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [Id],[NodeId],[NodeName],[FlowId],[FlowName],[InOutType],[FieldName],[ConditionRelation],[CompareType],[DataType],[CompareValue],[SQLExpression],[PromptContent]   ");
                 strSql.Append(" FROM [WF_NodeCondition] ");
-                strSql.Append("  where [Id]> ");
-                strSql.Append(" (select max ([Id]) from ");
+                strSql.Append("  where [Id] not in ");
+                strSql.Append(" (select [Id] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [Id] from  ");
@@ -592,7 +592,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -640,7 +640,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -687,7 +687,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [Id] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append("  order by  [Id] desc");
             }
