@@ -345,6 +345,7 @@ namespace App.Cryptography
                             continue;
                         }
                         gr(valueBuilder, buffer.ToString());
+                        continue;
                     }
                     if (trimWhitespace && PbMi2yvt6(ch))
                     {
