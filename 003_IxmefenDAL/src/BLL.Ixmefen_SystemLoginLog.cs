@@ -375,6 +375,7 @@ namespace Ixmefen.DAL
 				return -1;	// 必须输入用户名
 
 			StringBuilder strSql=GetSqlString_Insert(strAddSQL);
+			if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select SCOPE_IDENTITY() ");
 			SqlParameter[] parameters = GetSqlParameter(model);
             object obj = null;
 

@@ -681,7 +681,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [FileId] asc");
             }
             else
             {
@@ -698,7 +698,7 @@ namespace Ixmefen.DAL
                 else
                     strSql.Append(" [Ixmefen_WeiBoFile] ");
 
-                strSql.Append(@") as T ");
+                strSql.Append(@" order by [FileId] asc) as T ");
 
                 strSql.Append(@" ) ");
 
@@ -707,7 +707,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
 
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [FileId] asc");
             }
             #endregion
 

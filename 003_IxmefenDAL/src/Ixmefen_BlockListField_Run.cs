@@ -436,6 +436,7 @@ namespace Ixmefen.DAL
             if (model.FieldName == null)
                 return -1;
             StringBuilder strSql = Ixmefen.DAL.Ixmefen_BlockListField_Run.GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
             SqlParameter[] parameters = Ixmefen.DAL.Ixmefen_BlockListField_Run.GetSqlParameter(model);
 
             Object obj = null;

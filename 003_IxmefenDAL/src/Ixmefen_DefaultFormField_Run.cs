@@ -487,6 +487,7 @@ namespace Ixmefen.DAL
             if (model.FieldName == null)                
                 return -1;
             StringBuilder strSQL = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSQL.Append(" select @@ROWCOUNT ");
             SqlParameter[] parameters = GetSqlParameter(model);
             object obj = null;
             if (myConnectionString != null && myConnectionString != "")

@@ -239,7 +239,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [DeptPrivilegeId] asc");
             }
             else
             {
@@ -258,13 +258,13 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_DeptPrivilegeView] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by [DeptPrivilegeId] asc) as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [DeptPrivilegeId] asc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

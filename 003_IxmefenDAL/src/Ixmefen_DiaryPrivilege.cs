@@ -493,7 +493,7 @@ namespace Ixmefen.DAL
 				{
 					strSql.Append(" where "+strWhere);
 				}
-				strSql.Append(OrderByStr);
+				strSql.Append(" order by [PrivilegeId] asc");
 			}
 			else
 			{
@@ -513,14 +513,14 @@ namespace Ixmefen.DAL
 				}
 				else
 					strSql.Append(" [Ixmefen_DiaryPrivilege] ");
-			strSql.Append(") as T ");
+			strSql.Append(" order by [PrivilegeId] asc) as T ");
 			strSql.Append(" ) ");
 			
 			if (!Utils.StrIsNullOrEmpty(strWhere))
 			{
 				strSql.Append(" and "+strWhere);
 			}
-			strSql.Append(OrderByStr);
+			strSql.Append(" order by [PrivilegeId] asc");
 			}
 			if (myConnectionString!= null && myConnectionString!= "") 
 				return DbHelperSQL.Query_MyConnString(strSql.ToString(),myConnectionString);

@@ -757,6 +757,7 @@ namespace Ixmefen.DAL
         {
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);
             strSort = GalroliaHelper.RemoveUnSafeOfSql(strSort);
+            string strOrder = strSort.Trim() == "" || strSort.Trim().StartsWith("order by", StringComparison.OrdinalIgnoreCase) ? " " + strSort : " order by " + strSort;
             if (start < 0)
                 start = 0;
             StringBuilder strSql = new StringBuilder();
@@ -770,7 +771,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(" " + strSort);
+                strSql.Append(strOrder);
             }
             else
             {
@@ -788,12 +789,12 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_EntityPrivilegeRoleView] ");
-                strSql.Append(" " + strSort + ") ");
+                strSql.Append(strOrder + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(" " + strSort);
+                strSql.Append(strOrder);
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

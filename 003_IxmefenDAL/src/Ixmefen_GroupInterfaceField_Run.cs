@@ -446,6 +446,7 @@ namespace Ixmefen.DAL
                 return -1;
 
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
 
             SqlParameter[] parameters = GetSqlParameter(model);
 

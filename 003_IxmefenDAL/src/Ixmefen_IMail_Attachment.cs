@@ -566,7 +566,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [AttachmentId] asc");
             }
             else
             {
@@ -585,13 +585,13 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_IMail_Attachment] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by [AttachmentId] asc) as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
                     strSql.Append(" and " + strWhere);
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [AttachmentId] asc");
             }
 
             if (myConnectionString != null && myConnectionString != "")

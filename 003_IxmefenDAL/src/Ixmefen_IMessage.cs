@@ -741,7 +741,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -803,7 +803,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -860,7 +860,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [MsgId] desc) ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append("  order by  [MsgId] desc");
             }

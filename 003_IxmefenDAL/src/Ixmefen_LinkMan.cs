@@ -168,7 +168,7 @@ namespace Ixmefen.DAL
                     new SqlParameter("@talkDate",SqlDbType.DateTime)};
             parameters[0].Value = senderId;
             parameters[1].Value = receiverId;
-            if (talkDate != DateTime.MinValue)
+            if (talkDate != null && talkDate != DateTime.MinValue)
                 parameters[2].Value = talkDate;
             else
                 parameters[2].Value = DateTime.Now;

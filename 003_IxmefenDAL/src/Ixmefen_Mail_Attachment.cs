@@ -651,7 +651,7 @@ namespace Ixmefen.DAL
                 {
                     StrSql.Append(" where " + strWhere);
                 }
-                StrSql.Append(OrderByStr);
+                StrSql.Append(" order by [AttachmentId] asc");
             }
             else
             {
@@ -672,13 +672,13 @@ namespace Ixmefen.DAL
                 }
                 else
                     StrSql.Append(" [Ixmefen_Mail_Attachment] ");
-                StrSql.Append(") as T ");
+                StrSql.Append(" order by [AttachmentId] asc) as T ");
                 StrSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
                     StrSql.Append(" and " + strWhere);
                 }
-                StrSql.Append(OrderByStr);//需要提前定义OrderByStr静态常量
+                StrSql.Append(" order by [AttachmentId] asc");
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -527,7 +527,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [MenuModuleId] asc");
             }
             else
             {
@@ -547,14 +547,14 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_MenuAppArea] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by [MenuModuleId] asc) as T ");
                 strSql.Append(" ) ");
                 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [MenuModuleId] asc");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -606,7 +606,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -659,7 +659,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + " order by  [MenuModuleId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [MenuModuleId] desc");
             }

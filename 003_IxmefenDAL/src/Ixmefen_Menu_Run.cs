@@ -1013,6 +1013,7 @@ namespace Ixmefen.DAL
             if (model.MenuName == null)
                 return -1;
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @MenuId ");
 		    SqlParameter[] parameters = GetSqlParameter(model);
 
             Object obj = null;

@@ -1089,6 +1089,7 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 					strSql.Append(" where "+strWhere);
 				}
 				strSql.Append(Ixmefen_MessageReceiver.OrderByStr);
+				strSql.Append(" order by [RcvId]");
 			}
 			else
 			{
@@ -1104,6 +1105,7 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 					strSql.Append(" (select * from [Ixmefen_MessageReceiver] where " + strWhere + ") as paged_table ");
 				} else
 					strSql.Append(" [Ixmefen_MessageReceiver] ");
+				strSql.Append(" order by [RcvId] ");
 				strSql.Append(") as T ");
 				strSql.Append(" ) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -1111,6 +1113,7 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 					strSql.Append(" and " + strWhere);
 				}
 				strSql.Append(Ixmefen_MessageReceiver.OrderByStr);
+				strSql.Append(" order by [RcvId]");
 			}
 			if (myConnectionString!=null && myConnectionString!="")
 				return DbHelperSQL.Query_MyConnString(strSql.ToString(),myConnectionString);

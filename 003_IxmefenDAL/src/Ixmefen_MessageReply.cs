@@ -619,6 +619,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [ReplyId]");
             }
             else
             {
@@ -637,6 +638,7 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_MessageReply] ");
+                strSql.Append(" order by [ReplyId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -644,6 +646,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [ReplyId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -1202,7 +1205,7 @@ namespace Ixmefen.DAL
                 dt = ds.Tables[0];
             }
             if (dt == null) return null;
-            DataRow[] drs = dt.Select(@"ReplyId='" + replyId.ToString().Trim() + @"'  and MsgId=" + msgId + @"");
+            DataRow[] drs = dt.Select(@"ReplyId='" + replyId.ToString().Trim() + @"'  and MsgId=" + msgId + @" and EntId=" + entId + @"");
             if (drs != null && drs.Length > 0) return drs[0];
             return null;
         }

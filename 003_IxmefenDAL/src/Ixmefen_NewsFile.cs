@@ -673,6 +673,7 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr == null ? "" : "  order by  " + OrderByStr);
+                strSql.Append(" order by [FileId]");
             }
             else
             {
@@ -691,6 +692,7 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                 }
                 else
                     strSql.Append(" [Ixmefen_NewsFile] ");
+                strSql.Append(" order by [FileId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -698,6 +700,7 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                     strSql.Append(" and " + strWhere);
                 }
                 strSql.Append(OrderByStr == null ? "" : "  order by  " + OrderByStr);
+                strSql.Append(" order by [FileId]");
             }
             if (myConnectionString != null && myConnectionString != "")
             {

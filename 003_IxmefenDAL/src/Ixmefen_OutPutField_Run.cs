@@ -542,6 +542,7 @@ cmd.Parameters[27].Value = model.LastHtml;
 
             
             StringBuilder objStrSqlBuilder = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") objStrSqlBuilder.Append(" select @@ROWCOUNT ");
 
 
 

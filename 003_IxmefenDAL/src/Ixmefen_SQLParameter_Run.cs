@@ -598,6 +598,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [PId]");
             }
             else
             {
@@ -616,6 +617,7 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_SQLParameter_Run] ");
+                strSql.Append(" order by [PId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
@@ -623,6 +625,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [PId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

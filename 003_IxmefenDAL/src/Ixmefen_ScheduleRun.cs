@@ -762,6 +762,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [SId]");
             }
             else
             {
@@ -781,6 +782,7 @@ namespace Ixmefen.DAL
                 else
                     strSql.Append(" [Ixmefen_Schedule] ");
 
+                strSql.Append(" order by [SId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -788,6 +790,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [SId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")

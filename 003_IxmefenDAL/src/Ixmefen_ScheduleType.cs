@@ -710,6 +710,7 @@ namespace Ixmefen.DAL
 
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [TypeId]");
             }
             else
             {
@@ -730,6 +731,7 @@ namespace Ixmefen.DAL
                 else
                     strSql.Append(" [Ixmefen_ScheduleType] ");
 
+                strSql.Append(" order by [TypeId] ");
                 strSql.Append(") as T ");
                 strSql.Append(  " ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
@@ -738,6 +740,7 @@ namespace Ixmefen.DAL
 
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [TypeId]");
 
 
             }

@@ -33,9 +33,9 @@ namespace Ixmefen.DAL
         public static int GetMaxId(string myConnectionString)
 		{
             if (myConnectionString != null && myConnectionString != "")
-                return DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
+                return DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
             else
-                return DbHelperSQL.GetMaxId(KeyField, TableName);
+                return DbHelperSQL.GetMaxId("FldId", TableName);
         }
 		/// <summary>
 		///  得到一个对象实体的数量
@@ -496,6 +496,7 @@ namespace Ixmefen.DAL
                 return -1;
 
 			StringBuilder strSql=GetSqlString_Insert(strAddSQL);
+			if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
 			SqlParameter[] parameters = GetSqlParameter(model);
 
             object obj = null;

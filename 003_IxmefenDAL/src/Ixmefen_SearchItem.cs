@@ -766,7 +766,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
                  
-                strSql.Append(" order by [SortOrder] asc,[SearchId] desc");
+                strSql.Append("  order by  " + "[SearchId]" + " desc");
             }
 
             if (myConnectionString != null && myConnectionString != "")

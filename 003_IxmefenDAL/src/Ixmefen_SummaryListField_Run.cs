@@ -63,9 +63,9 @@ namespace Ixmefen.DAL
         public static int GetMaxId(string myConnectionString)
         {
             if (myConnectionString != null && myConnectionString != "")
-                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId(DAL.Ixmefen_SummaryListField_Run.KeyField, DAL.Ixmefen_SummaryListField_Run.TableName, myConnectionString);
+                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId("FldId", DAL.Ixmefen_SummaryListField_Run.TableName, myConnectionString);
             else
-                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId(DAL.Ixmefen_SummaryListField_Run.KeyField, DAL.Ixmefen_SummaryListField_Run.TableName);
+                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId("FldId", DAL.Ixmefen_SummaryListField_Run.TableName);
         }
         #endregion
 
@@ -409,6 +409,7 @@ namespace Ixmefen.DAL
             if (model.FieldName == null)
                 return -1;
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
 
             SqlParameter[] parameters = DAL.Ixmefen_SummaryListField_Run.GetSqlParameter(model);
 

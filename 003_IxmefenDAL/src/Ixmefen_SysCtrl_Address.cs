@@ -558,6 +558,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -576,6 +577,7 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_SysCtrl_Address] ");
+                strSql.Append(" order by [Id] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (strWhere != null && strWhere.Trim() != "")
@@ -583,6 +585,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
             if (MyConnectionString != null && MyConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), MyConnectionString);

@@ -1100,8 +1100,8 @@ namespace Ixmefen.DAL
             strSql.Append("select  [Id],[Guid],[UserId],[UserName],[EntId],[DbTableName],[OperateTime],[IP],[MAC],[Region],[Type],[SQL],[System],[IsSucceeded],[Remark],[AccountId]   ");
             strSql.Append(" FROM [Ixmefen_SystemOperateLog] ");
             strSql.Append(" where [Type]=@Type");
-            SqlParameter[] parameters = { new SqlParameter("@Type", SqlDbType.Int) };
-            parameters[0].Value = type;
+            SqlParameter[] parameters = { new SqlParameter("@Type", SqlDbType.VarChar, 30) };
+            parameters[0].Value = type.ToString();
 
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.ExecuteReader(strSql.ToString(), myConnectionString, parameters);
@@ -1114,8 +1114,8 @@ namespace Ixmefen.DAL
         /// </summary>
         public static DataRow[] GetDataRowS_byType(int type, string myConnectionString)
         {
-            SqlParameter[] parameters = { new SqlParameter("@Type", SqlDbType.Int) };
-            parameters[0].Value = type;
+            SqlParameter[] parameters = { new SqlParameter("@Type", SqlDbType.VarChar, 30) };
+            parameters[0].Value = type.ToString();
             DataSet ds = GetList("[Type]=@Type", myConnectionString, parameters);
             DataRow[] rows = null;
 
@@ -1131,8 +1131,8 @@ namespace Ixmefen.DAL
         /// </summary>
         public static DataSet GetDataSet_byType(int type, string myConnectionString)
         {
-            SqlParameter[] parameters = { new SqlParameter("@Type", SqlDbType.Int) };
-            parameters[0].Value = type;
+            SqlParameter[] parameters = { new SqlParameter("@Type", SqlDbType.VarChar, 30) };
+            parameters[0].Value = type.ToString();
             return GetList("[Type]=@Type", myConnectionString, parameters);
         }
 
@@ -1153,8 +1153,8 @@ namespace Ixmefen.DAL
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete  From [Ixmefen_SystemOperateLog] ");
             strSql.Append(" where [Type]=@Type ");
-            SqlParameter[] parameters = { new SqlParameter("@Type", SqlDbType.Int) };
-            parameters[0].Value = type;
+            SqlParameter[] parameters = { new SqlParameter("@Type", SqlDbType.VarChar, 30) };
+            parameters[0].Value = type.ToString();
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.ExecuteNonQuery(strSql.ToString(), myConnectionString, parameters);
             else
@@ -1164,8 +1164,8 @@ namespace Ixmefen.DAL
         public static CommandInfo GetCommandInfo_Delete_byType(int type)
         {
             string strSql = @"delete  From [Ixmefen_SystemOperateLog]  where [Type]=@Type ";
-            SqlParameter[] parameters = { new SqlParameter("@Type", SqlDbType.Int) };
-            parameters[0].Value = type;
+            SqlParameter[] parameters = { new SqlParameter("@Type", SqlDbType.VarChar, 30) };
+            parameters[0].Value = type.ToString();
             return new CommandInfo(strSql, parameters, EffentNextType.SolicitationEvent);
         }
 
@@ -1525,7 +1525,7 @@ namespace Ixmefen.DAL
         /// </summary>
         public static DataRow[] Get_Ixmefen_SystemOperateLog_byType(int type)
         {
-            return Ixmefen_SystemOperateLog.Get_Ixmefen_SystemOperateLog_BystrWhere("[Type]=" + type);
+            return Ixmefen_SystemOperateLog.Get_Ixmefen_SystemOperateLog_BystrWhere("[Type]='" + type + "'");
         }
 
         /// <summary>
@@ -1548,7 +1548,7 @@ namespace Ixmefen.DAL
             DataTable dt = dtAll.Clone();
 
             //过滤数据
-            DataRow[] drs = dtAll.Select("[Type]=" + type);
+            DataRow[] drs = dtAll.Select("[Type]='" + type + "'");
 
             //加数据到dt
             foreach (DataRow dr in drs) dt.ImportRow(dr);

@@ -577,6 +577,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -594,6 +595,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" (select * from [Ixmefen_SystemParameter] where " + strWhere + ") as bravovio_cn_table ");
                 else
                     strSql.Append(" [Ixmefen_SystemParameter] ");
+                strSql.Append(" order by [Id] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
 
@@ -602,6 +604,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
 
 

@@ -51,15 +51,15 @@ namespace Ixmefen.DAL
 
        
 		/// <summary>
-		/// 返回新增数据[FldUId]字段的最大值+1
-        /// 用于在新增数据前先获得数据，然后在作为关联主键或其他，在新增前知道FldUId的值
+		/// 返回新增数据[FldId]字段的最大值+1
+        /// 用于在新增数据前先获得数据，然后在作为关联主键或其他，在新增前知道FldId的值
 		/// </summary>
 		public static int GetMaxId(string myConnectionString)
 		{
             if (myConnectionString != null && myConnectionString != "")
-                return DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
+                return DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
             else
-                return DbHelperSQL.GetMaxId(KeyField, TableName);
+                return DbHelperSQL.GetMaxId("FldId", TableName);
 		}
 
         /// <summary>
@@ -956,6 +956,7 @@ namespace Ixmefen.DAL
                 return -1;
 
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @FldId ");
             SqlParameter[] parameters = GetSqlParameter(model);
 
             object obj = null;

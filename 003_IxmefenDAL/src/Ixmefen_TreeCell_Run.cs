@@ -574,11 +574,11 @@ namespace Ixmefen.DAL
 				}
                 else
 					strSql.Append(" [Ixmefen_TreeCell_Run] ");
-				strSql.Append(") as T ");
+				strSql.Append(" order by [CellId]) as T ");
 				strSql.Append(" ) "); 
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
                 strSql.Append(OrderByStr==null?"":OrderByStr); //加String.Empty效率不高
 			}
@@ -635,7 +635,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" "+strSort+") "); 
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
                 strSql.Append(" "+strSort); 
 			}
@@ -694,7 +694,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [CellId] desc) "); //OrderByStrName  就是主键
                 if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" order by  [CellId] desc"); //OrderByStrName  就是主键
 			}

@@ -774,7 +774,7 @@ if (model.PWD==null) return -1;
 		    {
                 strSql.Append(" where "+strWhere);
             }
-            strWhere = Common.GalroliaHelper.RemoveUnSafeOfSql(strWhere);
+            strOrderBy = Common.GalroliaHelper.RemoveUnSafeOfSql(strOrderBy);
             if (!Common.Utils.StrIsNullOrEmpty(strOrderBy))
 			{
 				strSql.Append(" Order by " + strOrderBy);
@@ -1680,7 +1680,7 @@ if (model.PWD==null) return -1;
         /// <summary>获取记录主键 </summary>
         public static System.Data.DataRow Get_Ixmefen_User_byUserName(string userName)
         {
-            System.Data.DataRow[] drs=Get_Ixmefen_User_BystrWhere("[UserName]='"+userName.ToString().Trim()+"'");
+            System.Data.DataRow[] drs=Get_Ixmefen_User_BystrWhere("[UserName]='"+userName.ToString().Trim().Replace("'","''")+"'");
             if (drs != null && drs.Length > 0) return drs[0]; 
             else return null;
         }

@@ -895,8 +895,8 @@ namespace Ixmefen.DAL
 			strSql.Append(" FROM [Ixmefen_UserApply] ");
 			strSql.Append(" where [RealName]=@RealName");
 			SqlParameter[] parameters = {
-					new SqlParameter("@RealName", SqlDbType.Int)			};
-			parameters[0].Value = realName;
+					new SqlParameter("@RealName", SqlDbType.VarChar,50)			};
+			parameters[0].Value = realName.ToString();
 			if (myConnectionString != null && myConnectionString != "")
 					return DbHelperSQL.ExecuteReader(strSql.ToString(), myConnectionString, parameters);
 			else   return DbHelperSQL.ExecuteReader(strSql.ToString(), parameters);
@@ -904,8 +904,8 @@ namespace Ixmefen.DAL
         public static DataRow[] GetDataRowS_byRealName(int realName, string myConnectionString)
         {
 			SqlParameter[] parameters = {
-					new SqlParameter("@RealName", SqlDbType.Int)			};
-			parameters[0].Value = realName;
+					new SqlParameter("@RealName", SqlDbType.VarChar,50)			};
+			parameters[0].Value = realName.ToString();
 
 			DataSet ds=GetList("[RealName]=@RealName", myConnectionString,parameters);
 			if(ds!=null && ds.Tables.Count>0)
@@ -923,8 +923,8 @@ namespace Ixmefen.DAL
         public static DataSet GetDataSet_byRealName(int realName, string myConnectionString)
 		{
 			SqlParameter[] parameters = {
-					new SqlParameter("@RealName", SqlDbType.Int)			};
-			parameters[0].Value = realName;
+					new SqlParameter("@RealName", SqlDbType.VarChar,50)			};
+			parameters[0].Value = realName.ToString();
 			return GetList("[RealName]=@RealName", myConnectionString,parameters);
 		}
 		#endregion ConvertToObj
@@ -944,8 +944,8 @@ namespace Ixmefen.DAL
 			strSql.Append("delete  From [Ixmefen_UserApply] ");
 			strSql.Append(" where [RealName]=@RealName ");
 			SqlParameter[] parameters = {
-					new SqlParameter("@RealName", SqlDbType.Int)			};
-			parameters[0].Value = realName;
+					new SqlParameter("@RealName", SqlDbType.VarChar,50)			};
+			parameters[0].Value = realName.ToString();
 			if (myConnectionString != null && myConnectionString != "")
 					return DbHelperSQL.ExecuteNonQuery(strSql.ToString(), myConnectionString,parameters);
 			else    return DbHelperSQL.ExecuteNonQuery(strSql.ToString(),parameters);
@@ -954,8 +954,8 @@ namespace Ixmefen.DAL
         {
 			string strDeleteSQL = "delete  From [Ixmefen_UserApply]  where [RealName]=@RealName ";
 			SqlParameter[] parameters = {
-					new SqlParameter("@RealName", SqlDbType.Int)			};
-			parameters[0].Value = realName;
+					new SqlParameter("@RealName", SqlDbType.VarChar,50)			};
+			parameters[0].Value = realName.ToString();
             return new CommandInfo(strDeleteSQL, parameters, EffentNextType.ExcuteEffectRows);
         }
 		#endregion ⑤按照某个字段删除数据
@@ -1159,7 +1159,7 @@ namespace Ixmefen.DAL
 
         public static DataRow[] Get_Ixmefen_UserApply_byRealName(int realName)
         {
-            return Get_Ixmefen_UserApply_BystrWhere("[RealName]=" + realName);
+            return Get_Ixmefen_UserApply_BystrWhere("[RealName]='" + realName + "'");
         }
 
         public static List<Ixmefen.Model.Ixmefen_UserApply> GetAllModel_ByRealName(int realName)
@@ -1172,7 +1172,7 @@ namespace Ixmefen.DAL
         {
             DataTable modeltable=GetAll_Ixmefen_UserApply();
             DataTable objtable=modeltable.Clone();
-            DataRow [] drs=modeltable.Select("[RealName]="+realName);
+            DataRow [] drs=modeltable.Select("[RealName]='"+realName+"'");
             foreach(DataRow dr in drs)
             {
                 objtable.ImportRow(dr);

@@ -2035,7 +2035,7 @@ namespace Ixmefen.DAL
         /// </summary>
         public static System.Data.DataRow Get_Ixmefen_UserEmployeeView_byUserName(string userName)
         {
-            System.Data.DataRow[] drs = Get_Ixmefen_UserEmployeeView_BystrWhere("[UserName]='" + userName.ToString().Trim() + "'");
+            System.Data.DataRow[] drs = Get_Ixmefen_UserEmployeeView_BystrWhere("[UserName]='" + userName.ToString().Trim().Replace("'", "''") + "'");
 
             if (drs != null && drs.Length > 0)
                 return drs[0];

@@ -1590,7 +1590,7 @@ namespace Ixmefen.DAL
         /// </summary>
         public static DataRow Get_Ixmefen_UserPositionView_byUserName(string userName)
         {
-            DataRow[] drs = Get_Ixmefen_UserPositionView_BystrWhere( "[UserName]='" + userName.ToString().Trim() + "'");
+            DataRow[] drs = Get_Ixmefen_UserPositionView_BystrWhere( "[UserName]='" + userName.ToString().Trim().Replace("'", "''") + "'");
             if (drs != null && drs.Length > 0)
                 return drs[0];
             else

@@ -67,6 +67,8 @@ public class Ixmefen_UserRoleView
         public static string GetMainRoleId(string UserName, string MyConnectionString)
         {
             DataRow[] Drs = GetDataRowS_byUserName(UserName, MyConnectionString);
+            if (Drs != null)
+                Drs = Array.FindAll(Drs, dr => TypeConverter.StrToBool(dr["IsMainRole"].ToString().Trim()));
             return GalroliaHelper.GetFieldValues("RoleId", Drs);
         }
 

@@ -139,7 +139,7 @@ namespace Ixmefen.DAL
  [GuidCode],[UserId],[AccountId],[CreateDate],[VerifyDate],[State],[EmailIsSend] 
 ) values (
  @GuidCode,@UserId,@AccountId,@CreateDate,@VerifyDate,@State,@EmailIsSend 
-);select @@IdENTITY ";
+);select @@ROWCOUNT ";
 
             return new StringBuilder(strSQL);
         }
@@ -499,6 +499,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [GuidCode]");
             }
             else
             {
@@ -519,6 +520,7 @@ namespace Ixmefen.DAL
                 else
                     strSql.Append(" [Ixmefen_UserVerify] ");
 
+                strSql.Append(" order by [GuidCode] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
 
@@ -527,6 +529,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [GuidCode]");
             }
             if (MyConnectionString != null && MyConnectionString != ""){return DbHelperSQL.Query_MyConnString(strSql.ToString(), MyConnectionString);}else return DbHelperSQL.Query(strSql.ToString());
         }

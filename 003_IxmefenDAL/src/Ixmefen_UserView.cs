@@ -1968,7 +1968,7 @@ namespace Ixmefen.DAL
         /// </summary>
         public static System.Data.DataRow Get_Ixmefen_UserView_byUserName(string userName)
         {
-            System.Data.DataRow[] rows = Get_Ixmefen_UserView_BystrWhere("[UserName]='" + userName.ToString().Trim() + "'");
+            System.Data.DataRow[] rows = Get_Ixmefen_UserView_BystrWhere("[UserName]='" + userName.ToString().Trim().Replace("'", "''") + "'");
             if (rows != null && rows.Length > 0)
                 return rows[0];
             return null;

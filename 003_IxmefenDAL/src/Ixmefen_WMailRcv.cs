@@ -795,6 +795,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [RcvId]");
             }
             else
             {
@@ -814,6 +815,7 @@ namespace Ixmefen.DAL
                 else
                     strSql.Append(" [Ixmefen_WMailRcv] ");
 
+                strSql.Append(" order by [RcvId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -821,6 +823,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [RcvId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")

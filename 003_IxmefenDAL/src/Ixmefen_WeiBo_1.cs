@@ -639,6 +639,7 @@ namespace Ixmefen.DAL
                     builder.Append(" where " + strWhere);
                 }
                 builder.Append("");
+                builder.Append(" order by [WId]");
             }
             else
             {
@@ -658,6 +659,7 @@ namespace Ixmefen.DAL
                 else
                     builder.Append(" [Ixmefen_WeiBo] ");
 
+                builder.Append(" order by [WId] ");
                 builder.Append(@") as T ");
                 builder.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -665,6 +667,7 @@ namespace Ixmefen.DAL
                     builder.Append(" and " + strWhere);
                 }
                 builder.Append("");
+                builder.Append(" order by [WId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(builder.ToString(), myConnectionString);

@@ -656,6 +656,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -674,6 +675,7 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [WF_FlowDepute] ");
+                strSql.Append(" order by [Id] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -682,6 +684,7 @@ namespace Ixmefen.DAL
                 }
 
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

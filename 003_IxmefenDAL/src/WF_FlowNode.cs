@@ -791,6 +791,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append("");
+                strSql.Append(" order by [NodeId]");
             }
             else
             {
@@ -809,6 +810,7 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [" + TableName + "] ");
+                strSql.Append(" order by [NodeId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
@@ -816,6 +818,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
                 strSql.Append("");
+                strSql.Append(" order by [NodeId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")

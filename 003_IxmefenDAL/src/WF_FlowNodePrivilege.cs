@@ -667,8 +667,8 @@ namespace Ixmefen.DAL
 			strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);
 			if(start == 0)//不需要进行row_number()读取
                 {
-                    strSql.Append("select top ");
-                    strSql.Append(limit.ToString());
+                    strSql.Append("select ");
+                    if (limit > 0) strSql.Append("top " + limit.ToString());
 	                strSql.Append("  [PrivilegeId],[FlowId],[NodeId],[ObjectId],[ObjectName],[IdType],[AccountId]   ");
                     strSql.Append(" FROM [WF_FlowNodePrivilege] ");
                     if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -676,6 +676,7 @@ namespace Ixmefen.DAL
                         strSql.Append(" where " + strWhere);
                     }
                     strSql.Append(OrderByStr);
+                    strSql.Append(" order by [PrivilegeId]");
                 }
                 else//需要
                 {
@@ -694,6 +695,7 @@ namespace Ixmefen.DAL
                     }
                     else
                         strSql.Append(" [WF_FlowNodePrivilege] ");
+                    strSql.Append(" order by [PrivilegeId] ");
                     strSql.Append(") as T ");
                     strSql.Append(" ) ");
                 
@@ -702,6 +704,7 @@ namespace Ixmefen.DAL
                         strSql.Append(" and " + strWhere);
                     }
                     strSql.Append(OrderByStr);
+                    strSql.Append(" order by [PrivilegeId]");
                 }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -723,13 +726,15 @@ namespace Ixmefen.DAL
             //读取数据
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);
             strSort = GalroliaHelper.RemoveUnSafeOfSql(strSort);
+            if (!Utils.StrIsNullOrEmpty(strSort) && !strSort.Trim().StartsWith("order by", StringComparison.OrdinalIgnoreCase))
+                strSort = "order by " + strSort;
             if (start < 0)
                 start = 0;
             StringBuilder strSql = new StringBuilder();
             if (start == 0)//不需要进行row_number()读取
             {
-                strSql.Append("select top ");
-                strSql.Append(limit.ToString());
+                strSql.Append("select ");
+                if (limit > 0) strSql.Append("top " + limit.ToString());
                 strSql.Append("  [PrivilegeId],[FlowId],[NodeId],[ObjectId],[ObjectName],[IdType],[AccountId]   ");
                 strSql.Append(" FROM [WF_FlowNodePrivilege] ");
                 if (strWhere.Trim() != "")

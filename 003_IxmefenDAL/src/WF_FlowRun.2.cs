@@ -257,8 +257,8 @@ namespace Ixmefen.DAL
                 strSql.Append(limit.ToString());
                 strSql.Append("  [RunId],[RunName],[FlowId],[FlowName],[AttachmentId],[AttachmentName],[HtmlStr],[FlowLsh],[CreatorName],[FinishFlag],[FormItems],[EntId],[EntName],[DbTableName],[KeyField],[KeyFieldValue],[Feedback],[Feedback2],[IsFreeFlow],[IsPause],[IsClose],[CreatorId],[CreateTime],[EditorId],[EditTime],[CreatorBoss],[PauseUserId],[PauseUserName],[PauseDate],[CancelPauseDate],[RecoverUserId],[RecoverUserName],[RecoverDate],[DeleteUserId],[DeleteUserName],[DeleteDate],[AccountId]   ");
                 strSql.Append(" FROM [WF_FlowRun] ");
-                strSql.Append("  where [RunId]> ");
-                strSql.Append(" (select max ([RunId]) from ");
+                strSql.Append("  where [RunId] not in ");
+                strSql.Append(" (select [RunId] from ");
                 strSql.Append(" (select top ");
                 strSql.Append(start.ToString());
                 strSql.Append(" [RunId] from  ");
@@ -268,7 +268,7 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [WF_FlowRun] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by ISNULL( [RunId],0) desc) as T ");
                 strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {

@@ -536,6 +536,7 @@ Insert into WF_FlowRunCollect (
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -554,6 +555,7 @@ Insert into WF_FlowRunCollect (
                 }
                 else
                     strSql.Append(" [WF_FlowRunCollect] ");
+                strSql.Append(" order by [Id] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -561,6 +563,7 @@ Insert into WF_FlowRunCollect (
                     strSql.Append(" and " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
 
             }
 

@@ -611,6 +611,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr == null ? "" : "  order by  " + OrderByStr);
+                strSql.Append(" order by [FileId]");
             }
             else
             {
@@ -629,6 +630,7 @@ namespace Ixmefen.DAL
                 }
                 else strSql.Append(" [WF_FlowRunFile] ");
                 strSql.Append(OrderByStr == null ? "" : " order by [" + KeyField + "] desc");
+                strSql.Append(" order by [FileId] ");
                 strSql.Append(") as T ");
                 strSql.Append(OrderByStr == null ? "" : " order by " + OrderByStr);
                 strSql.Append(" ) ");
@@ -637,6 +639,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and " + strWhere);
                 }
                 strSql.Append(OrderByStr == null ? "" : "  order by " + OrderByStr);
+                strSql.Append(" order by [FileId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")
