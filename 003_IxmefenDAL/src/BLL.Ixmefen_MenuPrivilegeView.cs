@@ -1541,7 +1541,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -1596,7 +1596,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -1650,7 +1650,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [MenuPrivilegeId] desc");
             }

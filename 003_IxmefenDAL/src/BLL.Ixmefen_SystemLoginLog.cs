@@ -674,7 +674,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -727,7 +727,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" "+ strSort +") ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}				
 				strSql.Append(" "+  strSort);			
 			}
@@ -777,7 +777,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [Guid] desc) ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}				
 				strSql.Append(" order by [Guid] desc");			
 			}

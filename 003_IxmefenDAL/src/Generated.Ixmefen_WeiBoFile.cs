@@ -704,7 +704,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" order by [FileId] asc");
@@ -762,7 +762,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" " + strSort);
@@ -817,7 +817,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FileId] desc");
             }

@@ -729,7 +729,7 @@ namespace Ixmefen.DAL
                 newsql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    newsql.Append(" and " + strWhere);
+                    newsql.Append(" and (" + strWhere + ")");
                 }
                 newsql.Append(OrderByStr);                
             }
@@ -778,7 +778,7 @@ namespace Ixmefen.DAL
                 newsql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    newsql.Append(" and " + strWhere);
+                    newsql.Append(" and (" + strWhere + ")");
                 }
                 newsql.Append(" " + strSort);
             }
@@ -827,7 +827,7 @@ namespace Ixmefen.DAL
                 newsql.Append(" order by  [FldUId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    newsql.Append(" and " + strWhere);
+                    newsql.Append(" and (" + strWhere + ")");
                 }
                 newsql.Append(" order by [FldUId] desc");
             }

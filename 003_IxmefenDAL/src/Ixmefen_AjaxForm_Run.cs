@@ -741,7 +741,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -788,7 +788,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -835,7 +835,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [EntId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [EntId] desc");
             }

@@ -775,7 +775,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr );
 			}
@@ -826,7 +826,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" " +strSort+ ") ");
 				if(!Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" "+ strSort);
 			}
@@ -875,7 +875,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [" + KeyField + "] desc) ");
 				if(!Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
                 strSql.Append(" order by ["+KeyField+"] desc");
 			}

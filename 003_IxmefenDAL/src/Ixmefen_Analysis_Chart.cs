@@ -760,7 +760,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -813,7 +813,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -865,7 +865,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [Id] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [Id] desc");
             }

@@ -673,7 +673,7 @@ cmd.Parameters[9].Value = model.SQLExpression;
 				
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				
 				strSql.Append(OrderByStr);
@@ -742,7 +742,7 @@ cmd.Parameters[9].Value = model.SQLExpression;
 
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 
 				strSql.Append(" "+strSort);
@@ -810,7 +810,7 @@ cmd.Parameters[9].Value = model.SQLExpression;
 
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 
 				strSql.Append("  order by  [Id] desc");

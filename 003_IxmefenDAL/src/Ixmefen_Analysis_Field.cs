@@ -712,7 +712,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -769,7 +769,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -821,7 +821,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [Id] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [Id] desc");
             }

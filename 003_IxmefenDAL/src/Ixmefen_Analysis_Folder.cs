@@ -563,7 +563,7 @@ namespace Ixmefen.DAL
 
             if (!Utils.StrIsNullOrEmpty(strWhere))
             {
-                strSql.Append(" and " + strWhere);
+                strSql.Append(" and (" + strWhere + ")");
             }
 			        strSql.Append(OrderByStr);
 	        }
@@ -617,7 +617,7 @@ namespace Ixmefen.DAL
 		            strSql.Append(" " + strSort + ") ");
             if (!Utils.StrIsNullOrEmpty(strWhere))
             {
-                strSql.Append(" and " + strWhere);
+                strSql.Append(" and (" + strWhere + ")");
             }
 			        strSql.Append(" "+strSort);
 	        }
@@ -672,7 +672,7 @@ namespace Ixmefen.DAL
 
                     if (!Utils.StrIsNullOrEmpty(strWhere))
                     {
-                        strSql.Append(" and " + strWhere);
+                        strSql.Append(" and (" + strWhere + ")");
                     }
 			        strSql.Append(" order by [FoldId] desc");
 	        }

@@ -771,7 +771,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    sb.Append(" and " + strWhere);
+                    sb.Append(" and (" + strWhere + ")");
                 }
                 sb.Append(OrderByStr);
             }
@@ -829,7 +829,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    sb.Append(" and " + strWhere);
+                    sb.Append(" and (" + strWhere + ")");
                 }
 
                 sb.Append(" " + strSort);
@@ -888,7 +888,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    sb.Append(" and " + strWhere);
+                    sb.Append(" and (" + strWhere + ")");
                 }
 
                 sb.Append(" order by [TypeId] desc");

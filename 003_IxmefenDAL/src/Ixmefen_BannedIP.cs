@@ -622,7 +622,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -670,7 +670,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -716,7 +716,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [Id] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append("  order by  [Id] desc");
             }

@@ -742,7 +742,7 @@ namespace Ixmefen.DAL{
 				strSql.Append(" ) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere); 
+					strSql.Append(" and (" + strWhere + ")"); 
 				}
                 strSql.Append(OrderByStr);
             }
@@ -796,7 +796,7 @@ namespace Ixmefen.DAL{
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -850,7 +850,7 @@ namespace Ixmefen.DAL{
                 strSql.Append(" order by  [EntId] desc) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere); 
+					strSql.Append(" and (" + strWhere + ")"); 
 				}
 				strSql.Append(" order by [EntId] desc");
             }

@@ -710,7 +710,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -759,7 +759,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -811,7 +811,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [FldUId] desc) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" order by [FldUId] desc");
 			}

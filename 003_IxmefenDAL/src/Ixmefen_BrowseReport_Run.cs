@@ -690,7 +690,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -742,7 +742,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" "+strSort+") ");
 				if(!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" "+strSort);
 			}
@@ -793,7 +793,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [EntId] desc) ");
 				if(!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append("  order by  [EntId] desc");
 			}

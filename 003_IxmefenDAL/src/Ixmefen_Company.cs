@@ -759,7 +759,7 @@ namespace Ixmefen.DAL
                 strSQL.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSQL.Append(" and " + strWhere);
+                    strSQL.Append(" and (" + strWhere + ")");
                 }
                 strSQL.Append(OrderByStr);
             }
@@ -821,7 +821,7 @@ namespace Ixmefen.DAL
                 strSQL.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSQL.Append(" and " + strWhere);
+                    strSQL.Append(" and (" + strWhere + ")");
                 }
                 strSQL.Append(" " + strSort);
             }
@@ -883,7 +883,7 @@ namespace Ixmefen.DAL
                 strSQL.Append(" order by  [CompanyId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSQL.Append(" and " + strWhere);
+                    strSQL.Append(" and (" + strWhere + ")");
                 }
                 strSQL.Append(" order by [CompanyId] desc");
             }

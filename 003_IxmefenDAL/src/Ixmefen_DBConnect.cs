@@ -632,7 +632,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
 			    if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 			    {
-				    strSql.Append(" and " + strWhere);
+				    strSql.Append(" and (" + strWhere + ")");
 			    }
 			    strSql.Append(OrderByStr);
             }
@@ -683,7 +683,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
 			    if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 			    {
-				    strSql.Append(" and " + strWhere);
+				    strSql.Append(" and (" + strWhere + ")");
 			    }
 			    strSql.Append(" " + strSort);
             }
@@ -733,7 +733,7 @@ namespace Ixmefen.DAL
 			    strSql.Append(" order by  [DBConnectId] desc) ");
 			    if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 			    {
-				    strSql.Append(" and " + strWhere);
+				    strSql.Append(" and (" + strWhere + ")");
 			    }
                 strSql.Append(" order by [DBConnectId] desc");
             }

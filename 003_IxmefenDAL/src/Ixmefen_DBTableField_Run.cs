@@ -649,7 +649,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
 				if (!Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(Ixmefen_DBTableField_Run.OrderByStr);
 			}
@@ -704,7 +704,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" " + strSort + ") ");
 				if (!Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" " + strSort);
 			}
@@ -757,7 +757,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [Id] desc) ");
 				if (!Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" order by [Id] desc");
 			}

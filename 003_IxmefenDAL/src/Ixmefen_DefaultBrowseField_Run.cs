@@ -682,7 +682,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -730,7 +730,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
 
@@ -776,7 +776,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [FldUId] desc) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FldUId] desc");
 

@@ -763,7 +763,7 @@ Insert into Ixmefen_DeptCompanyView (
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(OrderByStr);
@@ -831,7 +831,7 @@ Insert into Ixmefen_DeptCompanyView (
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append( " " + strSort);
@@ -894,7 +894,7 @@ Insert into Ixmefen_DeptCompanyView (
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [DeptId] desc");
             }

@@ -262,7 +262,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [DeptPrivilegeId] asc");
             }
@@ -314,7 +314,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" "+  strSort + ") " );
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" "+  strSort);
             }
@@ -365,7 +365,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [DeptPrivilegeId] desc) " );
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by "+ ("["+Ixmefen_DeptPrivilegeView.KeyField+"] desc"));
             }

@@ -518,7 +518,7 @@ namespace Ixmefen.DAL
 			
 			if (!Utils.StrIsNullOrEmpty(strWhere))
 			{
-				strSql.Append(" and "+strWhere);
+				strSql.Append(" and ("+strWhere+")");
 			}
 			strSql.Append(" order by [PrivilegeId] asc");
 			}
@@ -568,7 +568,7 @@ namespace Ixmefen.DAL
 			
 			if (!Utils.StrIsNullOrEmpty(strWhere))
 			{
-				strSql.Append(" and "+strWhere);
+				strSql.Append(" and ("+strWhere+")");
 			}
 			strSql.Append(" "+strSort);
 			}
@@ -618,7 +618,7 @@ namespace Ixmefen.DAL
 			
 			if (!Utils.StrIsNullOrEmpty(strWhere))
 			{
-				strSql.Append(" and "+strWhere);
+				strSql.Append(" and ("+strWhere+")");
 			}
 			strSql.Append(" order by [PrivilegeId] desc");
 			}

@@ -655,7 +655,7 @@ SqlParameter[] parameters = {
                 strSql.Append(" ) ");
                 if (!strWhere.StrIsNullOrEmpty())
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -705,7 +705,7 @@ SqlParameter[] parameters = {
                 strSql.Append(" " + strSort + ") ");
                 if (!strWhere.StrIsNullOrEmpty())
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -753,7 +753,7 @@ SqlParameter[] parameters = {
                 strSql.Append(" order by  [ReplyId] desc) ");
                 if (!strWhere.StrIsNullOrEmpty() )
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [ReplyId] desc");
             }

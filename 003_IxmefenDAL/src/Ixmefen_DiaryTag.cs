@@ -699,7 +699,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -754,7 +754,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -806,7 +806,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [TagId] desc) ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [TagId] desc");
             }

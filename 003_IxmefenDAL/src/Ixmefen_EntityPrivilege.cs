@@ -606,7 +606,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " +strWhere);
+					strSql.Append(" and (" +strWhere +")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -654,7 +654,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" "+ strSort+") ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " +strWhere);
+					strSql.Append(" and (" +strWhere +")");
 				}
 				strSql.Append(" "+strSort);
 			}
@@ -699,7 +699,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [EntityPrivilegeId] desc) ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " +strWhere);
+					strSql.Append(" and (" +strWhere +")");
 				}
 				strSql.Append(" order by [EntityPrivilegeId] desc");
 			}

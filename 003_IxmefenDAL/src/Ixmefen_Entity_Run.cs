@@ -1205,7 +1205,7 @@ strSql.Append(",AccountId");
 				strSql.Append(" )");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -1256,7 +1256,7 @@ strSql.Append(",AccountId");
 				strSql.Append(" "+strSort+") ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" "+strSort);
 			}
@@ -1306,7 +1306,7 @@ strSql.Append(",AccountId");
 				strSql.Append(" order by  EntId desc) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" order by EntId desc");
 			}

@@ -854,7 +854,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
 				if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -912,7 +912,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" " + strSort + ") ");
 				if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 
 				strSql.Append(" " + strSort);
@@ -968,7 +968,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [EntId] desc) ");
 				if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 
 				strSql.Append(" order by  [EntId] desc");

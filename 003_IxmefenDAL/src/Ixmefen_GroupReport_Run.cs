@@ -749,7 +749,7 @@ namespace Ixmefen.DAL {
                 strSql.Append("  order by  EntId asc ) as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere)) {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
 
@@ -798,7 +798,7 @@ namespace Ixmefen.DAL {
                     strSql.Append(" [Ixmefen_GroupReport_Run] ");
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere)) {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort + "");
             }
@@ -847,7 +847,7 @@ namespace Ixmefen.DAL {
                     strSql.Append(" [Ixmefen_GroupReport_Run] ");
                 strSql.Append(" order by  [EntId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere)) {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [EntId] desc");
             }

@@ -811,7 +811,7 @@ namespace Ixmefen.DAL
 
             if (!Utils.StrIsNullOrEmpty(strWhere))
             {
-                strSql.Append(" and " + strWhere);
+                strSql.Append(" and (" + strWhere + ")");
             }
             strSql.Append(OrderByStr);
         }
@@ -862,7 +862,7 @@ namespace Ixmefen.DAL
             strSql.Append(" " + strSort + ") ");
             if (!Utils.StrIsNullOrEmpty(strWhere))
             {
-                strSql.Append(" and " + strWhere);
+                strSql.Append(" and (" + strWhere + ")");
             }
             strSql.Append(" " + strSort);
         }
@@ -912,7 +912,7 @@ namespace Ixmefen.DAL
             strSql.Append(" order by  [" + KeyField + "] desc) ");
             if (!Utils.StrIsNullOrEmpty(strWhere))
             {
-                strSql.Append(" and " + strWhere);
+                strSql.Append(" and (" + strWhere + ")");
             }
             strSql.Append(" order by [" + KeyField + "] desc");
         }

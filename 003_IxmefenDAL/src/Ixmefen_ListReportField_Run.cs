@@ -735,7 +735,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -788,7 +788,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
                 strSql.Append(" " + strSort);
 			}
@@ -841,7 +841,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [FldUId] desc) ");//这里的desc用来确保前面选出的是最有一条
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" order by [FldUId] desc");
 			}

@@ -676,7 +676,7 @@ namespace Ixmefen.DAL
                 StrSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    StrSql.Append(" and " + strWhere);
+                    StrSql.Append(" and (" + strWhere + ")");
                 }
                 StrSql.Append(" order by [AttachmentId] asc");
             }
@@ -738,7 +738,7 @@ namespace Ixmefen.DAL
                 StrSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    StrSql.Append(" and " + strWhere);
+                    StrSql.Append(" and (" + strWhere + ")");
                 }
                 StrSql.Append(" " + strSort);
             }
@@ -796,7 +796,7 @@ namespace Ixmefen.DAL
                 StrSql.Append(" order by  [AttachmentId] desc) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    StrSql.Append(" and " + strWhere);
+                    StrSql.Append(" and (" + strWhere + ")");
                 }
                 StrSql.Append(" order by [AttachmentId] desc");
             }

@@ -626,7 +626,7 @@ namespace Ixmefen.DAL {
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere)) {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -671,7 +671,7 @@ namespace Ixmefen.DAL {
                     strSql.Append(" [Ixmefen_Message] ");
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere)) {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -714,7 +714,7 @@ namespace Ixmefen.DAL {
                     strSql.Append(" [Ixmefen_Message] ");
                 strSql.Append(" order by  [MsgId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere)) {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [MsgId] desc");
             }

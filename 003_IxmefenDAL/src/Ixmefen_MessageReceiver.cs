@@ -1110,7 +1110,7 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 				strSql.Append(" ) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(Ixmefen_MessageReceiver.OrderByStr);
 				strSql.Append(" order by [RcvId]");
@@ -1161,7 +1161,7 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 				strSql.Append(" "+strSort+") ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" "+strSort);
 			}
@@ -1211,7 +1211,7 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 				strSql.Append(" order by  ["+Ixmefen_MessageReceiver.KeyField+"] desc) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" order by ["+Ixmefen_MessageReceiver.KeyField+"] desc");
 			}

@@ -697,7 +697,7 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr == null ? "" : "  order by  " + OrderByStr);
                 strSql.Append(" order by [FileId]");
@@ -753,7 +753,7 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -807,7 +807,7 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                 strSql.Append(" order by  [FileId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FileId] desc");
             }

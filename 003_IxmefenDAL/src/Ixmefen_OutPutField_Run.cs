@@ -1004,7 +1004,7 @@ cmd.Parameters[27].Value = model.LastHtml;
 
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -1073,7 +1073,7 @@ cmd.Parameters[27].Value = model.LastHtml;
                 strSql.Append(" " + strSort + ") ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -1140,7 +1140,7 @@ cmd.Parameters[27].Value = model.LastHtml;
                 strSql.Append(" order by  [FldUId] desc) ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FldUId] desc");
             }

@@ -899,7 +899,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(Ixmefen_Role.OrderByStr);
 			}
@@ -968,7 +968,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" " + strSort + ") ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" " + strSort);
 			}
@@ -1031,7 +1031,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [RoleId] desc) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" order by [RoleId] desc");
 			}

@@ -622,7 +622,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
                 strSql.Append(" order by [PId]");
@@ -677,7 +677,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -729,7 +729,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [PId] desc) ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [PId] desc");
             }

@@ -736,7 +736,7 @@ namespace Ixmefen.DAL
                 strSql.Append(  " ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
 
                 }
                 strSql.Append(OrderByStr);
@@ -803,7 +803,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
 
                 }
                 strSql.Append(" " + strSort);
@@ -869,7 +869,7 @@ namespace Ixmefen.DAL
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
 
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
 
                 }
 

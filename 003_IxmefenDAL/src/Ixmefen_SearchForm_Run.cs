@@ -970,7 +970,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -1023,7 +1023,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -1075,7 +1075,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [EntId] desc) ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [EntId] desc");
             }

@@ -661,7 +661,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 } 
                 strSql.Append(OrderByStr);
             }
@@ -712,7 +712,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 } 
                 strSql.Append(" " + strSort);
             }
@@ -763,7 +763,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  " + "[SearchId]" + " desc) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                  
                 strSql.Append("  order by  " + "[SearchId]" + " desc");

@@ -801,7 +801,7 @@ namespace Ixmefen.DAL
                 strSQL.Append(" ) ");
                 if(!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSQL.Append(" and "+strWhere);
+                    strSQL.Append(" and ("+strWhere+")");
                 }
                 strSQL.Append(OrderByStr);
             }
@@ -847,7 +847,7 @@ namespace Ixmefen.DAL
                 strSQL.Append(" "+strSort+") ");
                 if(!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSQL.Append(" and "+strWhere);
+                    strSQL.Append(" and ("+strWhere+")");
                 }
                 strSQL.Append(" "+strSort);
             }
@@ -892,7 +892,7 @@ namespace Ixmefen.DAL
                 strSQL.Append(" order by  [EntId] desc) ");
                 if(!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSQL.Append(" and "+strWhere);
+                    strSQL.Append(" and ("+strWhere+")");
                 }
                 strSQL.Append(" order by [EntId] desc");
             }

@@ -582,7 +582,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (strWhere != null && strWhere.Trim() != "")
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
                 strSql.Append(" order by [Id]");
@@ -631,7 +631,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (strWhere != null && strWhere.Trim() != "")
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -680,7 +680,7 @@ namespace Ixmefen.DAL
 
                 if (strWhere != null && strWhere.Trim() != "")
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [Id] desc");
             }

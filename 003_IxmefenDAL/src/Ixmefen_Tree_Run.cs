@@ -1045,7 +1045,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -1101,7 +1101,7 @@ namespace Ixmefen.DAL
             strSql.Append(" " + strSort + ") ");
             if (!Common.Utils.StrIsNullOrEmpty(strWhere))
             {
-                strSql.Append(" and " + strWhere);
+                strSql.Append(" and (" + strWhere + ")");
             }
             strSql.Append(" " + strSort);
             }
@@ -1151,7 +1151,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [TreeId] desc) ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [TreeId] desc");
             }

@@ -858,7 +858,7 @@ if (model.PWD==null) return -1;
                 strSql.Append(@" ) ");
 	            if(!Common.Utils.StrIsNullOrEmpty(strWhere))
 	            {
-					strSql.Append(@" and "+strWhere);
+					strSql.Append(@" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);
             }
@@ -907,7 +907,7 @@ if (model.PWD==null) return -1;
 				strSql.Append(@" "+strSort+@") ");
 	            if(!Common.Utils.StrIsNullOrEmpty(strWhere))
 	            {
-					strSql.Append(@" and "+strWhere);
+					strSql.Append(@" and ("+strWhere+")");
 				}
 				strSql.Append(" "+strSort);
             }
@@ -954,7 +954,7 @@ if (model.PWD==null) return -1;
 				strSql.Append(@" order by  [UserId] desc) ");
 	            if(!Common.Utils.StrIsNullOrEmpty(strWhere))
 	            {
-					strSql.Append(@" and "+strWhere);
+					strSql.Append(@" and ("+strWhere+")");
 				}
 					strSql.Append(@" order by [UserId] desc");
             }

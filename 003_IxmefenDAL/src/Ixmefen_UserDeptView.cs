@@ -795,7 +795,7 @@ namespace Ixmefen.DAL
 				//----------------
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);					
 			}
@@ -848,7 +848,7 @@ namespace Ixmefen.DAL
 				//-------------
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" "+strSort);					
 			}
@@ -902,7 +902,7 @@ namespace Ixmefen.DAL
 				//-------------
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" order by ["+KeyField+"] desc");					
 			}

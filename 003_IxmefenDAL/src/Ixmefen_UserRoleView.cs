@@ -805,7 +805,7 @@ public class Ixmefen_UserRoleView
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(Ixmefen_UserRoleView.OrderByStr);
@@ -857,7 +857,7 @@ public class Ixmefen_UserRoleView
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -906,7 +906,7 @@ public class Ixmefen_UserRoleView
                 strSql.Append(" order by  [UserRoleId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [UserRoleId] desc");
             }

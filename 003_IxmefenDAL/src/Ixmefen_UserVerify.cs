@@ -526,7 +526,7 @@ namespace Ixmefen.DAL
 
                 if (strWhere != null && strWhere.Trim() != "")
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
                 strSql.Append(" order by [GuidCode]");
@@ -578,7 +578,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (strWhere != null && strWhere.Trim() != "")
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
 
@@ -629,7 +629,7 @@ namespace Ixmefen.DAL
 
                 if (strWhere != null && strWhere.Trim() != "")
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" order by [GuidCode] desc");

@@ -885,7 +885,7 @@ namespace Ixmefen.DAL
 				 
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " +strWhere);
+					strSql.Append(" and (" +strWhere +")");
 				}
 				
                 strSql.Append(OrderByStr);
@@ -952,7 +952,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -1016,7 +1016,7 @@ namespace Ixmefen.DAL
 				 
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " +strWhere);
+					strSql.Append(" and (" +strWhere +")");
 				}
 				strSql.Append(" order by [ReplyId] desc");
 			}

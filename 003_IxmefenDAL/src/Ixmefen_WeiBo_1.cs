@@ -664,7 +664,7 @@ namespace Ixmefen.DAL
                 builder.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    builder.Append(" and " + strWhere);
+                    builder.Append(" and (" + strWhere + ")");
                 }
                 builder.Append("");
                 builder.Append(" order by [WId]");
@@ -716,7 +716,7 @@ namespace Ixmefen.DAL
                 builder.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    builder.Append(" and " + strWhere);
+                    builder.Append(" and (" + strWhere + ")");
                 }
                 builder.Append(" " + strSort);
             }
@@ -767,7 +767,7 @@ namespace Ixmefen.DAL
                 builder.Append(" order by  [WId]" + " desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    builder.Append(" and " + strWhere);
+                    builder.Append(" and (" + strWhere + ")");
                 }
                 builder.Append(" order by [WId]" + " desc");
             }

@@ -885,7 +885,7 @@ namespace Ixmefen.DAL
             strSql.Append(" ) ");
             if (!Utils.StrIsNullOrEmpty(strWhere))
             {
-                strSql.Append(" and " + strWhere);
+                strSql.Append(" and (" + strWhere + ")");
             }
 			strSql.Append(OrderByStr);
         }
@@ -936,7 +936,7 @@ namespace Ixmefen.DAL
             strSql.Append(" "+strSort+") ");
             if (!Utils.StrIsNullOrEmpty(strWhere))
             {
-                strSql.Append(" and " + strWhere);
+                strSql.Append(" and (" + strWhere + ")");
             }
             strSql.Append(" "+strSort );
         }
@@ -987,7 +987,7 @@ namespace Ixmefen.DAL
             strSql.Append(" order by  [OnLineId] desc) ");
             if (!Utils.StrIsNullOrEmpty(strWhere))
             {
-                strSql.Append(" and " + strWhere);
+                strSql.Append(" and (" + strWhere + ")");
             }
             strSql.Append(" order by [OnLineId] desc");
         }

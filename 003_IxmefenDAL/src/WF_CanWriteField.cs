@@ -447,7 +447,7 @@ namespace Ixmefen.DAL
                 strSql.Append("  order by  FlowId asc ,NodeId asc ) as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
             }
             strSql.Append(OrderByStr);
 
@@ -485,7 +485,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" [WF_CanWriteField] ");
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
             }
             strSql.Append(" " + strSort);
 
@@ -523,7 +523,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" [WF_CanWriteField] ");
                 strSql.Append(" order by  [Id] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 strSql.Append(" order by [Id] desc");
             }
 

@@ -701,7 +701,7 @@ namespace Ixmefen.DAL
                 
                     if (!Utils.StrIsNullOrEmpty(strWhere))
                     {
-                        strSql.Append(" and " + strWhere);
+                        strSql.Append(" and (" + strWhere + ")");
                     }
                     strSql.Append(OrderByStr);
                     strSql.Append(" order by [PrivilegeId]");
@@ -763,7 +763,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -820,7 +820,7 @@ namespace Ixmefen.DAL
 
                     if (!Utils.StrIsNullOrEmpty(strWhere))
                     {
-                        strSql.Append(" and " + strWhere);
+                        strSql.Append(" and (" + strWhere + ")");
                     }
                     strSql.Append(" order by [PrivilegeId] desc");
                 }

@@ -757,7 +757,7 @@ namespace Ixmefen.DAL
 
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and "+strWhere);
+                    strSql.Append(" and ("+strWhere+")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -816,7 +816,7 @@ namespace Ixmefen.DAL
 
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" " + strSort);
@@ -875,7 +875,7 @@ namespace Ixmefen.DAL
 
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" order by [MsgId] desc");

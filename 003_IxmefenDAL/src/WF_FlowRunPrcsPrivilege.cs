@@ -683,7 +683,7 @@ namespace Ixmefen.DAL{
 
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -744,7 +744,7 @@ namespace Ixmefen.DAL{
 
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" "+strSort);
 			}
@@ -800,7 +800,7 @@ namespace Ixmefen.DAL{
 
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
                 strSql.Append("  order by  [" + KeyField + "] desc");
 			}

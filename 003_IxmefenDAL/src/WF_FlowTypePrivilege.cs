@@ -547,7 +547,7 @@ if(model.PrivilegeId <1 ) parameters[0].Direction = ParameterDirection.InputOutp
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -602,7 +602,7 @@ if(model.PrivilegeId <1 ) parameters[0].Direction = ParameterDirection.InputOutp
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -656,7 +656,7 @@ if(model.PrivilegeId <1 ) parameters[0].Direction = ParameterDirection.InputOutp
                 strSql.Append(" order by  [PrivilegeId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [PrivilegeId] desc");
             }

@@ -597,7 +597,7 @@ namespace Ixmefen.DAL
                 sb.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    sb.Append(" and " + strWhere);
+                    sb.Append(" and (" + strWhere + ")");
                 }
 
 
@@ -648,7 +648,7 @@ namespace Ixmefen.DAL
                 sb.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    sb.Append(" and " + strWhere);
+                    sb.Append(" and (" + strWhere + ")");
                 }
                 sb.Append(" " + strSort);
             }
@@ -694,7 +694,7 @@ namespace Ixmefen.DAL
                 sb.Append(" order by  [Id] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    sb.Append(" and " + strWhere);
+                    sb.Append(" and (" + strWhere + ")");
                 }
                 sb.Append(" order by  [Id] desc");
             }

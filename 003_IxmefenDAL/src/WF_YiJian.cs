@@ -518,7 +518,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(OrderByStr);
             }
@@ -568,7 +568,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -616,7 +616,7 @@ namespace Ixmefen.DAL
 			   strSql.Append(" order by  [Id] desc) ");
                if (!Utils.StrIsNullOrEmpty(strWhere))
 			 	 {
-				strSql.Append(" and " + strWhere);
+				strSql.Append(" and (" + strWhere + ")");
 				}
                 strSql.Append(" order by  [Id] desc");
 			}
