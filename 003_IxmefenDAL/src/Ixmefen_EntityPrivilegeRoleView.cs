@@ -757,7 +757,8 @@ namespace Ixmefen.DAL
         {
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);
             strSort = GalroliaHelper.RemoveUnSafeOfSql(strSort);
-            string strOrder = strSort.Trim() == "" || strSort.Trim().StartsWith("order by", StringComparison.OrdinalIgnoreCase) ? " " + strSort : " order by " + strSort;
+            if (!Utils.StrIsNullOrEmpty(strSort) && !strSort.Trim().StartsWith("order by", StringComparison.OrdinalIgnoreCase))
+                strSort = "order by " + strSort;
             if (start < 0)
                 start = 0;
             StringBuilder strSql = new StringBuilder();
@@ -771,7 +772,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(strOrder);
+                strSql.Append(" " + strSort);
             }
             else
             {
@@ -789,12 +790,12 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_EntityPrivilegeRoleView] ");
-                strSql.Append(strOrder + ") ");
+                strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(strOrder);
+                strSql.Append(" " + strSort);
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

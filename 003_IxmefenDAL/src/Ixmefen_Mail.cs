@@ -824,6 +824,8 @@ namespace Ixmefen.DAL
             //增加系统命令关键字判断，入侵检测识别关键字
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);
             strSort = GalroliaHelper.RemoveUnSafeOfSql(strSort);
+            if (!Utils.StrIsNullOrEmpty(strSort) && !strSort.Trim().StartsWith("order by", StringComparison.OrdinalIgnoreCase))
+                strSort = "order by " + strSort;
 
 		    if (start < 0)
 			    start = 0;

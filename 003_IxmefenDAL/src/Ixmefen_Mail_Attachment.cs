@@ -699,6 +699,8 @@ namespace Ixmefen.DAL
         {
             strWhere = Ixmefen.Common.GalroliaHelper.RemoveUnSafeOfSql(strWhere);
             strSort = Ixmefen.Common.GalroliaHelper.RemoveUnSafeOfSql(strSort);
+            if (!Utils.StrIsNullOrEmpty(strSort) && !strSort.Trim().StartsWith("order by", StringComparison.OrdinalIgnoreCase))
+                strSort = "order by " + strSort;
             if (start < 0) start = 0;
 
             StringBuilder StrSql = new StringBuilder();

@@ -912,6 +912,8 @@ namespace Ixmefen.DAL
 		{
 			strWhere=GalroliaHelper.RemoveUnSafeOfSql(strWhere);
 			strSort=GalroliaHelper.RemoveUnSafeOfSql(strSort);
+			if (!Utils.StrIsNullOrEmpty(strSort) && !strSort.Trim().StartsWith("order by", StringComparison.OrdinalIgnoreCase))
+			    strSort = "order by " + strSort;
 			if(start<0) start=0;
 			StringBuilder strSql=new StringBuilder();
 
