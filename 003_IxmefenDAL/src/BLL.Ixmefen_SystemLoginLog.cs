@@ -1450,7 +1450,7 @@ namespace Ixmefen.DAL
         /// </summary>
         public static DataRow[] Get_Ixmefen_SystemLoginLog_byUserName(string userName)
         {
-            return Get_Ixmefen_SystemLoginLog_BystrWhere("[UserName]='" + userName.ToString().Trim() + "'");
+            return Get_Ixmefen_SystemLoginLog_BystrWhere("[UserName]='" + userName.ToString().Trim().Replace("'", "''") + "'");
         }
 
 
@@ -1470,7 +1470,7 @@ namespace Ixmefen.DAL
         {
             DataTable dtTemp = GetAll_Ixmefen_SystemLoginLog();
             DataTable dtCloned = dtTemp.Clone();
-            DataRow[] drs = dtTemp.Select("[UserName]='" + userName.ToString().Trim() + "'");
+            DataRow[] drs = dtTemp.Select("[UserName]='" + userName.ToString().Trim().Replace("'", "''") + "'");
             foreach (DataRow dr in drs)
             {
                 dtCloned.ImportRow(dr);

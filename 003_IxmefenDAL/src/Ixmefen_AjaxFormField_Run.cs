@@ -45,13 +45,13 @@ namespace Ixmefen.DAL
         #region 基本方法 
 
         /// <summary>
-        /// 获取键字段的 最大Id
+        /// 获取[FldId]字段的 最大Id
         /// </summary>
         public static int GetMaxId(string myConnectionString)
         {
             if (myConnectionString != null && myConnectionString != "")
-                return DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
-            return DbHelperSQL.GetMaxId(KeyField, TableName);
+                return DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
+            return DbHelperSQL.GetMaxId("FldId", TableName);
         }
 
         /// <summary>

@@ -65,8 +65,8 @@ namespace Ixmefen.DAL
         {
 
             if (myConnectionString != null && myConnectionString != "")
-                return DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
-            return DbHelperSQL.GetMaxId(KeyField, TableName);
+                return DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
+            return DbHelperSQL.GetMaxId("FldId", TableName);
         }
         /// <summary>
         /// 统计数据的数量

@@ -625,6 +625,7 @@ namespace Ixmefen.DAL
 					strSql.Append(" where " + strWhere);
 				}
 				strSql.Append(Ixmefen_DBTableField_Run.OrderByStr);
+				strSql.Append(" order by [Id]");
 			}
 			else
 			{
@@ -645,6 +646,7 @@ namespace Ixmefen.DAL
 				}
 				else
 					strSql.Append(" [Ixmefen_DBTableField_Run] ");
+				strSql.Append(" order by [Id] ");
 				strSql.Append(") as T ");
 				strSql.Append(" ) ");
 				if (!Common.Utils.StrIsNullOrEmpty(strWhere))
@@ -652,6 +654,7 @@ namespace Ixmefen.DAL
 					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(Ixmefen_DBTableField_Run.OrderByStr);
+				strSql.Append(" order by [Id]");
 			}
 
 			if (myConnectionString != null && myConnectionString != "")

@@ -48,9 +48,9 @@ namespace Ixmefen.DAL
         public static int GetMaxId(string myConnectionString)
         {
             if (myConnectionString != null && myConnectionString != "")
-                return DbHelperSQL.GetMaxId(Ixmefen_DefaultBrowseField_Run.KeyField, Ixmefen_DefaultBrowseField_Run.TableName, myConnectionString);
+                return DbHelperSQL.GetMaxId("FldId", Ixmefen_DefaultBrowseField_Run.TableName, myConnectionString);
             else
-                return DbHelperSQL.GetMaxId(Ixmefen_DefaultBrowseField_Run.KeyField, Ixmefen_DefaultBrowseField_Run.TableName);
+                return DbHelperSQL.GetMaxId("FldId", Ixmefen_DefaultBrowseField_Run.TableName);
         }
 
         /// <summary>

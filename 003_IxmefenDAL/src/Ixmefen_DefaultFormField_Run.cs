@@ -54,9 +54,9 @@ namespace Ixmefen.DAL
 		public static int GetMaxId(string myConnectionString)
 		{
             if (myConnectionString != null && myConnectionString != "")
-                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
+                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
             else
-                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId(KeyField, TableName);
+                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId("FldId", TableName);
 		}
 		/// <summary>
 		/// 返回记录数。

@@ -455,6 +455,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(Ixmefen_DeptPrivilege.OrderByStr);
+                strSql.Append(" order by [DeptPrivilegeId]");
             }
             else
             {
@@ -473,6 +474,7 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_DeptPrivilege] ");
+                strSql.Append(" order by [DeptPrivilegeId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -480,6 +482,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(Ixmefen_DeptPrivilege.OrderByStr);
+                strSql.Append(" order by [DeptPrivilegeId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -633,6 +633,7 @@ SqlParameter[] parameters = {
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [ReplyId]");
             }
             else
             {
@@ -651,6 +652,7 @@ SqlParameter[] parameters = {
                 }
                 else
                     strSql.Append(" [Ixmefen_DiaryReply] ");
+                strSql.Append(" order by [ReplyId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!strWhere.StrIsNullOrEmpty())
@@ -658,6 +660,7 @@ SqlParameter[] parameters = {
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [ReplyId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -616,6 +616,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [FileId]");
             }
             else
             {
@@ -634,6 +635,7 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_Document] ");
+                strSql.Append(" order by [FileId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -641,6 +643,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [FileId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -704,6 +704,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
+                strSql.Append(" order by [DsId]");
             }
             else//非第一页
             {
@@ -722,12 +723,14 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_FormDataSource_Run] ");
+                strSql.Append(" order by [DsId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
+                strSql.Append(" order by [DsId]");
             }
             if ((myConnectionString != null) && (myConnectionString != ""))
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -40,9 +40,9 @@ namespace Ixmefen.DAL
         public static int GetMaxId(string myConnectionString)
         {
             if (myConnectionString != null && myConnectionString != "")
-                return DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
+                return DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
             else
-                return DbHelperSQL.GetMaxId(KeyField, TableName);
+                return DbHelperSQL.GetMaxId("FldId", TableName);
         }
 
         /// <summary>

@@ -587,6 +587,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append("");
+                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -603,6 +604,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" (select * from [Ixmefen_HomePage] where " + strWhere + ") as bravovio_cn_table ");
                 else
                     strSql.Append(" [Ixmefen_HomePage] ");
+                strSql.Append(" order by [Id] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -610,6 +612,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append("");
+                strSql.Append(" order by [Id]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -706,7 +709,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" order by [SortOrder] asc,[Id] desc");
+                strSql.Append("  order by  [Id] desc");
 
             }
             if (myConnectionString != null && myConnectionString != "")

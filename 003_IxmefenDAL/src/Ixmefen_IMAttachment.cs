@@ -564,6 +564,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(Ixmefen_IMAttachment.OrderByStr);  
+                strSql.Append(" order by [AttId]");
             }
             else
             {
@@ -582,6 +583,7 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_IMAttachment] ");
+                strSql.Append(" order by [AttId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -589,6 +591,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(Ixmefen_IMAttachment.OrderByStr);  
+                strSql.Append(" order by [AttId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

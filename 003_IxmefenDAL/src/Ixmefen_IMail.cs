@@ -666,6 +666,7 @@ Insert into Ixmefen_IMail (
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [MailId]");
             }
             else
             {
@@ -686,6 +687,7 @@ Insert into Ixmefen_IMail (
                 else
                     strSql.Append(" [Ixmefen_IMail] ");
 
+                strSql.Append(" order by [MailId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -693,6 +695,7 @@ Insert into Ixmefen_IMail (
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [MailId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

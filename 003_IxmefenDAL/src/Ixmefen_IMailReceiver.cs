@@ -843,6 +843,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append("");
+                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -861,6 +862,7 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_IMailReceiver] ");
+                strSql.Append(" order by [Id] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -868,6 +870,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append("");
+                strSql.Append(" order by [Id]");
             }
 
             if (myConnectionString != null && myConnectionString != "")

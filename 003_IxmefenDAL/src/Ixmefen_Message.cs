@@ -609,6 +609,7 @@ namespace Ixmefen.DAL {
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [MsgId]");
             } else {
                 strSql.Append("select top ");
                 strSql.Append(limit.ToString());
@@ -623,12 +624,14 @@ namespace Ixmefen.DAL {
                     strSql.Append(" (select * from [Ixmefen_Message] where " + strWhere + ") as sub_table ");
                 } else
                     strSql.Append(" [Ixmefen_Message] ");
+                strSql.Append(" order by [MsgId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere)) {
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [MsgId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

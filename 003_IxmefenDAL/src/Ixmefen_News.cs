@@ -898,6 +898,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [NId]");
             }
             else
             {
@@ -916,6 +917,7 @@ namespace Ixmefen.DAL
                 }
                 else    
                     strSql.Append(" [Ixmefen_News] ");
+                strSql.Append(" order by [NId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
@@ -923,6 +925,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [NId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -680,6 +680,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [RmId]");
 
 
 
@@ -709,6 +710,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [RmId]");
             }
 
             if (null != myConnectionString && "" != myConnectionString)

@@ -488,6 +488,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append("");
+                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -513,6 +514,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append("");
+                strSql.Append(" order by [Id]");
             }
             if (myConnectionString != null && myConnectionString != "") return Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString(strSql.ToString(),myConnectionString);
             else return Ixmefen.DBUtility.DbHelperSQL.Query(strSql.ToString());

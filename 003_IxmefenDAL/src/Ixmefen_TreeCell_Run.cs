@@ -555,6 +555,7 @@ namespace Ixmefen.DAL
 				}
                
 				strSql.Append(OrderByStr==null?"":OrderByStr);  //加String.Empty影响效率
+				strSql.Append(" order by [CellId]");
 				
 			}
 			else   //已经记录下了总的记录数,主要是为了效率，使Sql的速度更快
@@ -581,6 +582,7 @@ namespace Ixmefen.DAL
 					strSql.Append(" and ("+strWhere+")");
 				}
                 strSql.Append(OrderByStr==null?"":OrderByStr); //加String.Empty效率不高
+                strSql.Append(" order by [CellId]");
 			}
 
 			

@@ -607,6 +607,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
+                strSql.Append(" order by [LId] ");
 			}
 			else
 			{

@@ -858,6 +858,7 @@ namespace Ixmefen.DAL
 					strSql.Append(" where "+strWhere);
 				}  
                     strSql.Append(OrderByStr);
+                    strSql.Append(" order by [ReplyId]");
     			}
                 else
     			{
@@ -880,6 +881,7 @@ namespace Ixmefen.DAL
 				else
 					strSql.Append(" [Ixmefen_WLetterReply] ");
 				 
+				strSql.Append(" order by [ReplyId] ");
 				strSql.Append(") as T ");
 				strSql.Append(" ) ");
 				 
@@ -889,6 +891,7 @@ namespace Ixmefen.DAL
 				}
 				
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [ReplyId]");
     			}
 
                 if (myConnectionString != null && myConnectionString != "")

@@ -687,7 +687,7 @@ namespace Ixmefen.DAL
 					strSql.Append(" where "+strWhere);
 				} 
 				
-				strSql.Append(  ""+ 
+				strSql.Append(  (Utils.StrIsNullOrEmpty(OrderByStr) ? " order by [MId]" : "")+ 
                         OrderByStr);
 			}
 			else

@@ -585,6 +585,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append("");
+                strSql.Append(" order by [NodeId]");
             }
             else
             {
@@ -602,6 +603,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" (select * from [WF_FlowNodeView] where " + strWhere + ") as bravovio_cn_table ");
                 }
                 else strSql.Append(" [WF_FlowNodeView] ");
+                strSql.Append(" order by [NodeId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -609,6 +611,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append("");
+                strSql.Append(" order by [NodeId]");
             }
 
             if (myConnectionString != null && myConnectionString != "") return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -582,6 +582,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
                 #endregion
             }
             else
@@ -602,6 +603,7 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [WF_FlowOperateLog] ");
+                strSql.Append(" order by [Id] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -609,6 +611,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
                 #endregion
             }
             if (myConnectionString != null && myConnectionString != "")

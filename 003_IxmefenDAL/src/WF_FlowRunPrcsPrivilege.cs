@@ -661,6 +661,7 @@ namespace Ixmefen.DAL{
 					strSql.Append(" where "+strWhere);
 				}
 				strSql.Append(OrderByStr);
+				strSql.Append(" order by [PrivilegeId]");
 			}
 			else
 			{
@@ -678,6 +679,7 @@ namespace Ixmefen.DAL{
                     strSql.Append(" (select * from [WF_FlowRunPrcsPrivilege] where " + strWhere + ") as bravovio_cn_table ");
 				}
                 else strSql.Append(" [WF_FlowRunPrcsPrivilege] ");
+				strSql.Append(" order by [PrivilegeId] ");
 				strSql.Append(OrderByStr + ") as T ");
 				strSql.Append(" ) ");
 
@@ -686,6 +688,7 @@ namespace Ixmefen.DAL{
 					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);
+				strSql.Append(" order by [PrivilegeId]");
 			}
 			
 			//3:调用

@@ -523,6 +523,7 @@ if(model.PrivilegeId <1 ) parameters[0].Direction = ParameterDirection.InputOutp
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [PrivilegeId]");
             }
             else
             {
@@ -543,6 +544,7 @@ if(model.PrivilegeId <1 ) parameters[0].Direction = ParameterDirection.InputOutp
                 }
                 else
                     strSql.Append(" [WF_FlowTypePrivilege] ");
+                strSql.Append(" order by [PrivilegeId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -550,6 +552,7 @@ if(model.PrivilegeId <1 ) parameters[0].Direction = ParameterDirection.InputOutp
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [PrivilegeId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -575,6 +575,7 @@ namespace Ixmefen.DAL
 
 
                 sb.Append(OrderByStr);
+                sb.Append(" order by [Id]");
             }
             else
             {
@@ -593,6 +594,7 @@ namespace Ixmefen.DAL
                     sb.Append(" (select * from [WF_Rebut] where " + strWhere + ") as bravovio_cn_table ");
                 }
                 else sb.Append(" [WF_Rebut] ");
+                sb.Append(" order by [Id] ");
                 sb.Append(") as T ");
                 sb.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
@@ -602,6 +604,7 @@ namespace Ixmefen.DAL
 
 
                 sb.Append(OrderByStr);
+                sb.Append(" order by [Id]");
             }
 
             if (myConnectionString != null && myConnectionString != "") return Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString(sb.ToString(), myConnectionString);

@@ -22,7 +22,8 @@ namespace Ixmefen.DAL
             // opened. Callers must read "-1" as failure, not as a mail id.
             if (from_id == "")
                 return "-1";
-            SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["ConnectionString"]);
+            using (SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["ConnectionString"]))
+            {
             if (conn.State != ConnectionState.Open) conn.Open();
             string strSql = "insert into valroria_IMail(from_id,to_ids,urgent_flag,title,body,CC_ids,hidden_ids,draft_flag,sent_date,sender_name,mail_size,att_count,receiver_count,to_names,CC_names,hidden_names)";
             strSql += " values(@from_id,@to_ids,@urgent_flag,@title,@body,@CC_ids,@hidden_ids,@draft_flag,@sent_date,@sender_name,@mail_size," +
@@ -55,6 +56,7 @@ namespace Ixmefen.DAL
             string id = cmd.ExecuteScalar().ToString();
             if (conn.State == ConnectionState.Open) conn.Close();
             return id;
+            }
         }
         /// <summary>
         /// Stores one attachment row for a mail. file_path is the value the permanent-delete
@@ -62,7 +64,8 @@ namespace Ixmefen.DAL
         /// </summary>
         public String insert_Att(string file_name, string file_name2, string IMail_id, string type, string Contain, string file_path)
         {
-            SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["ConnectionString"]);
+            using (SqlConnection conn = new SqlConnection(ConfigurationManager.AppSettings["ConnectionString"]))
+            {
             if (conn.State != ConnectionState.Open) conn.Open();
             string strSql = "insert into valroria_IMail_attachment(file_name,file_name2,IMail_id,type,Contain,file_path)";
             strSql += " values(@file_name,@file_name2,@IMail_id,@type,@Contain,@file_path)";
@@ -79,6 +82,7 @@ namespace Ixmefen.DAL
             string id = cmd.ExecuteScalar().ToString();
             if (conn.State == ConnectionState.Open) conn.Close();
             return id;
+            }
         }
         //取出收件箱的信息
         public DataSet Get_IMail(string receiver_id)
