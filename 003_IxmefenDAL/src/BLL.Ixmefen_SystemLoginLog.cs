@@ -375,6 +375,7 @@ namespace Ixmefen.DAL
 				return -1;	// 必须输入用户名
 
 			StringBuilder strSql=GetSqlString_Insert(strAddSQL);
+			if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select SCOPE_IDENTITY() ");
 			SqlParameter[] parameters = GetSqlParameter(model);
             object obj = null;
 
@@ -673,7 +674,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -726,7 +727,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" "+ strSort +") ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}				
 				strSql.Append(" "+  strSort);			
 			}
@@ -776,7 +777,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [Guid] desc) ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}				
 				strSql.Append(" order by [Guid] desc");			
 			}
@@ -1449,7 +1450,7 @@ namespace Ixmefen.DAL
         /// </summary>
         public static DataRow[] Get_Ixmefen_SystemLoginLog_byUserName(string userName)
         {
-            return Get_Ixmefen_SystemLoginLog_BystrWhere("[UserName]='" + userName.ToString().Trim() + "'");
+            return Get_Ixmefen_SystemLoginLog_BystrWhere("[UserName]='" + userName.ToString().Trim().Replace("'", "''") + "'");
         }
 
 
@@ -1469,7 +1470,7 @@ namespace Ixmefen.DAL
         {
             DataTable dtTemp = GetAll_Ixmefen_SystemLoginLog();
             DataTable dtCloned = dtTemp.Clone();
-            DataRow[] drs = dtTemp.Select("[UserName]='" + userName.ToString().Trim() + "'");
+            DataRow[] drs = dtTemp.Select("[UserName]='" + userName.ToString().Trim().Replace("'", "''") + "'");
             foreach (DataRow dr in drs)
             {
                 dtCloned.ImportRow(dr);

@@ -681,7 +681,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [FileId] asc");
             }
             else
             {
@@ -698,16 +698,16 @@ namespace Ixmefen.DAL
                 else
                     strSql.Append(" [Ixmefen_WeiBoFile] ");
 
-                strSql.Append(@") as T ");
+                strSql.Append(@" order by [FileId] asc) as T ");
 
                 strSql.Append(@" ) ");
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [FileId] asc");
             }
             #endregion
 
@@ -762,7 +762,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" " + strSort);
@@ -817,7 +817,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FileId] desc");
             }

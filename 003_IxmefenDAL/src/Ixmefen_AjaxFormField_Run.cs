@@ -45,13 +45,13 @@ namespace Ixmefen.DAL
         #region 基本方法 
 
         /// <summary>
-        /// 获取键字段的 最大Id
+        /// 获取[FldId]字段的 最大Id
         /// </summary>
         public static int GetMaxId(string myConnectionString)
         {
             if (myConnectionString != null && myConnectionString != "")
-                return DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
-            return DbHelperSQL.GetMaxId(KeyField, TableName);
+                return DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
+            return DbHelperSQL.GetMaxId("FldId", TableName);
         }
 
         /// <summary>
@@ -459,6 +459,7 @@ namespace Ixmefen.DAL
             if (model.FieldName == null) return -1;
 
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
             SqlParameter[] parameters = GetSqlParameter(model);
 
             object obj = null;
@@ -728,7 +729,7 @@ namespace Ixmefen.DAL
                 newsql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    newsql.Append(" and " + strWhere);
+                    newsql.Append(" and (" + strWhere + ")");
                 }
                 newsql.Append(OrderByStr);                
             }
@@ -777,7 +778,7 @@ namespace Ixmefen.DAL
                 newsql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    newsql.Append(" and " + strWhere);
+                    newsql.Append(" and (" + strWhere + ")");
                 }
                 newsql.Append(" " + strSort);
             }
@@ -826,7 +827,7 @@ namespace Ixmefen.DAL
                 newsql.Append(" order by  [FldUId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    newsql.Append(" and " + strWhere);
+                    newsql.Append(" and (" + strWhere + ")");
                 }
                 newsql.Append(" order by [FldUId] desc");
             }

@@ -50,9 +50,9 @@ namespace Ixmefen.DAL
 		public static  int GetMaxId(string myConnectionString)
 		{
             if (myConnectionString != null && myConnectionString != "")
-                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
+                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
             else
-                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId(KeyField, TableName);
+                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId("FldId", TableName);
 		}
 
 
@@ -436,6 +436,7 @@ namespace Ixmefen.DAL
             if (model.FieldName == null)
                 return -1;
             StringBuilder strSql = Ixmefen.DAL.Ixmefen_BlockListField_Run.GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
             SqlParameter[] parameters = Ixmefen.DAL.Ixmefen_BlockListField_Run.GetSqlParameter(model);
 
             Object obj = null;
@@ -712,7 +713,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -764,7 +765,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -814,7 +815,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [FldUId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FldUId] desc");
 

@@ -37,9 +37,9 @@ namespace Ixmefen.DAL
         public static int GetMaxId(string myConnectionString)
         {
             if(myConnectionString!=null&&myConnectionString!="")
-				return DbHelperSQL.GetMaxId(KeyField,TableName, myConnectionString); 
+				return DbHelperSQL.GetMaxId("FldId",TableName, myConnectionString); 
 			   else			
-			  return DbHelperSQL.GetMaxId(KeyField,TableName); 
+			  return DbHelperSQL.GetMaxId("FldId",TableName); 
 		}
 		#endregion
 		
@@ -419,6 +419,7 @@ namespace Ixmefen.DAL
 		{
 			 if(model.FieldName==null) return  -1;
 			StringBuilder strSql=GetSqlString_Insert(strAddSQL);
+			if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
 			SqlParameter[] parameters =GetSqlParameter(model); ;
             object obj = null;
             if(myConnectionString!=null&&myConnectionString!="")
@@ -709,7 +710,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -758,7 +759,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -810,7 +811,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [FldUId] desc) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" order by [FldUId] desc");
 			}

@@ -65,8 +65,8 @@ namespace Ixmefen.DAL
         {
 
             if (myConnectionString != null && myConnectionString != "")
-                return DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
-            return DbHelperSQL.GetMaxId(KeyField, TableName);
+                return DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
+            return DbHelperSQL.GetMaxId("FldId", TableName);
         }
         /// <summary>
         /// 统计数据的数量
@@ -449,6 +449,7 @@ namespace Ixmefen.DAL
                 return -1;
 
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
             SqlParameter[] parameters = GetSqlParameter(model);
             object obj = null;
             if (myConnectionString != null && myConnectionString != "")
@@ -722,7 +723,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!(Utils.StrIsNullOrEmpty((strWhere))))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
 
@@ -773,7 +774,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!(Utils.StrIsNullOrEmpty((strWhere))))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -822,7 +823,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [FldUId] desc) ");
                 if (!(Utils.StrIsNullOrEmpty((strWhere))))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FldUId] desc");
             }

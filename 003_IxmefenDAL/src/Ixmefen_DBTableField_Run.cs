@@ -625,6 +625,7 @@ namespace Ixmefen.DAL
 					strSql.Append(" where " + strWhere);
 				}
 				strSql.Append(Ixmefen_DBTableField_Run.OrderByStr);
+				strSql.Append(" order by [Id]");
 			}
 			else
 			{
@@ -645,13 +646,15 @@ namespace Ixmefen.DAL
 				}
 				else
 					strSql.Append(" [Ixmefen_DBTableField_Run] ");
+				strSql.Append(" order by [Id] ");
 				strSql.Append(") as T ");
 				strSql.Append(" ) ");
 				if (!Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(Ixmefen_DBTableField_Run.OrderByStr);
+				strSql.Append(" order by [Id]");
 			}
 
 			if (myConnectionString != null && myConnectionString != "")
@@ -704,7 +707,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" " + strSort + ") ");
 				if (!Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" " + strSort);
 			}
@@ -757,7 +760,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [Id] desc) ");
 				if (!Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" order by [Id] desc");
 			}

@@ -48,9 +48,9 @@ namespace Ixmefen.DAL
         public static int GetMaxId(string myConnectionString)
         {
             if (myConnectionString != null && myConnectionString != "")
-                return DbHelperSQL.GetMaxId(Ixmefen_DefaultBrowseField_Run.KeyField, Ixmefen_DefaultBrowseField_Run.TableName, myConnectionString);
+                return DbHelperSQL.GetMaxId("FldId", Ixmefen_DefaultBrowseField_Run.TableName, myConnectionString);
             else
-                return DbHelperSQL.GetMaxId(Ixmefen_DefaultBrowseField_Run.KeyField, Ixmefen_DefaultBrowseField_Run.TableName);
+                return DbHelperSQL.GetMaxId("FldId", Ixmefen_DefaultBrowseField_Run.TableName);
         }
 
         /// <summary>
@@ -414,6 +414,7 @@ namespace Ixmefen.DAL
         {
             if (model.FieldName == null) return -1;
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
             SqlParameter[] parameters = GetSqlParameter(model);
             object obj = null;
             if (myConnectionString != null && myConnectionString != "")
@@ -681,7 +682,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -729,7 +730,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
 
@@ -775,7 +776,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [FldUId] desc) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FldUId] desc");
 

@@ -54,9 +54,9 @@ namespace Ixmefen.DAL
 		public static int GetMaxId(string myConnectionString)
 		{
             if (myConnectionString != null && myConnectionString != "")
-                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
+                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
             else
-                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId(KeyField, TableName);
+                return Ixmefen.DBUtility.DbHelperSQL.GetMaxId("FldId", TableName);
 		}
 		/// <summary>
 		/// 返回记录数。
@@ -487,6 +487,7 @@ namespace Ixmefen.DAL
             if (model.FieldName == null)                
                 return -1;
             StringBuilder strSQL = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSQL.Append(" select @@ROWCOUNT ");
             SqlParameter[] parameters = GetSqlParameter(model);
             object obj = null;
             if (myConnectionString != null && myConnectionString != "")
@@ -775,7 +776,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 
                 strSql.Append(OrderByStr);
@@ -832,7 +833,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 
                 strSql.Append(" " + strSort);
@@ -891,7 +892,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [" + KeyField + "] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 
                 strSql.Append(" order by [" + KeyField + "] desc");

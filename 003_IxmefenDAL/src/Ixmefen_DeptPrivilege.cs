@@ -455,6 +455,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(Ixmefen_DeptPrivilege.OrderByStr);
+                strSql.Append(" order by [DeptPrivilegeId]");
             }
             else
             {
@@ -473,13 +474,15 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_DeptPrivilege] ");
+                strSql.Append(" order by [DeptPrivilegeId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(Ixmefen_DeptPrivilege.OrderByStr);
+                strSql.Append(" order by [DeptPrivilegeId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -526,7 +529,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -571,7 +574,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [DeptPrivilegeId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [DeptPrivilegeId] desc");
             }

@@ -633,6 +633,7 @@ SqlParameter[] parameters = {
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [ReplyId]");
             }
             else
             {
@@ -651,13 +652,15 @@ SqlParameter[] parameters = {
                 }
                 else
                     strSql.Append(" [Ixmefen_DiaryReply] ");
+                strSql.Append(" order by [ReplyId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!strWhere.StrIsNullOrEmpty())
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [ReplyId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")
@@ -705,7 +708,7 @@ SqlParameter[] parameters = {
                 strSql.Append(" " + strSort + ") ");
                 if (!strWhere.StrIsNullOrEmpty())
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -753,7 +756,7 @@ SqlParameter[] parameters = {
                 strSql.Append(" order by  [ReplyId] desc) ");
                 if (!strWhere.StrIsNullOrEmpty() )
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [ReplyId] desc");
             }

@@ -616,6 +616,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [FileId]");
             }
             else
             {
@@ -634,13 +635,15 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_Document] ");
+                strSql.Append(" order by [FileId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [FileId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")
@@ -695,7 +698,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -751,7 +754,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [FileId] desc) ");//子查询倒序
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FileId] desc");
             }

@@ -734,7 +734,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -757,6 +757,8 @@ namespace Ixmefen.DAL
         {
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);
             strSort = GalroliaHelper.RemoveUnSafeOfSql(strSort);
+            if (!Utils.StrIsNullOrEmpty(strSort) && !strSort.Trim().StartsWith("order by", StringComparison.OrdinalIgnoreCase))
+                strSort = "order by " + strSort;
             if (start < 0)
                 start = 0;
             StringBuilder strSql = new StringBuilder();
@@ -791,7 +793,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -847,7 +849,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [EntityPrivilegeId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [EntityPrivilegeId] desc");
             }

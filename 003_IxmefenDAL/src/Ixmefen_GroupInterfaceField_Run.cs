@@ -42,9 +42,9 @@ namespace Ixmefen.DAL
 		public static int GetMaxId(string myConnectionString)
 		{
 		    if (myConnectionString != null && myConnectionString != "")
-		        return DbHelperSQL.GetMaxId(KeyField,TableName, myConnectionString); 
+		        return DbHelperSQL.GetMaxId("FldId",TableName, myConnectionString); 
 		    else
-		        return DbHelperSQL.GetMaxId(KeyField,TableName);
+		        return DbHelperSQL.GetMaxId("FldId",TableName);
 		}
 
 		/// <summary>
@@ -446,6 +446,7 @@ namespace Ixmefen.DAL
                 return -1;
 
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
 
             SqlParameter[] parameters = GetSqlParameter(model);
 
@@ -748,7 +749,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -801,7 +802,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" "+strSort+") ");
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" "+strSort);
 			}
@@ -853,7 +854,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [FldUId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FldUId] desc");
             }

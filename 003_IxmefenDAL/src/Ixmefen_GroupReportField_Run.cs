@@ -40,9 +40,9 @@ namespace Ixmefen.DAL
         public static int GetMaxId(string myConnectionString)
         {
             if (myConnectionString != null && myConnectionString != "")
-                return DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
+                return DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
             else
-                return DbHelperSQL.GetMaxId(KeyField, TableName);
+                return DbHelperSQL.GetMaxId("FldId", TableName);
         }
 
         /// <summary>
@@ -419,6 +419,7 @@ namespace Ixmefen.DAL
                 return -1;
 
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
             SqlParameter[] parameters = GetSqlParameter(model);
 
             object obj = null;
@@ -701,7 +702,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) as T ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -756,7 +757,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -811,7 +812,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere );
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FldUId] desc");
             }

@@ -564,6 +564,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(Ixmefen_IMAttachment.OrderByStr);  
+                strSql.Append(" order by [AttId]");
             }
             else
             {
@@ -582,13 +583,15 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_IMAttachment] ");
+                strSql.Append(" order by [AttId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(Ixmefen_IMAttachment.OrderByStr);  
+                strSql.Append(" order by [AttId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -634,7 +637,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -684,7 +687,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [AttId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [AttId] desc");
             }

@@ -666,6 +666,7 @@ Insert into Ixmefen_IMail (
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [MailId]");
             }
             else
             {
@@ -686,13 +687,15 @@ Insert into Ixmefen_IMail (
                 else
                     strSql.Append(" [Ixmefen_IMail] ");
 
+                strSql.Append(" order by [MailId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [MailId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -742,7 +745,7 @@ Insert into Ixmefen_IMail (
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -793,7 +796,7 @@ Insert into Ixmefen_IMail (
                 strSql.Append(" order by  [MailId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [MailId] desc");
             }

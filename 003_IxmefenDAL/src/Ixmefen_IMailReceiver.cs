@@ -843,6 +843,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append("");
+                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -861,13 +862,15 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_IMailReceiver] ");
+                strSql.Append(" order by [Id] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append("");
+                strSql.Append(" order by [Id]");
             }
 
             if (myConnectionString != null && myConnectionString != "")
@@ -925,7 +928,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -992,7 +995,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [Id] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [Id] desc");
             }

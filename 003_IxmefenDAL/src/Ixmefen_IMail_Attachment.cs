@@ -566,7 +566,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [AttachmentId] asc");
             }
             else
             {
@@ -585,13 +585,13 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_IMail_Attachment] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by [AttachmentId] asc) as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(OrderByStr);
+                strSql.Append(" order by [AttachmentId] asc");
             }
 
             if (myConnectionString != null && myConnectionString != "")
@@ -644,7 +644,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -698,7 +698,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [AttachmentId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [AttachmentId] desc");
             }

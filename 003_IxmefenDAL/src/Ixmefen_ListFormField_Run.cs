@@ -45,8 +45,8 @@ namespace Ixmefen.DAL
 		public static int GetMaxId(string myConnectionString)
 		{
             if(myConnectionString!=null && myConnectionString!="")
-            return DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString); 
-            else return DbHelperSQL.GetMaxId(KeyField, TableName); 
+            return DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString); 
+            else return DbHelperSQL.GetMaxId("FldId", TableName); 
 
 		}
 
@@ -497,6 +497,7 @@ namespace Ixmefen.DAL
 		{
 			if(model.FieldName==null) return -1;
 			StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+			if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
 			SqlParameter[] parameters = GetSqlParameter(model);
 
 			object obj = null;
@@ -775,7 +776,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -830,7 +831,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -884,7 +885,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [FldUId] desc) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FldUId] desc");
             }

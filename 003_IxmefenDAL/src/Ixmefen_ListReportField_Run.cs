@@ -45,9 +45,9 @@ namespace Ixmefen.DAL
         public static int GetMaxId(string myConnectionString)
         {
             if (myConnectionString != null && myConnectionString != "")
-                return DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
+                return DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
             else
-                return DbHelperSQL.GetMaxId(KeyField, TableName);
+                return DbHelperSQL.GetMaxId("FldId", TableName);
         }
 		#endregion
 
@@ -430,6 +430,7 @@ namespace Ixmefen.DAL
                 return -1;
 
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
 
             SqlParameter[] parameters = GetSqlParameter(model);
 
@@ -734,7 +735,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" ) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);
 			}
@@ -787,7 +788,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
                 strSql.Append(" " + strSort);
 			}
@@ -840,7 +841,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [FldUId] desc) ");//这里的desc用来确保前面选出的是最有一条
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" order by [FldUId] desc");
 			}

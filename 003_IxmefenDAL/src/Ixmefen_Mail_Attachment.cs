@@ -651,7 +651,7 @@ namespace Ixmefen.DAL
                 {
                     StrSql.Append(" where " + strWhere);
                 }
-                StrSql.Append(OrderByStr);
+                StrSql.Append(" order by [AttachmentId] asc");
             }
             else
             {
@@ -672,13 +672,13 @@ namespace Ixmefen.DAL
                 }
                 else
                     StrSql.Append(" [Ixmefen_Mail_Attachment] ");
-                StrSql.Append(") as T ");
+                StrSql.Append(" order by [AttachmentId] asc) as T ");
                 StrSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    StrSql.Append(" and " + strWhere);
+                    StrSql.Append(" and (" + strWhere + ")");
                 }
-                StrSql.Append(OrderByStr);//需要提前定义OrderByStr静态常量
+                StrSql.Append(" order by [AttachmentId] asc");
             }
 
             if (myConnectionString != null && myConnectionString != "")
@@ -699,6 +699,8 @@ namespace Ixmefen.DAL
         {
             strWhere = Ixmefen.Common.GalroliaHelper.RemoveUnSafeOfSql(strWhere);
             strSort = Ixmefen.Common.GalroliaHelper.RemoveUnSafeOfSql(strSort);
+            if (!Utils.StrIsNullOrEmpty(strSort) && !strSort.Trim().StartsWith("order by", StringComparison.OrdinalIgnoreCase))
+                strSort = "order by " + strSort;
             if (start < 0) start = 0;
 
             StringBuilder StrSql = new StringBuilder();
@@ -738,7 +740,7 @@ namespace Ixmefen.DAL
                 StrSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    StrSql.Append(" and " + strWhere);
+                    StrSql.Append(" and (" + strWhere + ")");
                 }
                 StrSql.Append(" " + strSort);
             }
@@ -796,7 +798,7 @@ namespace Ixmefen.DAL
                 StrSql.Append(" order by  [AttachmentId] desc) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    StrSql.Append(" and " + strWhere);
+                    StrSql.Append(" and (" + strWhere + ")");
                 }
                 StrSql.Append(" order by [AttachmentId] desc");
             }

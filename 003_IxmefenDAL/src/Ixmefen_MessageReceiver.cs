@@ -1089,6 +1089,7 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 					strSql.Append(" where "+strWhere);
 				}
 				strSql.Append(Ixmefen_MessageReceiver.OrderByStr);
+				strSql.Append(" order by [RcvId]");
 			}
 			else
 			{
@@ -1104,13 +1105,15 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 					strSql.Append(" (select * from [Ixmefen_MessageReceiver] where " + strWhere + ") as paged_table ");
 				} else
 					strSql.Append(" [Ixmefen_MessageReceiver] ");
+				strSql.Append(" order by [RcvId] ");
 				strSql.Append(") as T ");
 				strSql.Append(" ) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(Ixmefen_MessageReceiver.OrderByStr);
+				strSql.Append(" order by [RcvId]");
 			}
 			if (myConnectionString!=null && myConnectionString!="")
 				return DbHelperSQL.Query_MyConnString(strSql.ToString(),myConnectionString);
@@ -1158,7 +1161,7 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 				strSql.Append(" "+strSort+") ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" "+strSort);
 			}
@@ -1208,7 +1211,7 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 				strSql.Append(" order by  ["+Ixmefen_MessageReceiver.KeyField+"] desc) ");
 				if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" order by ["+Ixmefen_MessageReceiver.KeyField+"] desc");
 			}

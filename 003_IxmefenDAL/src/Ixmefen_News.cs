@@ -898,6 +898,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [NId]");
             }
             else
             {
@@ -916,13 +917,15 @@ namespace Ixmefen.DAL
                 }
                 else    
                     strSql.Append(" [Ixmefen_News] ");
+                strSql.Append(" order by [NId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [NId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")
@@ -969,7 +972,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -1019,7 +1022,7 @@ namespace Ixmefen.DAL
 
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [NId] desc");
             }

@@ -673,6 +673,7 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr == null ? "" : "  order by  " + OrderByStr);
+                strSql.Append(" order by [FileId]");
             }
             else
             {
@@ -691,13 +692,15 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                 }
                 else
                     strSql.Append(" [Ixmefen_NewsFile] ");
+                strSql.Append(" order by [FileId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr == null ? "" : "  order by  " + OrderByStr);
+                strSql.Append(" order by [FileId]");
             }
             if (myConnectionString != null && myConnectionString != "")
             {
@@ -750,7 +753,7 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -804,7 +807,7 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                 strSql.Append(" order by  [FileId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FileId] desc");
             }

@@ -542,6 +542,7 @@ cmd.Parameters[27].Value = model.LastHtml;
 
             
             StringBuilder objStrSqlBuilder = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") objStrSqlBuilder.Append(" select @@ROWCOUNT ");
 
 
 
@@ -1003,7 +1004,7 @@ cmd.Parameters[27].Value = model.LastHtml;
 
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -1072,7 +1073,7 @@ cmd.Parameters[27].Value = model.LastHtml;
                 strSql.Append(" " + strSort + ") ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -1139,7 +1140,7 @@ cmd.Parameters[27].Value = model.LastHtml;
                 strSql.Append(" order by  [FldUId] desc) ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [FldUId] desc");
             }

@@ -680,6 +680,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [RmId]");
 
 
 
@@ -702,13 +703,14 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_Remind] ");
-                strSql.Append(") as T ");
+                strSql.Append(" order by [RmId]) as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [RmId]");
             }
 
             if (null != myConnectionString && "" != myConnectionString)
@@ -763,7 +765,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -817,7 +819,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + @" order by  [RmId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + @" order by  [RmId] desc");
             }

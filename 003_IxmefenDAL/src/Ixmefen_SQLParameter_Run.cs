@@ -598,6 +598,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [PId]");
             }
             else
             {
@@ -616,13 +617,15 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_SQLParameter_Run] ");
+                strSql.Append(" order by [PId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [PId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -674,7 +677,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -726,7 +729,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [PId] desc) ");
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [PId] desc");
             }

@@ -710,6 +710,7 @@ namespace Ixmefen.DAL
 
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [TypeId]");
             }
             else
             {
@@ -730,14 +731,16 @@ namespace Ixmefen.DAL
                 else
                     strSql.Append(" [Ixmefen_ScheduleType] ");
 
+                strSql.Append(" order by [TypeId] ");
                 strSql.Append(") as T ");
                 strSql.Append(  " ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
 
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [TypeId]");
 
 
             }
@@ -800,7 +803,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
 
                 }
                 strSql.Append(" " + strSort);
@@ -866,7 +869,7 @@ namespace Ixmefen.DAL
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
 
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
 
                 }
 

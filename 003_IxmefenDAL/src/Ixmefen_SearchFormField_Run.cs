@@ -33,9 +33,9 @@ namespace Ixmefen.DAL
         public static int GetMaxId(string myConnectionString)
 		{
             if (myConnectionString != null && myConnectionString != "")
-                return DbHelperSQL.GetMaxId(KeyField, TableName, myConnectionString);
+                return DbHelperSQL.GetMaxId("FldId", TableName, myConnectionString);
             else
-                return DbHelperSQL.GetMaxId(KeyField, TableName);
+                return DbHelperSQL.GetMaxId("FldId", TableName);
         }
 		/// <summary>
 		///  得到一个对象实体的数量
@@ -496,6 +496,7 @@ namespace Ixmefen.DAL
                 return -1;
 
 			StringBuilder strSql=GetSqlString_Insert(strAddSQL);
+			if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select @@ROWCOUNT ");
 			SqlParameter[] parameters = GetSqlParameter(model);
 
             object obj = null;
@@ -773,7 +774,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(OrderByStr);
@@ -827,7 +828,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -876,7 +877,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [FldUId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" order by [FldUId] desc");

@@ -558,6 +558,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -576,13 +577,15 @@ namespace Ixmefen.DAL
                 }
                 else
                     strSql.Append(" [Ixmefen_SysCtrl_Address] ");
+                strSql.Append(" order by [Id] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (strWhere != null && strWhere.Trim() != "")
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
             if (MyConnectionString != null && MyConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), MyConnectionString);
@@ -628,7 +631,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (strWhere != null && strWhere.Trim() != "")
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -677,7 +680,7 @@ namespace Ixmefen.DAL
 
                 if (strWhere != null && strWhere.Trim() != "")
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [Id] desc");
             }

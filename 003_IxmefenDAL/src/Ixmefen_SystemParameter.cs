@@ -577,6 +577,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -594,14 +595,16 @@ namespace Ixmefen.DAL
                     strSql.Append(" (select * from [Ixmefen_SystemParameter] where " + strWhere + ") as bravovio_cn_table ");
                 else
                     strSql.Append(" [Ixmefen_SystemParameter] ");
+                strSql.Append(" order by [Id] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
 
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [Id]");
             }
 
 
@@ -622,6 +625,8 @@ namespace Ixmefen.DAL
         {
             strWhere = Ixmefen.Common.GalroliaHelper.RemoveUnSafeOfSql(strWhere);
             strSort = GalroliaHelper.RemoveUnSafeOfSql(strSort);
+            if (!Utils.StrIsNullOrEmpty(strSort) && !strSort.Trim().StartsWith("order by", StringComparison.OrdinalIgnoreCase))
+                strSort = "order by " + strSort;
             if (start < 0)
             { start = 0; }
 
@@ -658,7 +663,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere) )
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort );
             }
@@ -715,7 +720,7 @@ namespace Ixmefen.DAL
 
                 if (Utils.StrIsNullOrEmpty(strWhere) == false)
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by "+KeyField+" desc");
             }

@@ -555,6 +555,7 @@ namespace Ixmefen.DAL
 				}
                
 				strSql.Append(OrderByStr==null?"":OrderByStr);  //加String.Empty影响效率
+				strSql.Append(" order by [CellId]");
 				
 			}
 			else   //已经记录下了总的记录数,主要是为了效率，使Sql的速度更快
@@ -574,13 +575,14 @@ namespace Ixmefen.DAL
 				}
                 else
 					strSql.Append(" [Ixmefen_TreeCell_Run] ");
-				strSql.Append(") as T ");
+				strSql.Append(" order by [CellId]) as T ");
 				strSql.Append(" ) "); 
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
                 strSql.Append(OrderByStr==null?"":OrderByStr); //加String.Empty效率不高
+                strSql.Append(" order by [CellId]");
 			}
 
 			
@@ -635,7 +637,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" "+strSort+") "); 
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
                 strSql.Append(" "+strSort); 
 			}
@@ -694,7 +696,7 @@ namespace Ixmefen.DAL
 				strSql.Append(" order by  [CellId] desc) "); //OrderByStrName  就是主键
                 if (!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " + strWhere);
+					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(" order by  [CellId] desc"); //OrderByStrName  就是主键
 			}

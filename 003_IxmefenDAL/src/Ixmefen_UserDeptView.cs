@@ -795,7 +795,7 @@ namespace Ixmefen.DAL
 				//----------------
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);					
 			}
@@ -848,7 +848,7 @@ namespace Ixmefen.DAL
 				//-------------
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" "+strSort);					
 			}
@@ -902,7 +902,7 @@ namespace Ixmefen.DAL
 				//-------------
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" order by ["+KeyField+"] desc");					
 			}
@@ -1627,7 +1627,7 @@ namespace Ixmefen.DAL
 		/// </summary>
 		public static DataRow Get_Ixmefen_UserDeptView_byUserName(string userName)
 		{
-			DataRow[] drs=Get_Ixmefen_UserDeptView_BystrWhere("[UserName]='"+userName.ToString().Trim()+@"'");
+			DataRow[] drs=Get_Ixmefen_UserDeptView_BystrWhere("[UserName]='"+userName.ToString().Trim().Replace("'","''")+@"'");
 			if(drs!=null && drs.Length>0)
 				return drs[0];
 			else

@@ -1151,7 +1151,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -1207,7 +1207,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -1258,7 +1258,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [UserId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [UserId] desc");
             }
@@ -2035,7 +2035,7 @@ namespace Ixmefen.DAL
         /// </summary>
         public static System.Data.DataRow Get_Ixmefen_UserEmployeeView_byUserName(string userName)
         {
-            System.Data.DataRow[] drs = Get_Ixmefen_UserEmployeeView_BystrWhere("[UserName]='" + userName.ToString().Trim() + "'");
+            System.Data.DataRow[] drs = Get_Ixmefen_UserEmployeeView_BystrWhere("[UserName]='" + userName.ToString().Trim().Replace("'", "''") + "'");
 
             if (drs != null && drs.Length > 0)
                 return drs[0];

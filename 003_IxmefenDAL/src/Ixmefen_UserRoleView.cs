@@ -67,6 +67,8 @@ public class Ixmefen_UserRoleView
         public static string GetMainRoleId(string UserName, string MyConnectionString)
         {
             DataRow[] Drs = GetDataRowS_byUserName(UserName, MyConnectionString);
+            if (Drs != null)
+                Drs = Array.FindAll(Drs, dr => TypeConverter.StrToBool(dr["IsMainRole"].ToString().Trim()));
             return GalroliaHelper.GetFieldValues("RoleId", Drs);
         }
 
@@ -803,7 +805,7 @@ public class Ixmefen_UserRoleView
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(Ixmefen_UserRoleView.OrderByStr);
@@ -855,7 +857,7 @@ public class Ixmefen_UserRoleView
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -904,7 +906,7 @@ public class Ixmefen_UserRoleView
                 strSql.Append(" order by  [UserRoleId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [UserRoleId] desc");
             }

@@ -139,7 +139,7 @@ namespace Ixmefen.DAL
  [GuidCode],[UserId],[AccountId],[CreateDate],[VerifyDate],[State],[EmailIsSend] 
 ) values (
  @GuidCode,@UserId,@AccountId,@CreateDate,@VerifyDate,@State,@EmailIsSend 
-);select @@IdENTITY ";
+);select @@ROWCOUNT ";
 
             return new StringBuilder(strSQL);
         }
@@ -499,6 +499,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [GuidCode]");
             }
             else
             {
@@ -519,14 +520,16 @@ namespace Ixmefen.DAL
                 else
                     strSql.Append(" [Ixmefen_UserVerify] ");
 
+                strSql.Append(" order by [GuidCode] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
 
                 if (strWhere != null && strWhere.Trim() != "")
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [GuidCode]");
             }
             if (MyConnectionString != null && MyConnectionString != ""){return DbHelperSQL.Query_MyConnString(strSql.ToString(), MyConnectionString);}else return DbHelperSQL.Query(strSql.ToString());
         }
@@ -575,7 +578,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (strWhere != null && strWhere.Trim() != "")
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
 
@@ -626,7 +629,7 @@ namespace Ixmefen.DAL
 
                 if (strWhere != null && strWhere.Trim() != "")
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" order by [GuidCode] desc");

@@ -1064,7 +1064,7 @@ namespace Ixmefen.DAL
 
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
             }
@@ -1127,7 +1127,7 @@ namespace Ixmefen.DAL
 
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -1189,7 +1189,7 @@ namespace Ixmefen.DAL
 
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
 
                 strSql.Append(" order by [UserId] desc");
@@ -1968,7 +1968,7 @@ namespace Ixmefen.DAL
         /// </summary>
         public static System.Data.DataRow Get_Ixmefen_UserView_byUserName(string userName)
         {
-            System.Data.DataRow[] rows = Get_Ixmefen_UserView_BystrWhere("[UserName]='" + userName.ToString().Trim() + "'");
+            System.Data.DataRow[] rows = Get_Ixmefen_UserView_BystrWhere("[UserName]='" + userName.ToString().Trim().Replace("'", "''") + "'");
             if (rows != null && rows.Length > 0)
                 return rows[0];
             return null;

@@ -858,6 +858,7 @@ namespace Ixmefen.DAL
 					strSql.Append(" where "+strWhere);
 				}  
                     strSql.Append(OrderByStr);
+                    strSql.Append(" order by [ReplyId]");
     			}
                 else
     			{
@@ -880,15 +881,17 @@ namespace Ixmefen.DAL
 				else
 					strSql.Append(" [Ixmefen_WLetterReply] ");
 				 
+				strSql.Append(" order by [ReplyId] ");
 				strSql.Append(") as T ");
 				strSql.Append(" ) ");
 				 
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " +strWhere);
+					strSql.Append(" and (" +strWhere +")");
 				}
 				
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [ReplyId]");
     			}
 
                 if (myConnectionString != null && myConnectionString != "")
@@ -912,6 +915,8 @@ namespace Ixmefen.DAL
 		{
 			strWhere=GalroliaHelper.RemoveUnSafeOfSql(strWhere);
 			strSort=GalroliaHelper.RemoveUnSafeOfSql(strSort);
+			if (!Utils.StrIsNullOrEmpty(strSort) && !strSort.Trim().StartsWith("order by", StringComparison.OrdinalIgnoreCase))
+			    strSort = "order by " + strSort;
 			if(start<0) start=0;
 			StringBuilder strSql=new StringBuilder();
 
@@ -952,7 +957,7 @@ namespace Ixmefen.DAL
 
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -1016,7 +1021,7 @@ namespace Ixmefen.DAL
 				 
 				if(!Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and " +strWhere);
+					strSql.Append(" and (" +strWhere +")");
 				}
 				strSql.Append(" order by [ReplyId] desc");
 			}

@@ -795,6 +795,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [RcvId]");
             }
             else
             {
@@ -814,13 +815,15 @@ namespace Ixmefen.DAL
                 else
                     strSql.Append(" [Ixmefen_WMailRcv] ");
 
+                strSql.Append(" order by [RcvId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [RcvId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")
@@ -875,7 +878,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -927,7 +930,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [RcvId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [RcvId] desc");
             }

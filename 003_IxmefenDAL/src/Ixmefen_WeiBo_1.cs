@@ -639,6 +639,7 @@ namespace Ixmefen.DAL
                     builder.Append(" where " + strWhere);
                 }
                 builder.Append("");
+                builder.Append(" order by [WId]");
             }
             else
             {
@@ -658,13 +659,15 @@ namespace Ixmefen.DAL
                 else
                     builder.Append(" [Ixmefen_WeiBo] ");
 
+                builder.Append(" order by [WId] ");
                 builder.Append(@") as T ");
                 builder.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    builder.Append(" and " + strWhere);
+                    builder.Append(" and (" + strWhere + ")");
                 }
                 builder.Append("");
+                builder.Append(" order by [WId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(builder.ToString(), myConnectionString);
@@ -713,7 +716,7 @@ namespace Ixmefen.DAL
                 builder.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    builder.Append(" and " + strWhere);
+                    builder.Append(" and (" + strWhere + ")");
                 }
                 builder.Append(" " + strSort);
             }
@@ -764,7 +767,7 @@ namespace Ixmefen.DAL
                 builder.Append(" order by  [WId]" + " desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    builder.Append(" and " + strWhere);
+                    builder.Append(" and (" + strWhere + ")");
                 }
                 builder.Append(" order by [WId]" + " desc");
             }

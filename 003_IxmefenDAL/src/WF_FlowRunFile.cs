@@ -611,6 +611,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr == null ? "" : "  order by  " + OrderByStr);
+                strSql.Append(" order by [FileId]");
             }
             else
             {
@@ -629,14 +630,16 @@ namespace Ixmefen.DAL
                 }
                 else strSql.Append(" [WF_FlowRunFile] ");
                 strSql.Append(OrderByStr == null ? "" : " order by [" + KeyField + "] desc");
+                strSql.Append(" order by [FileId] ");
                 strSql.Append(") as T ");
                 strSql.Append(OrderByStr == null ? "" : " order by " + OrderByStr);
                 strSql.Append(" ) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr == null ? "" : "  order by " + OrderByStr);
+                strSql.Append(" order by [FileId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")
@@ -685,7 +688,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" " + strSort+ ") ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -735,7 +738,7 @@ namespace Ixmefen.DAL
                 strSql.Append(" order by  [" + KeyField + "] desc) ");
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [" + KeyField + "] desc");
             }

@@ -661,6 +661,7 @@ namespace Ixmefen.DAL{
 					strSql.Append(" where "+strWhere);
 				}
 				strSql.Append(OrderByStr);
+				strSql.Append(" order by [PrivilegeId]");
 			}
 			else
 			{
@@ -678,14 +679,16 @@ namespace Ixmefen.DAL{
                     strSql.Append(" (select * from [WF_FlowRunPrcsPrivilege] where " + strWhere + ") as bravovio_cn_table ");
 				}
                 else strSql.Append(" [WF_FlowRunPrcsPrivilege] ");
+				strSql.Append(" order by [PrivilegeId] ");
 				strSql.Append(OrderByStr + ") as T ");
 				strSql.Append(" ) ");
 
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);
+				strSql.Append(" order by [PrivilegeId]");
 			}
 			
 			//3:调用
@@ -744,7 +747,7 @@ namespace Ixmefen.DAL{
 
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(" "+strSort);
 			}
@@ -800,7 +803,7 @@ namespace Ixmefen.DAL{
 
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(strWhere))
 				{
-					strSql.Append(" and "+strWhere);
+					strSql.Append(" and ("+strWhere+")");
 				}
                 strSql.Append("  order by  [" + KeyField + "] desc");
 			}

@@ -523,6 +523,7 @@ if(model.PrivilegeId <1 ) parameters[0].Direction = ParameterDirection.InputOutp
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [PrivilegeId]");
             }
             else
             {
@@ -543,13 +544,15 @@ if(model.PrivilegeId <1 ) parameters[0].Direction = ParameterDirection.InputOutp
                 }
                 else
                     strSql.Append(" [WF_FlowTypePrivilege] ");
+                strSql.Append(" order by [PrivilegeId] ");
                 strSql.Append(") as T ");
                 strSql.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
+                strSql.Append(" order by [PrivilegeId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
@@ -602,7 +605,7 @@ if(model.PrivilegeId <1 ) parameters[0].Direction = ParameterDirection.InputOutp
                 strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" " + strSort);
             }
@@ -656,7 +659,7 @@ if(model.PrivilegeId <1 ) parameters[0].Direction = ParameterDirection.InputOutp
                 strSql.Append(" order by  [PrivilegeId] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    strSql.Append(" and " + strWhere);
+                    strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(" order by [PrivilegeId] desc");
             }

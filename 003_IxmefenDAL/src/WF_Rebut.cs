@@ -575,6 +575,7 @@ namespace Ixmefen.DAL
 
 
                 sb.Append(OrderByStr);
+                sb.Append(" order by [Id]");
             }
             else
             {
@@ -593,15 +594,17 @@ namespace Ixmefen.DAL
                     sb.Append(" (select * from [WF_Rebut] where " + strWhere + ") as bravovio_cn_table ");
                 }
                 else sb.Append(" [WF_Rebut] ");
+                sb.Append(" order by [Id] ");
                 sb.Append(") as T ");
                 sb.Append(" ) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    sb.Append(" and " + strWhere);
+                    sb.Append(" and (" + strWhere + ")");
                 }
 
 
                 sb.Append(OrderByStr);
+                sb.Append(" order by [Id]");
             }
 
             if (myConnectionString != null && myConnectionString != "") return Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString(sb.ToString(), myConnectionString);
@@ -648,7 +651,7 @@ namespace Ixmefen.DAL
                 sb.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    sb.Append(" and " + strWhere);
+                    sb.Append(" and (" + strWhere + ")");
                 }
                 sb.Append(" " + strSort);
             }
@@ -694,7 +697,7 @@ namespace Ixmefen.DAL
                 sb.Append(" order by  [Id] desc) ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
-                    sb.Append(" and " + strWhere);
+                    sb.Append(" and (" + strWhere + ")");
                 }
                 sb.Append(" order by  [Id] desc");
             }
