@@ -687,7 +687,7 @@ namespace Ixmefen.DAL
 					strSql.Append(" where "+strWhere);
 				} 
 				
-				strSql.Append(  (Utils.StrIsNullOrEmpty(OrderByStr) ? " order by [MId]" : "")+ 
+				strSql.Append(  " order by [MId]"+ 
                         OrderByStr);
 			}
 			else
@@ -716,7 +716,7 @@ namespace Ixmefen.DAL
 					strSql.Append(" and ("+strWhere+")");
 				} 
 				
-				strSql.Append(  (Utils.StrIsNullOrEmpty(OrderByStr) ? " order by [MId]" : "")+ 
+				strSql.Append(  " order by [MId]"+ 
                         OrderByStr);
 			}
 

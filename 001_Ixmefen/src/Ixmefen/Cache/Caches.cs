@@ -15,7 +15,6 @@ namespace Ixmefen.Cache
     public partial class Caches
     {
         private static object syncRoot;
-        private static readonly object strategyLock = new object();
         private static Regex identifierPattern;
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -40,7 +39,7 @@ namespace Ixmefen.Cache
             obj.TimeOut = OutTime;
             // The strategy carrying OutTime is applied to the shared cache only for the add below,
             // so the entry is stored with that timeout.
-            lock (strategyLock)
+            lock (syncRoot)
             {
                 ApplyCacheStrategy(vlCache, obj);
                 try

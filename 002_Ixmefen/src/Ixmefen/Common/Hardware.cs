@@ -60,13 +60,11 @@ namespace Ixmefen.Common
                         newMac = newMac.Insert(0, mac.Substring(i, 2));
                     }
                 }
-                _clientMacAddress = newMac;
                 _clientMacCache = Tuple.Create(ip.ToString().Trim(), newMac);
                 return newMac;
             }
             catch (System.Exception)
             {
-                _clientMacAddress = "";
                 return "000000000000";
             }
         }
@@ -466,15 +464,12 @@ namespace Ixmefen.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
 		static Hardware()
 		{
-			Hardware._clientMacAddress = null;
 			Hardware._macAddress = null;
 			Hardware._HDId = null;
 			Hardware._HarddiskId = null;
 			Hardware._cpuId = null;
 			Hardware._machineCode = null;
 		}
-
-		private static string _clientMacAddress;
 
 		private static Tuple<string, string> _clientMacCache;
 

@@ -313,14 +313,7 @@ public static string ReplaceChar(Match match)
         {
             ushort i;
             char c;
-            if(match.Length==4)
-			{ 
-				i = ushort.Parse (match.Value.Substring (2, 2), System.Globalization.NumberStyles.Integer);
-			}
-            else
-			{ 
-				i = ushort.Parse (match.Value.Substring (2, 2), System.Globalization.NumberStyles.Integer);
-			}
+            i = ushort.Parse (match.Value.Substring (2, 2), System.Globalization.NumberStyles.Integer);
             //转换为字符    
             c = Convert.ToChar(i);
             return c.ToString();
