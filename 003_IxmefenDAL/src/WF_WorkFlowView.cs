@@ -818,6 +818,8 @@ Insert into [WF_WorkFlowView] (
         {
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);
             strSort = GalroliaHelper.RemoveUnSafeOfSql(strSort);
+            if (!Utils.StrIsNullOrEmpty(strSort) && !strSort.Trim().StartsWith("order by", StringComparison.OrdinalIgnoreCase))
+                strSort = "order by " + strSort;
             if (start < 0)
                 start = 0;
             StringBuilder strSql = new StringBuilder();
@@ -832,7 +834,7 @@ Insert into [WF_WorkFlowView] (
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(GetOrderByClause(strSort));
+                strSql.Append(" " + strSort);
             }
             else
             {
@@ -850,29 +852,17 @@ Insert into [WF_WorkFlowView] (
                 }
                 else
                     strSql.Append(" [" + TableName + "] ");
-                strSql.Append(GetOrderByClause(strSort) + ") ");
+                strSql.Append(" " + strSort + ") ");
                 if (!Utils.StrIsNullOrEmpty(strWhere))
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(GetOrderByClause(strSort));
+                strSql.Append(" " + strSort);
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
             else
                 return DbHelperSQL.Query(strSql.ToString());
-        }
-
-        /// <summary>
-        /// 生成排序子句
-        /// </summary>
-        /// <param name="strSort">排序字段和排序方式</param>
-        /// <returns></returns>
-        private static string GetOrderByClause(string strSort)
-        {
-            if (Utils.StrIsNullOrEmpty(strSort) || strSort.Trim().StartsWith("order ", StringComparison.OrdinalIgnoreCase))
-                return " " + strSort;
-            return " order by " + strSort;
         }
 
         /// <summary>
