@@ -1,6 +1,6 @@
 // Stand-in for Microsoft.Practices.EnterpriseLibrary.Data.Database (Enterprise Library Data Access
 // Application Block), which is not served on NuGet here. Only the members the DAL calls
-// (VALRORIA_WorkFlow.cs, WF_FlowRun.4/.5/.6.cs), done over System.Data.SqlClient.
+// (VALRORIA_WorkFlow.cs, WF_FlowRun.StepsAndAttachments/.NextStepsAndTodo/.FormsAndSteps.cs), done over System.Data.SqlClient.
 using System.Data.Common;
 using System.Data.SqlClient;
 

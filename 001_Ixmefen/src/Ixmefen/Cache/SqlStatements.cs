@@ -1,7 +1,7 @@
 namespace Ixmefen.Cache
 {
     /// <summary>
-    /// Caches.3 重置缓存所用的键: 每个键是 ReSet_X 方法所重置的表在 CacheKeys 中的同名键 (CacheKeys.X, "/" + 表名),
+    /// Caches.DesignResets 重置缓存所用的键: 每个键是 ReSet_X 方法所重置的表在 CacheKeys 中的同名键 (CacheKeys.X, "/" + 表名),
     /// 即数据层缓存该表时所用的键.
     /// </summary>
     public class SqlStatements

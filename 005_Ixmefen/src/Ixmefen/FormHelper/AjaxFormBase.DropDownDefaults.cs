@@ -1,7 +1,7 @@
 namespace Ixmefen.FormHelper
 {
 	/// <summary>
-	/// 下拉选项类控件的初始值(与 AjaxFormBase.4 中同类控件传入的空值一致)
+	/// 下拉选项类控件的初始值(与 AjaxFormBase.SheetFormOptions 中同类控件传入的空值一致)
 	/// </summary>
 	public partial class AjaxFormBase<Field, Form>
 	{

@@ -50,7 +50,7 @@ namespace App.Configuration
             return reader.ToBytes();
         }
 
-        // The numbered values are the readers of ColorCodec.3 that fill the cache of the same number
+        // The numbered values are the readers of ColorCodec.MachineIdentifiers that fill the cache of the same number
         // (StoredText1 … StoredText8).
         internal static string GetFirstValue()
         {
