@@ -1,5 +1,5 @@
 -- Ixmefen database schema (SQL Server T-SQL; batches separated by GO).
--- Tables and views named by the data-access layer (003_IxmefenDAL) and by SQL text elsewhere in the code,
+-- Tables and views named by the data-access layer (Ixmefen.DAL) and by SQL text elsewhere in the code,
 -- with the column types of the SqlParameter declarations that read and write them. Keys are IDENTITY where
 -- the insert leaves the key out and reads @@IDENTITY / SCOPE_IDENTITY(); all other columns are nullable.
 
@@ -3420,7 +3420,7 @@ GO
 
 -- ========== Stored procedures ==========
 
--- Stored procedures reached by Ixmefen.BLL (003_IxmefenDAL/src/BLL) through the DAL, written from their callers.
+-- Stored procedures reached by Ixmefen.BLL through the DAL, written from their callers.
 -- Plain T-SQL (SQL Server runs it unchanged; the stand-in interprets it). Batches end with GO.
 -- List procedures page with "TOP (@pageSize) ... NOT IN (SELECT TOP ((@pageIndex - 1) * @pageSize) ...)": table 0 is the page,
 -- table 1 the total count. "GetForFirstTime" procedures return table 0 the first page, table 1 the pinned rows, table 2 the count.
