@@ -58,7 +58,7 @@ UPDATE [Ixmefen_RuningSysParam] SET [HomePageMenuId] = 9300 WHERE [AccountId] = 
 SET IDENTITY_INSERT [Ixmefen_User] ON
 INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9300, 1, 'h007a', N'普通用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
 SET IDENTITY_INSERT [Ixmefen_User] OFF
--- The system's own pages that 007 names by fixed id: the change-password/e-mail/IP and profile forms (apps 2274-2277,
+-- The system's own pages that Ixmefen.Web names by fixed id: the change-password/e-mail/IP and profile forms (apps 2274-2277,
 -- each a default form with one field over Ixmefen_User) and the administration pages (apps and menus of the Tp_* pages).
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2274, 0, N'我的资料', 1, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (2275, 0, N'修改密码', 1, 0, 'Ixmefen_User', 0, 1, 0, 1, 1)
@@ -150,13 +150,13 @@ SET IDENTITY_INSERT [Ixmefen_User] ON
 INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9500, 1, 'user2', N'用户二', 1, 0, 1, 'DAFE7A3E9CE19842', 1, 0, GETDATE())
 SET IDENTITY_INSERT [Ixmefen_User] OFF
 GO
--- ==== h006: rows for the 006 document services (upfile, RemoteEditFuJian) ====
+-- ==== h006: rows for the Galrolia.Web document services (upfile, RemoteEditFuJian) ====
 INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9200, 'h006-9200', 'h006-9200')
 INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9201, 'h006-9201', 'h006-9201')
 INSERT INTO [7027] ([Id], [文件编号]) VALUES (9200, 'h006-9200')
 GO
 
--- ==== h006: menu 9200 for the 006 menu pages: entity 9200 (Goods list, on h005r's table Sample_Goods, DBTableId 9100) with a list report and a tree, both shown in the menu's main view ====
+-- ==== h006: menu 9200 for the Galrolia.Web menu pages: entity 9200 (Goods list, on h005r's table Sample_Goods, DBTableId 9100) with a list report and a tree, both shown in the menu's main view ====
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9200, N'Goods list', 0, 0, 92, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SEntId], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9200, 9200, N'Goods list', 1, 9100, 0, 'Sample_Goods', 0, 1, 0, 9200, 1, 0, 0, 1, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_ListReport_Run] ([ReportId], [ReportName], [EntId], [ModuleId], [StartUsingJs], [AtServer], [PageSize], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (NEWID(), N'Goods list', 9200, 1, 0, 1, 10, 1, 'admin', GETDATE(), 1)
@@ -217,7 +217,7 @@ INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], 
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (2076, 3311, N'私信', 1, 0, 0, 'Ixmefen_WLetter', 0, 1, 0, 1, 0, 0, 0, 1, 'admin', GETDATE(), 1)
 
 GO
--- ==== h006: a browse report of entity 9200 (one goods record read-only) for the 006 browse pages ====
+-- ==== h006: a browse report of entity 9200 (one goods record read-only) for the Galrolia.Web browse pages ====
 INSERT INTO [Ixmefen_BrowseReport_Run] ([ReportId], [ReportName], [EntId], [ModuleId], [StartUsingJs], [AtServer], [PageSize], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (NEWID(), N'Goods', 9200, 16, 0, 1, 1, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_BrowseReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9202, NEWID(), 9200, 9200, 9101, 'GoodsName', 1, 2, 1, 0, 0)
 INSERT INTO [Ixmefen_BrowseReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9203, NEWID(), 9200, 9200, 9103, 'Price', 2, 7, 1, 0, 0)

@@ -4196,7 +4196,7 @@ BEGIN
 END
 GO
 
--- ==== h006: 006 document services ====
+-- ==== h006: document services ====
 -- upfile.up/down with flid "7027": the finalized document ([成文文件]) of table [7027], keyed by file number (文件编号).
 CREATE TABLE [7027] (
     [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -1,4 +1,4 @@
-// Stand-in for AppBootstrap.Bootstrapper, the obfuscator's start-up hook of part 004 (App.Cryptography, CustomMessageBox).
+// Stand-in for AppBootstrap.Bootstrapper, the obfuscator's start-up hook of App.Cryptography.ArchiveExtractor and CustomMessageBox.
 // Empty: it does nothing.
 namespace AppBootstrap
 {

@@ -1,4 +1,4 @@
-// Stand-in for Bootstrap.Stub, the obfuscator's start-up hook of part 002 (PrecisionTimer, TableExtractor).
+// Stand-in for Bootstrap.Stub, the obfuscator's start-up hook of PrecisionTimer, TableExtractor and LoadingIndicator.ProgressForm.
 // Empty: it does nothing.
 namespace Bootstrap
 {

@@ -1,4 +1,4 @@
-// Stand-in for Resources2.Resource, the obfuscator's named string table used by part 005 (FormPublish.ConfirmListAndCopy: Resource.F_*).
+// Stand-in for Resources2.Resource, the obfuscator's named string table used by FormPublish.ConfirmListAndCopy (Resource.F_*).
 // It holds no strings and decodes nothing: every lookup answers string.Empty.
 namespace Resources2
 {

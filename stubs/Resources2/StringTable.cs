@@ -1,4 +1,5 @@
-// Stand-in for Resources2.StringTable, the obfuscator's string table of parts 002 and 005 (hidden strings looked up by index).
+// Stand-in for Resources2.StringTable, the obfuscator's string table of Ixmefen.Common, Ixmefen.FormHelper, Records.CodecHelpers,
+// App.Cryptography.Catalog and the smaller helpers beside them (hidden strings looked up by index).
 // It holds no strings and decodes nothing: every string lookup answers string.Empty, every yes/no lookup false.
 namespace Resources2
 {

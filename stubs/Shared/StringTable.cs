@@ -1,4 +1,4 @@
-// Stand-in for Shared.StringTable, the obfuscator's string table of part 004 (hidden strings looked up by index).
+// Stand-in for Shared.StringTable, the obfuscator's string table of App.Cryptography.ArchiveExtractor (hidden strings looked up by index).
 // It holds no strings and decodes nothing: every lookup answers string.Empty.
 namespace Shared
 {

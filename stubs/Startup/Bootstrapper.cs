@@ -1,4 +1,4 @@
-// Stand-in for Startup.Bootstrapper, the obfuscator's start-up hook of part 001 (Caches, Caching.CacheSettings).
+// Stand-in for Startup.Bootstrapper, the obfuscator's start-up hook of Ixmefen.Cache.Caches and Caching.CacheSettings.
 // Empty: it does nothing.
 namespace Startup
 {

@@ -1,4 +1,4 @@
-// Stand-in for StartupBootstrap.Bootstrap, the obfuscator's start-up hook of part 005 (App.Cryptography).
+// Stand-in for StartupBootstrap.Bootstrap, the obfuscator's start-up hook of App.Cryptography.Catalog.
 // Empty: it does nothing.
 namespace StartupBootstrap
 {

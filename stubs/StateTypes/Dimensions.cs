@@ -1,4 +1,4 @@
-// Stand-in for StateTypes.Dimensions, a type of the obfuscator's runtime of part 001 (Caching.CacheSettings holds a
+// Stand-in for StateTypes.Dimensions, a type of the obfuscator's runtime (Caching.CacheSettings holds a
 // setting of this type and only ever sets it to its default). It has no members.
 namespace StateTypes
 {

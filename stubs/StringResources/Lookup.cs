@@ -1,4 +1,4 @@
-// Stand-in for StringResources.Lookup, the obfuscator's string table of part 005 (hidden strings looked up by index).
+// Stand-in for StringResources.Lookup, the obfuscator's string table of App.Cryptography.Catalog (hidden strings looked up by index).
 // It holds no strings and decodes nothing: every lookup answers string.Empty.
 namespace StringResources
 {

@@ -1,4 +1,4 @@
-// Stand-in for StringResources.Strings, the obfuscator's string table of part 001 (hidden strings looked up by index).
+// Stand-in for StringResources.Strings, the obfuscator's string table of Ixmefen.Cache.Caches (hidden strings looked up by index).
 // It holds no strings and decodes nothing: every lookup answers string.Empty.
 namespace StringResources
 {

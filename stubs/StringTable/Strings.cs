@@ -1,4 +1,5 @@
-// Stand-in for StringTable.Strings, the obfuscator's string table of part 001 (hidden strings looked up by index).
+// Stand-in for StringTable.Strings, the obfuscator's string table of App.Configuration.ColorCodec, Caching.CacheSettings and
+// Ixmefen.Cache.Caches (hidden strings looked up by index).
 // It holds no strings and decodes nothing: every string lookup answers string.Empty, every yes/no lookup false.
 namespace StringTable
 {

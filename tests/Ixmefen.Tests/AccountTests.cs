@@ -3,7 +3,7 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// Account jobs (J007-01, 02, 04): the session that the login sets, the activation link; on the administrator, user h007a
+    /// Account jobs: the session that the login sets, the activation link; on the administrator, user h007a
     /// (no administrator) and the new user i17a (not yet activated) of db/data.sql with its activation row a0179170-….
     /// </summary>
     public class AccountTests

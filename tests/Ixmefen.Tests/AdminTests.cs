@@ -6,7 +6,7 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// Administration and designer jobs (J007-10, 11, 14-16, 74, 76): system e-mail through the SMTP stand-in (messages in run/mail),
+    /// Administration and designer jobs: system e-mail through the SMTP stand-in (messages in run/mail),
     /// invitations, role/department/position lists, designer saves; on menus 9300-9302 and apps 9300/9302 of db/data.sql.
     /// </summary>
     public class AdminTests

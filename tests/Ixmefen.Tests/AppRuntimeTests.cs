@@ -4,7 +4,7 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// The app runtime's pages and services (J007-03, 14…29), on menu 9400 and app 9401 (职位, over Ixmefen_Position) of db/data.sql,
+    /// The app runtime's pages and services, on menu 9400 and app 9401 (职位, over Ixmefen_Position) of db/data.sql,
     /// its rows H7C-01…03, and user h007c, who holds no role.
     /// </summary>
     public class AppRuntimeTests

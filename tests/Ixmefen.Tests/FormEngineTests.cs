@@ -5,7 +5,7 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// Part 005's form engine and page template on the sample app of db/data.sql (menu 9000, entity 9000 on table
+    /// The form engine (Ixmefen.FormHelper) and page template on the sample app of db/data.sql (menu 9000, entity 9000 on table
     /// h005f_Product, with its search, Ajax, default and list forms), through InApp; the list form's rows and saves over HTTP (Form_Run.asmx).
     /// </summary>
     public class FormEngineTests

@@ -2,10 +2,10 @@ using Xunit;
 
 namespace Ixmefen.Tests
 {
-    /// <summary>The 006 pages and document services over HTTP, on the rows of db/data.sql (ids 9200-9299).</summary>
+    /// <summary>The Galrolia.Web pages and document services over HTTP, on the rows of db/data.sql (ids 9200-9299).</summary>
     public class GalroliaTests
     {
-        /// <summary>J006-01, J006-04: a designed form (one record, the menu's Ajax form, or the editable list) passes the form engine's licence check per field, which refuses here.</summary>
+        /// <summary>A designed form (one record, the menu's Ajax form, or the editable list) passes the form engine's licence check per field, which refuses here.</summary>
         [Fact]
         public void Form_pages_stop_at_the_form_licence_check()
         {
@@ -19,7 +19,7 @@ namespace Ixmefen.Tests
             Assert.Contains("at Ixmefen.FormHelper.FormBegin.GetAjaxForm", web.Get("/Template_AjaxForm.aspx?MenuId=9000&EntId=9000"));
         }
 
-        /// <summary>J006-02: the browse pages show the record the URL names (none for an unknown key); the browse page with a tree adds the entity's tree.</summary>
+        /// <summary>The browse pages show the record the URL names (none for an unknown key); the browse page with a tree adds the entity's tree.</summary>
         [Fact]
         public void Browse_pages_show_the_record_and_the_tree()
         {
@@ -35,7 +35,7 @@ namespace Ixmefen.Tests
             Assert.Contains("<span>Office</span>", page);
         }
 
-        /// <summary>J006-03: the search list and the title, summary, block and image lists show the records (those the keys name, none for an
+        /// <summary>The search list and the title, summary, block and image lists show the records (those the keys name, none for an
         /// unknown key); the tree list report stops at its own licence check.</summary>
         [Fact]
         public void Lists_show_the_records_and_the_tree_list_report_stops_at_its_licence()
@@ -58,7 +58,7 @@ namespace Ixmefen.Tests
             Assert.Contains("A valid license cannot be granted for the type Galrolia.Web.Template_Tree_ListReport", page);
         }
 
-        /// <summary>J006-05: a menu screen has one tab an entity (a link back to the page) and the current entity's areas.</summary>
+        /// <summary>A menu screen has one tab an entity (a link back to the page) and the current entity's areas.</summary>
         [Fact]
         public void Menu_page_has_a_tab_an_entity_and_the_areas_of_the_current_one()
         {
@@ -73,7 +73,7 @@ namespace Ixmefen.Tests
             Assert.Contains("<span>Pens</span>", page);
         }
 
-        /// <summary>J006-06: in design mode each area is framed with its own module type: search 2 and block list 12 apart, image list 11 and tree 5.</summary>
+        /// <summary>In design mode each area is framed with its own module type: search 2 and block list 12 apart, image list 11 and tree 5.</summary>
         [Fact]
         public void Design_mode_frames_each_area_with_its_module_type()
         {
@@ -87,7 +87,7 @@ namespace Ixmefen.Tests
             Assert.True(tree >= 0 && page.IndexOf("moduletypeId=\"11\"") > tree, page);
         }
 
-        /// <summary>J006-07: the editor stores a document body and gets the same bytes back, through both services (neither asks for a login).</summary>
+        /// <summary>The editor stores a document body and gets the same bytes back, through both services (neither asks for a login).</summary>
         [Fact]
         public void Document_services_store_a_document_and_give_it_back()
         {

@@ -5,7 +5,7 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// Instant messaging over HTTP (J007-66…73): WebIM on the in-process ImServer / UserPool / MessagePool.
+    /// Instant messaging over HTTP: WebIM on the in-process ImServer / UserPool / MessagePool.
     /// admin (id 1) and user2 (id 9500 of db/data.sql) are the two sides.
     /// </summary>
     [Collection("user2")] // user2's logins (the IM pool sets its presence) and rows are shared by PersonalTests and ImTests
@@ -17,7 +17,6 @@ namespace Ixmefen.Tests
 
         static string UserNames(string answer) => string.Join(",", Regex.Matches(answer, "\"UserName\":\"(\\w+)\"").Cast<Match>().Select(m => m.Groups[1].Value).OrderBy(n => n));
 
-        // J007-66
         [Fact]
         public void Im_opens_with_friends_and_presence()
         {
@@ -32,7 +31,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"UserId\":9500", admin.Post("/Services/WebIM.asmx/GetFriendsByPage", "{\"pageSize\":50,\"pageIndex\":1}"));
         }
 
-        // J007-67
         [Fact]
         public void Chat_message_is_stored_pushed_and_read()
         {
@@ -45,7 +43,6 @@ namespace Ixmefen.Tests
             Assert.True(NewId(user2.Post("/Services/WebIM.asmx/GetMessageCount", "{\"friendId\":1,\"friendName\":\"admin\"}"), "d") > 0);
         }
 
-        // J007-68
         [Fact]
         public void Chat_history_is_deleted_for_one_side_only()
         {
@@ -59,7 +56,6 @@ namespace Ixmefen.Tests
             Assert.NotEqual("{\"d\":0}", admin.Post("/Services/WebIM.asmx/GetMessageCount", "{\"friendId\":9500,\"friendName\":\"user2\"}"));
         }
 
-        // J007-69
         [Fact]
         public void Friends_are_added_regrouped_shown_and_removed()
         {
@@ -75,7 +71,6 @@ namespace Ixmefen.Tests
             Assert.DoesNotContain("\"UserId\":1,", user2.Post("/Services/WebIM.asmx/GetFriendsByPage", "{\"pageSize\":50,\"pageIndex\":1}"));
         }
 
-        // J007-70
         [Fact]
         public void Friend_groups_are_created_renamed_and_deleted_by_their_owner_only()
         {
@@ -90,7 +85,6 @@ namespace Ixmefen.Tests
             Assert.DoesNotContain("\"GroupId\":" + groupId + ",", user2.Post("/Services/WebIM.asmx/GetFriendGroups"));
         }
 
-        // J007-71
         [Fact]
         public void Address_book_lists_my_own_link_men_and_groups()
         {
@@ -104,7 +98,6 @@ namespace Ixmefen.Tests
             Assert.Equal("user2", UserNames(admin.Post("/Services/WebIM.asmx/GetLinkMansByGroupId", "{\"groupId\":" + groupId + "}")));
         }
 
-        // J007-72
         [Fact]
         public void Chat_room_is_created_staffed_renamed_and_deleted_by_its_creator()
         {
@@ -124,7 +117,6 @@ namespace Ixmefen.Tests
             Assert.DoesNotContain("\"RoomId\":" + roomId + ",", admin.Post("/Services/WebIM.asmx/GetMyRooms"));
         }
 
-        // J007-73
         [Fact]
         public void Room_messages_are_read_by_members_only_and_cleared_by_the_room_controller()
         {

@@ -3,7 +3,7 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// Navigation and home (J007-32…36): top menu 9300, page 9301 with app 9300 in its area, home page 9300, search items 9300 and 9303,
+    /// Navigation and home: top menu 9300, page 9301 with app 9300 in its area, home page 9300, search items 9300 and 9303,
     /// notice 9300 of db/data.sql; the administrator's shortcuts and search choices.
     /// </summary>
     public class NavigationTests

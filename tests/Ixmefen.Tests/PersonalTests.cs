@@ -6,7 +6,7 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// Part 007's personal modules over HTTP (J007-38…65): diary, documents, reminders, schedule. Records are user2's
+    /// The personal modules of Ixmefen.Web.Services over HTTP: diary, documents, reminders, schedule. Records are user2's
     /// (id 9500 of db/data.sql); admin plays the other user.
     /// </summary>
     [Collection("user2")] // user2's logins (the IM pool sets its presence) and rows are shared by PersonalTests and ImTests
@@ -33,7 +33,6 @@ namespace Ixmefen.Tests
             return answer;
         }
 
-        // J007-38
         [Fact]
         public void Diary_lists_and_reads_my_entries()
         {
@@ -45,7 +44,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"DyId\":" + id, web.Post("/Services/Diary.asmx/suk", "{\"tagId\":0,\"pageSize\":50}"));
         }
 
-        // J007-39
         [Fact]
         public void Diary_entry_is_written_with_its_uploaded_files_moved_out_of_temp()
         {
@@ -60,7 +58,6 @@ namespace Ixmefen.Tests
             Assert.Contains("with a file", web.Post("/Services/Diary.asmx/GetDiary", "{\"dyId\":" + NewId(answer) + "}"));
         }
 
-        // J007-40
         [Fact]
         public void Diary_entry_is_edited_pinned_coloured_and_tagged()
         {
@@ -77,7 +74,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"TagId\":2", diary);
         }
 
-        // J007-41
         [Fact]
         public void Diary_entries_are_deleted_one_and_all()
         {
@@ -103,7 +99,6 @@ namespace Ixmefen.Tests
             Assert.Contains("mine", owner.Post("/Services/Diary.asmx/GetDiary", "{\"dyId\":" + id + "}"));
         }
 
-        // J007-42
         [Fact]
         public void Documents_are_browsed_and_read()
         {
@@ -115,7 +110,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"FileId\":" + folder, web.Post("/Services/Document.asmx/suk", "{\"parentId\":0,\"groupId\":0,\"pageSize\":50}"));
         }
 
-        // J007-43
         [Fact]
         public void Documents_are_uploaded_into_a_folder()
         {
@@ -127,7 +121,6 @@ namespace Ixmefen.Tests
             Assert.True(File.Exists(WebDir + path.Replace("//", "/")), path);
         }
 
-        // J007-44
         [Fact]
         public void Documents_are_renamed_grouped_and_edited()
         {
@@ -140,7 +133,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"FileName\":\"Edited\"", web.Post("/Services/Document.asmx/ktl", "{\"fileId\":" + id + "}"));
         }
 
-        // J007-45
         [Fact]
         public void Documents_are_deleted_with_their_file_and_the_temp_folder_is_cleared()
         {
@@ -169,7 +161,6 @@ namespace Ixmefen.Tests
             Assert.Equal("{\"d\":null}", new Web().Post("/Services/Document.asmx/czpList", "{\"parentId\":0,\"groupId\":0,\"pageSize\":5,\"pageIndex\":1}"));
         }
 
-        // J007-58
         [Fact]
         public void Reminders_are_listed_and_read()
         {
@@ -179,7 +170,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"RmContent\":\"call\"", web.Post("/Services/Remind.asmx/fen", "{\"rmId\":" + id + "}"));
         }
 
-        // J007-59, J007-60
         [Fact]
         public void Reminder_is_added_and_edited()
         {
@@ -190,7 +180,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"RmContent\":\"second\"", web.Post("/Services/Remind.asmx/fen", "{\"rmId\":" + id + "}"));
         }
 
-        // J007-61
         [Fact]
         public void Reminders_are_deleted_one_and_all_and_only_by_their_owner()
         {
@@ -206,7 +195,6 @@ namespace Ixmefen.Tests
 
         const string Entry = "\"StartTime\":\"\\/Date(1797179142000)\\/\",\"EndTime\":\"\\/Date(1797182742000)\\/\"";
 
-        // J007-62
         [Fact]
         public void Schedule_is_viewed_and_an_entry_read()
         {
@@ -216,7 +204,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"Title\":\"meet\"", web.Post("/Services/Schedule.asmx/hob", "{\"sId\":" + id + "}"));
         }
 
-        // J007-63, J007-64
         [Fact]
         public void Schedule_entry_is_added_and_edited()
         {
@@ -227,7 +214,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"Title\":\"replanned\"", web.Post("/Services/Schedule.asmx/hob", "{\"sId\":" + id + "}"));
         }
 
-        // J007-65
         [Fact]
         public void Schedule_entries_are_deleted_one_and_all_and_only_by_their_owner()
         {
@@ -241,7 +227,6 @@ namespace Ixmefen.Tests
             Assert.Equal("{\"d\":null}", web.Post("/Services/Schedule.asmx/wcx", "{\"modeType\":0,\"fromDate\":null,\"toDate\":null}"));
         }
 
-        // J007-46
         [Fact]
         public void Announcements_are_listed_and_read()
         {
@@ -253,7 +238,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"NId\":" + id, web.Post("/Services/News.asmx/suk", "{\"tagId\":0,\"pageSize\":50}"));
         }
 
-        // J007-47
         [Fact]
         public void Announcement_is_published_with_its_notice_stored()
         {
@@ -265,7 +249,6 @@ namespace Ixmefen.Tests
             Assert.Equal("{\"d\":null}", web.Post("/Services/News.asmx/SendMsg", "{\"msgContent\":\"\",\"msgContent2\":\"\",\"fileList\":null}"));
         }
 
-        // J007-48
         [Fact]
         public void Announcement_is_edited_pinned_coloured_and_tagged()
         {
@@ -281,7 +264,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"IsTop\":true,\"ColorId\":3", news);
         }
 
-        // J007-49
         [Fact]
         public void Announcements_are_deleted_one_and_all_and_only_by_their_author()
         {
@@ -295,7 +277,6 @@ namespace Ixmefen.Tests
             Assert.Equal("{\"d\":null}", web.Post("/Services/News.asmx/bgwList", "{\"tagId\":0,\"pageSize\":50,\"pageIndex\":1}"));
         }
 
-        // J007-50
         [Fact]
         public void Posts_are_listed_and_read()
         {
@@ -307,7 +288,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"WId\":" + id, web.Post("/Services/WeiBo.asmx/suk", "{\"tagId\":0,\"pageSize\":50}"));
         }
 
-        // J007-51
         [Fact]
         public void Post_shares_a_document_and_stores_its_notice()
         {
@@ -319,7 +299,6 @@ namespace Ixmefen.Tests
             Assert.Equal("1*vla*", StoredNotices(web, "a post notice"));
         }
 
-        // J007-52
         [Fact]
         public void Post_is_edited_pinned_coloured_and_tagged()
         {
@@ -335,7 +314,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"MsgContent\":\"new\"", post);
         }
 
-        // J007-53
         [Fact]
         public void Posts_are_deleted_one_and_all_and_only_by_their_author()
         {
@@ -353,7 +331,6 @@ namespace Ixmefen.Tests
             return NewId(Web.LoggedIn().Post("/Services/WLetter.asmx/SendMsg", "{\"msgContent\":\"" + text + "\",\"fileList\":null,\"userList\":[9500],\"userNameList\":[\"user2\"]}"));
         }
 
-        // J007-54
         [Fact]
         public void Letters_are_read_in_the_inbox_and_the_sent_box()
         {
@@ -369,7 +346,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"LId\":" + lId, Web.LoggedIn().Post("/Services/WLetter.asmx/vgeList", "{\"tagId\":3,\"pageSize\":50,\"pageIndex\":1}"));
         }
 
-        // J007-55
         [Fact]
         public void Letter_is_sent_to_its_receivers_only()
         {
@@ -380,7 +356,6 @@ namespace Ixmefen.Tests
             Assert.Equal("{\"d\":null}", new Web().Post("/Services/WLetter.asmx/vgeList", "{\"tagId\":0,\"pageSize\":50,\"pageIndex\":1}"));
         }
 
-        // J007-56
         [Fact]
         public void Letter_is_edited_pinned_coloured_and_tagged()
         {
@@ -397,7 +372,6 @@ namespace Ixmefen.Tests
             Assert.Contains("\"IsTop\":true,\"ColorId\":3,\"TagId\":4", letter);
         }
 
-        // J007-57
         [Fact]
         public void Letters_are_deleted_from_the_inbox_and_the_sent_box()
         {

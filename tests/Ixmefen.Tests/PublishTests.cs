@@ -3,7 +3,7 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// The designer's form saves and publishing with the designer site (J007-75, 78, 79): publish record H7C-PUBLISH-1 of db/data.sql (an Ajax form of app 9401),
+    /// The designer's form saves and publishing with the designer site: publish record H7C-PUBLISH-1 of db/data.sql (an Ajax form of app 9401),
     /// user h007c (h007c on the designer site).
     /// </summary>
     public class PublishTests
