@@ -28,8 +28,7 @@ namespace Ixmefen.BLL
         /// </summary>
         public static bool AddPublish(AppRun appRun, int formId, int appId, string publishType, string publishRemark, bool isIssueFile)
         {
-            Ixmefen.Model.Ixmefen_Publish model = NewPublish(formId, appId, publishType, publishRemark);
-            return Ixmefen.DAL.Ixmefen_Publish.Add(model, UtilsBLL.GetConnectionString(null)) > 0;
+            return Ixmefen.DAL.Ixmefen_Publish.Add(NewPublish(formId, appId, publishType, publishRemark), UtilsBLL.GetConnectionString(null)) > 0;
         }
 
         private static Ixmefen.Model.Ixmefen_Publish NewPublish(int formId, int appId, string publishType, string publishRemark)

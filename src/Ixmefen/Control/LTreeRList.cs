@@ -149,8 +149,7 @@ namespace Ixmefen.Control
             if (!tree.NoSearch)
                 html.Append("<div class=\"TreeSearch\"><input type=\"text\" id=\"" + id + "_search\" placeholder=\"" + HttpUtility.HtmlAttributeEncode(tree.SearchIputDefaultText ?? "") + "\" /></div>\n");
 
-            var cells = Ixmefen.DAL.Ixmefen_TreeCell_Run.GetModelList_byTreeId(tree.TreeId, ConnectionString);
-            SysList.List<Ixmefen.Model.Ixmefen_TreeCell_Run> cellList = new SysList.List<Ixmefen.Model.Ixmefen_TreeCell_Run>(cells);
+            SysList.List<Ixmefen.Model.Ixmefen_TreeCell_Run> cellList = new SysList.List<Ixmefen.Model.Ixmefen_TreeCell_Run>(Ixmefen.DAL.Ixmefen_TreeCell_Run.GetModelList_byTreeId(tree.TreeId, ConnectionString));
             cellList.Sort(delegate (Ixmefen.Model.Ixmefen_TreeCell_Run a, Ixmefen.Model.Ixmefen_TreeCell_Run b) { return a.CellNo.CompareTo(b.CellNo); });
             foreach (Ixmefen.Model.Ixmefen_TreeCell_Run cell in cellList)
                 html.Append(cell.BeforeHtml);
@@ -292,8 +291,8 @@ namespace Ixmefen.Control
                 if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(sql))
                 {
                     sql = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(sql, Tree.EntId, "", "");
-                    DataSet ds1 = Ixmefen.DBUtility.DbHelperSQL.Query(sql, ConnectionString, null);
-                    dt = ds1.Tables.Count > 0 ? ds1.Tables[0] : new DataTable();
+                    DataSet dataSet = Ixmefen.DBUtility.DbHelperSQL.Query(sql, ConnectionString, null);
+                    dt = dataSet.Tables.Count > 0 ? dataSet.Tables[0] : new DataTable();
                 }
                 else if (!Ixmefen.Common.Utils.StrIsNullOrEmpty(table))
                 {
@@ -307,8 +306,8 @@ namespace Ixmefen.Control
                         if (!names.Contains(f)) names.Add(f);
                     }
                     string orderBy = Ixmefen.Common.Utils.StrIsNullOrEmpty(ds == 1 ? Tree.ValueFieldName1 : Tree.ValueFieldName2) ? "" : " order by [" + names[0] + "]";
-                    DataSet ds2 = Ixmefen.DBUtility.DbHelperSQL.Query("select [" + string.Join("],[", names.ToArray()) + "] from [" + table.Trim().Replace("]", "") + "]" + orderBy, ConnectionString, null);
-                    dt = ds2.Tables.Count > 0 ? ds2.Tables[0] : new DataTable();
+                    DataSet dataSet = Ixmefen.DBUtility.DbHelperSQL.Query("select [" + string.Join("],[", names.ToArray()) + "] from [" + table.Trim().Replace("]", "") + "]" + orderBy, ConnectionString, null);
+                    dt = dataSet.Tables.Count > 0 ? dataSet.Tables[0] : new DataTable();
                 }
                 else
                 {

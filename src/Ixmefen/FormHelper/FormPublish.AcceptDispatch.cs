@@ -69,47 +69,47 @@ namespace Ixmefen.FormHelper
 
         public static ReturnMsg Accept_ListReport(ListReportRun plshObj, string strPlsh)
         {
-            return AcceptReport(plshObj, 1, strPlsh);
+            return AcceptReport(plshObj, (int)ModuleType.ListReport, strPlsh);
         }
 
         public static ReturnMsg Accep_View(ViewRun plshObj, string strPlsh)
         {
-            return AcceptReport(plshObj, 4, strPlsh);
+            return AcceptReport(plshObj, (int)ModuleType.View, strPlsh);
         }
 
         public static ReturnMsg Accept_Tree(TreeRun plshObj, string strPlsh)
         {
-            return AcceptReport(plshObj, 5, strPlsh);
+            return AcceptReport(plshObj, (int)ModuleType.Tree, strPlsh);
         }
 
         public static ReturnMsg Accept_TitleList(TitleListRun plshObj, string strPlsh)
         {
-            return AcceptReport(plshObj, 9, strPlsh);
+            return AcceptReport(plshObj, (int)ModuleType.Header, strPlsh);
         }
 
         public static ReturnMsg Accept_Summary(SummaryListRun plshObj, string strPlsh)
         {
-            return AcceptReport(plshObj, 10, strPlsh);
+            return AcceptReport(plshObj, (int)ModuleType.SummaryReport, strPlsh);
         }
 
         public static ReturnMsg Accept_ImgSummyList(ImgSummyListRun plshObj, string strPlsh)
         {
-            return AcceptReport(plshObj, 11, strPlsh);
+            return AcceptReport(plshObj, (int)ModuleType.ImgSummaryReport, strPlsh);
         }
 
         public static ReturnMsg Accep_BlockList(BlockListRun plshObj, string strPlsh)
         {
-            return AcceptReport(plshObj, 12, strPlsh);
+            return AcceptReport(plshObj, (int)ModuleType.BlockList, strPlsh);
         }
 
         public static ReturnMsg Accept_Freport(BrowseReportRun plshObj, string strPlsh)
         {
-            return AcceptReport(plshObj, 16, strPlsh);
+            return AcceptReport(plshObj, (int)ModuleType.BrowseReport, strPlsh);
         }
 
         public static ReturnMsg Accept_DefaultBrowse(DefaultBrowseRun plshObj, string strPlsh)
         {
-            return AcceptReport(plshObj, 19, strPlsh);
+            return AcceptReport(plshObj, (int)ModuleType.BrowseForm, strPlsh);
         }
 
         public static ReturnMsg Accept_OutPutFileSR(OutPutRun plshObj, string strPlsh)
@@ -152,13 +152,13 @@ namespace Ixmefen.FormHelper
                 case -1:
                 case 100:
                     return Publish_Big(PublishId, Cancel);
-                case 2:
+                case (int)ModuleType.SearchForm:
                     return Publish_SearchForm(PublishId, EntId, Cancel);
-                case 3:
+                case (int)ModuleType.AjaxForm:
                     return Publish_AjaxForm(PublishId, EntId, Cancel);
-                case 17:
+                case (int)ModuleType.ListForm:
                     return Publish_ListForm(PublishId, EntId, Cancel);
-                case 18:
+                case (int)ModuleType.DefaultForm:
                     return Publish_DefaultForm(PublishId, EntId, Cancel);
                 default:
                     return new ReturnMsg(Resources2.StringTable.GetString(33912), -1, false);
