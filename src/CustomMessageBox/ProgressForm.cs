@@ -23,7 +23,7 @@ namespace CustomMessageBox
 		{
 			// Runs before any control is created.
 			ProgressForm.RunStartup();
-			ProgressForm.dM8VlyZjIgininLup4J(this);
+			ProgressForm.InitializeInstance(this);
 			this.InitializeComponent();
 		}
 

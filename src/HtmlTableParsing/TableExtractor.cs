@@ -12,16 +12,16 @@ namespace HtmlTableParsing
 		public List<TableParserBase.TableRow> ParseTables(string html)
 		{
 			List<TableParserBase.TableRow> list = new List<TableParserBase.TableRow>();
-			if (!Mswx7Su0Ww(html))
+			if (!Tokenize(html))
 			{
-				// A failed Mswx7Su0Ww check returns null rather than an empty list, so callers
+				// A failed Tokenize check returns null rather than an empty list, so callers
 				// must handle both.
 				return null;
 			}
-			List<TableParserBase.HtmlToken> aResult = POI0y6Dqh();
+			List<TableParserBase.HtmlToken> aResult = GetTokens();
 			for (int num = 0; num < aResult.Count; num++)
 			{
-				if (aResult[num].ex().vtjDp13Hw() != Resources2.StringTable.A4mxlFpkj(10082) || aResult[num].POI0y6Dqh() != Resources2.StringTable.A4mxlFpkj(10092))
+				if (aResult[num].GetKind().GetName() != Resources2.StringTable.A4mxlFpkj(10082) || aResult[num].GetText() != Resources2.StringTable.A4mxlFpkj(10092))
 				{
 					continue;
 				}
@@ -32,7 +32,7 @@ namespace HtmlTableParsing
 				// Looks from the opening token itself for the first closing token that matches.
 				for (int j = num; j < aResult.Count; j++)
 				{
-					if (aResult[j].ex().vtjDp13Hw() != Resources2.StringTable.A4mxlFpkj(10108) || aResult[j].POI0y6Dqh() != Resources2.StringTable.A4mxlFpkj(10118))
+					if (aResult[j].GetKind().GetName() != Resources2.StringTable.A4mxlFpkj(10108) || aResult[j].GetText() != Resources2.StringTable.A4mxlFpkj(10118))
 					{
 						continue;
 					}
@@ -64,25 +64,25 @@ namespace HtmlTableParsing
 			int num = end;
 			for (int i = end + 1; i < aResult.Count; i++)
 			{
-				// Only the first matching token sets the caption, while row.ez() is still empty.
-				if (aResult[i].ex().vtjDp13Hw() == Resources2.StringTable.A4mxlFpkj(10130) && string.IsNullOrEmpty(row.ez()))
+				// Only the first matching token sets the caption, while row.GetCaption() is still empty.
+				if (aResult[i].GetKind().GetName() == Resources2.StringTable.A4mxlFpkj(10130) && string.IsNullOrEmpty(row.GetCaption()))
 				{
-					row.wkOxEei8Y(aResult[i].POI0y6Dqh());
+					row.SetCaption(aResult[i].GetText());
 				}
-				else if (aResult[i].ex().vtjDp13Hw() == Resources2.StringTable.A4mxlFpkj(10140))
+				else if (aResult[i].GetKind().GetName() == Resources2.StringTable.A4mxlFpkj(10140))
 				{
-					if (aResult[i].POI0y6Dqh().ToLower() == Resources2.StringTable.A4mxlFpkj(10150))
+					if (aResult[i].GetText().ToLower() == Resources2.StringTable.A4mxlFpkj(10150))
 					{
 						for (int j = i + 1; j < aResult.Count; j++)
 						{
-							if (aResult[j].ex().vtjDp13Hw() == Resources2.StringTable.A4mxlFpkj(10164) && aResult[j].POI0y6Dqh().ToLower() != Resources2.StringTable.A4mxlFpkj(10174) && aResult[j].POI0y6Dqh() != Resources2.StringTable.A4mxlFpkj(10184))
+							if (aResult[j].GetKind().GetName() == Resources2.StringTable.A4mxlFpkj(10164) && aResult[j].GetText().ToLower() != Resources2.StringTable.A4mxlFpkj(10174) && aResult[j].GetText() != Resources2.StringTable.A4mxlFpkj(10184))
 							{
 								// Resuming at j - 1 lets the outer loop's increment land on token
 								// j, so the stopping token is checked again.
 								num = j - 1;
 								break;
 							}
-							row.vtjDp13Hw(row.fa() + aResult[j].POI0y6Dqh());
+							row.SetText(row.GetText() + aResult[j].GetText());
 						}
 					}
 					else
@@ -104,17 +104,17 @@ namespace HtmlTableParsing
 			{
 				if (k == end)
 				{
-					row.NGefKLpsc().Add(text);
+					row.GetCells().Add(text);
 					break;
 				}
-				if (aResult[k].ex().vtjDp13Hw() == Resources2.StringTable.A4mxlFpkj(10198) && aResult[k].POI0y6Dqh() == Resources2.StringTable.A4mxlFpkj(10210))
+				if (aResult[k].GetKind().GetName() == Resources2.StringTable.A4mxlFpkj(10198) && aResult[k].GetText() == Resources2.StringTable.A4mxlFpkj(10210))
 				{
-					row.NGefKLpsc().Add(text);
+					row.GetCells().Add(text);
 					text = "";
 				}
 				else
 				{
-					text += aResult[k].POI0y6Dqh();
+					text += aResult[k].GetText();
 				}
 			}
 			rows.Add(row);
@@ -126,9 +126,9 @@ namespace HtmlTableParsing
 		{
 			for (int i = start; i < end; i++)
 			{
-				if (aResult[i].ex().vtjDp13Hw() == Resources2.StringTable.A4mxlFpkj(10216))
+				if (aResult[i].GetKind().GetName() == Resources2.StringTable.A4mxlFpkj(10216))
 				{
-					if (aResult[i].POI0y6Dqh() == Resources2.StringTable.A4mxlFpkj(10228))
+					if (aResult[i].GetText() == Resources2.StringTable.A4mxlFpkj(10228))
 					{
 						return true;
 					}

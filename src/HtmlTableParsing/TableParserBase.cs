@@ -16,7 +16,7 @@ namespace HtmlTableParsing
 		/// <summary>
 		/// Splits html into tokens; false when there is nothing to split.
 		/// </summary>
-		protected bool Mswx7Su0Ww(string html)
+		protected bool Tokenize(string html)
 		{
 			tokens = new List<HtmlToken>();
 			if (string.IsNullOrEmpty(html))
@@ -43,7 +43,7 @@ namespace HtmlTableParsing
 		/// <summary>
 		/// The tokens of the last split.
 		/// </summary>
-		protected List<HtmlToken> POI0y6Dqh()
+		protected List<HtmlToken> GetTokens()
 		{
 			return tokens;
 		}
@@ -64,7 +64,7 @@ namespace HtmlTableParsing
 				this.name = name;
 			}
 
-			public string vtjDp13Hw()
+			public string GetName()
 			{
 				return name;
 			}
@@ -84,12 +84,12 @@ namespace HtmlTableParsing
 				this.text = text;
 			}
 
-			public TokenKind ex()
+			public TokenKind GetKind()
 			{
 				return kind;
 			}
 
-			public string POI0y6Dqh()
+			public string GetText()
 			{
 				return text;
 			}
@@ -104,27 +104,27 @@ namespace HtmlTableParsing
 			private string text = "";
 			private readonly List<string> cells = new List<string>();
 
-			public string ez()
+			public string GetCaption()
 			{
 				return caption;
 			}
 
-			public void wkOxEei8Y(string value)
+			public void SetCaption(string value)
 			{
 				caption = value;
 			}
 
-			public string fa()
+			public string GetText()
 			{
 				return text;
 			}
 
-			public void vtjDp13Hw(string value)
+			public void SetText(string value)
 			{
 				text = value;
 			}
 
-			public List<string> NGefKLpsc()
+			public List<string> GetCells()
 			{
 				return cells;
 			}

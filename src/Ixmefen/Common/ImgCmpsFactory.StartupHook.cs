@@ -1,10 +1,10 @@
 namespace Ixmefen.Common
 {
     // Stands in for the lost partial piece of ImgCmpsFactory that held the per-class start-up
-    // hook ed(this) called by the constructor; it is empty.
+    // hook InitializeInstance(this) called by the constructor; it is empty.
     public partial class ImgCmpsFactory
     {
-        static void ed(object instance)
+        static void InitializeInstance(object instance)
         {
         }
     }

@@ -15,7 +15,7 @@ namespace Ixmefen.Common
         {
             // Throws LicenseException when no valid licence is granted, so nothing after it runs.
             LicenseManager.Validate(typeof(ImgCmpsFactory));
-            ed(this);
+            InitializeInstance(this);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -18,7 +18,7 @@ namespace Ixmefen.Common
             // Validate throws if no valid licence is found, so the object is not constructed.
             ValidateLicense(ToType(GetTypeHandleFromToken(33554542)));
             syncRoot = new object();
-            sh(this);
+            InitializeInstance(this);
             // Zero is allowed; AcquireSlot then blocks until SignalOne.
             if (count < 0)
             {

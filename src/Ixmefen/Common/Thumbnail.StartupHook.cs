@@ -1,10 +1,10 @@
 namespace Ixmefen.Common
 {
     // Stands in for the lost partial piece of Thumbnail that held the per-class start-up
-    // hook se(this) called by the constructor; it is empty.
+    // hook InitializeInstance(this) called by the constructor; it is empty.
     public partial class Thumbnail
     {
-        static void se(object instance)
+        static void InitializeInstance(object instance)
         {
         }
     }

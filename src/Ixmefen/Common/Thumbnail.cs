@@ -15,7 +15,7 @@ namespace Ixmefen.Common
             // Validate throws a LicenseException when no valid licence is found, so no instance is
             // created in that case.
             LicenseManager.Validate(typeof(Thumbnail));
-            se(this);
+            InitializeInstance(this);
         }
 
         private Image bmap;

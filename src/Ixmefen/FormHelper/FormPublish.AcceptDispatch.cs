@@ -367,14 +367,9 @@ namespace Ixmefen.FormHelper
         #endregion
 
         #region 复制应用时的行值
-        private static DateTime oHWRF87MypITXd2GZQd()
+        private static DateTime GetNow()
         {
             return DateTime.Now;
-        }
-
-        private static string LmD3dFZhfMNhnom92Ny(string text, string oldValue, string newValue)
-        {
-            return ReplaceWholeNumber(text, oldValue, newValue);
         }
         #endregion
 

@@ -45,8 +45,8 @@ namespace Ixmefen.FormHelper
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48044), userId);
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48066), userName);
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48082), userId);
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48102), oHWRF87MypITXd2GZQd());
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48126), oHWRF87MypITXd2GZQd());
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48102), GetNow());
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48126), GetNow());
 
             // Only the first entry whose p is positive and equals newEntId is applied. Its o is
             // looked up in text that already carries the new organisation and menu ids.
@@ -76,19 +76,19 @@ namespace Ixmefen.FormHelper
             }
 
             DataRow row = (DataRow)GetRowAt(GetTableRows(GetTableAt(GetDataSetTables(ds), 0)), dsRowIndex);
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48146), LmD3dFZhfMNhnom92Ny(GetRowValue(row, Resources2.StringTable.lMtlC009t(48170)).ToString(), oldValue.ToString(), newValue.ToString()));
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48194), LmD3dFZhfMNhnom92Ny(GetRowValue(row, Resources2.StringTable.lMtlC009t(48222)).ToString(), oldValue.ToString(), newValue.ToString()));
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48250), LmD3dFZhfMNhnom92Ny(GetRowValue(row, Resources2.StringTable.lMtlC009t(48278)).ToString(), oldValue.ToString(), newValue.ToString()));
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48306), LmD3dFZhfMNhnom92Ny(GetRowValue(row, Resources2.StringTable.lMtlC009t(48326)).ToString(), oldValue.ToString(), newValue.ToString()));
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48346), LmD3dFZhfMNhnom92Ny(GetRowValue(row, Resources2.StringTable.lMtlC009t(48368)).ToString(), oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48146), ReplaceWholeNumber(GetRowValue(row, Resources2.StringTable.lMtlC009t(48170)).ToString(), oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48194), ReplaceWholeNumber(GetRowValue(row, Resources2.StringTable.lMtlC009t(48222)).ToString(), oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48250), ReplaceWholeNumber(GetRowValue(row, Resources2.StringTable.lMtlC009t(48278)).ToString(), oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48306), ReplaceWholeNumber(GetRowValue(row, Resources2.StringTable.lMtlC009t(48326)).ToString(), oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48346), ReplaceWholeNumber(GetRowValue(row, Resources2.StringTable.lMtlC009t(48368)).ToString(), oldValue.ToString(), newValue.ToString()));
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48390), ReplaceWholeNumber(GetRowValue(row, Resources2.StringTable.lMtlC009t(48414)).ToString(), oldValue.ToString(), newValue.ToString()));
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48438), LmD3dFZhfMNhnom92Ny(row[Resources2.StringTable.lMtlC009t(48464)].ToString(), oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48438), ReplaceWholeNumber(row[Resources2.StringTable.lMtlC009t(48464)].ToString(), oldValue.ToString(), newValue.ToString()));
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48490), ReplaceWholeNumber(row[Resources2.StringTable.lMtlC009t(48514)].ToString(), oldValue.ToString(), newValue.ToString()));
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48538), LmD3dFZhfMNhnom92Ny(row[Resources2.StringTable.lMtlC009t(48558)].ToString(), oldValue.ToString(), newValue.ToString()));
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48578), LmD3dFZhfMNhnom92Ny(row[Resources2.StringTable.lMtlC009t(48608)].ToString(), oldValue.ToString(), newValue.ToString()));
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48638), LmD3dFZhfMNhnom92Ny(GetRowValue(row, Resources2.StringTable.lMtlC009t(48668)).ToString(), oldValue.ToString(), newValue.ToString()));
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48698), LmD3dFZhfMNhnom92Ny(GetRowValue(row, Resources2.StringTable.lMtlC009t(48728)).ToString(), oldValue.ToString(), newValue.ToString()));
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48758), LmD3dFZhfMNhnom92Ny(GetRowValue(row, Resources2.StringTable.lMtlC009t(48786)).ToString(), oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48538), ReplaceWholeNumber(row[Resources2.StringTable.lMtlC009t(48558)].ToString(), oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48578), ReplaceWholeNumber(row[Resources2.StringTable.lMtlC009t(48608)].ToString(), oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48638), ReplaceWholeNumber(GetRowValue(row, Resources2.StringTable.lMtlC009t(48668)).ToString(), oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48698), ReplaceWholeNumber(GetRowValue(row, Resources2.StringTable.lMtlC009t(48728)).ToString(), oldValue.ToString(), newValue.ToString()));
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48758), ReplaceWholeNumber(GetRowValue(row, Resources2.StringTable.lMtlC009t(48786)).ToString(), oldValue.ToString(), newValue.ToString()));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -41,14 +41,14 @@ namespace Ixmefen.FormHelper
                     // of leaving the parameter without a value.
                     if (isEmpty)
                     {
-                        ((DbParameter)GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17654), strParamName))).Value = DBNull.Value;
+                        ((DbParameter)GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17654), strParamName))).Value = DBNull.Value;
                     }
                     else
                     {
                         // The SqlParameterCollection string indexer throws
                         // IndexOutOfRangeException when no parameter has that name, so the name
                         // must already be present.
-                        SetDbParameterValue(((SqlParameterCollection)bz(cmd))[string.Concat(Resources2.StringTable.lMtlC009t(17648), strParamName)], TrimString(paramValue));
+                        SetDbParameterValue(((SqlParameterCollection)GetCommandParameters(cmd))[string.Concat(Resources2.StringTable.lMtlC009t(17648), strParamName)], TrimString(paramValue));
                     }
                     break;
                 // This case has no blank check, so blank input is stored as an empty string, not
@@ -56,43 +56,43 @@ namespace Ixmefen.FormHelper
                 case 2:
                     // paramValue.Trim() is called on the value directly, so paramValue must not be
                     // null here.
-                    SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17642), strParamName)), paramValue.Trim());
+                    SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17642), strParamName)), paramValue.Trim());
                     break;
                 case 3:
                     isEmpty = !IsStringNotEqual(paramValue.Trim(), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17696), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17696), strParamName)), DBNull.Value);
                     }
                     else
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17690), strParamName)), TrimString(paramValue));
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17690), strParamName)), TrimString(paramValue));
                     }
                     break;
                 // This flag case never stores NULL. Blank input falls through to 0.
                 case 4:
                     // The value is stored as 1 if either of the two checks against string-table
                     // entries succeeds.
-                    if (LoilCtl4l43eMuZf0pl(TrimString(br(paramValue)), Resources2.StringTable.lMtlC009t(17660))
-                        || LoilCtl4l43eMuZf0pl(TrimString(paramValue), Resources2.StringTable.lMtlC009t(17672)))
+                    if (StringsEqual(TrimString(ToLowerString(paramValue)), Resources2.StringTable.lMtlC009t(17660))
+                        || StringsEqual(TrimString(paramValue), Resources2.StringTable.lMtlC009t(17672)))
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17678), strParamName)), (object)1);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17678), strParamName)), (object)1);
                     }
                     else
                     {
                         // Any other value, including blank or unmatched text, is stored as 0.
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17684), strParamName)), (object)0);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17684), strParamName)), (object)0);
                     }
                     break;
                 case 5:
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17726), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17726), strParamName)), DBNull.Value);
                     }
                     else
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17720), strParamName)), TrimString(paramValue));
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17720), strParamName)), TrimString(paramValue));
                     }
                     break;
                 case 6:
@@ -102,43 +102,43 @@ namespace Ixmefen.FormHelper
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), string.Concat(Resources2.StringTable.lMtlC009t(17708), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), string.Concat(Resources2.StringTable.lMtlC009t(17708), strParamName)), DBNull.Value);
                     }
                     else
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), string.Concat(Resources2.StringTable.lMtlC009t(17702), strParamName)), TrimString(paramValue));
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), string.Concat(Resources2.StringTable.lMtlC009t(17702), strParamName)), TrimString(paramValue));
                     }
                     break;
                 case 8:
-                    SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17756), strParamName)), TrimString(paramValue));
+                    SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17756), strParamName)), TrimString(paramValue));
                     break;
                 case 9:
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17750), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17750), strParamName)), DBNull.Value);
                     }
                     else
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17744), strParamName)), TrimString(paramValue));
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17744), strParamName)), TrimString(paramValue));
                     }
                     break;
                 case 10:
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), string.Concat(Resources2.StringTable.lMtlC009t(17768), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), string.Concat(Resources2.StringTable.lMtlC009t(17768), strParamName)), DBNull.Value);
                     }
                     else
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17762), strParamName)), TrimString(paramValue));
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17762), strParamName)), TrimString(paramValue));
                     }
                     break;
                 case 11:
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17780), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17780), strParamName)), DBNull.Value);
                     }
                     else
                     {
@@ -149,14 +149,14 @@ namespace Ixmefen.FormHelper
                         // non-ASCII input is stored with the same length but with those characters
                         // changed.
                         Encoding.ASCII.GetBytes((string)TrimString(paramValue), 0, GetStringLength(TrimString(paramValue)), bytesR, 0);
-                        ((DbParameter)GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17774), strParamName))).Value = bytesR;
+                        ((DbParameter)GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17774), strParamName))).Value = bytesR;
                     }
                     break;
                 case 12:
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(((SqlParameterCollection)bz(cmd))[string.Concat(Resources2.StringTable.lMtlC009t(17816), strParamName)], DBNull.Value);
+                        SetDbParameterValue(((SqlParameterCollection)GetCommandParameters(cmd))[string.Concat(Resources2.StringTable.lMtlC009t(17816), strParamName)], DBNull.Value);
                     }
                     else
                     {
@@ -164,28 +164,28 @@ namespace Ixmefen.FormHelper
                         // here. The trimmed text gives one byte per character, as in case 11.
                         bytes = new byte[paramValue.Trim().Length];
                         GetEncodedBytes(GetAsciiEncoding(), paramValue.Trim(), 0, GetStringLength(TrimString(paramValue)), bytes, 0);
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17810), strParamName)), bytes);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17810), strParamName)), bytes);
                     }
                     break;
                 case 13:
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        ((DbParameter)GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17804), strParamName))).Value = DBNull.Value;
+                        ((DbParameter)GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17804), strParamName))).Value = DBNull.Value;
                     }
                     else
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17798), strParamName)), TrimString(paramValue));
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17798), strParamName)), TrimString(paramValue));
                     }
                     break;
                 case 14:
-                    SetDbParameterValue(GetSqlParameterByName(bz(cmd), string.Concat(Resources2.StringTable.lMtlC009t(17786), strParamName)), TrimString(paramValue));
+                    SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), string.Concat(Resources2.StringTable.lMtlC009t(17786), strParamName)), TrimString(paramValue));
                     break;
                 case 15:
-                    SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17792), strParamName)), TrimString(paramValue));
+                    SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17792), strParamName)), TrimString(paramValue));
                     break;
                 case 16:
-                    SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17822), strParamName)), TrimString(paramValue));
+                    SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17822), strParamName)), TrimString(paramValue));
                     break;
                 case 17:
                     // paramValue.Trim() is called on the value directly, so this blank check needs
@@ -193,24 +193,24 @@ namespace Ixmefen.FormHelper
                     isEmpty = !IsStringNotEqual(paramValue.Trim(), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17834), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17834), strParamName)), DBNull.Value);
                     }
                     else
                     {
-                        ((DbParameter)GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17828), strParamName))).Value = (object)paramValue.Trim();
+                        ((DbParameter)GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17828), strParamName))).Value = (object)paramValue.Trim();
                     }
                     break;
                 case 18:
                     isEmpty = !IsStringNotEqual(paramValue.Trim(), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17846), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17846), strParamName)), DBNull.Value);
                     }
                     else
                     {
                         // The direct string indexer throws IndexOutOfRangeException if the named
                         // parameter is missing.
-                        SetDbParameterValue(((SqlParameterCollection)bz(cmd))[(string)ConcatStrings(Resources2.StringTable.lMtlC009t(17840), strParamName)], TrimString(paramValue));
+                        SetDbParameterValue(((SqlParameterCollection)GetCommandParameters(cmd))[(string)ConcatStrings(Resources2.StringTable.lMtlC009t(17840), strParamName)], TrimString(paramValue));
                     }
                     break;
                 case 19:
@@ -218,62 +218,62 @@ namespace Ixmefen.FormHelper
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17858), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17858), strParamName)), DBNull.Value);
                     }
                     else
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17852), strParamName)), TrimString(paramValue));
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17852), strParamName)), TrimString(paramValue));
                     }
                     break;
                 case 20:
                     isEmpty = !IsStringNotEqual(paramValue.Trim(), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17870), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17870), strParamName)), DBNull.Value);
                     }
                     else
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17864), strParamName)), TrimString(paramValue));
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17864), strParamName)), TrimString(paramValue));
                     }
                     break;
                 case 21:
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17882), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17882), strParamName)), DBNull.Value);
                     }
                     else
                     {
-                        ((DbParameter)GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17876), strParamName))).Value = TrimString(paramValue);
+                        ((DbParameter)GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17876), strParamName))).Value = TrimString(paramValue);
                     }
                     break;
                 case 22:
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17894), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17894), strParamName)), DBNull.Value);
                     }
                     else
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17888), strParamName)), TrimString(paramValue));
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17888), strParamName)), TrimString(paramValue));
                     }
                     break;
                 case 23:
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(((SqlParameterCollection)bz(cmd))[(string)ConcatStrings(Resources2.StringTable.lMtlC009t(17906), strParamName)], DBNull.Value);
+                        SetDbParameterValue(((SqlParameterCollection)GetCommandParameters(cmd))[(string)ConcatStrings(Resources2.StringTable.lMtlC009t(17906), strParamName)], DBNull.Value);
                     }
                     else
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17900), strParamName)), TrimString(paramValue));
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17900), strParamName)), TrimString(paramValue));
                     }
                     break;
                 case 24:
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), string.Concat(Resources2.StringTable.lMtlC009t(17738), strParamName)), DBNull.Value);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), string.Concat(Resources2.StringTable.lMtlC009t(17738), strParamName)), DBNull.Value);
                     }
                     else
                     {
@@ -290,7 +290,7 @@ namespace Ixmefen.FormHelper
                         // For example, " xy " gives 2 bytes.
                         bytesP = new byte[GetStringLength(TrimString(paramValue))];
                         GetEncodedBytes(GetAsciiEncoding(), TrimString(paramValue), 0, GetStringLength(TrimString(paramValue)), bytesP, 0);
-                        SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17912), strParamName)), bytesP);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17912), strParamName)), bytesP);
                     }
                     else
                     {
@@ -301,7 +301,7 @@ namespace Ixmefen.FormHelper
                 // Blank input stays an empty string, and a null paramValue passes through
                 // unchanged.
                 default:
-                    SetDbParameterValue(GetSqlParameterByName(bz(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17924), strParamName)), paramValue);
+                    SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17924), strParamName)), paramValue);
                     break;
             }
         }

@@ -249,17 +249,17 @@ namespace Ixmefen.FormHelper
             return value.Trim();
         }
 
-        internal static string br(string value)
+        internal static string ToLowerString(string value)
         {
             return value.ToLower();
         }
 
-        internal static bool LoilCtl4l43eMuZf0pl(string first, string second)
+        internal static bool StringsEqual(string first, string second)
         {
             return first == second;
         }
 
-        internal static SqlParameterCollection bz(SqlCommand cmd)
+        internal static SqlParameterCollection GetCommandParameters(SqlCommand cmd)
         {
             return cmd.Parameters;
         }

@@ -1,10 +1,10 @@
 namespace dallavan.Common
 {
     // Stands in for the lost partial piece of ShortMsg that held the per-class start-up
-    // hook mu(this) called by the constructor; it is empty.
+    // hook InitializeInstance(this) called by the constructor; it is empty.
     public partial class ShortMsg
     {
-        static void mu(object instance)
+        static void InitializeInstance(object instance)
         {
         }
     }

@@ -708,7 +708,7 @@ public ShortMsg()
 	smsHandler = new deleSQF(OnSmsReceived);
 	reportHandler = new delegSMSReport(OnStatusReport);
 	reportExHandler = new delegSMSReportEx(OnStatusReportEx);
-	mu(this);
+	InitializeInstance(this);
 }
 
 
