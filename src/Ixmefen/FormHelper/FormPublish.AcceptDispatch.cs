@@ -366,13 +366,6 @@ namespace Ixmefen.FormHelper
         }
         #endregion
 
-        #region 复制应用时的行值
-        private static DateTime GetNow()
-        {
-            return DateTime.Now;
-        }
-        #endregion
-
         #region 设置运行系统密锁
         private static void AddLog(int userId, string publicKey, string code, string content, string dbTableName, bool isSucceeded, string remark)
         {

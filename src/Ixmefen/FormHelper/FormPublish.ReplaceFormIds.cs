@@ -45,8 +45,8 @@ namespace Ixmefen.FormHelper
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48044), userId);
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48066), userName);
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48082), userId);
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48102), GetNow());
-            SetRowValue(row, Resources2.StringTable.lMtlC009t(48126), GetNow());
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48102), System.DateTime.Now);
+            SetRowValue(row, Resources2.StringTable.lMtlC009t(48126), System.DateTime.Now);
 
             // Only the first entry whose p is positive and equals newEntId is applied. Its o is
             // looked up in text that already carries the new organisation and menu ids.
