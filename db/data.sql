@@ -10,7 +10,7 @@ INSERT INTO [Ixmefen_UserInRole] ([UserId], [RoleId], [IsMainRole], [UserName], 
 INSERT INTO [Ixmefen_RuningSysParam] ([DefautStyleId], [SystemId], [SystemKey], [TopMenuId], [SystemName], [CompanyName], [IxmefenUserName], [InstallDate], [AccountId]) VALUES (1, 1, '', 0, N'Ixmefen', N'Ixmefen', 'admin', GETDATE(), 1)
 GO
 
--- ==== h005r: a sample app (EntId 9100, table Sample_Goods) with a list report, a left tree with cells, an Excel output definition and a few rows ====
+-- ==== a sample app (EntId 9100, table Sample_Goods) with a list report, a left tree with cells, an Excel output definition and a few rows ====
 INSERT INTO [Ixmefen_DBTable_Run] ([DBTableId], [DBConnectId], [DBTableName], [DBTableByName], [IsForbid], [IsPublic], [IsView], [IsDesigning], [BuildTable], [SystemId], [CreatorId], [Creator], [CreateTime]) VALUES (9100, 0, 'Sample_Goods', N'Goods', 0, 1, 0, 0, 1, 1, 1, 'admin', GETDATE())
 INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsIdentity], [IsKey], [IsNullAble], [ShowAtListReport]) VALUES (9100, 1, 9100, 'int', 1, 'Sample_Goods', 'GoodsId', 1, 1, 0, 1)
 INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsIdentity], [IsKey], [IsNullAble], [ShowAtListReport]) VALUES (9101, 1, 9100, 'nvarchar', 2, 'Sample_Goods', 'GoodsName', 0, 0, 1, 1)
@@ -33,8 +33,8 @@ INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUE
 INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUES (N'Notebook', 2, 8.00, GETDATE())
 INSERT INTO [Sample_Goods] ([GoodsName], [CategoryId], [Price], [AddTime]) VALUES (N'Ballpoint pen', 3, 2.50, GETDATE())
 GO
--- ==== h007a: account, administration, navigation (menus 9300-9301, app 9300, its page area, search items (a second on menu 9303), position, home page, a notice;
--- user h007a (password admin), no administrator) ====
+-- ==== account, administration, navigation (menus 9300-9301, app 9300, its page area, search items (a second on menu 9303), position, home page, a notice;
+-- user user1 (password admin), no administrator) ====
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, N'办公', 0, 0, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9301, N'通讯录', 9300, 1, 1, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9300, 9301, N'通讯录', 1, 0, 0, 'Ixmefen_LinkMan', 0, 1, 0, 1, 0, 0, 0, 1, 'admin', GETDATE(), 1)
@@ -56,7 +56,7 @@ INSERT INTO [Ixmefen_MessageReceiver] ([RcvId], [EntId], [MsgId], [MsgContent], 
 SET IDENTITY_INSERT [Ixmefen_MessageReceiver] OFF
 UPDATE [Ixmefen_RuningSysParam] SET [HomePageMenuId] = 9300 WHERE [AccountId] = 1
 SET IDENTITY_INSERT [Ixmefen_User] ON
-INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9300, 1, 'h007a', N'普通用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
+INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9300, 1, 'user1', N'普通用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, GETDATE())
 SET IDENTITY_INSERT [Ixmefen_User] OFF
 -- The system's own pages that Ixmefen.Web names by fixed id: the change-password/e-mail/IP and profile forms (apps 2274-2277,
 -- each a default form with one field over Ixmefen_User) and the administration pages (apps and menus of the Tp_* pages).
@@ -112,10 +112,10 @@ INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId]
 SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
 GO
 
--- ==== h007c: app runtime (delete, unique check, lookup SQL) and publishing ====
--- Menu 9400 with app 9401 (职位, a list and a tree area) over Ixmefen_Position on the main database, its rows H7C-01..03;
--- the app's key field, default form, list report, Excel output and tree; user h007c (password admin) holds no role, so no
--- right on any app, and is h007c on the designer site; one publish record of the designer site; menu 9410 and app 9411
+-- ==== app runtime (delete, unique check, lookup SQL) and publishing ====
+-- Menu 9400 with app 9401 (职位, a list and a tree area) over Ixmefen_Position on the main database, its rows POS-01..03;
+-- the app's key field, default form, list report, Excel output and tree; user norole (password admin) holds no role, so no
+-- right on any app, and is norole on the designer site; one publish record of the designer site; menu 9410 and app 9411
 -- for the designer's copy ids to replace.
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9401, 9400, N'职位', 1, 9401, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
 INSERT INTO [Ixmefen_DBTableField_Run] ([FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [DBTableName], [FieldName], [IsKey]) VALUES (9401, 1, 9401, 'varchar', 2, 'Ixmefen_Position', 'PositionCode', 1)
@@ -126,37 +126,37 @@ INSERT INTO [Ixmefen_ListReportField_Run] ([FldUId], [Report_EntId], [EntId], [F
 INSERT INTO [Ixmefen_OutPut_Run] ([EntId], [ReportName], [WorkBookName], [ShowTitle], [ShowHead], [ShowTotalUp], [AccountId]) VALUES (9401, N'职位', N'职位', 1, 1, 0, 1)
 INSERT INTO [Ixmefen_OutPutField_Run] ([FldUId], [Report_EntId], [EntId], [ColumnByname], [FieldName], [ColumnWidth], [TotalUp], [FieldNO]) VALUES ('94010000-0000-0000-0000-000000000011', 9401, 9401, N'编号', 'PositionCode', 80, 0, 1)
 INSERT INTO [Ixmefen_OutPutField_Run] ([FldUId], [Report_EntId], [EntId], [ColumnByname], [FieldName], [ColumnWidth], [TotalUp], [FieldNO]) VALUES ('94010000-0000-0000-0000-000000000012', 9401, 9401, N'名称', 'PositionName', 160, 0, 2)
-INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-01', N'h007c 职位一', 0, 9401, 1)
-INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-02', N'h007c 职位二', 0, 9402, 1)
-INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('H7C-03', N'h007c 职位三', 0, 9403, 1)
+INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('POS-01', N'职位一', 0, 9401, 1)
+INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('POS-02', N'职位二', 0, 9402, 1)
+INSERT INTO [Ixmefen_Position] ([PositionCode], [PositionName], [ParentId], [OrderNO], [AccountId]) VALUES ('POS-03', N'职位三', 0, 9403, 1)
 SET IDENTITY_INSERT [Ixmefen_User] ON
-INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [IxmefenUserName], [CreateTime]) VALUES (9400, 1, 'h007c', N'无角色用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, 'h007c', GETDATE())
+INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [IxmefenUserName], [CreateTime]) VALUES (9400, 1, 'norole', N'无角色用户', 1, 0, 1, '2C9945D4AA2C60BE', 1, 0, 'norole', GETDATE())
 SET IDENTITY_INSERT [Ixmefen_User] OFF
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [EntityCount], [AccountId]) VALUES (9400, N'职位', 0, 9400, 1, 0, 1, 1, 1)
 SET IDENTITY_INSERT [Ixmefen_MenuAppArea] ON
 INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [ModuleTypeId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9401, 1, 9400, 9401, 1, 0, 1, 1, 1)
 INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [ModuleTypeId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9402, 1, 9400, 9401, 5, 0, 2, 1, 1)
 SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
-INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [EntityCount], [AccountId]) VALUES (9410, N'h007c 复制的菜单', 0, 9410, 1, 0, 1, 1, 1)
-INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9411, 9410, N'h007c 复制的应用', 1, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
+INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [EntityCount], [AccountId]) VALUES (9410, N'复制的菜单', 0, 9410, 1, 0, 1, 1, 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [AccountId]) VALUES (9411, 9410, N'复制的应用', 1, 0, 'Ixmefen_Position', 0, 1, 1, 1, 1)
 INSERT INTO [Ixmefen_DefaultForm_Run] ([EntId], [FormName], [NoInit], [AtServer], [AccountId]) VALUES (9401, N'职位表单', 0, 0, 1)
 INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [CtrlTypeId], [FieldTypeId]) VALUES (9401, '94010000-0000-0000-0000-000000000021', 9401, 9401, 1, 'PositionCode', 2, 2, 9401, 1, 1)
 INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldNO], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [CtrlTypeId], [FieldTypeId]) VALUES (9402, '94010000-0000-0000-0000-000000000022', 9401, 9401, 2, 'PositionName', 2, 2, 9402, 1, 1)
 INSERT INTO [Ixmefen_Tree_Run] ([TreeId], [TreeName], [EntId], [SystemId], [DBConnectId], [NoTitle], [NoSearch], [NoImg], [IsStatic], [IsDoubleDataSource], [DBTableName1], [TextFieldName1], [ValueFieldName1], [TopNode_ParentValue1], [Tree_Dynamic1], [BindFieldName], [TreeTitle], [AccountId]) VALUES (9401, N'职位树', 9401, 1, 0, 0, 0, 1, 0, 0, 'Ixmefen_Position', 'PositionName', 'PositionCode', '', 0, 'PositionCode', N'职位', 1)
-INSERT INTO [Ixmefen_Publish] ([PublishId], [KeyDataType], [ModuleTypeId], [ModuleTypeName], [ModuleName], [MenuId], [EntId], [EntName], [PublishTime], [Ixmefen_UserName], [SystemId], [IsPublish], [AccountId]) VALUES ('H7C-PUBLISH-1', 1, 3, N'动态表单', N'职位表单', 9400, 9401, N'职位', GETDATE(), 'admin', 1, 0, 1)
+INSERT INTO [Ixmefen_Publish] ([PublishId], [KeyDataType], [ModuleTypeId], [ModuleTypeName], [ModuleName], [MenuId], [EntId], [EntName], [PublishTime], [Ixmefen_UserName], [SystemId], [IsPublish], [AccountId]) VALUES ('PUBLISH-1', 1, 3, N'动态表单', N'职位表单', 9400, 9401, N'职位', GETDATE(), 'admin', 1, 0, 1)
 GO
--- ==== h007b: a second user for letters, chat and friends (user name user2, password user2; PWD is DESEncrypt.Encrypt("user2", Passwordkey)) ====
+-- ==== a second user for letters, chat and friends (user name user2, password user2; PWD is DESEncrypt.Encrypt("user2", Passwordkey)) ====
 SET IDENTITY_INSERT [Ixmefen_User] ON
 INSERT INTO [Ixmefen_User] ([UserId], [AccountId], [UserName], [RealName], [DeptId], [SuperAdmin], [CanLogin], [PWD], [Status], [IsAccountCreator], [CreateTime]) VALUES (9500, 1, 'user2', N'用户二', 1, 0, 1, 'DAFE7A3E9CE19842', 1, 0, GETDATE())
 SET IDENTITY_INSERT [Ixmefen_User] OFF
 GO
--- ==== h006: rows for the Galrolia.Web document services (upfile, RemoteEditFuJian) ====
-INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9200, 'h006-9200', 'h006-9200')
-INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9201, 'h006-9201', 'h006-9201')
-INSERT INTO [7027] ([Id], [文件编号]) VALUES (9200, 'h006-9200')
+-- ==== rows for the Galrolia.Web document services (upfile, RemoteEditFuJian) ====
+INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9200, 'DOC-9200', 'DOC-9200')
+INSERT INTO [wordDocument] ([Id], [文件编号], [文号]) VALUES (9201, 'DOC-9201', 'DOC-9201')
+INSERT INTO [7027] ([Id], [文件编号]) VALUES (9200, 'DOC-9200')
 GO
 
--- ==== h006: menu 9200 for the Galrolia.Web menu pages: entity 9200 (Goods list, on h005r's table Sample_Goods, DBTableId 9100) with a list report and a tree, both shown in the menu's main view ====
+-- ==== menu 9200 for the Galrolia.Web menu pages: entity 9200 (Goods list, on the sample app's table Sample_Goods, DBTableId 9100) with a list report and a tree, both shown in the menu's main view ====
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9200, N'Goods list', 0, 0, 92, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SEntId], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9200, 9200, N'Goods list', 1, 9100, 0, 'Sample_Goods', 0, 1, 0, 9200, 1, 0, 0, 1, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_ListReport_Run] ([ReportId], [ReportName], [EntId], [ModuleId], [StartUsingJs], [AtServer], [PageSize], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (NEWID(), N'Goods list', 9200, 1, 0, 1, 10, 1, 'admin', GETDATE(), 1)
@@ -170,16 +170,16 @@ INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId]
 INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [TemplateId], [ModuleTypeId], [ModuleId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9201, 1, 9200, 9200, 0, 5, 0, 0, 2, 1, 1)
 SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
 GO
--- ==== h005f: form-engine sample app: menu 9000 (产品), entity 9000 on table h005f_Product (DBTableId 9000), its search/Ajax/default/list forms and page areas, three products ====
+-- ==== form-engine sample app: menu 9000 (产品), entity 9000 on table Sample_Product (DBTableId 9000), its search/Ajax/default/list forms and page areas, three products ====
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9000, N'产品', 0, 0, 90, 1, 0, 1, 0, 1, 'admin', GETDATE(), 1)
-INSERT INTO [Ixmefen_DBTable_Run] ([DBTableId], [DBConnectId], [DBTableName], [DBTableByName], [IsForbid], [IsPublic], [IsView], [IsDesigning], [BuildTable], [IsSuportWorkFlow], [SystemId], [CreatorAccountId], [CreatorId], [Creator], [CreateTime], [IsChange], [IsSystem]) VALUES (9000, 0, 'h005f_Product', N'产品', 0, 1, 0, 0, 1, 0, 1, 1, 1, 'admin', GETDATE(), 0, 0)
+INSERT INTO [Ixmefen_DBTable_Run] ([DBTableId], [DBConnectId], [DBTableName], [DBTableByName], [IsForbid], [IsPublic], [IsView], [IsDesigning], [BuildTable], [IsSuportWorkFlow], [SystemId], [CreatorAccountId], [CreatorId], [Creator], [CreateTime], [IsChange], [IsSystem]) VALUES (9000, 0, 'Sample_Product', N'产品', 0, 1, 0, 0, 1, 0, 1, 1, 1, 'admin', GETDATE(), 0, 0)
 SET IDENTITY_INSERT [Ixmefen_DBTableField_Run] ON
-INSERT INTO [Ixmefen_DBTableField_Run] ([Id], [FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [CtrlTypeId], [ColumnTypeId], [DBTableName], [FieldName], [FieldByname], [IsIdentity], [IsKey], [IsNullAble], [Length], [ShowAtForm], [ShowAtListReport], [ShowAtSeach], [CreatorAccountId], [CreatorId]) VALUES (9000, 9000, 1, 9000, 'int', 1, 1, 0, 'h005f_Product', 'ProductId', 'ProductId', 1, 1, 0, 4, 1, 1, 1, 1, 1)
-INSERT INTO [Ixmefen_DBTableField_Run] ([Id], [FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [CtrlTypeId], [ColumnTypeId], [DBTableName], [FieldName], [FieldByname], [IsIdentity], [IsKey], [IsNullAble], [Length], [ShowAtForm], [ShowAtListReport], [ShowAtSeach], [CreatorAccountId], [CreatorId]) VALUES (9001, 9001, 1, 9000, 'nvarchar', 2, 1, 0, 'h005f_Product', 'ProductName', 'ProductName', 0, 0, 1, 50, 1, 1, 1, 1, 1)
-INSERT INTO [Ixmefen_DBTableField_Run] ([Id], [FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [CtrlTypeId], [ColumnTypeId], [DBTableName], [FieldName], [FieldByname], [IsIdentity], [IsKey], [IsNullAble], [Length], [ShowAtForm], [ShowAtListReport], [ShowAtSeach], [CreatorAccountId], [CreatorId]) VALUES (9002, 9002, 1, 9000, 'decimal', 7, 1, 0, 'h005f_Product', 'Price', 'Price', 0, 0, 1, 18, 1, 1, 1, 1, 1)
-INSERT INTO [Ixmefen_DBTableField_Run] ([Id], [FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [CtrlTypeId], [ColumnTypeId], [DBTableName], [FieldName], [FieldByname], [IsIdentity], [IsKey], [IsNullAble], [Length], [ShowAtForm], [ShowAtListReport], [ShowAtSeach], [CreatorAccountId], [CreatorId]) VALUES (9003, 9003, 1, 9000, 'nvarchar', 2, 1, 0, 'h005f_Product', 'Remark', 'Remark', 0, 0, 1, 200, 1, 1, 1, 1, 1)
+INSERT INTO [Ixmefen_DBTableField_Run] ([Id], [FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [CtrlTypeId], [ColumnTypeId], [DBTableName], [FieldName], [FieldByname], [IsIdentity], [IsKey], [IsNullAble], [Length], [ShowAtForm], [ShowAtListReport], [ShowAtSeach], [CreatorAccountId], [CreatorId]) VALUES (9000, 9000, 1, 9000, 'int', 1, 1, 0, 'Sample_Product', 'ProductId', 'ProductId', 1, 1, 0, 4, 1, 1, 1, 1, 1)
+INSERT INTO [Ixmefen_DBTableField_Run] ([Id], [FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [CtrlTypeId], [ColumnTypeId], [DBTableName], [FieldName], [FieldByname], [IsIdentity], [IsKey], [IsNullAble], [Length], [ShowAtForm], [ShowAtListReport], [ShowAtSeach], [CreatorAccountId], [CreatorId]) VALUES (9001, 9001, 1, 9000, 'nvarchar', 2, 1, 0, 'Sample_Product', 'ProductName', 'ProductName', 0, 0, 1, 50, 1, 1, 1, 1, 1)
+INSERT INTO [Ixmefen_DBTableField_Run] ([Id], [FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [CtrlTypeId], [ColumnTypeId], [DBTableName], [FieldName], [FieldByname], [IsIdentity], [IsKey], [IsNullAble], [Length], [ShowAtForm], [ShowAtListReport], [ShowAtSeach], [CreatorAccountId], [CreatorId]) VALUES (9002, 9002, 1, 9000, 'decimal', 7, 1, 0, 'Sample_Product', 'Price', 'Price', 0, 0, 1, 18, 1, 1, 1, 1, 1)
+INSERT INTO [Ixmefen_DBTableField_Run] ([Id], [FieldId], [SystemId], [DBTableId], [FieldDataType], [FieldDataTypeId], [CtrlTypeId], [ColumnTypeId], [DBTableName], [FieldName], [FieldByname], [IsIdentity], [IsKey], [IsNullAble], [Length], [ShowAtForm], [ShowAtListReport], [ShowAtSeach], [CreatorAccountId], [CreatorId]) VALUES (9003, 9003, 1, 9000, 'nvarchar', 2, 1, 0, 'Sample_Product', 'Remark', 'Remark', 0, 0, 1, 200, 1, 1, 1, 1, 1)
 SET IDENTITY_INSERT [Ixmefen_DBTableField_Run] OFF
-INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SEntId], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [SqlSelect], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9000, 9000, N'产品', 1, 9000, 0, 'h005f_Product', 0, 1, 0, 9000, 1, 0, 0, 1, 'select * from h005f_Product', 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SEntId], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [SqlSelect], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (9000, 9000, N'产品', 1, 9000, 0, 'Sample_Product', 0, 1, 0, 9000, 1, 0, 0, 1, 'select * from Sample_Product', 1, 'admin', GETDATE(), 1)
 SET IDENTITY_INSERT [Ixmefen_EntityPrivilege] ON
 INSERT INTO [Ixmefen_EntityPrivilege] ([EntityPrivilegeId], [MenuId], [EntId], [RoleId], [CanViewList], [CanBrowse], [CanInsert], [CanDelete], [CanUpdate], [CanOutPut], [CanInput], [CanCopy], [CanPrint], [CanCheck], [CanClean], [CanRecycle], [CanExecute], [CanDesign], [RoleName], [AccountId]) VALUES (9000, 9000, 9000, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, N'系统管理员', 1)
 SET IDENTITY_INSERT [Ixmefen_EntityPrivilege] OFF
@@ -190,9 +190,9 @@ INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId]
 INSERT INTO [Ixmefen_MenuAppArea] ([MenuModuleId], [SystemId], [MenuId], [EntId], [TemplateId], [ModuleTypeId], [ModuleId], [GroupId], [AreaId], [ShowMode], [AccountId]) VALUES (9003, 1, 9000, 9000, 0, 18, 0, 0, 4, 0, 1)
 SET IDENTITY_INSERT [Ixmefen_MenuAppArea] OFF
 INSERT INTO [Ixmefen_SearchForm_Run] ([FormId], [FormName], [EntId], [ModuleId], [StaticHtml], [NoInit], [LoadingSql], [InsertTrigger], [PageSize], [AtServer], [IsIPLimit], [IsSchedule], [IsSupportMsg], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES ('00000000-0000-4000-8000-000000009000', N'产品', 9000, 0, '', 0, NULL, NULL, 0, 0, 0, 0, 0, 1, 'admin', GETDATE(), 1)
-INSERT INTO [Ixmefen_AjaxForm_Run] ([FormId], [FormName], [EntId], [ModuleId], [StaticHtml], [NoInit], [LoadingSql], [InsertTrigger], [PageSize], [AtServer], [IsIPLimit], [IsSchedule], [IsSupportMsg], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES ('00000000-0000-4000-8000-000000009001', N'产品', 9000, 0, '', 0, 'select * from h005f_Product where ProductId=''{{@MKeyValue@}}''', '{#[ZDSQL]#} SELECT @@IDENTITY', 0, 0, 0, 0, 0, 1, 'admin', GETDATE(), 1)
-INSERT INTO [Ixmefen_DefaultForm_Run] ([FormId], [FormName], [EntId], [ModuleId], [StaticHtml], [NoInit], [LoadingSql], [InsertTrigger], [PageSize], [AtServer], [IsIPLimit], [IsSchedule], [IsSupportMsg], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES ('00000000-0000-4000-8000-000000009002', N'产品', 9000, 0, '', 0, 'select * from h005f_Product where ProductId=''{{@MKeyValue@}}''', '{#[ZDSQL]#} SELECT @@IDENTITY', 0, 0, 0, 0, 0, 1, 'admin', GETDATE(), 1)
-INSERT INTO [Ixmefen_ListForm_Run] ([FormId], [FormName], [EntId], [ModuleId], [StaticHtml], [NoInit], [LoadingSql], [InsertTrigger], [PageSize], [AtServer], [IsIPLimit], [IsSchedule], [IsSupportMsg], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES ('00000000-0000-4000-8000-000000009003', N'产品', 9000, 0, '', 0, 'select * from h005f_Product as P where ProductName like N''%{{@ProductName@}}%'' and (select count(1) from h005f_Product as Q where Q.ProductId <= P.ProductId and Q.ProductName like N''%{{@ProductName@}}%'') between {{@StartRow@}} and {{@EndRow@}}', '{#[ZDSQL]#} SELECT @@IDENTITY', 20, 0, 0, 0, 0, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_AjaxForm_Run] ([FormId], [FormName], [EntId], [ModuleId], [StaticHtml], [NoInit], [LoadingSql], [InsertTrigger], [PageSize], [AtServer], [IsIPLimit], [IsSchedule], [IsSupportMsg], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES ('00000000-0000-4000-8000-000000009001', N'产品', 9000, 0, '', 0, 'select * from Sample_Product where ProductId=''{{@MKeyValue@}}''', '{#[ZDSQL]#} SELECT @@IDENTITY', 0, 0, 0, 0, 0, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_DefaultForm_Run] ([FormId], [FormName], [EntId], [ModuleId], [StaticHtml], [NoInit], [LoadingSql], [InsertTrigger], [PageSize], [AtServer], [IsIPLimit], [IsSchedule], [IsSupportMsg], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES ('00000000-0000-4000-8000-000000009002', N'产品', 9000, 0, '', 0, 'select * from Sample_Product where ProductId=''{{@MKeyValue@}}''', '{#[ZDSQL]#} SELECT @@IDENTITY', 0, 0, 0, 0, 0, 1, 'admin', GETDATE(), 1)
+INSERT INTO [Ixmefen_ListForm_Run] ([FormId], [FormName], [EntId], [ModuleId], [StaticHtml], [NoInit], [LoadingSql], [InsertTrigger], [PageSize], [AtServer], [IsIPLimit], [IsSchedule], [IsSupportMsg], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES ('00000000-0000-4000-8000-000000009003', N'产品', 9000, 0, '', 0, 'select * from Sample_Product as P where ProductName like N''%{{@ProductName@}}%'' and (select count(1) from Sample_Product as Q where Q.ProductId <= P.ProductId and Q.ProductName like N''%{{@ProductName@}}%'') between {{@StartRow@}} and {{@EndRow@}}', '{#[ZDSQL]#} SELECT @@IDENTITY', 20, 0, 0, 0, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_SearchFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [DefaultValue], [ValueType], [RunValueType], [IsSingleChoice], [CtrlStyleId], [CtrlTypeId], [FieldTypeId], [RepeatColumns], [FieldNO], [TreeId], [BeforeHtml], [LastHtml], [TableIndex], [RowIndex], [HaveChildEntity], [CompareOperatorType], [IsPostToDB]) VALUES (9001, '00000000-0000-4000-8000-000000009011', 9000, 9000, 'ProductName', 2, 2, 9001, '', 0, 0, 1, 0, 1, 1, 0, 1, 0, '', '', 0, 1, 0, 'like', 0)
 INSERT INTO [Ixmefen_SearchFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [DefaultValue], [ValueType], [RunValueType], [IsSingleChoice], [CtrlStyleId], [CtrlTypeId], [FieldTypeId], [RepeatColumns], [FieldNO], [TreeId], [BeforeHtml], [LastHtml], [TableIndex], [RowIndex], [HaveChildEntity], [CompareOperatorType], [IsPostToDB]) VALUES (9002, '00000000-0000-4000-8000-000000009012', 9000, 9000, 'Price', 7, 7, 9002, '', 0, 0, 1, 0, 1, 1, 0, 2, 0, '', '', 0, 2, 0, 'like', 0)
 INSERT INTO [Ixmefen_SearchFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [DefaultValue], [ValueType], [RunValueType], [IsSingleChoice], [CtrlStyleId], [CtrlTypeId], [FieldTypeId], [RepeatColumns], [FieldNO], [TreeId], [BeforeHtml], [LastHtml], [TableIndex], [RowIndex], [HaveChildEntity], [CompareOperatorType], [IsPostToDB]) VALUES (9003, '00000000-0000-4000-8000-000000009013', 9000, 9000, 'Remark', 2, 2, 9003, '', 0, 0, 1, 0, 1, 1, 0, 3, 0, '', '', 0, 3, 0, 'like', 0)
@@ -205,19 +205,19 @@ INSERT INTO [Ixmefen_DefaultFormField_Run] ([FldId], [FldUId], [Form_EntId], [En
 INSERT INTO [Ixmefen_ListFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [DefaultValue], [ValueType], [RunValueType], [IsSingleChoice], [CtrlStyleId], [CtrlTypeId], [FieldTypeId], [RepeatColumns], [FieldNO], [TreeId], [BeforeHtml], [LastHtml], [TableIndex], [RowIndex], [HaveChildEntity]) VALUES (9001, '00000000-0000-4000-8000-000000009041', 9000, 9000, 'ProductName', 2, 2, 9001, '', 0, 0, 1, 0, 1, 1, 0, 1, 0, '', '', 0, 1, 0)
 INSERT INTO [Ixmefen_ListFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [DefaultValue], [ValueType], [RunValueType], [IsSingleChoice], [CtrlStyleId], [CtrlTypeId], [FieldTypeId], [RepeatColumns], [FieldNO], [TreeId], [BeforeHtml], [LastHtml], [TableIndex], [RowIndex], [HaveChildEntity]) VALUES (9002, '00000000-0000-4000-8000-000000009042', 9000, 9000, 'Price', 7, 7, 9002, '', 0, 0, 1, 0, 1, 1, 0, 2, 0, '', '', 0, 2, 0)
 INSERT INTO [Ixmefen_ListFormField_Run] ([FldId], [FldUId], [Form_EntId], [EntId], [FieldName], [FieldDataTypeId], [RunDataTypeId], [DBFieldId], [DefaultValue], [ValueType], [RunValueType], [IsSingleChoice], [CtrlStyleId], [CtrlTypeId], [FieldTypeId], [RepeatColumns], [FieldNO], [TreeId], [BeforeHtml], [LastHtml], [TableIndex], [RowIndex], [HaveChildEntity]) VALUES (9003, '00000000-0000-4000-8000-000000009043', 9000, 9000, 'Remark', 2, 2, 9003, '', 0, 0, 1, 0, 1, 1, 0, 3, 0, '', '', 0, 3, 0)
-SET IDENTITY_INSERT [h005f_Product] ON
-INSERT INTO [h005f_Product] ([ProductId], [ProductName], [Price], [Remark]) VALUES (9000, N'键盘', 99.5, N'有线')
-INSERT INTO [h005f_Product] ([ProductId], [ProductName], [Price], [Remark]) VALUES (9001, N'鼠标', 49, N'无线')
-INSERT INTO [h005f_Product] ([ProductId], [ProductName], [Price], [Remark]) VALUES (9002, N'显示器', 1299, N'27寸')
-SET IDENTITY_INSERT [h005f_Product] OFF
+SET IDENTITY_INSERT [Sample_Product] ON
+INSERT INTO [Sample_Product] ([ProductId], [ProductName], [Price], [Remark]) VALUES (9000, N'键盘', 99.5, N'有线')
+INSERT INTO [Sample_Product] ([ProductId], [ProductName], [Price], [Remark]) VALUES (9001, N'鼠标', 49, N'无线')
+INSERT INTO [Sample_Product] ([ProductId], [ProductName], [Price], [Remark]) VALUES (9002, N'显示器', 1299, N'27寸')
+SET IDENTITY_INSERT [Sample_Product] OFF
 GO
 
--- ==== h007b: the letters' menu and entity that WLetter.SendMsg names (fixed ids the code names: Menu 3311, Ent 2076 私信) ====
+-- ==== the letters' menu and entity that WLetter.SendMsg names (fixed ids the code names: Menu 3311, Ent 2076 私信) ====
 INSERT INTO [Ixmefen_Menu_Run] ([MenuId], [MenuName], [ParentId], [TemplateId], [OrderBy], [IsOpen], [IsHidden], [SystemId], [IsDesigning], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (3311, N'私信', 0, 0, 1, 1, 1, 1, 0, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_Entity_Run] ([EntId], [MenuId], [EntName], [MEnt], [DBTableId], [DBConnectId], [DBTableName], [ParentId], [OrderBy], [CheckPower], [SystemId], [IsFlow], [IsDesigning], [ShowTag], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (2076, 3311, N'私信', 1, 0, 0, 'Ixmefen_WLetter', 0, 1, 0, 1, 0, 0, 0, 1, 'admin', GETDATE(), 1)
 
 GO
--- ==== h006: a browse report of entity 9200 (one goods record read-only) for the Galrolia.Web browse pages ====
+-- ==== a browse report of entity 9200 (one goods record read-only) for the Galrolia.Web browse pages ====
 INSERT INTO [Ixmefen_BrowseReport_Run] ([ReportId], [ReportName], [EntId], [ModuleId], [StartUsingJs], [AtServer], [PageSize], [CreatorId], [Creator], [CreateTime], [AccountId]) VALUES (NEWID(), N'Goods', 9200, 16, 0, 1, 1, 1, 'admin', GETDATE(), 1)
 INSERT INTO [Ixmefen_BrowseReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9202, NEWID(), 9200, 9200, 9101, 'GoodsName', 1, 2, 1, 0, 0)
 INSERT INTO [Ixmefen_BrowseReportField_Run] ([FldId], [FldUId], [Report_EntId], [EntId], [DBFieldId], [FieldName], [FieldNO], [FieldDataTypeId], [FieldTypeId], [TotalUp], [HaveChildEntity]) VALUES (9203, NEWID(), 9200, 9200, 9103, 'Price', 2, 7, 1, 0, 0)

@@ -3935,7 +3935,7 @@ BEGIN
 END
 GO
 
--- ==== h005r: the tables of the sample app whose report, tree and Excel export db/data.sql defines (EntId 9100) ====
+-- ==== the tables of the sample app whose report, tree and Excel export db/data.sql defines (EntId 9100) ====
 CREATE TABLE [Sample_GoodsCategory] (
     [CategoryId] int NOT NULL PRIMARY KEY,
     [CategoryName] nvarchar(50) NULL,
@@ -3951,7 +3951,7 @@ CREATE TABLE [Sample_Goods] (
     [AddTime] datetime NULL
 )
 GO
--- ==== h007b: instant messaging (WebIM, UserPool, MessagePool): the IxmefenRun_IM_* procedures, written from the DAL's callers ====
+-- ==== instant messaging (WebIM, UserPool, MessagePool): the IxmefenRun_IM_* procedures, written from the DAL's callers ====
 -- Ixmefen_LinkMan: [CreatorId] owns the row, [UserId]/[UserName] is the friend, [LinkTime] the seconds since 2000 of the last talk.
 -- Chat messages: each side hides a message for himself ([SenderDelete]/[ReceiverDelete]); room messages are deleted by their sender or the room's creator.
 CREATE PROCEDURE [IxmefenRun_IM_AddFriend2]
@@ -4196,7 +4196,7 @@ BEGIN
 END
 GO
 
--- ==== h006: document services ====
+-- ==== document services ====
 -- upfile.up/down with flid "7027": the finalized document ([成文文件]) of table [7027], keyed by file number (文件编号).
 CREATE TABLE [7027] (
     [Id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -4205,8 +4205,8 @@ CREATE TABLE [7027] (
 )
 GO
 
--- ==== h005f: the data table of the form-engine sample app (entity 9000, menu 9000) ====
-CREATE TABLE [h005f_Product] (
+-- ==== the data table of the form-engine sample app (entity 9000, menu 9000) ====
+CREATE TABLE [Sample_Product] (
     [ProductId] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [ProductName] nvarchar(50) NULL,
     [Price] decimal(18,2) NULL,
@@ -4214,7 +4214,7 @@ CREATE TABLE [h005f_Product] (
 )
 GO
 
--- ==== h005f: workflow procedures that the form engine's save (IsFlow), roll-back, delegate and notification paths call through DAL.WF_FlowRun, written from their callers ====
+-- ==== workflow procedures that the form engine's save (IsFlow), roll-back, delegate and notification paths call through DAL.WF_FlowRun, written from their callers ====
 CREATE PROCEDURE [IxmefenRun_WF_FlowRun_Update]
     @FlowId int,
     @RunId int,
@@ -4291,7 +4291,7 @@ BEGIN
 END
 GO
 
--- ==== h007c: publishing (Ixmefen_Publish2.UpdateCopyedApps): the running menu and app take the ids the designer gave their copies ====
+-- ==== publishing (Ixmefen_Publish2.UpdateCopyedApps): the running menu and app take the ids the designer gave their copies ====
 CREATE PROCEDURE [IxmefenRun_Menu_UpdateCopyedMenu]
     @SystemId int,
     @MenuId int,

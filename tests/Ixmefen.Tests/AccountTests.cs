@@ -3,7 +3,7 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// Account jobs: the session that the login sets, the activation link; on the administrator, user h007a
+    /// Account jobs: the session that the login sets, the activation link; on the administrator, user user1
     /// (no administrator) and the new user i17a (not yet activated) of db/data.sql with its activation row a0179170-….
     /// </summary>
     public class AccountTests
@@ -25,7 +25,7 @@ namespace Ixmefen.Tests
         public void Child_departments_need_a_login()
         {
             Assert.Equal("{\"d\":null}", new Web().Post("/Services/LoginSystem.asmx/GetChildDeptList", "{\"deptId\":0}"));
-            Assert.Contains("总部", Web.LoggedIn("h007a", "admin").Post("/Services/LoginSystem.asmx/GetChildDeptList", "{\"deptId\":0}"));
+            Assert.Contains("总部", Web.LoggedIn("user1", "admin").Post("/Services/LoginSystem.asmx/GetChildDeptList", "{\"deptId\":0}"));
         }
 
         [Fact]

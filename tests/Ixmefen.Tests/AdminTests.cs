@@ -32,7 +32,7 @@ namespace Ixmefen.Tests
         public void System_email_is_for_the_administrator_only_and_needs_every_field()
         {
             Assert.Equal("{\"d\":null}", new Web().Post("/Services/LoginSystem.asmx/scw"));
-            Web user = Web.LoggedIn("h007a", "admin");
+            Web user = Web.LoggedIn("user1", "admin");
             Assert.Equal("{\"d\":null}", user.Post("/Services/LoginSystem.asmx/scw"));
             Assert.Contains("您不是系统超级管理员！", user.Post("/Services/LoginSystem.asmx/SetSystemEmail", EmailConfig));
             Assert.Contains("您还没填写邮箱密码！", Web.LoggedIn().Post("/Services/LoginSystem.asmx/SetSystemEmail", EmailConfig.Replace("\"system\"}", "\"\"}")));
@@ -41,13 +41,13 @@ namespace Ixmefen.Tests
         [Fact]
         public void Invite_records_the_invitation_and_mails_its_code()
         {
-            string to = "h007a-" + Guid.NewGuid().ToString("N") + "@localhost";
-            string answer = Web.LoggedIn().Post("/Services/LoginSystem.asmx/Invite", "{\"obj\":{\"Email\":\"" + to + "\",\"RealName\":\"h007a\"}}");
+            string to = "user1-" + Guid.NewGuid().ToString("N") + "@localhost";
+            string answer = Web.LoggedIn().Post("/Services/LoginSystem.asmx/Invite", "{\"obj\":{\"Email\":\"" + to + "\",\"RealName\":\"user1\"}}");
             Assert.Contains("\"IsOK\":true", answer);
             Assert.Contains(Messages(), f => File.ReadAllText(f).Contains("RCPT TO:<" + to + ">"));
             // No invitation is mailed for a caller who has not logged in.
-            string other = "h007b-" + Guid.NewGuid().ToString("N") + "@localhost";
-            Assert.Contains("您未登陆系统！", new Web().Post("/Services/LoginSystem.asmx/Invite", "{\"obj\":{\"Email\":\"" + other + "\",\"RealName\":\"h007b\"}}"));
+            string other = "guest-" + Guid.NewGuid().ToString("N") + "@localhost";
+            Assert.Contains("您未登陆系统！", new Web().Post("/Services/LoginSystem.asmx/Invite", "{\"obj\":{\"Email\":\"" + other + "\",\"RealName\":\"guest\"}}"));
             Assert.DoesNotContain(Messages(), f => File.ReadAllText(f).Contains("RCPT TO:<" + other + ">"));
         }
 
@@ -66,7 +66,7 @@ namespace Ixmefen.Tests
         public void Designer_saves_a_menu_which_shows_at_once_and_reads_its_design_state()
         {
             Web web = Web.LoggedIn();
-            string name = "h007a page " + System.DateTime.Now.Ticks;
+            string name = "user1 page " + System.DateTime.Now.Ticks;
             Assert.Contains("menu_9301", web.Post("/Services/Menu_Run.asmx/GetTreeNodeHtml", "{\"TopMenuId\":9300}"));  // fills the menu cache
             Assert.Contains("\"IsOK\":true,\"NewId\":9302", web.Post("/Services/Menu_Run.asmx/SaveMenu", "{\"MenuObj\":{\"MenuId\":9302,\"MenuName\":\"" + name + "\",\"ParentId\":9300}}"));
             Assert.Contains(name, web.Post("/Services/Menu_Run.asmx/GetTreeNodeHtml", "{\"TopMenuId\":9300}"));
@@ -78,13 +78,13 @@ namespace Ixmefen.Tests
         [Fact]
         public void Designer_saves_an_app_with_its_page_areas()
         {
-            string app = "{\"AppObj\":{\"MenuId\":9301,\"EntObj\":{\"EntId\":9302,\"MenuId\":9301,\"EntName\":\"h007a app\"},"
+            string app = "{\"AppObj\":{\"MenuId\":9301,\"EntObj\":{\"EntId\":9302,\"MenuId\":9301,\"EntName\":\"user1 app\"},"
                 + "\"AppAreaObj\":[{\"MenuId\":9301,\"EntId\":9302,\"AreaId\":2,\"ModuleTypeId\":1,\"TemplateId\":1}]}}";
             Assert.Contains("您的登陆信息已过期", new Web().Post("/Services/App_Run.asmx/SumbitApp", app));
             Web web = Web.LoggedIn();
             Assert.Contains("\"IsOK\":true", web.Post("/Services/App_Run.asmx/SumbitApp", app));
             Assert.Contains("\"EntId\":9302,\"GroupId\":0,\"MenuId\":9301", web.Post("/Services/MenuAppArea.asmx/GetArea_ByEntId", "{\"menuId\":9301,\"entId\":9302}"));
-            Assert.Contains("\"EntName\":\"h007a app\"", web.Post("/Services/Entity_Run.asmx/GetEntityAndMenuList", "{\"EntId\":9302}"));
+            Assert.Contains("\"EntName\":\"user1 app\"", web.Post("/Services/Entity_Run.asmx/GetEntityAndMenuList", "{\"EntId\":9302}"));
         }
 
 
@@ -97,8 +97,8 @@ namespace Ixmefen.Tests
                 { "Tp_Form_MenuPower.aspx?MenuId=3288&EntId=2029", "<th fieldname=\"MenuName\">MenuName</th><th fieldname=\"RoleName\">" },
                 { "Tp_Form_RoleMng.aspx?MenuId=3416&EntId=2278", "<td>系统管理员</td>" }, { "Tp_Form_MnSearchItem.aspx?MenuId=3294&EntId=2019", "<td>通讯录</td><td>通讯录</td>" },
                 { "Tp_Form_List_Tree_InviteUser.aspx?MenuId=3274&EntId=2292", licence }, { "Tp_Form_List_Tree_SetSystemEmail.aspx?MenuId=3420&EntId=2293", licence },
-                { "Tp_ListReport_UserMng.aspx?MenuId=9303&EntId=9303", "<td>h007a</td><td>普通用户</td>" }, { "Tp_ListReport_EmployeeMng.aspx?MenuId=9303&EntId=9303", "<ul class=\"nav\">" } };
-            Web admin = Web.LoggedIn(), user = Web.LoggedIn("h007a", "admin");
+                { "Tp_ListReport_UserMng.aspx?MenuId=9303&EntId=9303", "<td>user1</td><td>普通用户</td>" }, { "Tp_ListReport_EmployeeMng.aspx?MenuId=9303&EntId=9303", "<ul class=\"nav\">" } };
+            Web admin = Web.LoggedIn(), user = Web.LoggedIn("user1", "admin");
             for (int i = 0; i < pages.GetLength(0); i++)
                 Assert.Contains(pages[i, 1], admin.Get("/" + pages[i, 0]));
             Assert.Equal("您无权限进行操作。", user.Get("/" + pages[0, 0]));
@@ -110,7 +110,7 @@ namespace Ixmefen.Tests
         {
             Web web = Web.LoggedIn();
             Assert.Equal("{\"d\":\"false\"}", web.Post("/Services/Comman.asmx/rch", "{\"taskId\":1,\"value1\":\"Ixmefen_User\",\"value2\":\"\",\"value3\":\"\"}"));
-            Assert.Equal("{\"d\":\"true\"}", web.Post("/Services/Comman.asmx/rch", "{\"taskId\":1,\"value1\":\"h007a_New\",\"value2\":\"\",\"value3\":\"\"}"));
+            Assert.Equal("{\"d\":\"true\"}", web.Post("/Services/Comman.asmx/rch", "{\"taskId\":1,\"value1\":\"user1_New\",\"value2\":\"\",\"value3\":\"\"}"));
             Assert.Equal("{\"d\":\"wrong\"}", web.Post("/Services/Comman.asmx/rch", "{\"taskId\":1,\"value1\":\"a;b\",\"value2\":\"\",\"value3\":\"\"}"));
             Assert.Equal("{\"d\":\"unlogin\"}", new Web().Post("/Services/Comman.asmx/rch", "{\"taskId\":1,\"value1\":\"x\",\"value2\":\"\",\"value3\":\"\"}"));
             Assert.Contains("Ixmefen_UserView", web.Post("/Services/Comman.asmx/GetDbTableList_noSysTem?jsoncallback=cb", "{\"GetDbTable\":false,\"GetView\":true}"));
@@ -133,10 +133,10 @@ namespace Ixmefen.Tests
         [Fact]
         public void Designer_user_name_is_kept_for_the_user_who_sets_it_without_unsafe_characters()
         {
-            Web web = Web.LoggedIn("h007a", "admin");
-            Assert.Equal("{\"d\":true}", web.Post("/Services/Ixmefen_Publish2.asmx/SetMyIxmefenUserName", "{\"IxmefenUserName\":\"h007a@publisher\"}"));
-            Assert.Equal("{\"d\":\"h007apublisher\"}", web.Post("/Services/Ixmefen_Publish2.asmx/GetMyIxmefenUserName"));
-            Assert.NotEqual("{\"d\":\"h007apublisher\"}", Web.LoggedIn().Post("/Services/Ixmefen_Publish2.asmx/GetMyIxmefenUserName"));
+            Web web = Web.LoggedIn("user1", "admin");
+            Assert.Equal("{\"d\":true}", web.Post("/Services/Ixmefen_Publish2.asmx/SetMyIxmefenUserName", "{\"IxmefenUserName\":\"user1@publisher\"}"));
+            Assert.Equal("{\"d\":\"user1publisher\"}", web.Post("/Services/Ixmefen_Publish2.asmx/GetMyIxmefenUserName"));
+            Assert.NotEqual("{\"d\":\"user1publisher\"}", Web.LoggedIn().Post("/Services/Ixmefen_Publish2.asmx/GetMyIxmefenUserName"));
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Ixmefen.Tests
 {
     /// <summary>
     /// The form engine (Ixmefen.FormHelper) and page template on the sample app of db/data.sql (menu 9000, entity 9000 on table
-    /// h005f_Product, with its search, Ajax, default and list forms), through InApp; the list form's rows and saves over HTTP (Form_Run.asmx).
+    /// Sample_Product, with its search, Ajax, default and list forms), through InApp; the list form's rows and saves over HTTP (Form_Run.asmx).
     /// </summary>
     public class FormEngineTests
     {
@@ -14,7 +14,7 @@ namespace Ixmefen.Tests
         static string Save(string name)
         {
             const string Row = "{\"EntInfo\":{\"Text\":\"\",\"ErrMsg\":\"\",\"DataType\":\"2\",\"RowState\":\"1\"},\"ProductName\":\"";
-            const string Head = "\"EntProp\":{\"table\":\"h005f_Product\",\"keyField\":\"ProductId\",\"intentId\":\"9000\",\"datatypeId\":\"2\",";
+            const string Head = "\"EntProp\":{\"table\":\"Sample_Product\",\"keyField\":\"ProductId\",\"intentId\":\"9000\",\"datatypeId\":\"2\",";
             const string Fields = "\"Fields\":{\"ProductName\":{\"datatypeId\":\"2\",\"ctrlTypeId\":\"1\",\"isDbField\":\"true\",\"fieldMaxLength\":\"50\"}}}";
             string child = "{\"FormEditor\":{\"Ents\":[" + Row + name + "罩\"}]}," + Head + "\"isMEnt\":\"0\",\"joinKeyField\":\"Remark\"}," + Fields;
             string record = "{\"FormEditor\":{\"Ents\":[" + Row + name + "\",\"attribute\":{\"children\":[" + child + "]}}]}," + Head + "\"isMEnt\":\"1\",\"childCount\":\"1\"}," + Fields;
@@ -30,8 +30,8 @@ namespace Ixmefen.Tests
             Assert.Contains("\"IsOK\":true", saved);
             Assert.Equal(2, Regex.Matches(saved, "成功").Count);
             // Both rows are stored: the product, and the child row whose Remark holds the product's key.
-            string rows = Ixmefen.Common.DESEncrypt.Encrypt("select ProductId from h005f_Product where ProductName='吊灯'") + "*vla*"
-                + Ixmefen.Common.DESEncrypt.Encrypt("select Remark from h005f_Product where ProductName='吊灯罩'");
+            string rows = Ixmefen.Common.DESEncrypt.Encrypt("select ProductId from Sample_Product where ProductName='吊灯'") + "*vla*"
+                + Ixmefen.Common.DESEncrypt.Encrypt("select Remark from Sample_Product where ProductName='吊灯罩'");
             Assert.Matches("^(\\d+)\\*vla\\*\\1\\*vla\\*$", web.Get("/MainProgram_Ajax_ExecuteSQL.aspx?getdatastr=" + rows));
         }
 

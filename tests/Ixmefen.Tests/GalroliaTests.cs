@@ -92,8 +92,8 @@ namespace Ixmefen.Tests
         public void Document_services_store_a_document_and_give_it_back()
         {
             Web web = new Web();
-            web.Post("/Services/upfile.asmx/up", "{\"dtData\":[72,105,0,255],\"filename\":\"a.doc\",\"flid\":\"h006-9200\",\"user\":\"admin\"}");
-            Assert.Equal("{\"d\":[72,105,0,255]}", web.Post("/Services/upfile.asmx/down", "{\"filename\":\"a.doc\",\"flid\":\"h006-9200\",\"user\":\"admin\"}"));
+            web.Post("/Services/upfile.asmx/up", "{\"dtData\":[72,105,0,255],\"filename\":\"a.doc\",\"flid\":\"DOC-9200\",\"user\":\"admin\"}");
+            Assert.Equal("{\"d\":[72,105,0,255]}", web.Post("/Services/upfile.asmx/down", "{\"filename\":\"a.doc\",\"flid\":\"DOC-9200\",\"user\":\"admin\"}"));
 
             web.Post("/Services/RemoteEditFuJian.asmx/UploadAttachment", "{\"dtData\":[1,2,250],\"type\":\"正文\",\"keyid\":\"9201\",\"filename\":\"b.doc\","
                 + "\"DBTableName\":\"wordDocument\",\"keyfield\":\"Id\",\"upfieldname\":\"正文\",\"ContentType\":\"application/msword\"}");

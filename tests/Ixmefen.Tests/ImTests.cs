@@ -91,10 +91,10 @@ namespace Ixmefen.Tests
             Web admin = Web.LoggedIn(), user2 = Web.LoggedIn("user2", "user2");
             int groupId = NewId(admin.Post("/Services/WebIM.asmx/CreateGroup", "{\"groupName\":\"Book\"}"), "GroupId");
             admin.Post("/Services/WebIM.asmx/AddFriends2", "{\"groupId\":" + groupId + ",\"friends\":" + User2 + "}");
-            admin.Post("/Services/WebIM.asmx/AddFriends2", "{\"groupId\":0,\"friends\":[{\"UserId\":9300,\"UserName\":\"h007a\"}]}");
+            admin.Post("/Services/WebIM.asmx/AddFriends2", "{\"groupId\":0,\"friends\":[{\"UserId\":9300,\"UserName\":\"user1\"}]}");
             user2.Post("/Services/WebIM.asmx/AddTempFriends", "{\"friends\":[{\"UserId\":1,\"UserName\":\"admin\"}]}");
-            Assert.Equal("h007a,user2", UserNames(admin.Post("/Services/WebIM.asmx/GetLinkMansAndGroups")));
-            Assert.Equal("h007a,user2", UserNames(admin.Post("/Services/WebIM.asmx/GetLinkMans")));
+            Assert.Equal("user1,user2", UserNames(admin.Post("/Services/WebIM.asmx/GetLinkMansAndGroups")));
+            Assert.Equal("user1,user2", UserNames(admin.Post("/Services/WebIM.asmx/GetLinkMans")));
             Assert.Equal("user2", UserNames(admin.Post("/Services/WebIM.asmx/GetLinkMansByGroupId", "{\"groupId\":" + groupId + "}")));
         }
 
@@ -126,7 +126,7 @@ namespace Ixmefen.Tests
             string read = user2.Post("/Services/WebIM.asmx/GetRoomMessage", "{\"pageIndex\":1," + Room + ",\"getCount\":true}");
             Assert.Equal(2, Regex.Matches(read, "\"MsgId\":950[01],").Count);
             Assert.Contains("\"Count\":2}", read);
-            Assert.Contains("\"MsgList\":null", Web.LoggedIn("h007a", "admin").Post("/Services/WebIM.asmx/GetRoomMessage", "{\"pageIndex\":1," + Room + ",\"getCount\":false}"));
+            Assert.Contains("\"MsgList\":null", Web.LoggedIn("user1", "admin").Post("/Services/WebIM.asmx/GetRoomMessage", "{\"pageIndex\":1," + Room + ",\"getCount\":false}"));
             Assert.Equal("{\"d\":true}", user2.Post("/Services/WebIM.asmx/DeleteRoomMsg", "{" + Room + ",\"msgId\":9501}"));
             Assert.Equal("{\"d\":1}", user2.Post("/Services/WebIM.asmx/GetRoomMessageCount", "{" + Room + "}"));
             Assert.Equal("{\"d\":false}", user2.Post("/Services/WebIM.asmx/DeleteRoomAllMsg", "{" + Room + "}"));

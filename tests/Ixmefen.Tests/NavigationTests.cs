@@ -40,7 +40,7 @@ namespace Ixmefen.Tests
         public void Shortcut_apps_are_replaced_by_my_list()
         {
             Web web = Web.LoggedIn();
-            Assert.Contains("\"IsOK\":true", web.Post("/Services/HomePageWS.asmx/tgx", "{\"list\":[{\"MenuId\":9301,\"MenuName\":\"h007a\"}]}"));
+            Assert.Contains("\"IsOK\":true", web.Post("/Services/HomePageWS.asmx/tgx", "{\"list\":[{\"MenuId\":9301,\"MenuName\":\"user1\"}]}"));
             Assert.Contains("\"MenuId\":9301,\"SortOrder\":0", web.Post("/Services/HomePageWS.asmx/gfq"));
             Assert.Contains("你还没登陆", new Web().Post("/Services/HomePageWS.asmx/tgx", "{\"list\":[]}"));
         }

@@ -3,8 +3,8 @@ using Xunit;
 namespace Ixmefen.Tests
 {
     /// <summary>
-    /// The designer's form saves and publishing with the designer site: publish record H7C-PUBLISH-1 of db/data.sql (an Ajax form of app 9401),
-    /// user h007c (h007c on the designer site).
+    /// The designer's form saves and publishing with the designer site: publish record PUBLISH-1 of db/data.sql (an Ajax form of app 9401),
+    /// user norole (norole on the designer site).
     /// </summary>
     public class PublishTests
     {
@@ -14,9 +14,9 @@ namespace Ixmefen.Tests
         public void Publish_records_and_the_auto_flag_are_read_by_a_logged_in_user_only()
         {
             Web web = Web.LoggedIn();
-            Assert.Contains("\"ModuleName\":\"职位表单\"", web.Post(Service + "htv", "{\"PublishId\":\"H7C-PUBLISH-1\",\"ModuleTypeId\":3}"));
-            Assert.Equal("{\"d\":null}", web.Post(Service + "htv", "{\"PublishId\":\"H7C-PUBLISH-1\",\"ModuleTypeId\":2}"));
-            Assert.Contains("{\"Text\":\"职位表单\",\"Value\":\"H7C-PUBLISH-1\"}", web.Post(Service + "sck_Simple"));
+            Assert.Contains("\"ModuleName\":\"职位表单\"", web.Post(Service + "htv", "{\"PublishId\":\"PUBLISH-1\",\"ModuleTypeId\":3}"));
+            Assert.Equal("{\"d\":null}", web.Post(Service + "htv", "{\"PublishId\":\"PUBLISH-1\",\"ModuleTypeId\":2}"));
+            Assert.Contains("{\"Text\":\"职位表单\",\"Value\":\"PUBLISH-1\"}", web.Post(Service + "sck_Simple"));
             web.Post(Service + "Seturo", "{\"Auto\":true}");
             Assert.Equal("{\"d\":true}", web.Post(Service + "gwz"));
             Assert.Equal("{\"d\":null}", new Web().Post(Service + "sck"));
@@ -28,13 +28,13 @@ namespace Ixmefen.Tests
         [Fact]
         public void Publishing_a_form_asks_the_designer_site_each_time_then_finds_no_pending_form_when_nothing_was_received()
         {
-            Web web = Web.LoggedIn("h007c", "admin");
+            Web web = Web.LoggedIn("norole", "admin");
             for (int i = 0; i < 3; i++)
                 Assert.Contains("\"ErrorMsg\":\"No pending publish was found for this form.\",\"IsOK\":false",
-                    web.Post(Service + "Publish", "{\"PublishId\":\"H7C-PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}"));
+                    web.Post(Service + "Publish", "{\"PublishId\":\"PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}"));
             // The top-level publish looks for the user's pending record under a hidden cache key: it stops there.
             Assert.Equal("{\"d\":{\"ErrorMsg\":\"\",\"IsOK\":false,\"NewId\":-1,\"ReturnValue\":null}}", web.Post(Service + "Publish_Top", "{\"Cancel\":false}"));
-            Assert.Contains("\"ErrorMsg\":\"Current user name is empty.\"", Web.LoggedIn().Post(Service + "Publish", "{\"PublishId\":\"H7C-PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}"));
+            Assert.Contains("\"ErrorMsg\":\"Current user name is empty.\"", Web.LoggedIn().Post(Service + "Publish", "{\"PublishId\":\"PUBLISH-1\",\"EntId\":9401,\"ModuleTypeId\":3,\"Cancel\":false}"));
         }
 
         [Fact]
@@ -53,7 +53,7 @@ namespace Ixmefen.Tests
         {
             string Field(int no, string name) => "{\"FldUId\":\"94110000-0000-0000-0000-00000000000" + no + "\",\"Form_EntId\":9411,\"EntId\":9411,\"FieldNO\":" + no
                 + ",\"FieldName\":\"" + name + "\",\"CtrlTypeId\":1}";
-            string form = "{\"FieldObj\":{\"EntId\":9411,\"MainObj\":{\"EntId\":9411,\"FormName\":\"h007c 设计\"},\"FieldListObj\":[" + Field(1, "PositionCode") + "," + Field(2, "PositionName") + "]}}";
+            string form = "{\"FieldObj\":{\"EntId\":9411,\"MainObj\":{\"EntId\":9411,\"FormName\":\"职位设计\"},\"FieldListObj\":[" + Field(1, "PositionCode") + "," + Field(2, "PositionName") + "]}}";
             Assert.Contains("您的登陆信息已过期", new Web().Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm", form));
             Web web = Web.LoggedIn();
             Assert.Contains("参数为空，保存失败！", web.Post("/Services/FormHelp.asmx/SumbitForm_DefaultForm", "{\"FieldObj\":{\"EntId\":9411}}"));
@@ -63,7 +63,7 @@ namespace Ixmefen.Tests
             string saved = Ixmefen.Common.DESEncrypt.Encrypt("select FormName from Ixmefen_DefaultForm_Run where EntId=9411") + "*vla*"
                 + Ixmefen.Common.DESEncrypt.Encrypt("select count(*) from Ixmefen_DefaultFormField_Run where Form_EntId=9411") + "*vla*"
                 + Ixmefen.Common.DESEncrypt.Encrypt("select FieldName from Ixmefen_DefaultFormField_Run where Form_EntId=9411 and FieldNO=3");
-            Assert.Equal("h007c 设计*vla*2*vla*OrderNO*vla*", web.Get("/MainProgram_Ajax_ExecuteSQL.aspx?getdatastr=" + saved));
+            Assert.Equal("职位设计*vla*2*vla*OrderNO*vla*", web.Get("/MainProgram_Ajax_ExecuteSQL.aspx?getdatastr=" + saved));
         }
 
         [Fact]
@@ -71,7 +71,7 @@ namespace Ixmefen.Tests
         {
             // The designer site posts the published object as the raw body (not as a JSON web-method call, which Web.Post makes).
             Assert.Equal("{\"ErrorMsg\":\"\",\"IsOK\":false,\"NewId\":-1,\"ReturnValue\":null}", new System.Net.WebClient().UploadString(Web.BaseUrl
-                + "/Publish_AcceptForm.aspx?ModuleTypeId=3", "{\"EntId\":9401,\"MenuId\":9400,\"PublishCode\":\"H7C\",\"UserName\":\"h007c\"}"));
+                + "/Publish_AcceptForm.aspx?ModuleTypeId=3", "{\"EntId\":9401,\"MenuId\":9400,\"PublishCode\":\"POS\",\"UserName\":\"norole\"}"));
             Assert.Equal("{\"d\":\"{\\\"ErrorMsg\\\":\\\"\\\",\\\"IsOK\\\":false,\\\"NewId\\\":-1,\\\"ReturnValue\\\":null}\"}",
                 Web.LoggedIn().Post(Service + "AcceptAllPublish", "{\"ModuleTypeId\":3,\"plshObj\":\"{}\"}"));
             Assert.Contains("您无权限发布应用", Web.LoggedIn("user2", "user2").Post(Service + "AcceptAllPublish", "{\"ModuleTypeId\":3,\"plshObj\":\"{}\"}"));
