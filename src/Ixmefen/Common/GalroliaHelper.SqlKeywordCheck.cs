@@ -26,7 +26,7 @@ namespace Ixmefen.Common
                 // only fragments stored in lowercase can ever match.
                 strSql = (string)ControlHelper.ToLowerString(strSql);
 
-                sb = (StringBuilder)ProcessString(strSql);
+                sb = ProcessString(strSql);
 
                 // A length of at least 1 keeps Remove(Length - 1, 1) in range. An empty builder
                 // means nothing matched, and null is returned, as it is for null or empty input.
@@ -58,7 +58,7 @@ namespace Ixmefen.Common
 
                 // Append is called on this builder before any null check, so ProcessString must
                 // return a builder rather than null.
-                sb = (StringBuilder)ProcessString(strSql);
+                sb = ProcessString(strSql);
 
                 // These checks add to whatever ProcessString already collected. Each fragment is
                 // tested once, in this fixed order, so it is reported once no matter how often it
@@ -107,7 +107,7 @@ namespace Ixmefen.Common
 
                 // The result must not be null: the appends below run before the null test at the
                 // end.
-                sb = (StringBuilder)ProcessString(strSql);
+                sb = ProcessString(strSql);
 
                 // These ten checks extend the shared set for value text. A fragment found anywhere
                 // in the text is reported, even inside a longer word.

@@ -27,7 +27,7 @@ namespace Ixmefen.FormHelper
                 return returnMsg;
             }
 
-            string sessionKey = (string)GetSessionKey();
+            string sessionKey = GetSessionKey();
             int userId = GetCurrentUserId();
             GetCurrentAccountId();
             if (abortRequested && (userId < 1 || IsEmpty(sessionKey)))
@@ -42,8 +42,8 @@ namespace Ixmefen.FormHelper
             }
 
             strPlsh = (string)PreparePayload(strPlsh, plshObj.VerifyMD5, Resources2.StringTable.GetString(35048));
-            string apiKey = (string)GetPublishCode();
-            string apiUserName = (string)GetPublishUser();
+            string apiKey = GetPublishCode();
+            string apiUserName = GetPublishUser();
             if (IsDifferent(plshObj.Sign, apiKey))
             {
                 returnMsg.ErrorMsg = Resources2.StringTable.GetString(35074);
@@ -54,7 +54,7 @@ namespace Ixmefen.FormHelper
                 returnMsg.ErrorMsg = Resources2.StringTable.GetString(35222);
                 return returnMsg;
             }
-            string verifyHash = (string)ComputeDigest(CombineWithKey(strPlsh, apiKey));
+            string verifyHash = ComputeDigest(CombineWithKey(strPlsh, apiKey));
             if (IsDifferent(TrimValue(NormalizeCase(plshObj.VerifyMD5)), TrimValue(NormalizeCase(verifyHash))))
             {
                 returnMsg.ErrorMsg = Resources2.StringTable.GetString(35374);
@@ -73,7 +73,7 @@ namespace Ixmefen.FormHelper
                 return returnMsg;
             }
 
-            VLCache memoryCache = (VLCache)GetCacheService();
+            VLCache memoryCache = GetCacheService();
             string cacheKey = Resources2.StringTable.GetString(35604);
             Common.Generic.List<AjaxFormRun> list = RetrieveFromCache(memoryCache, cacheKey) as Common.Generic.List<AjaxFormRun>;
             if (list == null)
@@ -98,7 +98,7 @@ namespace Ixmefen.FormHelper
             AddToCache(memoryCache, cacheKey, list);
             FlushCache(memoryCache);
 
-            returnMsg = (ReturnMsg)SavePublishRecord(GetAjaxFormKey(plshObj.MainObj).ToString(), GetAjaxFormKey(plshObj.MainObj), runMode);
+            returnMsg = SavePublishRecord(GetAjaxFormKey(plshObj.MainObj).ToString(), GetAjaxFormKey(plshObj.MainObj), runMode);
             returnMsg.IsOK = true;
             return returnMsg;
         }
@@ -123,7 +123,7 @@ namespace Ixmefen.FormHelper
                 return returnMsg;
             }
 
-            string sessionKey = (string)GetSessionKey();
+            string sessionKey = GetSessionKey();
             int userId = GetCurrentUserId();
             Ixmefen.Common.GalroliaHelper.GetUserAccountId_FromSession();
             if (abortRequested && (userId < 1 || IsEmpty(sessionKey)))
@@ -138,8 +138,8 @@ namespace Ixmefen.FormHelper
             }
 
             strPlsh = (string)PreparePayload(strPlsh, plshObj.VerifyMD5, Resources2.StringTable.GetString(35888));
-            string apiKey = (string)GetPublishCode();
-            string apiUserName = (string)GetPublishUser();
+            string apiKey = GetPublishCode();
+            string apiUserName = GetPublishUser();
             if (IsDifferent(plshObj.Sign, apiKey))
             {
                 returnMsg.ErrorMsg = Resources2.StringTable.GetString(35914);
@@ -150,8 +150,8 @@ namespace Ixmefen.FormHelper
                 returnMsg.ErrorMsg = Resources2.StringTable.GetString(36062);
                 return returnMsg;
             }
-            string verifyHash = (string)ComputeDigest(CombineWithKey(strPlsh, apiKey));
-            if (IsDifferent(TrimValue(NormalizeCase(plshObj.VerifyMD5)), ((string)NormalizeCase(verifyHash)).Trim()))
+            string verifyHash = ComputeDigest(CombineWithKey(strPlsh, apiKey));
+            if (IsDifferent(TrimValue(NormalizeCase(plshObj.VerifyMD5)), NormalizeCase(verifyHash).Trim()))
             {
                 returnMsg.ErrorMsg = Resources2.StringTable.GetString(36214);
                 return returnMsg;
@@ -169,7 +169,7 @@ namespace Ixmefen.FormHelper
                 return returnMsg;
             }
 
-            VLCache memoryCache = (VLCache)GetCacheService();
+            VLCache memoryCache = GetCacheService();
             string cacheKey = Resources2.StringTable.GetString(36444);
             Common.Generic.List<SearchFormRun> list = memoryCache.RetrieveObject(cacheKey) as Common.Generic.List<SearchFormRun>;
             if (list == null)
@@ -178,11 +178,11 @@ namespace Ixmefen.FormHelper
             }
             else
             {
-                for (int i = ((System.Collections.Generic.List<SearchFormRun>)list).Count - 1; i >= 0; i--)
+                for (int i = list.Count - 1; i >= 0; i--)
                 {
                     if (GetSearchFormKey(((System.Collections.Generic.List<SearchFormRun>)list)[i].MainObj) == GetSearchFormKey(plshObj.MainObj))
                     {
-                        ((System.Collections.Generic.List<SearchFormRun>)list).RemoveAt(i);
+                        list.RemoveAt(i);
                     }
                 }
             }
@@ -195,7 +195,7 @@ namespace Ixmefen.FormHelper
             FlushCache(memoryCache);
 
             int formKey = GetSearchFormKey(plshObj.MainObj);
-            returnMsg = (ReturnMsg)SavePublishRecord(formKey.ToString(), GetSearchFormKey(plshObj.MainObj), runMode);
+            returnMsg = SavePublishRecord(formKey.ToString(), GetSearchFormKey(plshObj.MainObj), runMode);
             returnMsg.IsOK = true;
             return returnMsg;
         }

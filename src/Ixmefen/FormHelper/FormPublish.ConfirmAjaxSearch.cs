@@ -111,7 +111,7 @@ namespace Ixmefen.FormHelper
                         {
                             // FieldListObj must really be a System.Collections.Generic.List of
                             // this field type, or the cast throws InvalidCastException.
-                            Ixmefen.Model.Ixmefen_AjaxFormField_Run field_obj = ((List<Ixmefen.Model.Ixmefen_AjaxFormField_Run>)form_obj.FieldListObj)[j];
+                            Ixmefen.Model.Ixmefen_AjaxFormField_Run field_obj = form_obj.FieldListObj[j];
 
                             sqllist.Add(Ixmefen.BLL.Ixmefen_AjaxFormField_Run.GetCommandInfo_Insert(field_obj, null));
                         }
@@ -254,7 +254,7 @@ namespace Ixmefen.FormHelper
 
                         for (int j = 0; j < form_obj.FieldListObj.Count; j++)
                         {
-                            Ixmefen.Model.Ixmefen_SearchFormField_Run field_obj = ((List<Ixmefen.Model.Ixmefen_SearchFormField_Run>)form_obj.FieldListObj)[j];
+                            Ixmefen.Model.Ixmefen_SearchFormField_Run field_obj = form_obj.FieldListObj[j];
 
                             sqllist.Add(Ixmefen.BLL.Ixmefen_SearchFormField_Run.GetCommandInfo_Insert(field_obj, null));
                         }

@@ -137,7 +137,7 @@ namespace Ixmefen.FormHelper
             {
                 sb.Append("SET IDENTITY_INSERT " + DbTableName + " ON\r\n");
             }
-            dt = (DataTable)ds.Tables[0];
+            dt = ds.Tables[0];
 
             #region 创建SQL语句
 

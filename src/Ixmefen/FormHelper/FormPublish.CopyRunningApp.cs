@@ -762,14 +762,14 @@ namespace Ixmefen.FormHelper
                 List<CommandInfo> sqlList = new List<CommandInfo>();
                 // The delete command is built after SetDbTableId set the id to n, so it targets
                 // the new id, not o; it is queued ahead of the insert in the same list.
-                sqlList.Add((CommandInfo)GetDBTableDeleteCommand(GetDBTableId(dbtableObj)));
-                sqlList.Add(Ixmefen.BLL.Ixmefen_DBTable_Run.GetCommandInfo_Insert(dbtableObj, (string)null));
+                sqlList.Add(GetDBTableDeleteCommand(GetDBTableId(dbtableObj)));
+                sqlList.Add(Ixmefen.BLL.Ixmefen_DBTable_Run.GetCommandInfo_Insert(dbtableObj, null));
 
                 for (int tf = 0; tf < fieldLst.Count; tf++)
                 {
                     SetDBTableFieldTableId(fieldLst[tf], tableItem.n);
                     SetDBTableFieldSystemId(fieldLst[tf], tableItem.s);
-                    sqlList.Add((CommandInfo)GetDBTableFieldInsertCommand(fieldLst[tf], null));
+                    sqlList.Add(GetDBTableFieldInsertCommand(fieldLst[tf], null));
                 }
 
                 // Each data table runs in its own transaction. An exception returns false, tables

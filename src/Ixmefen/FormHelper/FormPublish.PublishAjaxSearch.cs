@@ -105,7 +105,7 @@ namespace Ixmefen.FormHelper
             {
                 // This cast requires FieldListObj to actually be a System.Collections.Generic.List
                 // of field rows.
-                command.Add(Ixmefen.BLL.Ixmefen_AjaxFormField_Run.GetCommandInfo_Insert(((System.Collections.Generic.List<Ixmefen.Model.Ixmefen_AjaxFormField_Run>)Form.FieldListObj)[a], null));
+                command.Add(Ixmefen.BLL.Ixmefen_AjaxFormField_Run.GetCommandInfo_Insert(Form.FieldListObj[a], null));
             }
             try
             {
@@ -180,7 +180,7 @@ namespace Ixmefen.FormHelper
             //加载表单字段
             for (int a = 0; a < Form.FieldListObj.Count; a++)
             {
-                command.Add(Ixmefen.BLL.Ixmefen_SearchFormField_Run.GetCommandInfo_Insert(((System.Collections.Generic.List<Ixmefen.Model.Ixmefen_SearchFormField_Run>)Form.FieldListObj)[a], null));
+                command.Add(Ixmefen.BLL.Ixmefen_SearchFormField_Run.GetCommandInfo_Insert(Form.FieldListObj[a], null));
             }
             //执行SQL
             try

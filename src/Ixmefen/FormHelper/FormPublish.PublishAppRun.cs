@@ -762,7 +762,7 @@ namespace Ixmefen.FormHelper
                                     {
                                         for (int q = 0; q < GetTitleListFieldCount(Module.TitleFieldList); q++)
                                         {
-                                            CmdList.Add(Ixmefen.BLL.Ixmefen_TitleListField_Run.GetCommandInfo_Insert(Module.TitleFieldList[q], (string)null));
+                                            CmdList.Add(Ixmefen.BLL.Ixmefen_TitleListField_Run.GetCommandInfo_Insert(Module.TitleFieldList[q], null));
                                         }
                                     }
                                     try
@@ -973,7 +973,7 @@ namespace Ixmefen.FormHelper
                                     SetDefaultFormAccountId(Module.DFormObj, AccId);
                                     CmdList.Add(GetDefaultFormDeleteCommand(FormEntId));
                                     CmdList.Add(Ixmefen.BLL.Ixmefen_DefaultFormField_Run.GetCommandInfo_Delete_byForm_EntId(FormEntId));
-                                    CmdList.Add(Ixmefen.BLL.Ixmefen_DefaultForm_Run.GetCommandInfo_Insert(Module.DFormObj, (string)null));
+                                    CmdList.Add(Ixmefen.BLL.Ixmefen_DefaultForm_Run.GetCommandInfo_Insert(Module.DFormObj, null));
                                     if (Module.DFormFieldList != null)
                                     {
                                         for (int q = 0; q < Module.DFormFieldList.Count; q++)
@@ -1500,7 +1500,7 @@ namespace Ixmefen.FormHelper
                         if (NewMenuId != GetMenuRelatedMenuId(e.MenuRelated[i])) continue;
                         ChangeCount++;
                         SetMenuRelatedAccountId(e.MenuRelated[i], AccId);
-                        CmdList.Add(Ixmefen.BLL.Ixmefen_MenuRelated.GetCommandInfo_Insert(e.MenuRelated[i], (string)null));
+                        CmdList.Add(Ixmefen.BLL.Ixmefen_MenuRelated.GetCommandInfo_Insert(e.MenuRelated[i], null));
                     }
                 }
 

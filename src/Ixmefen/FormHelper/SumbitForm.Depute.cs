@@ -22,10 +22,10 @@ namespace Ixmefen.FormHelper
                 returnMsg2.ErrorMsg = Resources2.StringTable.lMtlC009t(16538);
                 return returnMsg2;
             }
-            string senderUserName = (string)GetCurrentUserName();
+            string senderUserName = GetCurrentUserName();
             int senderUserId = GetCurrentUserId();
-            string connectionString = (string)GetConnectionString();
-            Ixmefen.Model.WF_FlowRunPrcs pp = (Ixmefen.Model.WF_FlowRunPrcs)GetFlowRunPrcsModel(dpObj.PrcsId, dpObj.RunId, null);
+            string connectionString = GetConnectionString();
+            Ixmefen.Model.WF_FlowRunPrcs pp = GetFlowRunPrcsModel(dpObj.PrcsId, dpObj.RunId, null);
             if (pp == null)
             {
                 returnMsg2.ErrorMsg = Resources2.StringTable.lMtlC009t(16582);
@@ -55,20 +55,20 @@ namespace Ixmefen.FormHelper
             // Blank names are filled from the step, so callers may leave them empty.
             if (IsNullOrEmptyString(dpObj.PrcsName))
             {
-                dpObj.PrcsName = (string)GetFlowRunPrcsPrcsName(pp);
+                dpObj.PrcsName = GetFlowRunPrcsPrcsName(pp);
             }
             if (IsNullOrEmptyString(dpObj.FlowName))
             {
-                dpObj.FlowName = (string)GetFlowRunPrcsFlowName(pp);
+                dpObj.FlowName = GetFlowRunPrcsFlowName(pp);
             }
-            if (Ixmefen.Common.Utils.StrIsNullOrEmpty((string)GetDeputeRunName(dpObj)))
+            if (Ixmefen.Common.Utils.StrIsNullOrEmpty(GetDeputeRunName(dpObj)))
             {
                 SetDeputeRunName(dpObj, GetFlowRunPrcsRunName(pp));
             }
             SetDeputeCreatorId(dpObj, senderUserId);
             SetDeputeCreatorUserName(dpObj, senderUserName);
             SetDeputeCreateDate(dpObj, GetNow());
-            string userIds = (string)GetFlowRunPrcsUserIdList(pp);
+            string userIds = GetFlowRunPrcsUserIdList(pp);
             // Empty lists and lists shorter than two characters are replaced by the sender id
             // alone.
             if (!IsNullOrEmptyString(userIds) && GetStringLength(userIds) >= 2)
@@ -79,19 +79,19 @@ namespace Ixmefen.FormHelper
                 // at either end of the list.
                 if (GetCharAt(userIds, 0) != ',')
                 {
-                    userIds = (string)ConcatStrings(Resources2.StringTable.lMtlC009t(16730), userIds);
+                    userIds = ConcatStrings(Resources2.StringTable.lMtlC009t(16730), userIds);
                 }
                 if (GetCharAt(userIds, GetStringLength(userIds) - 1) != ',')
                 {
                     userIds += Resources2.StringTable.lMtlC009t(16736);
                 }
-                userIds = (string)ReplaceText(userIds, ConcatThreeStrings(Resources2.StringTable.lMtlC009t(16742), GetDeputeUserId(dpObj).ToString(), Resources2.StringTable.lMtlC009t(16748)), Resources2.StringTable.lMtlC009t(16754));
+                userIds = ReplaceText(userIds, ConcatThreeStrings(Resources2.StringTable.lMtlC009t(16742), GetDeputeUserId(dpObj).ToString(), Resources2.StringTable.lMtlC009t(16748)), Resources2.StringTable.lMtlC009t(16754));
                 // After the deputy's entry is replaced, the sender's id is appended to the list.
                 userIds = (string)ConcatObjects(userIds, senderUserId);
             }
             else
             {
-                userIds = (string)ConcatStrings(senderUserId.ToString(), "");
+                userIds = ConcatStrings(senderUserId.ToString(), "");
             }
             if (!DeputeFlowRunExists(pp.FlowId, GetFlowRunPrcsRunId(pp), GetFlowRunPrcsPrcsId(pp), senderUserId, GetDeputeUserId(dpObj), dpObj.UserName, userIds))
             {
@@ -109,7 +109,7 @@ namespace Ixmefen.FormHelper
             returnMsg2.NewId = num;
             Message message = new Message();
             message.SupportMsg = true;
-            message.MsgContent = (string)GetDeputeNoteContent(dpObj);
+            message.MsgContent = GetDeputeNoteContent(dpObj);
             message.SenderAccountId = GetCurrentAccountId();
             message.SendOther = new MessageSendOther();
             message.SendOther.Note = note;
@@ -152,7 +152,7 @@ namespace Ixmefen.FormHelper
             {
                 // The entity name comes from the cached entity for the message's entity id; a
                 // table string is used when nothing is cached.
-                Ixmefen_Entity_Run ixmefen_Entity_Run = (Ixmefen_Entity_Run)GetCachedEntity(GetMessageEntId(ixmefen_Message));
+                Ixmefen_Entity_Run ixmefen_Entity_Run = GetCachedEntity(GetMessageEntId(ixmefen_Message));
                 if (ixmefen_Entity_Run == null)
                 {
                     SetMessageEntName(ixmefen_Message, Resources2.StringTable.lMtlC009t(16804));

@@ -41,14 +41,14 @@ namespace Ixmefen.FormHelper
                     // of leaving the parameter without a value.
                     if (isEmpty)
                     {
-                        ((DbParameter)GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17654), strParamName))).Value = DBNull.Value;
+                        GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17654), strParamName)).Value = DBNull.Value;
                     }
                     else
                     {
                         // The SqlParameterCollection string indexer throws
                         // IndexOutOfRangeException when no parameter has that name, so the name
                         // must already be present.
-                        SetDbParameterValue(((SqlParameterCollection)GetCommandParameters(cmd))[string.Concat(Resources2.StringTable.lMtlC009t(17648), strParamName)], TrimString(paramValue));
+                        SetDbParameterValue(GetCommandParameters(cmd)[string.Concat(Resources2.StringTable.lMtlC009t(17648), strParamName)], TrimString(paramValue));
                     }
                     break;
                 // This case has no blank check, so blank input is stored as an empty string, not
@@ -76,12 +76,12 @@ namespace Ixmefen.FormHelper
                     if (StringsEqual(TrimString(ToLowerString(paramValue)), Resources2.StringTable.lMtlC009t(17660))
                         || StringsEqual(TrimString(paramValue), Resources2.StringTable.lMtlC009t(17672)))
                     {
-                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17678), strParamName)), (object)1);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17678), strParamName)), 1);
                     }
                     else
                     {
                         // Any other value, including blank or unmatched text, is stored as 0.
-                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17684), strParamName)), (object)0);
+                        SetDbParameterValue(GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17684), strParamName)), 0);
                     }
                     break;
                 case 5:
@@ -148,15 +148,15 @@ namespace Ixmefen.FormHelper
                         // Encoding.ASCII turns each character outside the 0-127 range into '?', so
                         // non-ASCII input is stored with the same length but with those characters
                         // changed.
-                        Encoding.ASCII.GetBytes((string)TrimString(paramValue), 0, GetStringLength(TrimString(paramValue)), bytesR, 0);
-                        ((DbParameter)GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17774), strParamName))).Value = bytesR;
+                        Encoding.ASCII.GetBytes(TrimString(paramValue), 0, GetStringLength(TrimString(paramValue)), bytesR, 0);
+                        GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17774), strParamName)).Value = bytesR;
                     }
                     break;
                 case 12:
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(((SqlParameterCollection)GetCommandParameters(cmd))[string.Concat(Resources2.StringTable.lMtlC009t(17816), strParamName)], DBNull.Value);
+                        SetDbParameterValue(GetCommandParameters(cmd)[string.Concat(Resources2.StringTable.lMtlC009t(17816), strParamName)], DBNull.Value);
                     }
                     else
                     {
@@ -171,7 +171,7 @@ namespace Ixmefen.FormHelper
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        ((DbParameter)GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17804), strParamName))).Value = DBNull.Value;
+                        GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17804), strParamName)).Value = DBNull.Value;
                     }
                     else
                     {
@@ -197,7 +197,7 @@ namespace Ixmefen.FormHelper
                     }
                     else
                     {
-                        ((DbParameter)GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17828), strParamName))).Value = (object)paramValue.Trim();
+                        GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17828), strParamName)).Value = paramValue.Trim();
                     }
                     break;
                 case 18:
@@ -210,7 +210,7 @@ namespace Ixmefen.FormHelper
                     {
                         // The direct string indexer throws IndexOutOfRangeException if the named
                         // parameter is missing.
-                        SetDbParameterValue(((SqlParameterCollection)GetCommandParameters(cmd))[(string)ConcatStrings(Resources2.StringTable.lMtlC009t(17840), strParamName)], TrimString(paramValue));
+                        SetDbParameterValue(GetCommandParameters(cmd)[ConcatStrings(Resources2.StringTable.lMtlC009t(17840), strParamName)], TrimString(paramValue));
                     }
                     break;
                 case 19:
@@ -244,7 +244,7 @@ namespace Ixmefen.FormHelper
                     }
                     else
                     {
-                        ((DbParameter)GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17876), strParamName))).Value = TrimString(paramValue);
+                        GetSqlParameterByName(GetCommandParameters(cmd), ConcatStrings(Resources2.StringTable.lMtlC009t(17876), strParamName)).Value = TrimString(paramValue);
                     }
                     break;
                 case 22:
@@ -262,7 +262,7 @@ namespace Ixmefen.FormHelper
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {
-                        SetDbParameterValue(((SqlParameterCollection)GetCommandParameters(cmd))[(string)ConcatStrings(Resources2.StringTable.lMtlC009t(17906), strParamName)], DBNull.Value);
+                        SetDbParameterValue(GetCommandParameters(cmd)[ConcatStrings(Resources2.StringTable.lMtlC009t(17906), strParamName)], DBNull.Value);
                     }
                     else
                     {
@@ -294,7 +294,7 @@ namespace Ixmefen.FormHelper
                     }
                     else
                     {
-                        ((DbParameter)GetSqlParameterByName(cmd.Parameters, ConcatStrings(Resources2.StringTable.lMtlC009t(17918), strParamName))).Value = DBNull.Value;
+                        GetSqlParameterByName(cmd.Parameters, ConcatStrings(Resources2.StringTable.lMtlC009t(17918), strParamName)).Value = DBNull.Value;
                     }
                     break;
                 // Unknown type codes store the raw value with no trimming and no NULL handling.

@@ -37,7 +37,7 @@ namespace Ixmefen.FormHelper
                     Ixmefen.Model.Message sendMessageObj = sendMsgList[0];
                     Ixmefen.Model.Ixmefen_Message msg = sendMessageObj.sendMsgObj;
                     List<UserSmp> UserList = null;
-                    string connectionString = (string)GetConnectionString();
+                    string connectionString = GetConnectionString();
                     // The message row is stored first because every receiver row and every pushed
                     // payload below carries the MsgId returned here.
                     msg.MsgId = Ixmefen.BLL.Ixmefen_Message.Add(msg, connectionString);
@@ -365,7 +365,7 @@ namespace Ixmefen.FormHelper
                             // of zero or below keep the blank name.
                             if (userId > 0 && Utils.StrIsNullOrEmpty(userName))
                             {
-                                userName = (string)GetPooledUserName(GetUserPoolInstance(), userId);
+                                userName = GetPooledUserName(GetUserPoolInstance(), userId);
                             }
                             // A queried user is removed from the in-memory list so the loop at 375
                             // does not store or push to them a second time.
@@ -452,7 +452,7 @@ namespace Ixmefen.FormHelper
                             string userName = AllReceiverUserNames.Count > r ? AllReceiverUserNames[r] : null;
                             if (userId > 0 && Utils.StrIsNullOrEmpty(userName))
                             {
-                                userName = (string)GetPooledUserName(GetUserPoolInstance(), userId);
+                                userName = GetPooledUserName(GetUserPoolInstance(), userId);
                             }
                             DataRow receiverRow = receiverTable.NewRow();
                             FillMessageRow(userId, sendMessageObj.MainUserId, ref receiverRow, ref msg);

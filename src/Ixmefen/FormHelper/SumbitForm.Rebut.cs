@@ -38,15 +38,15 @@ namespace Ixmefen.FormHelper
                 return result;
             }
 
-            string userName = (string)GetCurrentUserName(); //用户名
+            string userName = GetCurrentUserName(); //用户名
             int userId = GetCurrentUserId(); //用户Id
             SetRebutUserId(rbObj, userId);
             SetRebutUserName(rbObj, userName);
             SetRebutTime(rbObj, GetNow());
-            string connStr = (string)GetConnectionString();
+            string connStr = GetConnectionString();
 
             //当前流程步骤
-            WF_FlowRunPrcs parent = (WF_FlowRunPrcs)GetFlowRunPrcsModel(GetRebutPrcsId(rbObj), GetRebutRunId(rbObj), null);
+            WF_FlowRunPrcs parent = GetFlowRunPrcsModel(GetRebutPrcsId(rbObj), GetRebutRunId(rbObj), null);
             if (parent == null)
             {
                 result.ErrorMsg = Resources2.StringTable.GetString(16314);
@@ -80,7 +80,7 @@ namespace Ixmefen.FormHelper
                 return result;
             }
 
-            if (Ixmefen.Common.Utils.StrIsNullOrEmpty((string)GetRebutPrcsName(rbObj)))
+            if (Ixmefen.Common.Utils.StrIsNullOrEmpty(GetRebutPrcsName(rbObj)))
             {
                 SetRebutPrcsName(rbObj, GetFlowRunPrcsPrcsName(parent));
             }
@@ -96,7 +96,7 @@ namespace Ixmefen.FormHelper
             }
 
             //回退到的步骤
-            WF_FlowRunPrcs copy = (WF_FlowRunPrcs)GetFlowRunPrcsModel(GetRebutToPrcsId(rbObj), GetRebutRunId(rbObj), null);
+            WF_FlowRunPrcs copy = GetFlowRunPrcsModel(GetRebutToPrcsId(rbObj), GetRebutRunId(rbObj), null);
             if (copy == null)
             {
                 result.ErrorMsg = Resources2.StringTable.GetString(16462);
@@ -158,7 +158,7 @@ namespace Ixmefen.FormHelper
             #region 消息
             Message sendMsg = new Message(); //消息
             sendMsg.SupportMsg = true;
-            sendMsg.MsgContent = (string)GetRebutContent(rbObj);
+            sendMsg.MsgContent = GetRebutContent(rbObj);
             sendMsg.SenderAccountId = GetCurrentAccountId();
 
             sendMsg.SendOther = new MessageSendOther();
@@ -179,7 +179,7 @@ namespace Ixmefen.FormHelper
             StringBuilder userIds = new StringBuilder();
             // The receiver list is the main handler's id plus a separator, followed by any other
             // handlers.
-            userIds.Append((string)ConcatString((object)GetFlowRunPrcsUserId(copy), Resources2.StringTable.GetString(16524)));
+            userIds.Append((string)ConcatString(GetFlowRunPrcsUserId(copy), Resources2.StringTable.GetString(16524)));
             if (!IsNullOrEmptyString(GetFlowRunPrcsOtherUser(copy)))
             {
                 AppendString(userIds, GetFlowRunPrcsOtherUser(copy));
@@ -212,7 +212,7 @@ namespace Ixmefen.FormHelper
             }
             else
             {
-                Ixmefen_Entity_Run entityRun = (Ixmefen_Entity_Run)GetCachedEntity(GetMessageEntId(msgObj));
+                Ixmefen_Entity_Run entityRun = GetCachedEntity(GetMessageEntId(msgObj));
                 if (entityRun == null)
                 {
                     // Falls back to a fixed name when the entity is not cached.
@@ -220,7 +220,7 @@ namespace Ixmefen.FormHelper
                 }
                 else
                 {
-                    msgObj.EntName = (string)GetEntityRunName(entityRun);
+                    msgObj.EntName = GetEntityRunName(entityRun);
                 }
             }
 

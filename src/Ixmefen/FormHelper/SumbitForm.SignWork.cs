@@ -28,22 +28,22 @@ namespace Ixmefen.FormHelper
 				returnMsg.ErrorMsg = Resources2.StringTable.lMtlC009t(16812);
 				return returnMsg;
 			}
-			string text = (string)GetCurrentUserName();
+			string text = GetCurrentUserName();
 			int value = GetCurrentUserId();
-			string value2 = (string)GetConnectionString();
-			WF_FlowRunPrcs wF_FlowRunPrcs = (WF_FlowRunPrcs)GetFlowRunPrcsModel(prcsId, runId, null);
+			string value2 = GetConnectionString();
+			WF_FlowRunPrcs wF_FlowRunPrcs = GetFlowRunPrcsModel(prcsId, runId, null);
 			if (wF_FlowRunPrcs == null)
 			{
 				returnMsg.ErrorMsg = Resources2.StringTable.lMtlC009t(16856);
 				return returnMsg;
 			}
-			string text3 = (string)GetFlowRunPrcsUserIdList(wF_FlowRunPrcs);
+			string text3 = GetFlowRunPrcsUserIdList(wF_FlowRunPrcs);
 			if (IsNullOrEmptyString(text3))
 			{
 				returnMsg.ErrorMsg = Resources2.StringTable.lMtlC009t(16956);
 				return returnMsg;
 			}
-			text3 = (string)ConcatThreeStrings(Resources2.StringTable.lMtlC009t(16886), text3, Resources2.StringTable.lMtlC009t(16892));
+			text3 = ConcatThreeStrings(Resources2.StringTable.lMtlC009t(16886), text3, Resources2.StringTable.lMtlC009t(16892));
 			// A negative index means the session user is not among the step's handlers, so the
 			// sign-off is refused.
 			if (IndexOfString(text3, ConcatObjects(Resources2.StringTable.lMtlC009t(16898), value, Resources2.StringTable.lMtlC009t(16904))) < 0)
@@ -102,7 +102,7 @@ namespace Ixmefen.FormHelper
 			}
 			else
 			{
-				Ixmefen_Entity_Run ixmefen_Entity_Run = (Ixmefen_Entity_Run)GetCachedEntity(GetMessageEntId(ixmefen_Message));
+				Ixmefen_Entity_Run ixmefen_Entity_Run = GetCachedEntity(GetMessageEntId(ixmefen_Message));
 				if (ixmefen_Entity_Run == null)
 				{
 					SetMessageEntName(ixmefen_Message, Resources2.StringTable.lMtlC009t(17034));

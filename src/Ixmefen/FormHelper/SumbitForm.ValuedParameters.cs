@@ -22,7 +22,7 @@ namespace Ixmefen.FormHelper
                     break;
                 case 2:
                     if (encryptFlag == 29)
-                        value = DESEncrypt.Encrypt(value, (string)GetConfiguredPasswordKey());
+                        value = DESEncrypt.Encrypt(value, GetConfiguredPasswordKey());
                     if (size < 1)
                         size = 100;
                     command.Parameters.Add(new SqlParameter(Resources2.StringTable.lMtlC009t(17042) + nameSuffix, SqlDbType.VarChar, size));
@@ -51,7 +51,7 @@ namespace Ixmefen.FormHelper
                     break;
                 case 6:
                     if (encryptFlag == 29)
-                        value = (string)EncryptDes(value, GetConfiguredPasswordKey());
+                        value = EncryptDes(value, GetConfiguredPasswordKey());
                     command.Parameters.Add(new SqlParameter(Resources2.StringTable.lMtlC009t(17144) + nameSuffix, SqlDbType.Text));
                     command.Parameters[Resources2.StringTable.lMtlC009t(17150) + nameSuffix].Value = value.Trim();
                     break;
@@ -64,7 +64,7 @@ namespace Ixmefen.FormHelper
                     break;
                 case 8:
                     if (encryptFlag == 29)
-                        value = (string)EncryptDes(value, GetConfiguredPasswordKey());
+                        value = EncryptDes(value, GetConfiguredPasswordKey());
                     if (size < 1)
                         size = 100;
                     else if (size > 8000)
@@ -121,7 +121,7 @@ namespace Ixmefen.FormHelper
                     break;
                 case 14:
                     if (encryptFlag == 29)
-                        value = (string)EncryptDes(value, GetConfiguredPasswordKey());
+                        value = EncryptDes(value, GetConfiguredPasswordKey());
                     if (size < 1)
                         size = 100;
                     else if (size > 4000)
@@ -131,13 +131,13 @@ namespace Ixmefen.FormHelper
                     break;
                 case 15:
                     if (encryptFlag == 29)
-                        value = (string)EncryptDes(value, GetConfiguredPasswordKey());
+                        value = EncryptDes(value, GetConfiguredPasswordKey());
                     command.Parameters.Add(new SqlParameter(Resources2.StringTable.lMtlC009t(17306) + nameSuffix, SqlDbType.NText));
                     command.Parameters[Resources2.StringTable.lMtlC009t(17312) + nameSuffix].Value = value.Trim();
                     break;
                 case 16:
                     if (encryptFlag == 29)
-                        value = (string)EncryptDes(value, GetConfiguredPasswordKey());
+                        value = EncryptDes(value, GetConfiguredPasswordKey());
                     if (size < 1)
                         size = 100;
                     else if (size > 4000)
@@ -217,7 +217,7 @@ namespace Ixmefen.FormHelper
                     break;
                 default:
                     if (encryptFlag == 29)
-                        value = (string)EncryptDes(value, GetConfiguredPasswordKey());
+                        value = EncryptDes(value, GetConfiguredPasswordKey());
                     command.Parameters.Add(new SqlParameter(Resources2.StringTable.lMtlC009t(17474) + nameSuffix, SqlDbType.Text));
                     command.Parameters[Resources2.StringTable.lMtlC009t(17480) + nameSuffix].Value = value.Trim();
                     break;
