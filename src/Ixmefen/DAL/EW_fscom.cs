@@ -14,7 +14,7 @@ namespace Ixmefen.DAL
 	{
 		#region  Method
 
-		public const string OrderByStr = null;             // 表的排序字符串          
+		public const string OrderByStr = " order by [cd] ";             // 表的排序字符串          
 		public const string KeyField = "cd";             // 表的主键     
 		public const string TableName = "EW_fscom";      
         public string ConnectionString = "";
@@ -770,7 +770,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" where "+strWhere);
                 }
 
-                strSql.Append(" order by [cd]");
+                strSql.Append(OrderByStr);
 
              }
             else
@@ -800,7 +800,7 @@ namespace Ixmefen.DAL
                         strSql.Append(" and (" + strWhere + ")");
                     }
 
-                    strSql.Append(" order by [cd]");
+                    strSql.Append(OrderByStr);
                 
             }
 

@@ -17,7 +17,7 @@ namespace Ixmefen.DAL
 		/// 用于自定义字段的查询，/默认/Id/
 		/// 格式:" order by Id desc  "
 		/// </summary>
-		public const string OrderByStr = null;
+		public const string OrderByStr = " order by [Id] ";
 		public const string KeyField = "Id";
 		public const string TableName = "Ixmefen_DBTableField_Run";
 
@@ -625,7 +625,6 @@ namespace Ixmefen.DAL
 					strSql.Append(" where " + strWhere);
 				}
 				strSql.Append(Ixmefen_DBTableField_Run.OrderByStr);
-				strSql.Append(" order by [Id]");
 			}
 			else
 			{
@@ -654,7 +653,6 @@ namespace Ixmefen.DAL
 					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(Ixmefen_DBTableField_Run.OrderByStr);
-				strSql.Append(" order by [Id]");
 			}
 
 			if (myConnectionString != null && myConnectionString != "")

@@ -13,7 +13,7 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 自定义的Order语句
         /// </summary>
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [DeptPrivilegeId] ";
         /// <summary>
         /// KeyField.
         /// </summary>
@@ -455,7 +455,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(Ixmefen_DeptPrivilege.OrderByStr);
-                strSql.Append(" order by [DeptPrivilegeId]");
             }
             else
             {
@@ -482,7 +481,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(Ixmefen_DeptPrivilege.OrderByStr);
-                strSql.Append(" order by [DeptPrivilegeId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -12,7 +12,7 @@ namespace Ixmefen.DAL
 	/// </summary>
 	public class Ixmefen_DeptPrivilegeView
 	{
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [DeptPrivilegeId] asc ";
         public const string KeyField = "DeptPrivilegeId";
         public const string TableName = "Ixmefen_DeptPrivilegeView";
 
@@ -239,7 +239,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(" order by [DeptPrivilegeId] asc");
+                strSql.Append(OrderByStr);
             }
             else
             {
@@ -264,7 +264,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" order by [DeptPrivilegeId] asc");
+                strSql.Append(OrderByStr);
             }
             if (myConnectionString != null && myConnectionString != "")
                 return Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

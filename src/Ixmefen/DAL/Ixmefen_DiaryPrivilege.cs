@@ -15,7 +15,7 @@ namespace Ixmefen.DAL
 	/// </summary>
 	public class Ixmefen_DiaryPrivilege
 	{
-		public const string OrderByStr = null;//排序字符串，如果有需要排序的 字段 可以修改此常量。
+		public const string OrderByStr = " order by [PrivilegeId] asc ";//排序字符串，如果有需要排序的 字段 可以修改此常量。
 		public const string KeyField = "PrivilegeId";//表的主键。Model对象的主键属性名称应该与它一致。
 		public const string TableName = "Ixmefen_DiaryPrivilege";
 		public string ConnectionString = "";
@@ -493,7 +493,7 @@ namespace Ixmefen.DAL
 				{
 					strSql.Append(" where "+strWhere);
 				}
-				strSql.Append(" order by [PrivilegeId] asc");
+				strSql.Append(OrderByStr);
 			}
 			else
 			{
@@ -520,7 +520,7 @@ namespace Ixmefen.DAL
 			{
 				strSql.Append(" and ("+strWhere+")");
 			}
-			strSql.Append(" order by [PrivilegeId] asc");
+			strSql.Append(OrderByStr);
 			}
 			if (myConnectionString!= null && myConnectionString!= "") 
 				return DbHelperSQL.Query_MyConnString(strSql.ToString(),myConnectionString);

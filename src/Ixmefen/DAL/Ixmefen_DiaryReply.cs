@@ -18,7 +18,7 @@ namespace Ixmefen.DAL
     /// </summary>
 	public class Ixmefen_DiaryReply
 	{
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [ReplyId] ";
         public const string KeyField = "ReplyId";
         public const string TableName = "Ixmefen_DiaryReply";
         public string ConnectionString = "";
@@ -633,7 +633,6 @@ SqlParameter[] parameters = {
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [ReplyId]");
             }
             else
             {
@@ -660,7 +659,6 @@ SqlParameter[] parameters = {
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [ReplyId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -14,7 +14,7 @@ namespace Ixmefen.DAL
 	public class Ixmefen_Document
 	{
         #region 通用模块
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [FileId] ";
         public const string KeyField = "FileId";
         #endregion
         #region ConnectionString
@@ -616,7 +616,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [FileId]");
             }
             else
             {
@@ -643,7 +642,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [FileId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")

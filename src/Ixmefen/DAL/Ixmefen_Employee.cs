@@ -14,7 +14,7 @@ namespace Ixmefen.DAL
 	/// </summary>
 	public class Ixmefen_Employee
 	{
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [" + KeyField + "] ";
         public const string KeyField = "EmployeeId";
         public const string TableName = "Ixmefen_Employee";
 
@@ -975,7 +975,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(" order by [" + KeyField + "]");
+                strSql.Append(OrderByStr);
             }
             else
             {
@@ -1000,7 +1000,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" order by [" + KeyField + "]");
+                strSql.Append(OrderByStr);
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(),myConnectionString);

@@ -17,7 +17,7 @@ namespace Ixmefen.DAL
     public partial class Ixmefen_IMAttachment
     {
         //初始化
-        public const string OrderByStr = null; /**对应单表最原始的排序！*/
+        public const string OrderByStr = " order by [AttId] "; /**对应单表最原始的排序！*/
         public const string KeyField = "AttId";
         public const string TableName = "Ixmefen_IMAttachment";
         public string ConnectionString = "";//方便在类中调用，可以动给它附值
@@ -564,7 +564,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(Ixmefen_IMAttachment.OrderByStr);  
-                strSql.Append(" order by [AttId]");
             }
             else
             {
@@ -591,7 +590,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(Ixmefen_IMAttachment.OrderByStr);  
-                strSql.Append(" order by [AttId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -15,7 +15,7 @@ namespace Ixmefen.DAL
     {
         #region BasePublic
 
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [RId] ";
         public const string KeyField = "RId";
         public const string TableName = "Ixmefen_IMRelationship";
         public string ConnectionString = "";
@@ -636,7 +636,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(" order by [RId] ");
+                strSql.Append(OrderByStr);
             }
             else
             { //用分页，稍微消耗点性能
@@ -654,13 +654,13 @@ namespace Ixmefen.DAL
                     strSql.Append(" (select * from [Ixmefen_IMRelationship] where " + strWhere + ") as bravovio_cn_table ");
                 }
                 else strSql.Append(" [Ixmefen_IMRelationship] ");
-                strSql.Append(" order by [RId] ) as T ");
+                strSql.Append(OrderByStr + ") as T ");
                 strSql.Append(" ) ");
                 if (!Common.Utils.StrIsNullOrEmpty(strWhere))
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" order by [RId] ");
+                strSql.Append(OrderByStr);
             }
             if (myConnectionString != null && myConnectionString != "") return DBUtility.DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);
             else return DBUtility.DbHelperSQL.Query(strSql.ToString());

@@ -142,7 +142,7 @@ parameters[0].Value = roomId;
                 return null;
             }
         }
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [RoomId] ";
 
         /// <summary>
         /// 转换数据行数组成数据对象
@@ -667,7 +667,7 @@ parameters[0].Value = roomId;
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(" order by [RoomId] ");
+                strSql.Append(OrderByStr);
             }
             else
             {
@@ -694,7 +694,7 @@ parameters[0].Value = roomId;
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" order by [RoomId] ");
+                strSql.Append(OrderByStr);
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -18,7 +18,7 @@ namespace Ixmefen.DAL
 	/// </summary>
 	public partial class Ixmefen_IMRoomLgr
 {
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [RId] ";
         public const string KeyField = "RId";
         public const string TableName = "Ixmefen_IMRoomLgr";
     #region 存储过程操作
@@ -714,7 +714,7 @@ namespace Ixmefen.DAL
             {
                 strSql.Append(" where " + strWhere);
             }
-            strSql.Append(" order by [RId]");
+            strSql.Append("" + OrderByStr + "");
         }
         else
         {
@@ -740,7 +740,6 @@ namespace Ixmefen.DAL
             {
                 strSql.Append(" and (" + strWhere + ")");
             }
-            strSql.Append(" order by [RId]");
             strSql.Append("" + OrderByStr + "");
         }
         if (myConnectionString != null && myConnectionString != "")

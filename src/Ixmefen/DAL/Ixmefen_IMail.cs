@@ -18,7 +18,7 @@ namespace Ixmefen.DAL
 	{
         #region BaseMethod
 
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [MailId] ";
         public const string KeyField = "MailId";
         public const string TableName = "Ixmefen_IMail";
         public string ConnectionString = "";
@@ -666,7 +666,6 @@ Insert into Ixmefen_IMail (
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [MailId]");
             }
             else
             {
@@ -695,7 +694,6 @@ Insert into Ixmefen_IMail (
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [MailId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -28,7 +28,7 @@ namespace Ixmefen.DAL
         {
             ConnectionString = connectionString;
         }
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [AttachmentId] asc ";
         public const string KeyField = "AttachmentId";
         public const string TableName = "Ixmefen_IMail_Attachment";
 
@@ -566,7 +566,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(" order by [AttachmentId] asc");
+                strSql.Append(OrderByStr);
             }
             else
             {
@@ -591,7 +591,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" order by [AttachmentId] asc");
+                strSql.Append(OrderByStr);
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -17,7 +17,7 @@ namespace Ixmefen.DAL
     public class Ixmefen_INote
     {
         #region  BasicMethod
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [NoteId] ";
         public const string KeyField = "NoteId";                       // 主键字段字符串
         public const string TableName = "Ixmefen_INote";                   // 数据库表名,应改为与本表名称一致
         public string ConnectionString = "";
@@ -586,7 +586,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(" order by [NoteId]"); // 排序
+                strSql.Append(OrderByStr); // 排序
             }
             else
             {
@@ -609,7 +609,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" order by [NoteId]"); // 排序
+                strSql.Append(OrderByStr); // 排序
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

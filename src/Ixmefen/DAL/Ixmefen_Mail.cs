@@ -18,7 +18,7 @@ namespace Ixmefen.DAL
         /// <summary>
 	    /// 默认排序语句,用于所有的分页排序 
 	    /// </summary>
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [MailId] ";
         /// <summary>
 	    /// 编号字段名称
 	    /// </summary>
@@ -776,7 +776,7 @@ namespace Ixmefen.DAL
 			    {
 				    strSql.Append(" where " + strWhere);
 			    }
-			    strSql.Append(" order by [MailId]");
+			    strSql.Append(OrderByStr);
 		    }
 		    else
 		    {
@@ -801,7 +801,7 @@ namespace Ixmefen.DAL
 			    {
 				    strSql.Append(" and (" + strWhere + ")");
 			    }
-			    strSql.Append(" order by [MailId]");
+			    strSql.Append(OrderByStr);
 		    }
             if (myConnectionString != null && myConnectionString != "")
     		    return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -19,7 +19,7 @@ namespace Ixmefen.DAL
         /*
 		 AttachmentId;FileName;FilePath;FileType;MailId;Contain;
 		 */
-        public const string OrderByStr = null;//按字段排序用的语句.
+        public const string OrderByStr = " order by [AttachmentId] asc ";//按字段排序用的语句.
 
         /// <summary>
         /// 默认选中或使用的主键值
@@ -651,7 +651,7 @@ namespace Ixmefen.DAL
                 {
                     StrSql.Append(" where " + strWhere);
                 }
-                StrSql.Append(" order by [AttachmentId] asc");
+                StrSql.Append(OrderByStr);
             }
             else
             {
@@ -678,7 +678,7 @@ namespace Ixmefen.DAL
                 {
                     StrSql.Append(" and (" + strWhere + ")");
                 }
-                StrSql.Append(" order by [AttachmentId] asc");
+                StrSql.Append(OrderByStr);//需要提前定义OrderByStr静态常量
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -527,7 +527,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(" order by [MenuModuleId] asc");
+                strSql.Append(OrderByStr);
             }
             else
             {
@@ -554,7 +554,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" order by [MenuModuleId] asc");
+                strSql.Append(OrderByStr);
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

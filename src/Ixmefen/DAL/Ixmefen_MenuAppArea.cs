@@ -11,7 +11,7 @@ namespace Ixmefen.DAL
 	public partial class Ixmefen_MenuAppArea
 	{
 		#region 属性
-		public const string OrderByStr  = null;
+		public const string OrderByStr  = " order by [MenuModuleId] asc ";
 
 		public const string KeyField = "MenuModuleId";
 		public const string TableName = "Ixmefen_MenuAppArea";

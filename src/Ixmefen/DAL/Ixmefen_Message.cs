@@ -11,7 +11,7 @@ namespace Ixmefen.DAL {
     /// 数据访问类:Ixmefen_Message
     /// </summary>
     public class Ixmefen_Message {
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [MsgId] ";
         public const string KeyField = "MsgId";
         public const string TableName = "Ixmefen_Message";
        
@@ -609,7 +609,6 @@ namespace Ixmefen.DAL {
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [MsgId]");
             } else {
                 strSql.Append("select top ");
                 strSql.Append(limit.ToString());
@@ -631,7 +630,6 @@ namespace Ixmefen.DAL {
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [MsgId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

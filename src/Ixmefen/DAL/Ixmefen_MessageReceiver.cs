@@ -14,7 +14,7 @@ namespace Ixmefen.DAL
 	{
 		#region  BasicMethod
 
-		public const string OrderByStr = null;
+		public const string OrderByStr = " order by [RcvId] ";
 		public const string KeyField = "RcvId";
 		public const string TableName = "Ixmefen_MessageReceiver";
 
@@ -1089,7 +1089,6 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 					strSql.Append(" where "+strWhere);
 				}
 				strSql.Append(Ixmefen_MessageReceiver.OrderByStr);
-				strSql.Append(" order by [RcvId]");
 			}
 			else
 			{
@@ -1113,7 +1112,6 @@ model.AccountId=TypeConverter.StrToInt(dr["AccountId"].ToString().Trim());
 					strSql.Append(" and (" + strWhere + ")");
 				}
 				strSql.Append(Ixmefen_MessageReceiver.OrderByStr);
-				strSql.Append(" order by [RcvId]");
 			}
 			if (myConnectionString!=null && myConnectionString!="")
 				return DbHelperSQL.Query_MyConnString(strSql.ToString(),myConnectionString);

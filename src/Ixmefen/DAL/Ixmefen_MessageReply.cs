@@ -17,7 +17,7 @@ namespace Ixmefen.DAL
 		/// <summary>
         ///  为空，表示不自动从关联表关联信息，该属性保留，暂时没有实际功能
         /// </summary>
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [ReplyId] ";
 		/// <summary>
 		/// 主键字段的默认名称，为空表示无主键，注意只支持单一主键
 		/// </summary>
@@ -619,7 +619,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [ReplyId]");
             }
             else
             {
@@ -646,7 +645,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [ReplyId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -14,7 +14,7 @@ namespace Ixmefen.DAL
 	public class Ixmefen_NavMenu
 	{
 		#region  BasicMethod
-		public const string OrderByStr = null;
+		public const string OrderByStr = " order by [Id] ";
 		public const string KeyField = "Id";
 		public const string TableName = "Ixmefen_NavMenu";
 		public string ConnectionString = "";
@@ -559,7 +559,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-				strSql.Append(" order by [Id]");
+				strSql.Append(OrderByStr);
             }
             else
             {
@@ -584,7 +584,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-				strSql.Append(" order by [Id]");
+				strSql.Append(OrderByStr);
             }
 
 			if(myConnectionString != null && myConnectionString != "")

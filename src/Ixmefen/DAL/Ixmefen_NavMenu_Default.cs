@@ -19,7 +19,7 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 排序
         /// </summary>
-       public const string OrderByStr = null;//查询时的默认排序。
+       public const string OrderByStr = " order by [Id] ";//查询时的默认排序。
         /// <summary>
         /// 关键字
         /// </summary>
@@ -542,7 +542,7 @@ namespace Ixmefen.DAL
 				 {
 					sqlAll.Append(" where " + strWhere);
 				 }
-                    sqlAll.Append(" order by [Id]");
+                    sqlAll.Append(OrderByStr);
 			}
 			else
 			{
@@ -570,7 +570,7 @@ namespace Ixmefen.DAL
 				{
 					sqlAll.Append(" and (" + strWhere + ")");
 				}
-                sqlAll.Append(" order by [Id]");
+                sqlAll.Append(OrderByStr);
 			}
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(sqlAll.ToString(), myConnectionString);

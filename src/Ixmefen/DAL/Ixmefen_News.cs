@@ -16,7 +16,7 @@ namespace Ixmefen.DAL
 	/// </summary>
 	public class Ixmefen_News
 	{
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [NId] ";
         public const string KeyField = "NId";
         public const string TableName = "Ixmefen_News";
 
@@ -898,7 +898,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [NId]");
             }
             else
             {
@@ -925,7 +924,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [NId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -16,7 +16,7 @@ namespace Ixmefen.DAL
         /// <summary>
 		/// 默认排序方式
 		/// </summary>
-        public const string OrderByStr = null;
+        public const string OrderByStr = "[FileId]";
 		/// <summary>
 		/// 主键
 		/// </summary>
@@ -673,7 +673,6 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr == null ? "" : "  order by  " + OrderByStr);
-                strSql.Append(" order by [FileId]");
             }
             else
             {
@@ -700,7 +699,6 @@ new SqlParameter("@CreatorId", SqlDbType.Int)			};
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr == null ? "" : "  order by  " + OrderByStr);
-                strSql.Append(" order by [FileId]");
             }
             if (myConnectionString != null && myConnectionString != "")
             {

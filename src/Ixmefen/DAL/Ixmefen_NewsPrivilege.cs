@@ -20,7 +20,7 @@ namespace Ixmefen.DAL
 		/// <summary>
 		/// 排序字段
 		/// </summary>
-		public const string OrderByStr = null;
+		public const string OrderByStr = " order by [Id] ";
 
 		//主键字段名
 		public const string KeyField = "Id";
@@ -673,7 +673,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where "+strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id] ");
             }
             else
             {
@@ -705,7 +704,6 @@ namespace Ixmefen.DAL
                 }
 
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id] ");
             }
 
             if (myConnectionString != null && myConnectionString != "")

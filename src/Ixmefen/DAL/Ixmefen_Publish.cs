@@ -16,7 +16,7 @@ namespace Ixmefen.DAL
         /// <summary>
 		/// 常用的：排序 类似 [Id] desc等
 		/// </summary>
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [Id] ";
         /// <summary>
 		/// 自增主要的字段名称
 		/// </summary>
@@ -780,7 +780,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(" order by [Id]");
+                strSql.Append(OrderByStr);
             }
             else
             {
@@ -806,7 +806,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(" order by [Id]");
+                strSql.Append(OrderByStr);
             }
 
             if (myConnectionString != null && myConnectionString != "")

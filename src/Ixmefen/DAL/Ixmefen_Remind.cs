@@ -15,7 +15,7 @@ namespace Ixmefen.DAL
     {
 
         #region  BasicMethod
-        public const string OrderByStr =null;
+        public const string OrderByStr = " order by [RmId] ";
         public const string KeyField="RmId";
         public const string TableName="Ixmefen_Remind";
         public string ConnectionString ="";
@@ -680,7 +680,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [RmId]");
 
 
 
@@ -710,7 +709,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [RmId]");
             }
 
             if (null != myConnectionString && "" != myConnectionString)

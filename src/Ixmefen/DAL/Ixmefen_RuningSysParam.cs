@@ -36,7 +36,7 @@ namespace Ixmefen.DAL
 		#region  ExtensionMethod
 
         #region 硬代码生成方法
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [Id] ";
 
         public const string KeyField = "Id";
 
@@ -821,7 +821,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -848,7 +847,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
             }
 
 

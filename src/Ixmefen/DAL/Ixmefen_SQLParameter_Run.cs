@@ -14,7 +14,7 @@ namespace Ixmefen.DAL
 	/// </summary>
 	public class Ixmefen_SQLParameter_Run
 	{
-		public const string OrderByStr = null;
+		public const string OrderByStr = " order by [PId] ";
 		public const string KeyField = "PId";
 		public const string TableName = "Ixmefen_SQLParameter_Run";
 
@@ -598,7 +598,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [PId]");
             }
             else
             {
@@ -625,7 +624,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [PId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

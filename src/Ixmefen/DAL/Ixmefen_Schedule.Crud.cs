@@ -16,7 +16,7 @@ namespace Ixmefen.DAL
     public partial class Ixmefen_Schedule
     {
         #region 基本参数
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [SId] ";
         public const string KeyField = "SId";
         public const string TableName = "Ixmefen_Schedule";
 
@@ -762,7 +762,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [SId]");
             }
             else
             {
@@ -790,7 +789,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [SId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -18,7 +18,7 @@ namespace Ixmefen.DAL
     {
         #region 预定义变量
 
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [TypeId] ";
         public const string KeyField = "TypeId";
         public const string TableName = "Ixmefen_ScheduleType";
 
@@ -710,7 +710,6 @@ namespace Ixmefen.DAL
 
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [TypeId]");
             }
             else
             {
@@ -740,7 +739,6 @@ namespace Ixmefen.DAL
 
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [TypeId]");
 
 
             }

@@ -18,7 +18,7 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 排序字段
         /// </summary>
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [Id] ";
         /// <summary>
         /// 主键字段
         /// </summary>
@@ -558,7 +558,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -585,7 +584,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
             }
             if (MyConnectionString != null && MyConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), MyConnectionString);

@@ -18,7 +18,7 @@ namespace Ixmefen.DAL
 		public Ixmefen_SystemParameter(string connectionString )
 		{ConnectionString = connectionString;}
 		
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [Id] ";
         public const string KeyField = "Id";
 
         public const string TableName = "Ixmefen_SystemParameter";
@@ -577,7 +577,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -604,7 +603,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
             }
 
 

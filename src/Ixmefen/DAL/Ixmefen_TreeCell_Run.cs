@@ -16,7 +16,7 @@ namespace Ixmefen.DAL
 				///<summary> 
         /// 查询记录时的用于排序的主表字段名(注意：这是默认的排序方式，也可以通过传参来规定排序方)
         ///</summary>
-        public const string OrderByStr = null ;
+        public const string OrderByStr = " order by [CellId] ";
 
         ///<summary> 
         /// 获取查询对象的键字段(主表的首字段)
@@ -555,7 +555,6 @@ namespace Ixmefen.DAL
 				}
                
 				strSql.Append(OrderByStr==null?"":OrderByStr);  //加String.Empty影响效率
-				strSql.Append(" order by [CellId]");
 				
 			}
 			else   //已经记录下了总的记录数,主要是为了效率，使Sql的速度更快
@@ -582,7 +581,6 @@ namespace Ixmefen.DAL
 					strSql.Append(" and ("+strWhere+")");
 				}
                 strSql.Append(OrderByStr==null?"":OrderByStr); //加String.Empty效率不高
-                strSql.Append(" order by [CellId]");
 			}
 
 			

@@ -11,7 +11,7 @@ namespace Ixmefen.DAL
     {
         #region  语句组
 
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [GuidCode] ";
         public const string KeyField = "GuidCode";
         public const string TableName = "Ixmefen_UserVerify";
         public string connectionString = "";
@@ -499,7 +499,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [GuidCode]");
             }
             else
             {
@@ -529,7 +528,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [GuidCode]");
             }
             if (MyConnectionString != null && MyConnectionString != ""){return DbHelperSQL.Query_MyConnString(strSql.ToString(), MyConnectionString);}else return DbHelperSQL.Query(strSql.ToString());
         }

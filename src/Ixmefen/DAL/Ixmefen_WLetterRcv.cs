@@ -14,7 +14,7 @@ namespace Ixmefen.DAL
     /// </summary>
     public class Ixmefen_WLetterRcv
     {
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [RcvId] ";
         public const string KeyField = "RcvId";
         public const string TableName = "Ixmefen_WLetterRcv";
 
@@ -821,7 +821,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [RcvId]");
             }
             else
             {
@@ -848,7 +847,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [RcvId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -20,7 +20,7 @@ namespace Ixmefen.DAL
 		/// <summary>
 		/// 默认排序语句
 		/// </summary>
-		public const string OrderByStr = null;
+		public const string OrderByStr = " order by [ReplyId] ";
 
 		/// <summary>
 		/// 主键字段名
@@ -858,7 +858,6 @@ namespace Ixmefen.DAL
 					strSql.Append(" where "+strWhere);
 				}  
                     strSql.Append(OrderByStr);
-                    strSql.Append(" order by [ReplyId]");
     			}
                 else
     			{
@@ -891,7 +890,6 @@ namespace Ixmefen.DAL
 				}
 				
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [ReplyId]");
     			}
 
                 if (myConnectionString != null && myConnectionString != "")

@@ -16,7 +16,7 @@ namespace Ixmefen.DAL
 		#region 构造函数和公共方法
 
 		/* 排序条件 */
-		public const string OrderByStr = null;
+		public const string OrderByStr = " order by [MId]";
 		/* 主键字段 */
 		public const string KeyField = "MId"; 
 		public const string TableName = "Ixmefen_WMail";
@@ -687,7 +687,7 @@ namespace Ixmefen.DAL
 					strSql.Append(" where "+strWhere);
 				} 
 				
-				strSql.Append(  " order by [MId]"+ 
+				strSql.Append(  ""+ 
                         OrderByStr);
 			}
 			else
@@ -716,7 +716,7 @@ namespace Ixmefen.DAL
 					strSql.Append(" and ("+strWhere+")");
 				} 
 				
-				strSql.Append(  " order by [MId]"+ 
+				strSql.Append(  ""+ 
                         OrderByStr);
 			}
 

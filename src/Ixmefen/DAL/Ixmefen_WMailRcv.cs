@@ -20,7 +20,7 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 默认排序语句
         /// </summary>
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [RcvId] ";
 
         #region 获得列表内容(分页-FM)
         /// <summary>
@@ -795,7 +795,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [RcvId]");
             }
             else
             {
@@ -823,7 +822,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [RcvId]");
             }
 
             if (myConnectionString != null && myConnectionString != "")

@@ -15,7 +15,7 @@ namespace Ixmefen.DAL
 	/// </summary>
 	public class Ixmefen_WMailReply
 	{
-		public const string OrderByStr = null;
+		public const string OrderByStr = " order by [ReplyId] ";
    		public const string KeyField = "ReplyId";
    		public const string TableName = "Ixmefen_WMailReply";
         public string ConnectionString="";
@@ -655,7 +655,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [ReplyId]");
             }
             else
             {
@@ -682,7 +681,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [ReplyId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -17,7 +17,7 @@ namespace Ixmefen.DAL
     public class Ixmefen_WeiBoFile
     {
 
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [FileId] asc ";
         public const string KeyField = "FileId";//主键//唯一索引
         public const string TableName = "Ixmefen_WeiBoFile";//表名
 
@@ -681,7 +681,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(" order by [FileId] asc");
+                strSql.Append(OrderByStr);
             }
             else
             {
@@ -707,7 +707,7 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
 
-                strSql.Append(" order by [FileId] asc");
+                strSql.Append(OrderByStr);
             }
             #endregion
 

@@ -15,7 +15,7 @@ namespace Ixmefen.DAL
 	{
         #region OrderBy
 
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [Id] ";
 		
 		#endregion
 		 
@@ -547,7 +547,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" where " + strWhere);
                 }
-                strSql.Append(OrderByStr ?? " order by [Id] ");
+                strSql.Append(OrderByStr);
             }
             else
             {
@@ -574,7 +574,7 @@ namespace Ixmefen.DAL
                 {
                     strSql.Append(" and (" + strWhere + ")");
                 }
-                strSql.Append(OrderByStr ?? " order by [Id] ");
+                strSql.Append(OrderByStr);
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -14,7 +14,7 @@ namespace Ixmefen.DAL
     /// </summary>
     public class WF_FlowDepute
 	{
-		public const string OrderByStr=null;
+		public const string OrderByStr= " order by [Id] ";
         public const string KeyField = "Id";
         public const string TableName = "WF_FlowDepute";			
 	    public string ConnectionString="";
@@ -656,7 +656,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -684,7 +683,6 @@ namespace Ixmefen.DAL
                 }
 
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -25,7 +25,7 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 基础默认排序的新字段,如[Birthday] desc [SortOrder] desc，[SortOrder] asc
         /// </summary>
-        public const string OrderByStr=null;
+        public const string OrderByStr= " order by [PrivilegeId] ";
 
         /// <summary>
         /// 表主键名称
@@ -676,7 +676,6 @@ namespace Ixmefen.DAL
                         strSql.Append(" where " + strWhere);
                     }
                     strSql.Append(OrderByStr);
-                    strSql.Append(" order by [PrivilegeId]");
                 }
                 else//需要
                 {
@@ -704,7 +703,6 @@ namespace Ixmefen.DAL
                         strSql.Append(" and (" + strWhere + ")");
                     }
                     strSql.Append(OrderByStr);
-                    strSql.Append(" order by [PrivilegeId]");
                 }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -15,7 +15,7 @@ namespace Ixmefen.DAL
     public class WF_FlowOperateLog
     {
         #region 实体方法
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [Id] ";
         public const string KeyField = "Id";
         public const string TableName = "WF_FlowOperateLog";
         public string ConnectionString = "";
@@ -582,7 +582,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
                 #endregion
             }
             else
@@ -611,7 +610,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
                 #endregion
             }
             if (myConnectionString != null && myConnectionString != "")

@@ -16,7 +16,7 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 排序SQL ORDER BY 字符串
         /// </summary>
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [Id] ";
 
         /// <summary>
         /// 主健字段
@@ -605,7 +605,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -635,7 +634,6 @@ namespace Ixmefen.DAL
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
 
             }
             if (myConnectionString != null && myConnectionString != "")

@@ -13,7 +13,7 @@ namespace Ixmefen.DAL
     /// </summary>
     public class WF_FlowRunCollect
     {
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [Id] ";
         public const string KeyField = "Id";
         public const string TableName = "WF_FlowRunCollect";
 
@@ -536,7 +536,6 @@ Insert into WF_FlowRunCollect (
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
             }
             else
             {
@@ -563,7 +562,6 @@ Insert into WF_FlowRunCollect (
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [Id]");
 
             }
 

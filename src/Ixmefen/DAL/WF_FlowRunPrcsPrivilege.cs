@@ -14,7 +14,7 @@ namespace Ixmefen.DAL{
 		/// <summary>
 		/// SQL_排序
 		/// </summary>
-		public const string OrderByStr = null;
+		public const string OrderByStr = " order by [PrivilegeId] ";
 		/// <summary>
 		/// SQL_关键字段
 		/// </summary>		
@@ -661,7 +661,6 @@ namespace Ixmefen.DAL{
 					strSql.Append(" where "+strWhere);
 				}
 				strSql.Append(OrderByStr);
-				strSql.Append(" order by [PrivilegeId]");
 			}
 			else
 			{
@@ -679,7 +678,6 @@ namespace Ixmefen.DAL{
                     strSql.Append(" (select * from [WF_FlowRunPrcsPrivilege] where " + strWhere + ") as bravovio_cn_table ");
 				}
                 else strSql.Append(" [WF_FlowRunPrcsPrivilege] ");
-				strSql.Append(" order by [PrivilegeId] ");
 				strSql.Append(OrderByStr + ") as T ");
 				strSql.Append(" ) ");
 
@@ -688,7 +686,6 @@ namespace Ixmefen.DAL{
 					strSql.Append(" and ("+strWhere+")");
 				}
 				strSql.Append(OrderByStr);
-				strSql.Append(" order by [PrivilegeId]");
 			}
 			
 			//3:调用

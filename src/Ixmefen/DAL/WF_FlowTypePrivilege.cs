@@ -13,7 +13,7 @@ namespace Ixmefen.DAL
     /// </summary>
     public class WF_FlowTypePrivilege
     {
-        public const string OrderByStr=null;
+        public const string OrderByStr= " order by [PrivilegeId] ";
         public const string KeyField = "PrivilegeId";
         public const string TableName = "WF_FlowTypePrivilege";
 
@@ -523,7 +523,6 @@ if(model.PrivilegeId <1 ) parameters[0].Direction = ParameterDirection.InputOutp
                     strSql.Append(" where " + strWhere);
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [PrivilegeId]");
             }
             else
             {
@@ -552,7 +551,6 @@ if(model.PrivilegeId <1 ) parameters[0].Direction = ParameterDirection.InputOutp
                     strSql.Append(" and (" + strWhere + ")");
                 }
                 strSql.Append(OrderByStr);
-                strSql.Append(" order by [PrivilegeId]");
             }
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.Query_MyConnString(strSql.ToString(), myConnectionString);

@@ -19,7 +19,7 @@ namespace Ixmefen.DAL
         /// <summary>
         /// OrderBy 排序字符串
         /// </summary>
-        public const string OrderByStr = null;
+        public const string OrderByStr = " order by [Id] ";
         /// <summary>
         /// 数据库主键：Id
         /// </summary>
@@ -575,7 +575,6 @@ namespace Ixmefen.DAL
 
 
                 sb.Append(OrderByStr);
-                sb.Append(" order by [Id]");
             }
             else
             {
@@ -604,7 +603,6 @@ namespace Ixmefen.DAL
 
 
                 sb.Append(OrderByStr);
-                sb.Append(" order by [Id]");
             }
 
             if (myConnectionString != null && myConnectionString != "") return Ixmefen.DBUtility.DbHelperSQL.Query_MyConnString(sb.ToString(), myConnectionString);
