@@ -9,7 +9,6 @@ namespace Microsoft.Office.Interop.Word
     {
         wdLine = 5,
         wdStory = 6,
-        wdCell = 12,
-        wdTable = 15
+        wdCell = 12
     }
 }

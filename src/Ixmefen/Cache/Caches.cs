@@ -37,21 +37,18 @@ namespace Ixmefen.Cache
             VLCache vlCache = (VLCache)GetServiceCache();
             ICacheStrategy obj = new VLEplatCacheStrategy();
             obj.TimeOut = OutTime;
-            // The strategy carrying OutTime is applied to the shared cache only for the add below,
+            // The strategy carrying OutTime is applied (for this thread) only for the add below,
             // so the entry is stored with that timeout.
-            lock (syncRoot)
+            ApplyCacheStrategy(vlCache, obj);
+            try
             {
-                ApplyCacheStrategy(vlCache, obj);
-                try
-                {
-                    vlCache.AddObject(Key, dt);
-                }
-                finally
-                {
-                    // The default strategy is put back straight after the add, so later adds through the
-                    // same cache do not pick up this OutTime.
-                    ApplyDefaultCacheStrategy(vlCache);
-                }
+                vlCache.AddObject(Key, dt);
+            }
+            finally
+            {
+                // The default strategy is put back straight after the add, so later adds through the
+                // same cache do not pick up this OutTime.
+                ApplyDefaultCacheStrategy(vlCache);
             }
         }
         #endregion

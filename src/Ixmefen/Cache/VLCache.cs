@@ -4,14 +4,15 @@ using System.Web;
 namespace Ixmefen.Cache
 {
     /// <summary>
-    /// 缓存服务(单例): 对象存放于 System.Web 的缓存 (HttpRuntime.Cache), 过期时间取当前载入的缓存策略.
+    /// 缓存服务(单例): 对象存放于 System.Web 的缓存 (HttpRuntime.Cache), 过期时间取本线程当前载入的缓存策略.
     /// 键是以 "/" 开头的路径, 未以 "/" 开头的键视为根下的同名路径 ("Ixmefen_App" 即 "/Ixmefen_App").
     /// </summary>
     public class VLCache
     {
         private static readonly VLCache instance = new VLCache();
         private static readonly ICacheStrategy defaultStrategy = new VLEplatCacheStrategy();
-        private ICacheStrategy cacheStrategy = defaultStrategy;
+        [ThreadStatic]
+        private static ICacheStrategy cacheStrategy;
 
         private VLCache()
         {
@@ -26,7 +27,7 @@ namespace Ixmefen.Cache
         }
 
         /// <summary>
-        /// 载入缓存策略, 之后添加的对象使用它的过期时间
+        /// 载入缓存策略, 本线程之后添加的对象使用它的过期时间
         /// </summary>
         public void LoadCacheStrategy(ICacheStrategy ics)
         {
@@ -42,11 +43,11 @@ namespace Ixmefen.Cache
         }
 
         /// <summary>
-        /// 添加对象到缓存, 过期时间取当前缓存策略
+        /// 添加对象到缓存, 过期时间取本线程当前的缓存策略 (未载入时取默认策略)
         /// </summary>
         public void AddObject(string objId, object o)
         {
-            HttpRuntime.Cache.Insert(KeyPath(objId), o, null, DateTime.Now.AddSeconds(cacheStrategy.TimeOut), System.Web.Caching.Cache.NoSlidingExpiration);
+            HttpRuntime.Cache.Insert(KeyPath(objId), o, null, DateTime.Now.AddSeconds((cacheStrategy ?? defaultStrategy).TimeOut), System.Web.Caching.Cache.NoSlidingExpiration);
         }
 
         /// <summary>

@@ -105,7 +105,7 @@ namespace Ixmefen.Common
                 }
                 else if (obj is string)
                 {
-                    s = "\"" + FilterSpecial(obj.ToString()) + "\"";
+                    s = StringFormat(obj.ToString(), typeof(string));
                 }
                 else if (obj is IEnumerable)
                 {
@@ -136,7 +136,7 @@ namespace Ixmefen.Common
             {
                 // current is typed object here, so this binds to ToJson(object) at compile time.
                 // Nested sequences are reached through the IEnumerable branch inside it.
-                text = text + (current is string ? "\"" + FilterSpecial((string) current) + "\"" : ToJson(current)) + ",";
+                text = text + (current is string ? StringFormat((string) current, typeof(string)) : ToJson(current)) + ",";
             }
 
             // An empty sequence gives [].
@@ -154,7 +154,7 @@ namespace Ixmefen.Common
             var text = "[";
             foreach (var current in array)
             {
-                text = text + "\"" + FilterSpecial(current.ToString()) + "\"" + ",";
+                text = text + StringFormat(current.ToString(), typeof(string)) + ",";
             }
 
             if (text.EndsWith(","))

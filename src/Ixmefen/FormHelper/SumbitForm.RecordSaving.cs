@@ -246,8 +246,6 @@ namespace Ixmefen.FormHelper
                 formHead.DeleteTrigger = tdTriggerSQL;
             }
 
-            string sInsertSQL = null;
-            string sUpdateSQL = null;
             string sDeleteSQL = null;
 
             if (Utils.StrIsNullOrEmpty(optSQL) == false)
@@ -329,18 +327,15 @@ namespace Ixmefen.FormHelper
 
                 if (optMethod == 3)
                 {
-                    sDeleteSQL = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(formHead.DeleteTrigger, lastMsgId, formHead.KeyField, tmpKeyValue, parentKeyValue);
-                    sqlByTrigger = sDeleteSQL;
+                    sqlByTrigger = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(formHead.DeleteTrigger, lastMsgId, formHead.KeyField, tmpKeyValue, parentKeyValue);
                 }
                 else if (optMethod == 2)
                 {
-                    sUpdateSQL = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(formHead.UpdateTrigger, lastMsgId, formHead.KeyField, tmpKeyValue, parentKeyValue);
-                    sqlByTrigger = sUpdateSQL;
+                    sqlByTrigger = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(formHead.UpdateTrigger, lastMsgId, formHead.KeyField, tmpKeyValue, parentKeyValue);
                 }
                 else
                 {
-                    sInsertSQL = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(formHead.InsertTrigger, lastMsgId, formHead.KeyField, tmpKeyValue, parentKeyValue);
-                    sqlByTrigger = sInsertSQL;
+                    sqlByTrigger = Ixmefen.BLL.GalroliaHelper.SQLReplaceAll(formHead.InsertTrigger, lastMsgId, formHead.KeyField, tmpKeyValue, parentKeyValue);
                     textValue = null;
                     tmpKeyValue = null;
                 }
