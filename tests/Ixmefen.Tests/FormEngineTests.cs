@@ -60,5 +60,27 @@ namespace Ixmefen.Tests
             Assert.Equal("9002", productIds("2", ""));
             Assert.Equal("9001", productIds("1", ",\"SqlParamList\":[{\"FieldName\":\"ProductName\",\"Value\":\"鼠\",\"DataTypeId\":2,\"Length\":50}]"));
         }
+
+        [Fact]
+        public void A_default_option_row_is_a_value_text_pair_like_the_others()
+        {
+            var options = new System.Data.DataTable();
+            options.Columns.Add("Value"); options.Columns.Add("Text"); options.Columns.Add("Select");
+            options.Rows.Add("1", "红", "否"); options.Rows.Add("2", "蓝", "是");
+            Assert.Equal("1:红,2:蓝,", Ixmefen.FormHelper.AjaxFormBase<Ixmefen.Model.Ixmefen_AjaxFormField_Run, Ixmefen.Model.Ixmefen_AjaxForm_Run>.ConvertDataTable2String(options));
+        }
+
+        [Fact]
+        public void An_edit_form_reads_the_stored_value_and_an_add_form_does_not()
+        {
+            var data = new System.Data.DataSet();
+            data.Tables.Add("9000").Columns.Add("ProductName");
+            data.Tables[0].Rows.Add("台灯");
+            var form = new Ixmefen.FormHelper.FormBase<Ixmefen.Model.Ixmefen_AjaxFormField_Run, Ixmefen.Model.Ixmefen_AjaxForm_Run>
+                { EntityObj = new Ixmefen.Model.Ixmefen_Entity_Run { EntId = 9000 }, ds_FormData = data, OperateType = "edit" };
+            Assert.Equal("台灯", form.GetFieldValue("ProductName"));
+            form.OperateType = "add";
+            Assert.Equal("", form.GetFieldValue("ProductName"));
+        }
     }
 }

@@ -230,10 +230,9 @@ namespace Ixmefen.FormHelper
                         RowValue = dataRows[j][strValueName].ToString().Trim();
                         RowText = dataRows[j][strTextName].ToString().Trim();
                         // Only the exact text "是" in the third column marks a default row here.
-                        // Such rows are written in a different form from the plain "value:text,"
-                        // pairs.
+                        // Such rows are written as the same "value:text," pair as the others.
                         if (hasRequiredColumn && dataRows[j][2].ToString().Trim() == "是")//如果选择数据被设置为默认，添加默认选项
-                            str.Append(RowValue + "," + RowText + "\",");
+                            str.Append(RowValue + ":" + RowText + ",");
                         else
                             str.Append(RowValue + ":" + RowText + ",");
                     }

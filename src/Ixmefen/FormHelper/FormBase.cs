@@ -54,10 +54,10 @@ namespace Ixmefen.FormHelper
             {
                 this.ds_FormData = GetFormData(ref this.EntityObj, this.UserName, this.MKeyFieldValue, this.KeyField, this.KeyFieldValue, false);
             }
-            bool IsEdit = true;
+            bool IsEdit = false;
             if (this.OperateType.IndexOf("edit") == 0)
             {
-                IsEdit = false;
+                IsEdit = true;
             }
             return GetFieldValue(ref this.EntityObj, ref this.ds_FormData, 0, FieldName, this.MKeyFieldValue, this.KeyField, this.KeyFieldValue, IsEdit);
         }

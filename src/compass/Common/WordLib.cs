@@ -163,6 +163,7 @@ namespace compass.Common
             {
                 if (m_WordApp != null)
                 {
+                    ((Microsoft.Office.Interop.Word._Application)m_WordApp).Quit(ref missing, ref missing, ref missing);
                     m_WordApp = null;
                 }
 			}
