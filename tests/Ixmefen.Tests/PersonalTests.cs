@@ -373,6 +373,15 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
+        public void Received_letter_takes_tag_3()
+        {
+            int lId = SendLetter("tag me");
+            Web web = Web.LoggedIn("user2", "user2");
+            Assert.Equal("{\"d\":true}", web.Post("/Services/WLetter.asmx/SetTagId", "{\"lId\":" + lId + ",\"tagId\":3}"));
+            Assert.Contains("\"TagId\":3", web.Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}"));
+        }
+
+        [Fact]
         public void Letters_are_deleted_from_the_inbox_and_the_sent_box()
         {
             int lId = SendLetter("delete me");

@@ -652,6 +652,7 @@ namespace Ixmefen.DAL
         {
 
             StringBuilder strSql = new StringBuilder();
+            strFields = GalroliaHelper.RemoveUnSafeOfSql(strFields);
             strSql.Append("select " + strFields);
             strSql.Append(" FROM [Ixmefen_AjaxForm_Run] ");
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);

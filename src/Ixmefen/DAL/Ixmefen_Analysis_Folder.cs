@@ -466,6 +466,7 @@ namespace Ixmefen.DAL
         public static DataSet GetList(string strFields, string strWhere, string strOrderBy, string myConnectionString)
         {
 	        StringBuilder strSql=new StringBuilder();
+		    strFields = GalroliaHelper.RemoveUnSafeOfSql(strFields);
 		    strSql.Append("select " + strFields);
             strSql.Append(" FROM [Ixmefen_Analysis_Folder] ");
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);   //防Инъекция

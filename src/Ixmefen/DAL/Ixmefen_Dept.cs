@@ -687,6 +687,7 @@ namespace Ixmefen.DAL
         public static DataSet GetList(string strFields, string strWhere, string strOrderBy, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
+            strFields = Ixmefen.Common.GalroliaHelper.RemoveUnSafeOfSql(strFields);
             strSql.Append("select " + strFields);
             strSql.Append(" FROM [Ixmefen_Dept] ");
             strWhere = Ixmefen.Common.GalroliaHelper.RemoveUnSafeOfSql(strWhere);

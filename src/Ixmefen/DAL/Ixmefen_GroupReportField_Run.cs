@@ -600,6 +600,7 @@ namespace Ixmefen.DAL
         public static DataSet GetList(string strFields, string strWhere, string strOrderBy, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
+            strFields = Ixmefen.Common.GalroliaHelper.RemoveUnSafeOfSql(strFields);
             strSql.Append("select " + strFields);
             strSql.Append(" FROM [Ixmefen_GroupReportField_Run] ");
             //防SQL注入

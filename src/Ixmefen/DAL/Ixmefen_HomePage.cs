@@ -514,6 +514,7 @@ namespace Ixmefen.DAL
         public static DataSet GetList(string strFields, string strWhere, string strOrderBy, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
+            strFields = GalroliaHelper.RemoveUnSafeOfSql(strFields);
             strSql.Append("select " + strFields);
             strSql.Append(" FROM [Ixmefen_HomePage] ");
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);

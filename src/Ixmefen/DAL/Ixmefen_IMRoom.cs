@@ -597,6 +597,7 @@ parameters[0].Value = roomId;
         public static DataSet GetList(string strFields, string strWhere, string strOrderBy, string myConnectionString)
 		{
 			StringBuilder strSql=new StringBuilder();
+            strFields = GalroliaHelper.RemoveUnSafeOfSql(strFields);
             strSql.Append("select " + strFields);
 			strSql.Append(" FROM [Ixmefen_IMRoom] ");
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);

@@ -669,6 +669,7 @@ Insert into "+TableName+@" (
         public static DataSet GetList(string strFields, string strWhere, string strOrderBy, string myConnectionString)
 		{
 			StringBuilder strSql=new StringBuilder();
+			strFields = GalroliaHelper.RemoveUnSafeOfSql(strFields);
 			strSql.Append("select " + strFields);
 			strSql.Append(" FROM ["+TableName+"] ");
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);

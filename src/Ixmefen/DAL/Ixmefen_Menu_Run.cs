@@ -1249,6 +1249,7 @@ namespace Ixmefen.DAL
             string strOrderBy, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
+            strFields = GalroliaHelper.RemoveUnSafeOfSql(strFields);
             strSql.Append("select " + strFields);
             strSql.Append(" FROM [Ixmefen_Menu_Run] ");
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);

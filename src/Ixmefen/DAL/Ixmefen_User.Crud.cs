@@ -767,6 +767,7 @@ if (model.PWD==null) return -1;
 		public static DataSet GetList(string strFields,string strWhere,string strOrderBy, string myConnectionString)
 		{
 			StringBuilder strSql=new StringBuilder();
+			strFields = Common.GalroliaHelper.RemoveUnSafeOfSql(strFields);
 			strSql.Append("select " + strFields);
 			strSql.Append(" FROM [Ixmefen_User] ");
 		    strWhere = Common.GalroliaHelper.RemoveUnSafeOfSql(strWhere);

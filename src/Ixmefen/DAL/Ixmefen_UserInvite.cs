@@ -811,6 +811,7 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
          public static DataSet GetList(string strFields, string strWhere,string strOrderBy, string myConnectionString)
          {
              StringBuilder strSql = new StringBuilder();
+             strFields = GalroliaHelper.RemoveUnSafeOfSql(strFields);
              strSql.Append("select " + strFields);
              strSql.Append(" FROM [Ixmefen_UserInvite] ");
              //防sql注入！

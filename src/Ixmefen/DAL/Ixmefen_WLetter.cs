@@ -1288,7 +1288,7 @@ namespace Ixmefen.DAL
             DataTable dt = Caches.GetCache("/" + TableName);
             if (dt == null)
             {
-                DataSet ds = DbHelperSQL.Query("SELECT  [LId],[MsgContent],[SenderId],[SenderName],[SentDate],[SenderDelete],[ReceiverUserIds],[ReceiverUserNames],[IsTop],[ColorId],[FileJson],[TagId],[AccountId]   FROM [Ixmefen_WLetter] ");
+                DataSet ds = DbHelperSQL.Query("SELECT  [LId],[MsgContent],[SenderId],[SenderName],[SentDate],[SenderDelete],[ReceiverUserIds],[ReceiverUserNames],[IsTop],[ColorId],[FileJson],[TagId],[AccountId],[EntId]   FROM [Ixmefen_WLetter] ");
                 Caches.AddIntoCache("/" + TableName, ds.Tables[0], 43200);
                 dt = ds.Tables[0];
             }
@@ -1304,7 +1304,7 @@ namespace Ixmefen.DAL
             DataTable dt = Caches.GetCache("/" + TableName);
             if (dt == null)
             {
-                DataSet ds = DbHelperSQL.Query("SELECT  [LId],[MsgContent],[SenderId],[SenderName],[SentDate],[SenderDelete],[ReceiverUserIds],[ReceiverUserNames],[IsTop],[ColorId],[FileJson],[TagId],[AccountId]   FROM [Ixmefen_WLetter] ");
+                DataSet ds = DbHelperSQL.Query("SELECT  [LId],[MsgContent],[SenderId],[SenderName],[SentDate],[SenderDelete],[ReceiverUserIds],[ReceiverUserNames],[IsTop],[ColorId],[FileJson],[TagId],[AccountId],[EntId]   FROM [Ixmefen_WLetter] ");
                 Caches.AddIntoCache("/" + TableName, ds.Tables[0], 43200);
                 dt = ds.Tables[0];
             }
@@ -1327,7 +1327,7 @@ namespace Ixmefen.DAL
 			DataTable dt = Caches.GetCache("/" + TableName);
 			if (dt == null)
 			{
-				DataSet ds = DbHelperSQL.Query("SELECT  [LId],[MsgContent],[SenderId],[SenderName],[SentDate],[SenderDelete],[ReceiverUserIds],[ReceiverUserNames],[IsTop],[ColorId],[FileJson],[TagId],[AccountId]   FROM [Ixmefen_WLetter] ");
+				DataSet ds = DbHelperSQL.Query("SELECT  [LId],[MsgContent],[SenderId],[SenderName],[SentDate],[SenderDelete],[ReceiverUserIds],[ReceiverUserNames],[IsTop],[ColorId],[FileJson],[TagId],[AccountId],[EntId]   FROM [Ixmefen_WLetter] ");
 				Caches.AddIntoCache("/" + TableName, ds.Tables[0], 43200);
 				dt = ds.Tables[0];
 			}

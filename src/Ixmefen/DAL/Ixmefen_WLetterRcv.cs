@@ -164,8 +164,8 @@ namespace Ixmefen.DAL
         {
             if (userId < 1) return false;
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("UPDATE [" + (tagId == 3 ? "Ixmefen_WLetter" : TableName) + "] ");
-            strSql.Append(" SET [TagId] = " + tagId + " where [" + (tagId == 3 ? "SenderId" : "ReceiverId") + "]=@userId and  [LId]=@lId  ");
+            strSql.Append("UPDATE [" + TableName + "] ");
+            strSql.Append(" SET [TagId] = " + tagId + " where [ReceiverId]=@userId and  [LId]=@lId  ");
 
             SqlParameter[] parameters = {
                         new SqlParameter("@userId", SqlDbType.Int),
@@ -1670,7 +1670,7 @@ namespace Ixmefen.DAL
             DataTable DT = Cache.Caches.GetCache("/Ixmefen_WLetterRcv");
             if (DT == null)
             {
-                DataSet ds = DbHelperSQL.Query(@"SELECT  [RcvId],[LId],[MsgContent],[ReceiverId],[ReceiverName],[ReadTime],[IsPublic],[IsTop],[IsRead],[SenderId],[SenderName],[SentDate],[ColorId],[FileJson],[TagId],[AccountId]   FROM [Ixmefen_WLetterRcv] ");
+                DataSet ds = DbHelperSQL.Query(@"SELECT  [RcvId],[LId],[MsgContent],[ReceiverId],[ReceiverName],[ReadTime],[IsPublic],[IsTop],[IsRead],[SenderId],[SenderName],[SentDate],[ColorId],[FileJson],[TagId],[AccountId],[EntId]   FROM [Ixmefen_WLetterRcv] ");
                 Cache.Caches.AddIntoCache("/Ixmefen_WLetterRcv", ds.Tables[0], 60 * 24 * 30);
                 DT = ds.Tables[0];
             }
@@ -1685,7 +1685,7 @@ namespace Ixmefen.DAL
             DataTable dT = Cache.Caches.GetCache("/Ixmefen_WLetterRcv");
             if (dT == null)
             {
-                DataSet ds = DbHelperSQL.Query(@"SELECT  [RcvId],[LId],[MsgContent],[ReceiverId],[ReceiverName],[ReadTime],[IsPublic],[IsTop],[IsRead],[SenderId],[SenderName],[SentDate],[ColorId],[FileJson],[TagId],[AccountId]   FROM [Ixmefen_WLetterRcv] ");
+                DataSet ds = DbHelperSQL.Query(@"SELECT  [RcvId],[LId],[MsgContent],[ReceiverId],[ReceiverName],[ReadTime],[IsPublic],[IsTop],[IsRead],[SenderId],[SenderName],[SentDate],[ColorId],[FileJson],[TagId],[AccountId],[EntId]   FROM [Ixmefen_WLetterRcv] ");
                 Cache.Caches.AddIntoCache("/Ixmefen_WLetterRcv", ds.Tables[0], 60 * 24 * 30);
                 dT = ds.Tables[0];
             }
@@ -1703,7 +1703,7 @@ namespace Ixmefen.DAL
             DataTable dT = Cache.Caches.GetCache("/Ixmefen_WLetterRcv");
             if (dT == null)
             {
-                DataSet ds = DbHelperSQL.Query(@"SELECT  [RcvId],[LId],[MsgContent],[ReceiverId],[ReceiverName],[ReadTime],[IsPublic],[IsTop],[IsRead],[SenderId],[SenderName],[SentDate],[ColorId],[FileJson],[TagId],[AccountId]   FROM [Ixmefen_WLetterRcv] ");
+                DataSet ds = DbHelperSQL.Query(@"SELECT  [RcvId],[LId],[MsgContent],[ReceiverId],[ReceiverName],[ReadTime],[IsPublic],[IsTop],[IsRead],[SenderId],[SenderName],[SentDate],[ColorId],[FileJson],[TagId],[AccountId],[EntId]   FROM [Ixmefen_WLetterRcv] ");
                 Cache.Caches.AddIntoCache("/Ixmefen_WLetterRcv", ds.Tables[0], 60 * 24 * 30);
                 dT = ds.Tables[0];
             }

@@ -2173,7 +2173,7 @@ namespace Ixmefen.DAL
 			object objModel = Ixmefen.Cache.Caches.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				DataSet ds = DbHelperSQL.Query(@"SELECT  [ReplyId],[SnederId],[LId],[ReplyContent],[ReplyTime],[ReadTime],[UserId],[UserName],[ParentId]   FROM [Ixmefen_WLetterReply] ");
+				DataSet ds = DbHelperSQL.Query(@"SELECT  [ReplyId],[SnederId],[LId],[ReplyContent],[ReplyTime],[ReadTime],[UserId],[UserName],[ParentId],[EntId]   FROM [Ixmefen_WLetterReply] ");
 				Ixmefen.Cache.Caches.AddIntoCache(CacheKey, ds.Tables[0], 43200);
 				objModel=ds.Tables[0];
 			}
@@ -2195,7 +2195,7 @@ namespace Ixmefen.DAL
 			object objModel = Ixmefen.Cache.Caches.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				DataSet ds = DbHelperSQL.Query(@"SELECT  [ReplyId],[SnederId],[LId],[ReplyContent],[ReplyTime],[ReadTime],[UserId],[UserName],[ParentId]   FROM [Ixmefen_WLetterReply] ");
+				DataSet ds = DbHelperSQL.Query(@"SELECT  [ReplyId],[SnederId],[LId],[ReplyContent],[ReplyTime],[ReadTime],[UserId],[UserName],[ParentId],[EntId]   FROM [Ixmefen_WLetterReply] ");
 				Ixmefen.Cache.Caches.AddIntoCache(CacheKey, ds.Tables[0], 43200);
 				objModel=ds.Tables[0];
 			}
@@ -2220,7 +2220,7 @@ namespace Ixmefen.DAL
 			object objModel = Ixmefen.Cache.Caches.GetCache(CacheKey);
 			if (objModel == null)
 			{
-				DataSet ds = DbHelperSQL.Query(@"SELECT  [ReplyId],[SnederId],[LId],[ReplyContent],[ReplyTime],[ReadTime],[UserId],[UserName],[ParentId]   FROM [Ixmefen_WLetterReply] ");
+				DataSet ds = DbHelperSQL.Query(@"SELECT  [ReplyId],[SnederId],[LId],[ReplyContent],[ReplyTime],[ReadTime],[UserId],[UserName],[ParentId],[EntId]   FROM [Ixmefen_WLetterReply] ");
 				Ixmefen.Cache.Caches.AddIntoCache(CacheKey, ds.Tables[0], 43200);
 				objModel=ds.Tables[0];
 			}

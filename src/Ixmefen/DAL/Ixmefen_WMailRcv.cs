@@ -258,8 +258,8 @@ namespace Ixmefen.DAL
                 return false;
 
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("UPDATE [" + (tagId == 3 ? "Ixmefen_WMail" : TableName) + "] ");
-            strSql.Append(" SET [TagId] = " + tagId + " where [" + (tagId == 3 ? "SenderId" : "ReceiverId") + "]=@userId and  [MId]=@mId  ");
+            strSql.Append("UPDATE [" + TableName + "] ");
+            strSql.Append(" SET [TagId] = " + tagId + " where [ReceiverId]=@userId and  [MId]=@mId  ");
             SqlParameter[] myParms ={
 									   new SqlParameter("@userId",SqlDbType.Int),
 									   new SqlParameter("@mId",SqlDbType.Int)							   
@@ -713,6 +713,7 @@ namespace Ixmefen.DAL
         public static DataSet GetList(string strFields,string strWhere, string strOrderBy,string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
+            strFields = Ixmefen.Common.GalroliaHelper.RemoveUnSafeOfSql(strFields);
             strSql.Append("select " + strFields);
             strSql.Append(" FROM [Ixmefen_WMailRcv] ");
             strWhere = Ixmefen.Common.GalroliaHelper.RemoveUnSafeOfSql(strWhere);

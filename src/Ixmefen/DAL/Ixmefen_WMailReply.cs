@@ -579,6 +579,7 @@ namespace Ixmefen.DAL
         public static DataSet GetList(string strFields, string strWhere, string strOrderBy, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
+            strFields = GalroliaHelper.RemoveUnSafeOfSql(strFields);
             strSql.Append("select " + strFields);
             strSql.Append(" FROM [Ixmefen_WMailReply] ");
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);
@@ -1760,7 +1761,7 @@ namespace Ixmefen.DAL
         DataTable dt = Caches.GetCache("/Ixmefen_WMailReply");
 		if (dt == null)
 		{
-			DataSet ds = DbHelperSQL.Query("SELECT  [ReplyId],[SnederId],[MId],[ReplyContent],[ReplyTime],[ReadTime],[UserId],[UserName],[ParentId]   FROM [Ixmefen_WMailReply] ");
+			DataSet ds = DbHelperSQL.Query("SELECT  [ReplyId],[SnederId],[MId],[ReplyContent],[ReplyTime],[ReadTime],[UserId],[UserName],[ParentId],[EntId]   FROM [Ixmefen_WMailReply] ");
 			Caches.AddIntoCache("/Ixmefen_WMailReply", ds.Tables[0], 12 * 60 * 60);
 			dt = ds.Tables[0];
 		}
@@ -1776,7 +1777,7 @@ namespace Ixmefen.DAL
         DataTable dt = Caches.GetCache("/Ixmefen_WMailReply");
 		if (dt == null)
 		{
-			DataSet ds = DbHelperSQL.Query("SELECT  [ReplyId],[SnederId],[MId],[ReplyContent],[ReplyTime],[ReadTime],[UserId],[UserName],[ParentId]   FROM [Ixmefen_WMailReply] ");
+			DataSet ds = DbHelperSQL.Query("SELECT  [ReplyId],[SnederId],[MId],[ReplyContent],[ReplyTime],[ReadTime],[UserId],[UserName],[ParentId],[EntId]   FROM [Ixmefen_WMailReply] ");
 			Caches.AddIntoCache("/Ixmefen_WMailReply", ds.Tables[0], 12 * 60 * 60);
 			dt = ds.Tables[0];
 		}
@@ -1797,7 +1798,7 @@ namespace Ixmefen.DAL
         DataTable dt = Caches.GetCache("/Ixmefen_WMailReply");
         if (dt == null)
         {
-            DataSet ds = DbHelperSQL.Query("SELECT  [ReplyId],[SnederId],[MId],[ReplyContent],[ReplyTime],[ReadTime],[UserId],[UserName],[ParentId]   FROM [Ixmefen_WMailReply] ");
+            DataSet ds = DbHelperSQL.Query("SELECT  [ReplyId],[SnederId],[MId],[ReplyContent],[ReplyTime],[ReadTime],[UserId],[UserName],[ParentId],[EntId]   FROM [Ixmefen_WMailReply] ");
             Caches.AddIntoCache("/Ixmefen_WMailReply", ds.Tables[0], 12 * 60 * 60);
             dt = ds.Tables[0];
         }

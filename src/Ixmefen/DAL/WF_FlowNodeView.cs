@@ -517,6 +517,7 @@ namespace Ixmefen.DAL
         public static DataSet GetList(string strFields, string strWhere, string strOrderBy, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
+            strFields = GalroliaHelper.RemoveUnSafeOfSql(strFields);
             strSql.Append("select " + strFields);
             strSql.Append(" FROM [WF_FlowNodeView] ");
             strWhere = GalroliaHelper.RemoveUnSafeOfSql(strWhere);

@@ -468,6 +468,7 @@ Insert into WF_FlowRunCollect (
         public static DataSet GetList(string strFields, string strWhere, string strOrderBy, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
+            strFields = GalroliaHelper.RemoveUnSafeOfSql(strFields);
             strSql.Append("select " + strFields);
             strSql.Append(" FROM [WF_FlowRunCollect] ");
             //可以自定义检测是否包含有SQL危险字符的字段
