@@ -36,6 +36,16 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
+        public void Saving_a_record_with_an_empty_small_integer_field_stores_null()
+        {
+            Web web = Web.LoggedIn();
+            string save = Save("台灯").Replace("\"Fields\":{", "\"Fields\":{\"Price\":{\"datatypeId\":\"19\",\"ctrlTypeId\":\"1\",\"isDbField\":\"true\",\"fieldMaxLength\":\"0\"},");
+            Assert.Contains("\"IsOK\":true", web.Post("/Services/Form_Run.asmx/SumbitFormData", save));
+            string nulls = Ixmefen.Common.DESEncrypt.Encrypt("select count(*) from Sample_Product where ProductName like '台灯%' and Price is null");
+            Assert.Equal("2*vla*", web.Get("/MainProgram_Ajax_ExecuteSQL.aspx?getdatastr=" + nulls));
+        }
+
+        [Fact]
         public void Accepting_a_publish_checks_the_sign_dispatches_by_module_type_and_refuses_a_system_key()
         {
             InApp app = InApp.Start();

@@ -214,7 +214,8 @@ namespace Ixmefen.FormHelper
                     }
                     break;
                 case 19:
-                    ParseInt2(TrimString(paramValue));
+                    if (IsStringNotEqual(TrimString(paramValue), ""))
+                        ParseInt2(TrimString(paramValue));
                     isEmpty = !IsStringNotEqual(TrimString(paramValue), "");
                     if (isEmpty)
                     {

@@ -161,7 +161,8 @@ namespace Ixmefen.FormHelper
                     break;
                 case 19:
                     command.Parameters.Add(new SqlParameter(Resources2.StringTable.lMtlC009t(17366) + nameSuffix, SqlDbType.SmallInt));
-                    ParseInt2(value.Trim());
+                    if (value.Trim() != "")
+                        ParseInt2(value.Trim());
                     if (value.Trim() == "")
                         command.Parameters[Resources2.StringTable.lMtlC009t(17378) + nameSuffix].Value = DBNull.Value;
                     else
