@@ -4266,6 +4266,15 @@ BEGIN
 END
 GO
 
+-- A step set over (DAL.WF_FlowRun.set_StepOver, VALRORIA_WorkFlow.set_StepOver) takes the flag 3 that the form engine gives a dealt step.
+CREATE PROCEDURE [IxmefenRun_WF_RunPrcs_SetStepOver]
+    @PrcsId int
+AS
+BEGIN
+    UPDATE [WF_FlowRunPrcs] SET [PrcsFlag] = 3 WHERE [PrcsId] = @PrcsId
+END
+GO
+
 CREATE PROCEDURE [IxmefenRun_WF_RunPrcs_Depute]
     @FlowId int,
     @RunId int,
@@ -4320,6 +4329,21 @@ BEGIN
     WHERE [EntId] = @OldEntId
     UPDATE [Ixmefen_Entity_Run] SET [ParentId] = @EntId WHERE [ParentId] = @OldEntId
     UPDATE [Ixmefen_MenuAppArea] SET [EntId] = @EntId WHERE [EntId] = @OldEntId
+END
+GO
+
+-- The check before a save (DAL.Ixmefen_Entity_Run.IsExits): answers (RETURN) how many running apps hold the id EntId.
+CREATE PROCEDURE [IxmefenRun_Entity_IsExits]
+    @SystemId int,
+    @EntId int,
+    @OldEntId int,
+    @UserId int,
+    @UserName varchar(100)
+AS
+BEGIN
+    DECLARE @Count int
+    SELECT @Count = COUNT(1) FROM [Ixmefen_Entity_Run] WHERE [EntId] = @EntId
+    RETURN @Count
 END
 GO
 

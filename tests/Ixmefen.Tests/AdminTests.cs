@@ -89,6 +89,23 @@ namespace Ixmefen.Tests
 
 
         [Fact]
+        public void Entity_check_before_a_save_looks_the_id_up_and_changes_nothing()
+        {
+            InApp app = InApp.Start();
+            Assert.Equal(true, app.AsAdmin(() => Ixmefen.DAL.Ixmefen_Entity_Run.IsExits(1, 9000, 9398)));
+            Assert.Equal(false, app.AsAdmin(() => Ixmefen.DAL.Ixmefen_Entity_Run.IsExits(1, 9398, 9000)));
+            Assert.Equal(true, app.AsAdmin(() => Ixmefen.DAL.Ixmefen_Entity_Run.IsExits(1, 9000, 9398)));
+        }
+
+        [Fact]
+        public void Menu_visits_are_for_the_system_manager_or_a_role_with_the_list_right()
+        {
+            InApp app = InApp.Start();
+            Assert.Equal(true, app.AsAdmin(() => Ixmefen.DAL.Ixmefen_MenuPrivilege.CanVisitMenu("admin", 9000)));
+            Assert.Equal(false, app.AsAdmin(() => Ixmefen.DAL.Ixmefen_MenuPrivilege.CanVisitMenu("user1", 9000)));
+        }
+
+        [Fact]
         public void Administration_pages_are_for_the_system_manager_only()
         {
             // Each page with what the administrator sees: its list, or the form licence check where the page is a form.

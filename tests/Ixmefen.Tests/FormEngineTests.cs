@@ -59,6 +59,19 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
+        public void A_step_set_over_is_marked_dealt()
+        {
+            Assert.Equal("3|3", InApp.Start().AsAdmin(() =>
+            {
+                const string Add = "insert into WF_FlowRunPrcs (RunId, PrcsFlag) values (9000, 2) select @@IDENTITY", Flag = "select PrcsFlag from WF_FlowRunPrcs where PrcsId=";
+                int prcsId = Ixmefen.DBUtility.DbHelperSQL.ExecuteScalar(Add), prcsId2 = Ixmefen.DBUtility.DbHelperSQL.ExecuteScalar(Add);
+                new Ixmefen.DAL.WF_FlowRun().set_StepOver(prcsId);
+                new Ixmefen.DAL.VALRORIA_WorkFlow().set_StepOver(prcsId2);
+                return Ixmefen.DBUtility.DbHelperSQL.ExecuteScalar1(Flag + prcsId) + "|" + Ixmefen.DBUtility.DbHelperSQL.ExecuteScalar1(Flag + prcsId2);
+            }));
+        }
+
+        [Fact]
         public void List_form_rows_come_a_page_at_a_time_and_for_the_search_value()
         {
             Web web = new Web();

@@ -61,6 +61,13 @@ namespace Ixmefen.Tests
             Ixmefen.BLL.Ixmefen_UserView.Login("admin", "admin", out msg, false, 1);
         }
 
+        /// <summary>Runs call (a lambda that captures nothing) on a new request with admin logged in; answers what it returns.</summary>
+        public object AsAdmin(Func<object> call)
+        {
+            AdminRequest("Default.aspx", "");
+            return call();
+        }
+
         /// <summary>FormPublish.AcceptAllPublish as the admin; answers what it returns.</summary>
         public string AcceptAllPublish(int moduleTypeId, string json)
         {

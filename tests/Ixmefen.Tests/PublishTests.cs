@@ -38,6 +38,17 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
+        public void A_range_ban_refuses_the_hosts_of_its_range_only()
+        {
+            // db/data.sql bans 10.9.9.*.
+            Assert.Equal("False|True", InApp.Start().AsAdmin(() =>
+            {
+                string errmsg = "";
+                return Ixmefen.DAL.Ixmefen_BannedIP.CheckIp("10.9.9.5", ref errmsg) + "|" + Ixmefen.DAL.Ixmefen_BannedIP.CheckIp("10.9.8.5", ref errmsg);
+            }));
+        }
+
+        [Fact]
         public void Copied_apps_take_the_ids_the_designer_gave_their_copies()
         {
             string copy = "{\"ixmefenObj\":{\"NewMenu\":[{\"s\":1,\"o\":9410,\"n\":9420}],\"NewEnt\":[{\"s\":1,\"o\":9411,\"n\":9421}]},\"IsCopy\":false}";

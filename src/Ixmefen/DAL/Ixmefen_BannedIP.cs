@@ -45,7 +45,7 @@ namespace Ixmefen.DAL
                     break;
                 }
 
-                if (banMod.Ip4.ToString() == "*")
+                if (banMod.Ip4 == 0)
                 {
                     if (TypeConverter.StrToInt(ip.Split('.')[0], -1) == banMod.Ip1 && TypeConverter.StrToInt(ip.Split('.')[1], -1) == banMod.Ip2 && TypeConverter.StrToInt(ip.Split('.')[2], -1) == banMod.Ip3)
                     {

@@ -154,7 +154,7 @@ namespace Ixmefen.DAL
 			
 
 			int result;
-			DbHelperSQL.RunProcedure("IxmefenRun_Entity_UpdateCopyedEntity",parameters,out result,ConnectString.GetConnectionString_ByWebConfig());
+			result = DbHelperSQL.RunProcedure("IxmefenRun_Entity_IsExits",parameters,out _,ConnectString.GetConnectionString_ByWebConfig());
 			if(result>0){
 				return true;
 			}

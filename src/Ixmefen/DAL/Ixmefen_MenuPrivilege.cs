@@ -34,7 +34,13 @@ namespace Ixmefen.DAL {
         /// <returns></returns>
         public static bool CanVisitMenu(string UserName, int MenuId)
         {
-            return true;
+            Ixmefen.Model.Ixmefen_User user = Ixmefen_User.GetModel_ByUserName(UserName);
+            if (user == null) return false;
+            if (user.SuperAdmin) return true;
+            foreach (Ixmefen.Model.Ixmefen_UserInRole r in Ixmefen_UserInRole.GetAllModel_ByUserId(user.UserId))
+                foreach (Ixmefen.Model.Ixmefen_MenuPrivilege p in GetAllModel_ByMenuId(MenuId))
+                    if (p.RoleId == r.RoleId && p.CanViewList) return true;
+            return false;
         }
 
         #endregion

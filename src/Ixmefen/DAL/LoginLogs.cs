@@ -20,10 +20,10 @@ namespace Ixmefen.DAL
         /// </summary>
         public static DataTable GetErrLoginRecordByIP(string ip)
         {
-            // Every method here builds this char(18) parameter the same way, so all procedures
-            // receive the same key. Shorter values are padded with spaces and longer ones are cut
-            // to 18 characters.
-            SqlParameter[] parm = { new SqlParameter("@ip", SqlDbType.Char, 18) };
+            // Every method here builds this char(45) parameter the same way, so all procedures
+            // receive the same key. Shorter values are padded with spaces; 45 characters hold the
+            // longest IPv6 address text, so no address is cut.
+            SqlParameter[] parm = { new SqlParameter("@ip", SqlDbType.Char, 45) };
             parm[0].Value = ip;
 
             DataSet ds = DbHelperSQL.RunProcedure("VL_FailedLogins_GetFailedMsgByIP", parm, "1", ConnectString.GetConnectionString_ByWebConfig());
@@ -38,7 +38,7 @@ namespace Ixmefen.DAL
         /// <param name="ip"></param>
         public static int ResetErrLoginCount(string ip)
         {
-            SqlParameter[] parm = { new SqlParameter("@ip", SqlDbType.Char, 18) };
+            SqlParameter[] parm = { new SqlParameter("@ip", SqlDbType.Char, 45) };
             parm[0].Value = ip;
 
             int count = 0;
@@ -55,7 +55,7 @@ namespace Ixmefen.DAL
         /// <returns></returns>
         public static int AddErrLoginRecord(string ip)
         {
-            SqlParameter[] parm = { new SqlParameter("@ip", SqlDbType.Char, 18) };
+            SqlParameter[] parm = { new SqlParameter("@ip", SqlDbType.Char, 45) };
             parm[0].Value = ip;
 
             int count = 0;
@@ -70,7 +70,7 @@ namespace Ixmefen.DAL
         /// <returns></returns>
         public static int DeleteErrLoginRecord(string ip)
         {
-            SqlParameter[] parm = { new SqlParameter("@ip", SqlDbType.Char, 18) };
+            SqlParameter[] parm = { new SqlParameter("@ip", SqlDbType.Char, 45) };
             parm[0].Value = ip;
 
             int count = 0;
@@ -85,7 +85,7 @@ namespace Ixmefen.DAL
         /// <returns></returns>
         public static int AddErrLoginCount(string ip)
         {
-            SqlParameter[] parm = { new SqlParameter("@ip", SqlDbType.Char, 18) };
+            SqlParameter[] parm = { new SqlParameter("@ip", SqlDbType.Char, 45) };
             parm[0].Value = ip;
 
             int count = 0;

@@ -2246,7 +2246,7 @@ DELETE FROM [" + DBTableName_log + @"] WHERE     流程编号 is null  ";
 					};
             parameters[0].Value = PrcsId;
 
-            int ret = SqlHelper.ExecuteNonQuery(MyConnectionStr, CommandType.StoredProcedure, "IxmefenRun_WF_RunPrcs_SetWorkDealing", parameters);
+            int ret = SqlHelper.ExecuteNonQuery(MyConnectionStr, CommandType.StoredProcedure, "IxmefenRun_WF_RunPrcs_SetStepOver", parameters);
             if (ret >= 0)
                 return true;
             return false;

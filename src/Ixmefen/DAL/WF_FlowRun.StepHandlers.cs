@@ -252,7 +252,7 @@ namespace Ixmefen.DAL
             SqlParameter[] parameters = { new SqlParameter("@PrcsId", SqlDbType.Int, 4) };
             parameters[0].Value = PrcsId;
             int result;
-            result = SqlHelper.ExecuteNonQuery(MyConnectionStr, CommandType.StoredProcedure, "IxmefenRun_WF_RunPrcs_SetWorkDealing", parameters);
+            result = SqlHelper.ExecuteNonQuery(MyConnectionStr, CommandType.StoredProcedure, "IxmefenRun_WF_RunPrcs_SetStepOver", parameters);
             if (result >= 0) return true;
             else return false;
         }
