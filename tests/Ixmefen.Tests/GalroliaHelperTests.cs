@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Ixmefen.Tests
 {
-    /// <summary>The SQL filters that the data layer puts table and column names and the values of a query through.</summary>
+    /// <summary>The SQL filters that the data layer puts table and column names and the values of a query through; the expression calculators.</summary>
     public class GalroliaHelperTests
     {
         [Fact]
@@ -19,6 +19,20 @@ namespace Ixmefen.Tests
         {
             Assert.Equal("Standard user2", GalroliaHelper.RemoveUnSafeOfSqlValue("Standard user2"));
             Assert.Equal("Standard user2", GalroliaHelper.RemoveUnSafeOfSqlValue2("Standard user2"));
+        }
+
+        [Fact]
+        public void RemoveUnSafeOfSelectSql_keeps_a_plain_select_and_drops_a_keyword_that_a_removal_joins()
+        {
+            Assert.Equal("select ProductName from Sample_Product where ProductId=1", GalroliaHelper.RemoveUnSafeOfSelectSql(" select ProductName from Sample_Product where ProductId=1 "));
+            Assert.Equal("", GalroliaHelper.RemoveUnSafeOfSelectSql("exexecec"));
+        }
+
+        [Fact]
+        public void Calculators_read_spaces_between_numbers_and_operators()
+        {
+            Assert.Equal(14, new Calculator_Ixmefen("2 + 3 * 4").Run());
+            Assert.Equal(14, new Calculator(" 2 + 3 * 4 ").Run());
         }
     }
 }

@@ -87,18 +87,23 @@ namespace Ixmefen.Tests
             Assert.True(tree >= 0 && page.IndexOf("moduletypeId=\"11\"") > tree, page);
         }
 
-        /// <summary>The editor stores a document body and gets the same bytes back, through both services (neither asks for a login).</summary>
+        /// <summary>The editor stores a document body and gets the same bytes back, through both services (upfile asks for no login,
+        /// RemoteEditFuJian for one: a caller who has not logged in neither stores nor reads).</summary>
         [Fact]
         public void Document_services_store_a_document_and_give_it_back()
         {
-            Web web = new Web();
+            Web web = new Web(), user = Web.LoggedIn();
             web.Post("/Services/upfile.asmx/up", "{\"dtData\":[72,105,0,255],\"filename\":\"a.doc\",\"flid\":\"DOC-9200\",\"user\":\"admin\"}");
             Assert.Equal("{\"d\":[72,105,0,255]}", web.Post("/Services/upfile.asmx/down", "{\"filename\":\"a.doc\",\"flid\":\"DOC-9200\",\"user\":\"admin\"}"));
 
-            web.Post("/Services/RemoteEditFuJian.asmx/UploadAttachment", "{\"dtData\":[1,2,250],\"type\":\"正文\",\"keyid\":\"9201\",\"filename\":\"b.doc\","
-                + "\"DBTableName\":\"wordDocument\",\"keyfield\":\"Id\",\"upfieldname\":\"正文\",\"ContentType\":\"application/msword\"}");
-            Assert.Equal("{\"d\":[1,2,250]}", web.Post("/Services/RemoteEditFuJian.asmx/DownloadContent",
-                "{\"type\":\"正文\",\"keyid\":\"9201\",\"user\":\"admin\",\"DBTableName\":\"wordDocument\",\"keyfield\":\"Id\",\"upfieldname\":\"正文\"}"));
+            string upload = "{\"dtData\":[1,2,250],\"type\":\"正文\",\"keyid\":\"9201\",\"filename\":\"b.doc\","
+                + "\"DBTableName\":\"wordDocument\",\"keyfield\":\"Id\",\"upfieldname\":\"正文\",\"ContentType\":\"application/msword\"}";
+            string download = "{\"type\":\"正文\",\"keyid\":\"9201\",\"user\":\"admin\",\"DBTableName\":\"wordDocument\",\"keyfield\":\"Id\",\"upfieldname\":\"正文\"}";
+            user.Post("/Services/RemoteEditFuJian.asmx/UploadAttachment", upload);
+            Assert.Equal("{\"d\":[1,2,250]}", user.Post("/Services/RemoteEditFuJian.asmx/DownloadContent", download));
+            web.Post("/Services/RemoteEditFuJian.asmx/UploadAttachment", upload.Replace("[1,2,250]", "[3]"));
+            Assert.Equal("{\"d\":null}", web.Post("/Services/RemoteEditFuJian.asmx/DownloadContent", download));
+            Assert.Equal("{\"d\":[1,2,250]}", user.Post("/Services/RemoteEditFuJian.asmx/DownloadContent", download));
         }
     }
 }

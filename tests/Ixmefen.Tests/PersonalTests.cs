@@ -148,6 +148,22 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
+        public void Uploaded_files_are_deleted_through_Comman_and_no_file_outside_the_upload_folder()
+        {
+            Web web = Web.LoggedIn();
+            string answer = web.Post("/Services/Document.asmx/AddDocuments", "{\"parentId\":0,\"fileList\":" + Upload(web, "mydisk", "c.txt") + "}");
+            string path = Regex.Match(answer, "\"FilePath\":\"([^\"]+)").Groups[1].Value, other = "/c" + Guid.NewGuid().ToString("N") + ".txt";
+            File.WriteAllText(WebDir + other, "abc");
+            string refused = web.Post("/Services/Comman.asmx/DeleteFile", "{\"EntId\":9000,\"fileNames\":[\"" + other + "\"]}");
+            bool kept = File.Exists(WebDir + other);
+            File.Delete(WebDir + other);
+            Assert.Contains("\"IsOK\":false", refused);
+            Assert.True(kept);
+            Assert.Contains("\"IsOK\":true,\"NewId\":1", web.Post("/Services/Comman.asmx/DeleteFile", "{\"EntId\":9000,\"fileNames\":[\"" + path + "\"]}"));
+            Assert.False(File.Exists(WebDir + path.Replace("//", "/")));
+        }
+
+        [Fact]
         public void Documents_keep_to_their_owner_need_a_name_and_a_folder_goes_only_when_empty()
         {
             Web owner = Web.LoggedIn("user2", "user2"), other = Web.LoggedIn();

@@ -215,6 +215,9 @@ namespace Ixmefen.Common
                     operand = "";
                 }
                 inOperand = false;
+                // Spaces only part operands and operators; they have no priority and go nowhere.
+                if (Char.IsWhiteSpace(infix[i]))
+                    continue;
                 if (infix[i] == ')')
                 {
                     c = Convert.ToChar(s.Pop());

@@ -167,6 +167,9 @@ namespace Ixmefen.Common
                     strPreviousCharacters = "";
                 }
                 previousCharacterIsDigit = false;
+                // Spaces only part numbers and operators; they have no priority and go nowhere.
+                if (Char.IsWhiteSpace(ch))
+                    continue;
 
                 if (ch == ')')
                 {

@@ -31,42 +31,50 @@ namespace Ixmefen.Common
 			if(strSql == null) return "";
 			strSql = strSql.Trim();
 			
-			// 去掉查询串中的(%27)'、(--)、服务器关键字
-			// eg. ?id=" and use master exec.... 
-			// eg. ?id=" and (select count(name) from sysobjects)>0 and "="
-			strSql  = Regex.Replace(strSql,"%27",  "",RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql,"\\-\\-",  "",RegexOptions.IgnoreCase); 
+			string previous;
+			// 反复过滤，直到内容不再变化，避免过滤后重新拼出关键字
+			do
+			{
+				previous = strSql;
+
+				// 去掉查询串中的(%27)'、(--)、服务器关键字
+				// eg. ?id=" and use master exec.... 
+				// eg. ?id=" and (select count(name) from sysobjects)>0 and "="
+				strSql  = Regex.Replace(strSql,"%27",  "",RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql,"\\-\\-",  "",RegexOptions.IgnoreCase); 
 			
-			// 去掉('/"),(;),({0})
-			// eg.sqlPassortNo = "22";delete from sysobjects where name like '%
-			strSql  = Regex.Replace(strSql,"\\\"",  "",RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql,";",  "",RegexOptions.IgnoreCase);
-            strSql  = Regex.Replace(strSql,"\\{0\\}",  "",RegexOptions.IgnoreCase);
+				// 去掉('/"),(;),({0})
+				// eg.sqlPassortNo = "22";delete from sysobjects where name like '%
+				strSql  = Regex.Replace(strSql,"\\\"",  "",RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql,";",  "",RegexOptions.IgnoreCase);
+                strSql  = Regex.Replace(strSql,"\\{0\\}",  "",RegexOptions.IgnoreCase);
             
 
-			// 过滤掉如下关键字
-			strSql  = Regex.Replace(strSql,"\\band\\b",  "",RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql,"exec",  "",RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql,"execute",  "",RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql,"insert",  "",RegexOptions.IgnoreCase); 
-            strSql = Regex.Replace(strSql, "'use'", "", RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql," use ",   "",RegexOptions.IgnoreCase); 
-            strSql = Regex.Replace(strSql, "'delete'", "", RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql," delete ",   "",RegexOptions.IgnoreCase); 
-            strSql = Regex.Replace(strSql, "'update'", "", RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql," update ",   "",RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql,"master..",   "",RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql,"sp_addextendedproc",   "",RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql,"xp_cmdshell",   "",RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql,"sysobjects",   "",RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql,"sp_makewebtask",   "",RegexOptions.IgnoreCase); 
+				// 过滤掉如下关键字
+				strSql  = Regex.Replace(strSql,"\\band\\b",  "",RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql,"exec",  "",RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql,"execute",  "",RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql,"insert",  "",RegexOptions.IgnoreCase); 
+                strSql = Regex.Replace(strSql, "'use'", "", RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql," use ",   "",RegexOptions.IgnoreCase); 
+                strSql = Regex.Replace(strSql, "'delete'", "", RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql," delete ",   "",RegexOptions.IgnoreCase); 
+                strSql = Regex.Replace(strSql, "'update'", "", RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql," update ",   "",RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql,"master..",   "",RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql,"sp_addextendedproc",   "",RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql,"xp_cmdshell",   "",RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql,"sysobjects",   "",RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql,"sp_makewebtask",   "",RegexOptions.IgnoreCase); 
 			
-			// 去掉分组聚合操作关键字
-			strSql  = Regex.Replace(strSql,"group(\\s*)([^>^ ]*)(\\s*)by",  "",RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql,"having",  "",RegexOptions.IgnoreCase); 
-			strSql  = Regex.Replace(strSql,"rollup",  "",RegexOptions.IgnoreCase);
-            // 去掉排序关键字
-            strSql = Regex.Replace(strSql, "order(\\s*)([^>^ ]*)(\\s*)by", "", RegexOptions.IgnoreCase);
+				// 去掉分组聚合操作关键字
+				strSql  = Regex.Replace(strSql,"group(\\s*)([^>^ ]*)(\\s*)by",  "",RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql,"having",  "",RegexOptions.IgnoreCase); 
+				strSql  = Regex.Replace(strSql,"rollup",  "",RegexOptions.IgnoreCase);
+                // 去掉排序关键字
+                strSql = Regex.Replace(strSql, "order(\\s*)([^>^ ]*)(\\s*)by", "", RegexOptions.IgnoreCase);
+			}
+			while (strSql != previous);
 
 			return strSql;
 		}

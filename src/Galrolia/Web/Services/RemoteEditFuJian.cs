@@ -63,9 +63,11 @@ namespace Galrolia.Web.Services
 		/// <summary>
 		/// 上传附件
 		/// </summary>
-		[WebMethod(Description = "上传附件")]
+		[WebMethod(Description = "上传附件", EnableSession = true)]
 		public void UploadAttachment(byte[] dtData,string type,string keyid,string filename,string DBTableName,string keyfield,string upfieldname,string ContentType)
 		{
+		  if (!Ixmefen.Common.GalroliaHelper.IsLogined())
+			  return;
 		  string sql = "";
 
           Stream stream = new MemoryStream(dtData);
@@ -132,9 +134,11 @@ namespace Galrolia.Web.Services
 		/// <summary>
 		/// 下载正文
 		/// </summary>
-		[WebMethod(Description = "下载正文")]
+		[WebMethod(Description = "下载正文", EnableSession = true)]
 		public byte[] DownloadContent(string type,string keyid,string user,string DBTableName,string keyfield,string upfieldname)
 		{
+		  if (!Ixmefen.Common.GalroliaHelper.IsLogined())
+			  return null;
 		  byte[] bt = null;
 
 		  string sql = "";

@@ -133,6 +133,12 @@ namespace Ixmefen.Web.Services
                 rm.ErrorMsg = "您无删除此部分文件的权限！";
                 return rm;
             }
+            string folder = System.IO.Path.GetFullPath(FileOperate.GetServerPath("/UploadFiles")) + System.IO.Path.DirectorySeparatorChar;
+            if (fileNames.Exists(f => !System.IO.Path.GetFullPath(FileOperate.GetServerPath(f)).StartsWith(folder)))
+            {
+                rm.ErrorMsg = "您无删除此部分文件的权限！";
+                return rm;
+            }
             string errMsg="";
             int sucessCount = 0;
             bool isOk = FileOperate.DeleteFiles(fileNames,ref sucessCount,ref errMsg);
