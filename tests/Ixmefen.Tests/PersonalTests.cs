@@ -386,13 +386,7 @@ namespace Ixmefen.Tests
             letter = web.Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}");
             Assert.Contains("\"MsgContent\":\"organised\"", letter);
             Assert.Contains("\"IsTop\":true,\"ColorId\":3,\"TagId\":4", letter);
-        }
-
-        [Fact]
-        public void Received_letter_takes_tag_3()
-        {
-            int lId = SendLetter("tag me");
-            Web web = Web.LoggedIn("user2", "user2");
+            // Tag 3 is a tag like the others, on the received letter.
             Assert.Equal("{\"d\":true}", web.Post("/Services/WLetter.asmx/SetTagId", "{\"lId\":" + lId + ",\"tagId\":3}"));
             Assert.Contains("\"TagId\":3", web.Post("/Services/WLetter.asmx/GetWLetterRcv", "{\"lId\":" + lId + "}"));
         }
