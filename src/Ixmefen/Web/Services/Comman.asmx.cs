@@ -133,8 +133,8 @@ namespace Ixmefen.Web.Services
                 rm.ErrorMsg = "您无删除此部分文件的权限！";
                 return rm;
             }
-            string folder = System.IO.Path.GetFullPath(FileOperate.GetServerPath("/UploadFiles")) + System.IO.Path.DirectorySeparatorChar;
-            if (fileNames.Exists(f => !System.IO.Path.GetFullPath(FileOperate.GetServerPath(f)).StartsWith(folder)))
+            string folder = FileOperate.GetServerPath("/UploadFiles");
+            if (fileNames.Exists(f => !Document.IsInFolder(FileOperate.GetServerPath(f), folder)))
             {
                 rm.ErrorMsg = "您无删除此部分文件的权限！";
                 return rm;

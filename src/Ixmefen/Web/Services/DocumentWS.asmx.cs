@@ -231,7 +231,7 @@ namespace Ixmefen.Web.Services {
             return rslt;
         }
 
-        private static bool IsInFolder(string filePath, string folder) {
+        internal static bool IsInFolder(string filePath, string folder) {
             string full = Path.GetFullPath(filePath);
             string root = Path.GetFullPath(folder);
             if (!root.EndsWith(Path.DirectorySeparatorChar.ToString())) {
