@@ -1143,14 +1143,14 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 得到一个Reader  GetReader_byDeptCode
         /// </summary>
-        public static SqlDataReader GetReader_byDeptCode(int deptCode, string myConnectionString)
+        public static SqlDataReader GetReader_byDeptCode(string deptCode, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select  [DeptId],[DeptCode],[DeptName],[CompanyId],[DeptOrder],[ParentId],[Telephone],[PostalCode],[Address],[Email],[URL],[Accounts],[Principal],[Remark],[AccountId]   ");
             strSql.Append(" FROM [Ixmefen_Dept] ");
             strSql.Append(" where [DeptCode]=@DeptCode");
             SqlParameter[] arrParm = new SqlParameter[1];
-            arrParm[0] = new SqlParameter("@DeptCode", SqlDbType.Int);
+            arrParm[0] = new SqlParameter("@DeptCode", SqlDbType.VarChar,100);
             arrParm[0].Value = deptCode;
 
             if (myConnectionString != null && myConnectionString != "")
@@ -1161,10 +1161,10 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 得到 GetDataRow_byDeptCode
         /// </summary>
-        public static DataRow GetDataRow_byDeptCode(int deptCode, string myConnectionString)
+        public static DataRow GetDataRow_byDeptCode(string deptCode, string myConnectionString)
         {
             SqlParameter[] arrParm = new SqlParameter[1];
-            arrParm[0] = new SqlParameter("@DeptCode", SqlDbType.Int);
+            arrParm[0] = new SqlParameter("@DeptCode", SqlDbType.VarChar,100);
             arrParm[0].Value = deptCode;
             DataSet ds = GetList("[DeptCode]=@DeptCode", myConnectionString, arrParm);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -1177,17 +1177,17 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 得到 GetDataSet_byDeptCode
         /// </summary>
-        public static DataSet GetDataSet_byDeptCode(int deptCode, string myConnectionString)
+        public static DataSet GetDataSet_byDeptCode(string deptCode, string myConnectionString)
         {
             SqlParameter[] arrParm = new SqlParameter[1];
-            arrParm[0] = new SqlParameter("@DeptCode", SqlDbType.Int);
+            arrParm[0] = new SqlParameter("@DeptCode", SqlDbType.VarChar,100);
             arrParm[0].Value = deptCode;
             return GetList("[DeptCode]=@DeptCode", myConnectionString, arrParm);
         }
         /// <summary>
         /// 得到 GetModel_byDeptCode
         /// </summary>
-        public static Ixmefen.Model.Ixmefen_Dept GetModel_byDeptCode(int deptCode, string myConnectionString)
+        public static Ixmefen.Model.Ixmefen_Dept GetModel_byDeptCode(string deptCode, string myConnectionString)
         {
             DataRow dr = GetDataRow_byDeptCode(deptCode, myConnectionString);
             if (dr != null)
@@ -1201,13 +1201,13 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 删除一条数据  Delete_byDeptCode
         /// </summary>
-        public static bool Delete_byDeptCode(int deptCode, string myConnectionString)
+        public static bool Delete_byDeptCode(string deptCode, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete  From [Ixmefen_Dept] ");
             strSql.Append(" where [DeptCode]=@DeptCode ");
             SqlParameter[] arrParm = new SqlParameter[1];
-            arrParm[0] = new SqlParameter("@DeptCode", SqlDbType.Int);
+            arrParm[0] = new SqlParameter("@DeptCode", SqlDbType.VarChar,100);
             arrParm[0].Value = deptCode;
             if (myConnectionString != null && myConnectionString != "")
                 return Ixmefen.DBUtility.DbHelperSQL.ExecuteNonQuery(strSql.ToString(), myConnectionString, arrParm);
@@ -1418,35 +1418,35 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 得到一个Reader
         /// </summary>
-        public SqlDataReader GetReader_byDeptCode(int deptCode)
+        public SqlDataReader GetReader_byDeptCode(string deptCode)
         {
             return GetReader_byDeptCode(deptCode, ConnectionString);
         }
         /// <summary>
         /// 得到 GetDataRow_byDeptCode
         /// </summary>
-        public DataRow GetDataRow_byDeptCode(int deptCode)
+        public DataRow GetDataRow_byDeptCode(string deptCode)
         {
             return GetDataRow_byDeptCode(deptCode, ConnectionString);
         }
         /// <summary>
         /// 得到 GetDataSet_byDeptCode
         /// </summary>
-        public DataSet GetDataSet_byDeptCode(int deptCode)
+        public DataSet GetDataSet_byDeptCode(string deptCode)
         {
             return GetDataSet_byDeptCode(deptCode, ConnectionString);
         }
         /// <summary>
         /// 得到 GetModel_byDeptCode
         /// </summary>
-        public Ixmefen.Model.Ixmefen_Dept GetModel_byDeptCode(int deptCode)
+        public Ixmefen.Model.Ixmefen_Dept GetModel_byDeptCode(string deptCode)
         {
             return GetModel_byDeptCode(deptCode, ConnectionString);
         }
         /// <summary>
         /// 删除一条数据  Delete_byDeptCode
         /// </summary>
-        public bool Delete_byDeptCode(int deptCode)
+        public bool Delete_byDeptCode(string deptCode)
         {
             return Delete_byDeptCode(deptCode, ConnectionString);
         }
@@ -1575,9 +1575,9 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 从缓存按DeptCode得到一个DataRow
         /// </summary>
-        public static DataRow Get_Ixmefen_Dept_byDeptCode(int deptCode)
+        public static DataRow Get_Ixmefen_Dept_byDeptCode(string deptCode)
         {
-            DataRow[] drs = Get_Ixmefen_Dept_BystrWhere("[DeptCode]=" + deptCode);
+            DataRow[] drs = Get_Ixmefen_Dept_BystrWhere("[DeptCode]='" + deptCode.Replace("'", "''") + "'");
             if (drs != null && drs.Length > 0)
                 return drs[0];
             else
@@ -1586,7 +1586,7 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 从缓存按DeptCode得到一个对象实体
         /// </summary>
-        public static Ixmefen.Model.Ixmefen_Dept GetModel_ByDeptCode(int deptCode)
+        public static Ixmefen.Model.Ixmefen_Dept GetModel_ByDeptCode(string deptCode)
         {
             DataRow dr = Get_Ixmefen_Dept_byDeptCode(deptCode);
             return ConvertToObj(dr);

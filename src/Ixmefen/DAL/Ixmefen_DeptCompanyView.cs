@@ -1195,14 +1195,14 @@ Insert into Ixmefen_DeptCompanyView (
         /// <summary>
         /// 根据部门代码获得数据。
         /// </summary>
-        public static SqlDataReader GetReader_byDeptCode(int deptCode, string myConnectionString)
+        public static SqlDataReader GetReader_byDeptCode(string deptCode, string myConnectionString)
         {
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select  [DeptId],[DeptCode],[DeptName],[CompanyId],[DeptOrder],[ParentId],[Telephone],[PostalCode],[Address],[Email],[URL],[Accounts],[Principal],[Remark],[CompanyCode],[CompanyName],[CompanyTelephone],[CompanyAddress],[CompanyPostalCode],[CompanyEmail],[CompanyURL],[CompanyAccounts],[CompanyPrincipal],[ComOrder],[CompanyRemark]   ");
 			strSql.Append(" FROM [Ixmefen_DeptCompanyView] ");
 			strSql.Append(" where [DeptCode]=@DeptCode");
 			SqlParameter[] parameters = {
-					new SqlParameter("@DeptCode", SqlDbType.Int)			 
+					new SqlParameter("@DeptCode", SqlDbType.VarChar,100)			 
 			};
 			parameters[0].Value = deptCode;
 
@@ -1215,10 +1215,10 @@ Insert into Ixmefen_DeptCompanyView (
         /// <summary>
         /// 根据部门代码获得一行数据。
         /// </summary>
-        public static DataRow GetDataRow_byDeptCode(int deptCode, string myConnectionString)
+        public static DataRow GetDataRow_byDeptCode(string deptCode, string myConnectionString)
         {
 			SqlParameter[] parameters = {
-					new SqlParameter("@DeptCode", SqlDbType.Int)			 
+					new SqlParameter("@DeptCode", SqlDbType.VarChar,100)			 
 			};
 			parameters[0].Value = deptCode;
 
@@ -1237,10 +1237,10 @@ Insert into Ixmefen_DeptCompanyView (
         /// <summary>
         /// 根据部门代码获得数据。
         /// </summary>
-        public static DataSet GetDataSet_byDeptCode(int deptCode, string myConnectionString)
+        public static DataSet GetDataSet_byDeptCode(string deptCode, string myConnectionString)
         {
 			SqlParameter[] parameters = {
-					new SqlParameter("@DeptCode", SqlDbType.Int)			 
+					new SqlParameter("@DeptCode", SqlDbType.VarChar,100)			 
 			};
 			parameters[0].Value = deptCode;
 
@@ -1250,7 +1250,7 @@ Insert into Ixmefen_DeptCompanyView (
         /// <summary>
         /// 根据部门代码获得数据实体。
         /// </summary>
-        public static Ixmefen.Model.Ixmefen_DeptCompanyView GetModel_byDeptCode(int deptCode, string myConnectionString)
+        public static Ixmefen.Model.Ixmefen_DeptCompanyView GetModel_byDeptCode(string deptCode, string myConnectionString)
         {
             DataRow dr = GetDataRow_byDeptCode(deptCode, myConnectionString);
             if (dr != null)
@@ -1265,14 +1265,14 @@ Insert into Ixmefen_DeptCompanyView (
         /// <summary>
         /// 根据部门代码删除数据。
         /// </summary>
-        public static bool Delete_byDeptCode(int deptCode, string myConnectionString)
+        public static bool Delete_byDeptCode(string deptCode, string myConnectionString)
         {
         
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete  From [Ixmefen_DeptCompanyView] ");
 			strSql.Append(" where [DeptCode]=@DeptCode ");
 			SqlParameter[] parameters = {
-					new SqlParameter("@DeptCode", SqlDbType.Int)			 
+					new SqlParameter("@DeptCode", SqlDbType.VarChar,100)			 
 			};
 			parameters[0].Value = deptCode;
 
@@ -1517,7 +1517,7 @@ Insert into Ixmefen_DeptCompanyView (
         /// <summary>
         /// 根据部门代码获得数据。
         /// </summary>
-        public SqlDataReader GetReader_byDeptCode(int deptCode)
+        public SqlDataReader GetReader_byDeptCode(string deptCode)
         {
             return GetReader_byDeptCode(deptCode, ConnectionString);
         }
@@ -1525,7 +1525,7 @@ Insert into Ixmefen_DeptCompanyView (
         /// <summary>
         /// 根据部门代码获得一行数据。
         /// </summary>
-        public DataRow GetDataRow_byDeptCode(int deptCode)
+        public DataRow GetDataRow_byDeptCode(string deptCode)
         {
             return GetDataRow_byDeptCode(deptCode, ConnectionString);
         }
@@ -1533,7 +1533,7 @@ Insert into Ixmefen_DeptCompanyView (
         /// <summary>
         /// 根据部门代码获得数据。
         /// </summary>
-        public DataSet GetDataSet_byDeptCode(int deptCode)
+        public DataSet GetDataSet_byDeptCode(string deptCode)
         {
             return GetDataSet_byDeptCode(deptCode, ConnectionString);
         }
@@ -1541,14 +1541,14 @@ Insert into Ixmefen_DeptCompanyView (
         /// <summary>
         /// 根据部门代码获得数据实体。
         /// </summary>
-        public Ixmefen.Model.Ixmefen_DeptCompanyView GetModel_byDeptCode(int deptCode)
+        public Ixmefen.Model.Ixmefen_DeptCompanyView GetModel_byDeptCode(string deptCode)
         {
             return GetModel_byDeptCode(deptCode, ConnectionString);
         }
         /// <summary>
         /// 根据部门代码删除数据。
         /// </summary>
-        public bool Delete_byDeptCode(int deptCode)
+        public bool Delete_byDeptCode(string deptCode)
         {
 		    return Delete_byDeptCode(deptCode,ConnectionString);
         }
@@ -1685,9 +1685,9 @@ Insert into Ixmefen_DeptCompanyView (
         /// <summary>
         /// 在缓存中，获得数据行。
         /// </summary>
-        static public DataRow Get_Ixmefen_DeptCompanyView_byDeptCode(int deptCode)
+        static public DataRow Get_Ixmefen_DeptCompanyView_byDeptCode(string deptCode)
         {
-            DataRow[] drs = Get_Ixmefen_DeptCompanyView_BystrWhere("[DeptCode]=" + deptCode);
+            DataRow[] drs = Get_Ixmefen_DeptCompanyView_BystrWhere("[DeptCode]='" + deptCode.Replace("'", "''") + "'");
             if (drs != null && drs.Length > 0)
                 return drs[0];
             else
@@ -1696,7 +1696,7 @@ Insert into Ixmefen_DeptCompanyView (
         /// <summary>
         /// 在缓存中，获得数据行实体。
         /// </summary>
-        static public Ixmefen.Model.Ixmefen_DeptCompanyView GetModel_ByDeptCode(int deptCode)
+        static public Ixmefen.Model.Ixmefen_DeptCompanyView GetModel_ByDeptCode(string deptCode)
         {
             DataRow dr = Get_Ixmefen_DeptCompanyView_byDeptCode(deptCode);
             return ConvertToObj(dr);

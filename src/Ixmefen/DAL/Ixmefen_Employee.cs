@@ -1408,7 +1408,7 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 根据[员工编号]获取数据Reader
         /// </summary>
-        public static SqlDataReader GetReader_byEmployeeCode(int employeeCode, string myConnectionString)
+        public static SqlDataReader GetReader_byEmployeeCode(string employeeCode, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select  [EmployeeId],[EmployeeCode],[Name],[Sex],[Birthday],[Age],[Nation],[NativePlace],[Marriage],[Membership],[WageLevel],[UserName],[UserId],[DeptId],[PositionId],[PositionName],[State],[Email],[Telephone],[EntryDate],[ServiceYear],[PermanentDate],[LeaveOfficeDate],[BaseWage],[MeritWage],[ProbationWage],[ProbationMeritWage],[ComputerAllowance],[ComputerAllowanceAmount],[CameraAllowance],[CameraAllowanceAmount],[SocialInsurance],[SocialInsuranceAmount],[PersonalCapitalReserve],[PersonalCapitalReserveAmount],[CompanyReserve],[CompanyReserveAmount],[SocialInsuranceAmountByCompany],[AresAllowance],[PlaceOfSocialInsurance],[BankAccount],[Contract],[ContractDate],[MaturityDate],[ContractPeriod],[Education],[College],[GraduationDate],[Speciality],[SpecialSkill],[QualificationCertificate],[PositionalTitles],[InsurancePeriod],[InsuranceDeadline],[Address],[Remark],[QQ],[Qualifications],[ExperienceGrade],[MarketingGrade],[CraftsmanshipGrade],[manageGrade],[PerformanceGrade],[CheckUpMonthCount],[AccountId],[Photo]   ");
@@ -1416,7 +1416,7 @@ namespace Ixmefen.DAL
             strSql.Append(" where [EmployeeCode]=@EmployeeCode");
             SqlParameter[] parameters = {
 					new SqlParameter("@EmployeeCode", SqlDbType.VarChar, 50)			};
-            parameters[0].Value = employeeCode.ToString();
+            parameters[0].Value = employeeCode;
 
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.ExecuteReader(strSql.ToString(), myConnectionString, parameters);
@@ -1426,11 +1426,11 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 根据[员工编号]获取DataRow
         /// </summary>
-        public static DataRow GetDataRow_byEmployeeCode(int employeeCode, string myConnectionString)
+        public static DataRow GetDataRow_byEmployeeCode(string employeeCode, string myConnectionString)
         {
             SqlParameter[] parameters = {
 					new SqlParameter("@EmployeeCode", SqlDbType.VarChar, 50)			};
-            parameters[0].Value = employeeCode.ToString();
+            parameters[0].Value = employeeCode;
             DataSet ds = GetList("[EmployeeCode]=@EmployeeCode", myConnectionString, parameters);
             if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
@@ -1444,17 +1444,17 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 根据[员工编号]获取数据集
         /// </summary>
-        public static DataSet GetDataSet_byEmployeeCode(int employeeCode, string myConnectionString)
+        public static DataSet GetDataSet_byEmployeeCode(string employeeCode, string myConnectionString)
         {
             SqlParameter[] parameters = {
 					new SqlParameter("@EmployeeCode", SqlDbType.VarChar, 50)			};
-            parameters[0].Value = employeeCode.ToString();
+            parameters[0].Value = employeeCode;
             return GetList("[EmployeeCode]=@EmployeeCode", myConnectionString, parameters);
         }
         /// <summary>
         /// 根据[员工编号]获取对象实体
         /// </summary>
-        public static Ixmefen.Model.Ixmefen_Employee GetModel_byEmployeeCode(int employeeCode, string myConnectionString)
+        public static Ixmefen.Model.Ixmefen_Employee GetModel_byEmployeeCode(string employeeCode, string myConnectionString)
         {
             DataRow dr = GetDataRow_byEmployeeCode(employeeCode, myConnectionString);
             if (dr != null)
@@ -1471,14 +1471,14 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 根据[员工编号]删除数据
         /// </summary>
-        public static bool Delete_byEmployeeCode(int employeeCode, string myConnectionString)
+        public static bool Delete_byEmployeeCode(string employeeCode, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete  From [Ixmefen_Employee] ");
             strSql.Append(" where [EmployeeCode]=@EmployeeCode ");
             SqlParameter[] parameters = {
 					new SqlParameter("@EmployeeCode", SqlDbType.VarChar, 50)			};
-            parameters[0].Value = employeeCode.ToString();
+            parameters[0].Value = employeeCode;
 
             if (myConnectionString != null && myConnectionString != "")
                 return DbHelperSQL.ExecuteNonQuery(strSql.ToString(), myConnectionString, parameters);
@@ -1718,28 +1718,28 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 根据[员工编号]获取数据Reader
         /// </summary>
-        public SqlDataReader GetReader_byEmployeeCode(int employeeCode)
+        public SqlDataReader GetReader_byEmployeeCode(string employeeCode)
         {
             return GetReader_byEmployeeCode(employeeCode, ConnectionString);
         }
         /// <summary>
         /// 根据[员工编号]获取DataRow
         /// </summary>
-        public DataRow GetDataRow_byEmployeeCode(int employeeCode)
+        public DataRow GetDataRow_byEmployeeCode(string employeeCode)
         {
             return GetDataRow_byEmployeeCode(employeeCode, ConnectionString);
         }
         /// <summary>
         /// 根据[员工编号]获取数据集
         /// </summary>
-        public DataSet GetDataSet_byEmployeeCode(int employeeCode)
+        public DataSet GetDataSet_byEmployeeCode(string employeeCode)
         {
             return GetDataSet_byEmployeeCode(employeeCode, ConnectionString);
         }
         /// <summary>
         /// 根据[员工编号]获取对象实体
         /// </summary>
-        public Ixmefen.Model.Ixmefen_Employee GetModel_byEmployeeCode(int employeeCode)
+        public Ixmefen.Model.Ixmefen_Employee GetModel_byEmployeeCode(string employeeCode)
         {
             return GetModel_byEmployeeCode(employeeCode, ConnectionString);
         }
@@ -1748,7 +1748,7 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 根据[员工编号]删除数据
         /// </summary>
-        public bool Delete_byEmployeeCode(int employeeCode)
+        public bool Delete_byEmployeeCode(string employeeCode)
         {
             return Delete_byEmployeeCode(employeeCode, ConnectionString);
         }
@@ -1881,9 +1881,9 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 通过【员工编号】EmployeeCode从缓存中获取一条数据
         /// </summary>        
-        public static System.Data.DataRow Get_Ixmefen_Employee_byEmployeeCode(int employeeCode)
+        public static System.Data.DataRow Get_Ixmefen_Employee_byEmployeeCode(string employeeCode)
         {
-            DataRow[] drs = Get_Ixmefen_Employee_BystrWhere("[EmployeeCode]="+employeeCode);
+            DataRow[] drs = Get_Ixmefen_Employee_BystrWhere("[EmployeeCode]='" + employeeCode.Replace("'", "''") + "'");
             if (drs != null && drs.Length > 0)
                 return drs[0];
             else
@@ -1892,7 +1892,7 @@ namespace Ixmefen.DAL
         /// <summary>
         /// 通过【员工编号】EmployeeCode从缓存中获取对象实体
         /// </summary>        
-        public static Ixmefen.Model.Ixmefen_Employee GetModel_ByEmployeeCode(int employeeCode)
+        public static Ixmefen.Model.Ixmefen_Employee GetModel_ByEmployeeCode(string employeeCode)
         {
             DataRow drEmployee = Get_Ixmefen_Employee_byEmployeeCode(employeeCode);
             return ConvertToObj(drEmployee);

@@ -421,6 +421,7 @@ namespace Ixmefen.DAL
         public static int Add(Model.Ixmefen_SystemOperateLog model, string strAddSQL, string myConnectionString)
         {
             StringBuilder strSql = GetSqlString_Insert(strAddSQL);
+            if (strAddSQL == null || strAddSQL.Trim() == "") strSql.Append(" select SCOPE_IDENTITY() ");
             SqlParameter[] parameters = GetSqlParameter(model);
             object obj = null;
             if (myConnectionString != null && myConnectionString != "")

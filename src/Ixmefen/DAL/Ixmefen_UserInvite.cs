@@ -1308,23 +1308,23 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         }
         #endregion 操作-[字段:Email:cs_nvarchar_50;邮箱账号]主表inviteEmail主键描述模式;根据唯一键值主键 增加|修改|获取|删除
 
-        #region 操作-[字段:InviteCode:cs_int;inviteCode好友抽奖码][void]主表【inviteCode外键描述模式】;根据键值信息 增加|修改|获取|删除
+        #region 操作-[字段:InviteCode:cs_varchar_50;inviteCode好友抽奖码][void]主表【inviteCode外键描述模式】;根据键值信息 增加|修改|获取|删除
 
         /// <summary>
         /// 映射 SqlDataReader byInviteCode from Ixmefen_UserInvite 
         /// 操作：Ixmefen_UserInvite 主表【inviteCode外键描述模式】绑定字段:InviteCode 好友抽奖码
         /// </summary>
-        /// <param name="inviteCode">InviteCode，] 指定描述：cs_int;好友抽奖码;</param>
+        /// <param name="inviteCode">InviteCode，] 指定描述：cs_varchar_50;好友抽奖码;</param>
         /// <param name="myConnectionString">数据库连接字符串(若没有填写,则获取数据库时默认从WebConfig中提取.)</param>
         /// <returns>SqlDataReader</returns>
-        public static SqlDataReader GetReader_byInviteCode(int inviteCode, string myConnectionString)
+        public static SqlDataReader GetReader_byInviteCode(string inviteCode, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select  [InviteId],[InviteId2],[InviteCode],[Email],[RealName],[CompanyName],[CompanyUrl],[QQ],[VersionId],[VersionName],[Phone],[Trade],[TradeId],[IsCancel],[IsRegister],[IsOk],[BuyTime],[BeginTime],[EndTime],[RegisterDate],[Ip],[MAC],[Region],[UserId],[UserName],[CreatorId],[Creator],[CreateTime],[EditorId],[Editor],[EditTime],[Apps],[Remark]   ");
             strSql.Append(" FROM [Ixmefen_UserInvite] ");
             strSql.Append(" where [InviteCode]=@InviteCode");
             SqlParameter[] parameters = {
-					new SqlParameter("@InviteCode", SqlDbType.Int)			};
+					new SqlParameter("@InviteCode", SqlDbType.VarChar,50)			};
             parameters[0].Value = inviteCode;
 
             if (myConnectionString != null && myConnectionString != "")
@@ -1335,13 +1335,13 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// 映射 DataRow byInviteCode from Ixmefen_UserInvite
         /// 操作：Ixmefen_UserInvite 主表【inviteCode外键描述模式】绑定字段:InviteCode 好友抽奖码
         /// </summary>
-        /// <param name="inviteCode">InviteCode，] 指定描述：cs_int;好友抽奖码;</param>
+        /// <param name="inviteCode">InviteCode，] 指定描述：cs_varchar_50;好友抽奖码;</param>
         /// <param name="myConnectionString">数据库连接字符串(若没有填写,则获取数据库时默认从WebConfig中提取.)</param>
         /// <returns>DataRow[]</returns>
-        public static DataRow[] GetDataRowS_byInviteCode(int inviteCode, string myConnectionString)
+        public static DataRow[] GetDataRowS_byInviteCode(string inviteCode, string myConnectionString)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@InviteCode", SqlDbType.Int)			};
+					new SqlParameter("@InviteCode", SqlDbType.VarChar,50)			};
             parameters[0].Value = inviteCode;
 
             DataSet ds = GetList("[InviteCode]=@InviteCode", myConnectionString, parameters);
@@ -1358,12 +1358,12 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// 操作：Ixmefen_UserInvite 主表【inviteCode外键描述模式】绑定字段:InviteCode 好友抽奖码
         /// </summary>
         /// <param name="myConnectionString">数据库连接字符串(若没有填写,则获取数据库时默认从WebConfig中提取.)</param>
-        /// <param name="inviteCode">InviteCode，] 映射描述：cs_int;好友抽奖码;</param>
+        /// <param name="inviteCode">InviteCode，] 映射描述：cs_varchar_50;好友抽奖码;</param>
         /// <returns>数据集</returns>
-        public static DataSet GetDataSet_byInviteCode(int inviteCode, string myConnectionString)
+        public static DataSet GetDataSet_byInviteCode(string inviteCode, string myConnectionString)
         {
             SqlParameter[] parameters = {
-					new SqlParameter("@InviteCode", SqlDbType.Int)			};
+					new SqlParameter("@InviteCode", SqlDbType.VarChar,50)			};
             parameters[0].Value = inviteCode;
 
             //DataSet
@@ -1373,10 +1373,10 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// GetModelList_byInviteCode 映射 Model--Ixmefen_UserInvite 行数据 byInviteCode from Ixmefen_UserInvite
         /// 操作：Ixmefen_UserInvite 主表【inviteCode外键描述模式】绑定字段:InviteCode 好友抽奖码
         /// </summary>
-        /// <param name="inviteCode">InviteCode，] 指定描述：cs_int;好友抽奖码;</param>
+        /// <param name="inviteCode">InviteCode，] 指定描述：cs_varchar_50;好友抽奖码;</param>
         /// <param name="myConnectionString">数据库连接字符串(若没有填写,则获取数据库时默认从WebConfig中提取.)</param>
         /// <returns>List-Ixmefen_UserInvite 数据行合并</returns>
-        public static Ixmefen.Common.Generic.List<Ixmefen.Model.Ixmefen_UserInvite> GetModelList_byInviteCode(int inviteCode, string myConnectionString)
+        public static Ixmefen.Common.Generic.List<Ixmefen.Model.Ixmefen_UserInvite> GetModelList_byInviteCode(string inviteCode, string myConnectionString)
         {
             DataRow[] drs = GetDataRowS_byInviteCode(inviteCode, myConnectionString);
             return ConvertObjToEntityList(ref drs);
@@ -1386,16 +1386,16 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// 操作：Ixmefen_UserInvite 主表【inviteCode外键描述模式】绑定字段:InviteCode 好友抽奖码
         /// [不慎使用]
         /// </summary>
-        /// <param name="inviteCode">InviteCode，] 删除描述：cs_int;好友抽奖码;</param>
+        /// <param name="inviteCode">InviteCode，] 删除描述：cs_varchar_50;好友抽奖码;</param>
         /// <param name="myConnectionString">数据库连接字符串(若没有填写,则获取数据库时默认从WebConfig中提取.)</param>
         /// <returns>是否删除</returns>
-        public static bool DeleteAll_byInviteCode(int inviteCode, string myConnectionString)
+        public static bool DeleteAll_byInviteCode(string inviteCode, string myConnectionString)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete  From [Ixmefen_UserInvite] ");
             strSql.Append(" where [InviteCode]=@InviteCode ");
             SqlParameter[] parameters = {
-					new SqlParameter("@InviteCode", SqlDbType.Int)			};
+					new SqlParameter("@InviteCode", SqlDbType.VarChar,50)			};
             parameters[0].Value = inviteCode;
 
             if (myConnectionString != null && myConnectionString != "")
@@ -1408,19 +1408,19 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// 获取一个 deleteAll SqlCommand;Ixmefen_UserInvite byInviteCode
         /// 操作：Ixmefen_UserInvite 主表【inviteCode外键描述模式】绑定字段:InviteCode 好友抽奖码
         /// </summary>
-        /// <param name="inviteCode">InviteCode，] 删除描述：cs_int;好友抽奖码;</param>
-        public static CommandInfo GetCommandInfo_Delete_byInviteCode(int inviteCode)
+        /// <param name="inviteCode">InviteCode，] 删除描述：cs_varchar_50;好友抽奖码;</param>
+        public static CommandInfo GetCommandInfo_Delete_byInviteCode(string inviteCode)
         {
             #region
             string strSql = @"delete  From [Ixmefen_UserInvite]  where [InviteCode]=@InviteCode ";
             SqlParameter[] parameters = {
-				new SqlParameter("@InviteCode", SqlDbType.Int)			};
+				new SqlParameter("@InviteCode", SqlDbType.VarChar,50)			};
             parameters[0].Value = inviteCode;
 return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveContine);
             #endregion
         }
 
-        #endregion 操作-[字段:InviteCode:cs_int;inviteCode好友抽奖码][void]主表inviteCode外键描述模式;根据键值信息 增加|修改|获取|删除
+        #endregion 操作-[字段:InviteCode:cs_varchar_50;inviteCode好友抽奖码][void]主表inviteCode外键描述模式;根据键值信息 增加|修改|获取|删除
 
         #endregion psw
         
@@ -1683,9 +1683,9 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// IDataReader 映射数据集 行数据 byInviteCode from Ixmefen_UserInvite 
         /// 操作：Ixmefen_UserInvite 主表【inviteCode外键描述模式】绑定字段:InviteCode 好友抽奖码
         /// </summary>
-        /// <param name="inviteCode">InviteCode，] 指定描述：cs_int;好友抽奖码;</param>
+        /// <param name="inviteCode">InviteCode，] 指定描述：cs_varchar_50;好友抽奖码;</param>
         /// <returns>SqlDataReader</returns>
-        public SqlDataReader GetReader_byInviteCode(int inviteCode)
+        public SqlDataReader GetReader_byInviteCode(string inviteCode)
         {
             return GetReader_byInviteCode(inviteCode,ConnectionString);
         }
@@ -1694,9 +1694,9 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// 映射数据行-手动编程 byInviteCode from Ixmefen_UserInvite
         /// 操作：Ixmefen_UserInvite 主表【inviteCode外键描述模式】绑定字段:InviteCode 好友抽奖码
         /// </summary>
-        /// <param name="inviteCode">InviteCode，] 指定描述：cs_int;好友抽奖码;</param>
+        /// <param name="inviteCode">InviteCode，] 指定描述：cs_varchar_50;好友抽奖码;</param>
         /// <returns>数据行合并DataRow[]</returns>
-        public DataRow[] GetDataRowS_byInviteCode(int inviteCode)
+        public DataRow[] GetDataRowS_byInviteCode(string inviteCode)
         {
             return GetDataRowS_byInviteCode(inviteCode, ConnectionString);
         }
@@ -1704,9 +1704,9 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// 映射数据集 行数据 from Ixmefen_UserInvite byInviteCode-手动编程
         /// 操作：Ixmefen_UserInvite 主表【inviteCode外键描述模式】绑定字段:InviteCode 好友抽奖码
         /// </summary>
-        /// <param name="inviteCode">InviteCode，] 映射描述：cs_int;好友抽奖码;</param>
+        /// <param name="inviteCode">InviteCode，] 映射描述：cs_varchar_50;好友抽奖码;</param>
         /// <returns>数据集</returns>
-        public DataSet GetDataSet_byInviteCode(int inviteCode)
+        public DataSet GetDataSet_byInviteCode(string inviteCode)
         {
             return GetDataSet_byInviteCode(inviteCode, ConnectionString);
         }
@@ -1714,9 +1714,9 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// GetModelList_byInviteCode 映射 Model--Ixmefen_UserInvite 行数据 byInviteCode from Ixmefen_UserInvite-手动编程
         /// 操作：Ixmefen_UserInvite 主表【inviteCode外键描述模式】绑定字段:InviteCode 好友抽奖码
         /// </summary>
-        /// <param name="inviteCode">InviteCode，] 指定描述：cs_int;好友抽奖码;</param>
+        /// <param name="inviteCode">InviteCode，] 指定描述：cs_varchar_50;好友抽奖码;</param>
         /// <returns>List-Ixmefen_UserInvite 数据行合并</returns>
-        public Ixmefen.Common.Generic.List<Ixmefen.Model.Ixmefen_UserInvite> GetModelList_byInviteCode(int inviteCode)
+        public Ixmefen.Common.Generic.List<Ixmefen.Model.Ixmefen_UserInvite> GetModelList_byInviteCode(string inviteCode)
         {
             return GetModelList_byInviteCode(inviteCode, ConnectionString);
         }
@@ -1724,9 +1724,9 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// 物理删除 Ixmefen_UserInvite行数据 byInviteCode DeleteAll_byInviteCode-手动编程
         /// 操作：Ixmefen_UserInvite 主表【inviteCode外键描述模式】绑定字段:InviteCode 好友抽奖码
         /// </summary>
-        /// <param name="inviteCode">InviteCode，] 删除描述：cs_int;好友抽奖码;</param>
+        /// <param name="inviteCode">InviteCode，] 删除描述：cs_varchar_50;好友抽奖码;</param>
         /// <returns>是否删除</returns>
-        public bool DeleteAll_byInviteCode(int inviteCode)
+        public bool DeleteAll_byInviteCode(string inviteCode)
         {
             return DeleteAll_byInviteCode(inviteCode,ConnectionString);
         }
@@ -1834,9 +1834,9 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// </summary>
         /// <param name="inviteCode">好友抽奖码</param>
         /// <returns>DataRow[]</returns>
-        public static DataRow[] Get_Ixmefen_UserInvite_byInviteCode(int inviteCode)
+        public static DataRow[] Get_Ixmefen_UserInvite_byInviteCode(string inviteCode)
         {
-            return Get_Ixmefen_UserInvite_BystrWhere("[InviteCode]=" + inviteCode);
+            return Get_Ixmefen_UserInvite_BystrWhere("[InviteCode]='" + inviteCode.Replace("'", "''") + "'");
         }
 
         /// <summary>
@@ -1844,7 +1844,7 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// </summary>
         /// <param name="inviteCode">好友抽奖码</param>
         /// <returns>List-Ixmefen_UserInvite</returns>
-        public static Ixmefen.Common.Generic.List<Ixmefen.Model.Ixmefen_UserInvite> GetAllModel_ByInviteCode(int inviteCode)
+        public static Ixmefen.Common.Generic.List<Ixmefen.Model.Ixmefen_UserInvite> GetAllModel_ByInviteCode(string inviteCode)
         {
             DataRow[] drs = Get_Ixmefen_UserInvite_byInviteCode(inviteCode);
             return ConvertObjToEntityList(ref drs);
@@ -1855,11 +1855,11 @@ return new CommandInfo(strSql.ToString(), parameters,EffentNextType.WhenHaveCont
         /// </summary>
         /// <param name="inviteCode">好友抽奖码</param>
         /// <returns>数据表</returns>
-        public static DataTable GetDataTable_ByInviteCode(int inviteCode)
+        public static DataTable GetDataTable_ByInviteCode(string inviteCode)
         {
             DataTable dt = GetAll_Ixmefen_UserInvite();
             DataTable result = dt.Clone();
-            DataRow[] drs = dt.Select("[InviteCode]=" + inviteCode);
+            DataRow[] drs = dt.Select("[InviteCode]='" + inviteCode.Replace("'", "''") + "'");
             foreach (DataRow dr in drs)
             {
                 result.ImportRow(dr);

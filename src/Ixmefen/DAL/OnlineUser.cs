@@ -1232,13 +1232,13 @@ namespace Ixmefen.DAL
 	/// <para>功能: 通过iP得到列表SqlDataReader</para>
 	/// <para>创建: 2012-02-22</para>    
 	/// </summary>
-	public static SqlDataReader GetReader_byIP(int iP, string myConnectionString)
+	public static SqlDataReader GetReader_byIP(string iP, string myConnectionString)
 	{
 		StringBuilder strSql=new StringBuilder();
 		strSql.Append(@"select  [OnLineId],[UserId],[SystemId],[AccountId],[UserGuId],[UserName],[RealName],[LoginTime],[ActiveTime],[LastRefreshTime],[RoleId],[RoleName],[RoleIds],[RoleNames],[DeptId],[DeptName],[EmployeeId],[PositionId],[PositionName],[SuperAdmin],[CanLogin],[IP],[RestrictIp],[VisitTime],[Online],[PWD],[UserOrder],[Sex],[Telephone],[Email],[Status],[RegistedDate],[Phone],[Birthday],[Style],[IsNeedKey],[Caste],[Http],[IconPath],[Creator],[CreateTime]   ");
         strSql.Append(" FROM [Ixmefen_OnlineUser] ");
 		strSql.Append(" where [IP]=@IP");
-		SqlParameter[] parameters = {new SqlParameter("@IP", SqlDbType.Int)};
+		SqlParameter[] parameters = {new SqlParameter("@IP", SqlDbType.VarChar,50)};
 		parameters[0].Value = iP;
         if (myConnectionString != null && myConnectionString != "")
             return DbHelperSQL.ExecuteReader(strSql.ToString(), myConnectionString, parameters);
@@ -1249,9 +1249,9 @@ namespace Ixmefen.DAL
 	/// <para>功能: 通过iP得到列表DataRow DataSet GetModle</para>
 	/// <para>创建: 2012-02-22</para> 
 	/// </summary>
-	public static DataRow[] GetDataRowS_byIP(int iP, string myConnectionString)
+	public static DataRow[] GetDataRowS_byIP(string iP, string myConnectionString)
 	{
-		SqlParameter[] parameters = {new SqlParameter("@IP", SqlDbType.Int)};
+		SqlParameter[] parameters = {new SqlParameter("@IP", SqlDbType.VarChar,50)};
 		parameters[0].Value = iP;
         DataSet ds = GetList("[IP]=@IP", myConnectionString, parameters);
         DataRow[] drs = null;
@@ -1261,13 +1261,13 @@ namespace Ixmefen.DAL
         }
         return drs;
 	}
-	public static DataSet GetDataSet_byIP(int iP, string myConnectionString)
+	public static DataSet GetDataSet_byIP(string iP, string myConnectionString)
 	{
-		SqlParameter[] parameters = {new SqlParameter("@IP", SqlDbType.Int)};
+		SqlParameter[] parameters = {new SqlParameter("@IP", SqlDbType.VarChar,50)};
 		parameters[0].Value = iP;
 		return GetList("[IP]=@IP", myConnectionString,parameters);
 	}
-	public static Ixmefen.Common.Generic.List<Ixmefen.Model.OnlineUser> GetModelList_byIP(int iP, string myConnectionString)
+	public static Ixmefen.Common.Generic.List<Ixmefen.Model.OnlineUser> GetModelList_byIP(string iP, string myConnectionString)
 	{
 		DataRow[] drs = GetDataRowS_byIP(iP,myConnectionString);
 		return ConvertObjToEntityList(ref(drs));
@@ -1276,12 +1276,12 @@ namespace Ixmefen.DAL
 	/// <para>功能: 通过iP删除数据表数据</para>
 	/// <para>创建: 2012-02-22</para> 
 	/// </summary>
-	public static bool DeleteAll_byIP(int iP, string myConnectionString)
+	public static bool DeleteAll_byIP(string iP, string myConnectionString)
 	{
         StringBuilder strSql = new StringBuilder();
         strSql.Append("delete  From [Ixmefen_OnlineUser] ");
         strSql.Append(" where [IP]=@IP ");
-		SqlParameter[] parameters = {new SqlParameter("@IP", SqlDbType.Int)};
+		SqlParameter[] parameters = {new SqlParameter("@IP", SqlDbType.VarChar,50)};
 		parameters[0].Value = iP;
         if (myConnectionString != null && myConnectionString != "")
             return DbHelperSQL.ExecuteNonQuery(strSql.ToString(), myConnectionString, parameters);
@@ -1293,10 +1293,10 @@ namespace Ixmefen.DAL
     /// <para>功能: 通过iP生成一个的CommandInfo对象,删除数据表数据</para>
     /// <para>创建: 2012-02-22</para>
     /// </summary>
-    public static CommandInfo GetCommandInfo_Delete_byIP(int iP)
+    public static CommandInfo GetCommandInfo_Delete_byIP(string iP)
     {
         string strDeleteSQL = @"delete  From [Ixmefen_OnlineUser]  where [IP]=@IP ";
-        SqlParameter[] parameters = {new SqlParameter("@IP", SqlDbType.Int)};
+        SqlParameter[] parameters = {new SqlParameter("@IP", SqlDbType.VarChar,50)};
         parameters[0].Value = iP;
         CommandInfo commandInfo = new CommandInfo(strDeleteSQL, parameters, EffentNextType.ExcuteEffectRows);
         return commandInfo;
@@ -1521,7 +1521,7 @@ namespace Ixmefen.DAL
 	/// <para>功能: 通过iP得到列表SqlDataReader</para>
 	/// <para>创建: 2012-02-22</para>    
 	/// </summary>
-	public SqlDataReader GetReader_byIP(int iP)
+	public SqlDataReader GetReader_byIP(string iP)
 	{
 	    return GetReader_byIP( iP, ConnectionString);
 	}
@@ -1529,15 +1529,15 @@ namespace Ixmefen.DAL
 	/// <para>功能: 通过iP得到列表DataRow DataSet GetModle</para>
 	/// <para>创建: 2012-02-22</para> 
 	/// </summary>
-	public DataRow[] GetDataRowS_byIP(int iP)
+	public DataRow[] GetDataRowS_byIP(string iP)
 	{
 	    return GetDataRowS_byIP( iP, ConnectionString);
 	}
-	public DataSet GetDataSet_byIP(int iP)
+	public DataSet GetDataSet_byIP(string iP)
 	{
 	    return GetDataSet_byIP( iP, ConnectionString);
 	}
-	public Ixmefen.Common.Generic.List<Ixmefen.Model.OnlineUser> GetModelList_byIP(int iP)
+	public Ixmefen.Common.Generic.List<Ixmefen.Model.OnlineUser> GetModelList_byIP(string iP)
 	{
 	    return GetModelList_byIP( iP, ConnectionString);
 	}
@@ -1545,7 +1545,7 @@ namespace Ixmefen.DAL
 	/// <para>功能: 通过iP删除数据表数据</para>
 	/// <para>创建: 2012-02-22</para> 
 	/// </summary>
-	public bool DeleteAll_byIP(int iP)
+	public bool DeleteAll_byIP(string iP)
 	{
 	    return DeleteAll_byIP( iP, ConnectionString);
 	}
@@ -1673,15 +1673,15 @@ namespace Ixmefen.DAL
     /// <para>功能: 通过iP得到列表DataRow[]</para>
     /// <para>创建: 2012-02-22</para> 
     /// </summary>
-    public static DataRow[] Get_OnlineUser_byIP(int iP)
+    public static DataRow[] Get_OnlineUser_byIP(string iP)
     {
-        return Get_OnlineUser_BystrWhere("[IP]=" + iP);
+        return Get_OnlineUser_BystrWhere("[IP]='" + iP.Replace("'", "''") + "'");
     }
     /// <summary>
     /// <para>功能: 通过iP得到Model对象实体 List</para>
     /// <para>创建: 2012-02-22</para> 
     /// </summary>
-	public static Ixmefen.Common.Generic.List<Ixmefen.Model.OnlineUser> GetAllModel_ByIP(int iP)
+	public static Ixmefen.Common.Generic.List<Ixmefen.Model.OnlineUser> GetAllModel_ByIP(string iP)
 	{
 	    DataRow[] drs = Get_OnlineUser_byIP(iP);
 	    return ConvertObjToEntityList(ref drs);
@@ -1690,11 +1690,11 @@ namespace Ixmefen.DAL
     /// <para>功能: 根据字段获得对象实体table</para>
     /// <para>创建: 2012-02-22</para> 
     /// </summary>
-	public static DataTable GetDataTable_ByIP(int iP)
+	public static DataTable GetDataTable_ByIP(string iP)
 	{
 	    DataTable dt = GetAll_OnlineUser();
 	    DataTable newtb = dt.Clone();
-	    DataRow[] rows = dt.Select("[IP]=" + iP);
+	    DataRow[] rows = dt.Select("[IP]='" + iP.Replace("'", "''") + "'");
 	    foreach (DataRow row in rows) newtb.ImportRow(row);	     
 	    return newtb;
     } 
