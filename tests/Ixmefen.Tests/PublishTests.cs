@@ -60,6 +60,30 @@ namespace Ixmefen.Tests
         }
 
         [Fact]
+        public void Copying_an_app_rewrites_each_old_id_in_report_text_once()
+        {
+            // Entity 12 becomes 30 while menu 30 becomes 40: the new entity id must not be taken for the old menu id.
+            System.Data.DataSet Row(string columns)
+            {
+                var table = new System.Data.DataTable();
+                foreach (string column in columns.Split(' ')) table.Columns.Add(column, typeof(object));
+                table.Rows.Add(table.NewRow());
+                table.Rows[0]["report_content"] = table.Rows[0]["cacheSql"] = "ent=12;menu=30;n=120";
+                var set = new System.Data.DataSet();
+                set.Tables.Add(table);
+                return set;
+            }
+            var ids = new Ixmefen.Model.IxmefenReturn { NewEnt = new System.Collections.Generic.List<Ixmefen.Model.IxmefenReturnItem>() };
+            var report = Row("report_guid menu_id report_content_js report_content_ext report_action_execute_js report_content report_datasource_sql report_datasource_treename"
+                + " report_datasource_cond_or report_content_cssjs created_by created_id last_updated_by last_updated_id creation_date last_updated_date cacheSql");
+            Ixmefen.FormHelper.FormPublish.ReplaceReportMain(ref report, 30, 40, 12, 30, 1, "admin", ids);
+            Assert.Equal("ent=30;menu=40;n=120", report.Tables[0].Rows[0]["report_content"]);
+            var field = Row("guid pmId entType cacheSql domAttribute2 entUrl letterTag typeId report_content");
+            Ixmefen.FormHelper.FormPublish.ReplaceReportFieldMain(ref field, 30, 40, 12, 30, ids);
+            Assert.Equal("ent=30;menu=40;n=120", field.Tables[0].Rows[0]["cacheSql"]);
+        }
+
+        [Fact]
         public void Designer_form_saves_replace_the_form_and_its_fields_for_a_logged_in_user()
         {
             string Field(int no, string name) => "{\"FldUId\":\"94110000-0000-0000-0000-00000000000" + no + "\",\"Form_EntId\":9411,\"EntId\":9411,\"FieldNO\":" + no

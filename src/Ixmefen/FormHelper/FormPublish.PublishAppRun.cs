@@ -1133,6 +1133,7 @@ namespace Ixmefen.FormHelper
                                 SetFlowTypeQueryUsers(Module.wfObj, "");
                                 SetFlowTypeQueryNames(Module.wfObj, "");
                                 SetFlowTypeCanQueryRoles(Module.wfObj, "");
+                                Module.wfObj.CanQueryRolesId = "";
                                 SetFlowTypeCanManageRoles(Module.wfObj, "");
                                 SetFlowTypeCanManageRolesId(Module.wfObj, "");
                                 SetFlowTypeCanStartUsers(Module.wfObj, "");
@@ -1216,10 +1217,28 @@ namespace Ixmefen.FormHelper
                                         if (string.IsNullOrEmpty(Name)) continue;
                                         if (!Roles.ContainsKey(ObjectId)) Roles.Add(ObjectId, Name);
 
+                                        // The role manage, query and start lists follow the
+                                        // same separator rule as the user lists.
+                                        if (GetFlowTypePrivilegeCaMonitor(Module.wfPrvg[q]))
+                                        {
+                                            if (Module.wfObj.CanManageRolesId.Length > 0)
+                                                SetFlowTypeCanManageRolesId(Module.wfObj, string.Concat(Module.wfObj.CanManageRolesId, Resources2.StringTable.GetString(54110)));
+                                            SetFlowTypeCanManageRolesId(Module.wfObj, string.Concat(Module.wfObj.CanManageRolesId, ObjectId.ToString()));
+                                            if (Module.wfObj.CanManageRoles.Length > 0)
+                                                SetFlowTypeCanManageRoles(Module.wfObj, string.Concat(Module.wfObj.CanManageRoles, Resources2.StringTable.GetString(54116)));
+                                            SetFlowTypeCanManageRoles(Module.wfObj, string.Concat(Module.wfObj.CanManageRoles, Name));
+                                        }
+                                        if (GetFlowTypePrivilegeCanQuery(Module.wfPrvg[q]))
+                                        {
+                                            if (Module.wfObj.CanQueryRolesId.Length > 0)
+                                                Module.wfObj.CanQueryRolesId = string.Concat(Module.wfObj.CanQueryRolesId, Resources2.StringTable.GetString(54110));
+                                            Module.wfObj.CanQueryRolesId = string.Concat(Module.wfObj.CanQueryRolesId, ObjectId.ToString());
+                                            if (Module.wfObj.CanQueryRoles.Length > 0)
+                                                SetFlowTypeCanQueryRoles(Module.wfObj, string.Concat(Module.wfObj.CanQueryRoles, Resources2.StringTable.GetString(54116)));
+                                            SetFlowTypeCanQueryRoles(Module.wfObj, string.Concat(Module.wfObj.CanQueryRoles, Name));
+                                        }
                                         if (Module.wfPrvg[q].CanStart)
                                         {
-                                            // The role start lists follow the same separator rule
-                                            // as the user lists.
                                             if (Module.wfObj.CanStartRolesId.Length > 0)
                                                 SetFlowTypeCanStartRolesId(Module.wfObj, string.Concat(GetFlowTypeCanStartRolesId(Module.wfObj), Resources2.StringTable.GetString(54110)));
                                             SetFlowTypeCanStartRolesId(Module.wfObj, string.Concat(GetFlowTypeCanStartRolesId(Module.wfObj), ObjectId.ToString()));

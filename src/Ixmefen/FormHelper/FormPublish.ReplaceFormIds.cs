@@ -33,10 +33,9 @@ namespace Ixmefen.FormHelper
             ((DataRow)row)[Resources2.StringTable.lMtlC009t(47996)] = NewGuid();
             SetRowValue(row, Resources2.StringTable.lMtlC009t(48012), newEntId);
 
-            // Organisation ids are replaced before menu ids, and both before the return-list
-            // mapping below. Each later pass therefore sees text the earlier ones already rewrote.
-            ReplaceFormMain(ref ds, oldEntId.ToString(), newEntId.ToString(), 0);
-            ReplaceFormMain(ref ds, oldMenuId.ToString(), newMenuId.ToString(), 0);
+            // Organisation and menu ids are replaced in one pass, so neither is rewritten twice,
+            // and before the return-list mapping below, which sees text they already rewrote.
+            ReplaceFormMain(ref ds, oldEntId + "," + oldMenuId, newEntId + "," + newMenuId, 0);
 
             // The row is fetched again after the by-ref calls, so the writes below go to the
             // current first row of ds.
@@ -126,8 +125,7 @@ namespace Ixmefen.FormHelper
                     }
                 }
 
-                ReplaceFormFieldMain(ref ds, oldEntId.ToString(), newEntId.ToString(), e);
-                ReplaceFormFieldMain(ref ds, oldMenuId.ToString(), newMenuId.ToString(), e);
+                ReplaceFormFieldMain(ref ds, oldEntId + "," + oldMenuId, newEntId + "," + newMenuId, e);
 
                 for (int p = 0; p < ixmefenObj.NewEnt.Count; p++)
                 {

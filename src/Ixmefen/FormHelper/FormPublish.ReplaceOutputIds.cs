@@ -42,11 +42,9 @@ namespace Ixmefen.FormHelper
 						}
 					}
 
-					ReplaceReportFieldMain(ref ds, oldEntId.ToString(), newEntId.ToString(), i);
-					// Replacements run in order on text already rewritten, so a later pass also
-					// catches values that an earlier one produced. For example, with entity 5→7
-					// and then catalog 7→9, an id first changed to 7 ends up as 9.
-					ReplaceReportFieldMain(ref ds, oldMenuId.ToString(), newMenuId.ToString(), i);
+					// Entity and menu ids are swapped in one pass: with entity 5→7 and menu 7→9, an
+					// entity 5 ends up as 7 and a menu 7 as 9.
+					ReplaceReportFieldMain(ref ds, oldEntId + "," + oldMenuId, newEntId + "," + newMenuId, i);
 					for (int j = 0; j < ixmefenObj.NewEnt.Count; j++)
 					{
 						// Only the first pair owned by the new entity has its o→n ids swapped in
@@ -82,9 +80,14 @@ namespace Ixmefen.FormHelper
 			ds.Tables[0].Rows[dsRowIndex]["typeId"] = ReplaceWholeNumber(ds.Tables[0].Rows[dsRowIndex]["typeId"].ToString(), oldValue, newValue);
 		}
 
+		/// <summary>
+		/// oldValue and newValue may each list several ids, comma separated and paired in order. All
+		/// are swapped in one pass, so an id just written is never taken for another old id.
+		/// </summary>
 		internal static string ReplaceWholeNumber(string text, string oldValue, string newValue)
 		{
-			return Regex.Replace(text, "(?<!\\d)" + Regex.Escape(oldValue) + "(?!\\d)", m => newValue);
+			string[] olds = oldValue.Split(','), news = newValue.Split(',');
+			return Regex.Replace(text, "(?<!\\d)(" + string.Join("|", Array.ConvertAll(olds, Regex.Escape)) + ")(?!\\d)", m => news[Array.IndexOf(olds, m.Value)]);
 		}
 
 		/// <summary>
@@ -104,8 +107,7 @@ namespace Ixmefen.FormHelper
 				ds.Tables[0].Rows[0].BeginEdit();
 				ds.Tables[0].Rows[0]["pmId"] = Guid.NewGuid();
 				ds.Tables[0].Rows[0]["entId"] = newEntId;
-				ReplaceOutPutMain(ref ds, oldEntId.ToString(), newEntId.ToString(), 0);
-				ReplaceOutPutMain(ref ds, oldMenuId.ToString(), newMenuId.ToString(), 0);
+				ReplaceOutPutMain(ref ds, oldEntId + "," + oldMenuId, newEntId + "," + newMenuId, 0);
 				ds.Tables[0].Rows[0]["menuId"] = userId;
 				ds.Tables[0].Rows[0]["petName"] = userId;
 				ds.Tables[0].Rows[0]["addtime"] = DateTime.Now;
@@ -168,8 +170,7 @@ namespace Ixmefen.FormHelper
 						}
 					}
 
-					ReplaceOutPutFieldMain(ref ds, oldEntId.ToString(), newEntId.ToString(), i);
-					ReplaceOutPutFieldMain(ref ds, oldMenuId.ToString(), newMenuId.ToString(), i);
+					ReplaceOutPutFieldMain(ref ds, oldEntId + "," + oldMenuId, newEntId + "," + newMenuId, i);
 					for (int j = 0; j < ixmefenObj.NewEnt.Count; j++)
 					{
 						if (newEntId == ixmefenObj.NewEnt[j].p)

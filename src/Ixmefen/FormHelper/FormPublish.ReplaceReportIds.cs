@@ -49,9 +49,8 @@ namespace Ixmefen.FormHelper
             row.BeginEdit();
             row["report_guid"] = NewGuid();
             row["menu_id"] = newEntId;
-            // Entity ids are replaced before menu ids.
-            ReplaceReportMain(ref ds, oldEntId.ToString(), newEntId.ToString(), 0);
-            ReplaceReportMain(ref ds, oldMenuId.ToString(), newMenuId.ToString(), 0);
+            // Entity and menu ids are replaced in one pass, so neither is rewritten twice.
+            ReplaceReportMain(ref ds, oldEntId + "," + oldMenuId, newEntId + "," + newMenuId, 0);
             ds.Tables[0].Rows[0]["created_by"] = userName;
             ds.Tables[0].Rows[0]["created_id"] = userId;
             ds.Tables[0].Rows[0]["last_updated_by"] = userName;

@@ -55,15 +55,10 @@ namespace Ixmefen.FormHelper
                 ds.Tables[0].Rows[0]["filter_guid"] = Guid.NewGuid();
                 ds.Tables[0].Rows[0]["filter_form_id"] = newEntId;
 
-                #region 重置原表ID
-                // Entity ids are replaced before menu ids. The second pass also runs over the text
-                // the first pass produced, so a new entity id equal to an old menu id is rewritten
-                // too.
-                ReplaceFilterViewMain(ref ds, oldEntId.ToString(), newEntId.ToString(), 0);
-                #endregion
-
-                #region 重置菜单ID
-                ReplaceFilterViewMain(ref ds, oldMenuId.ToString(), newMenuId.ToString(), 0);
+                #region 重置原表ID、菜单ID
+                // Entity and menu ids are replaced in one pass, so a new entity id equal to an old
+                // menu id stays as it is.
+                ReplaceFilterViewMain(ref ds, oldEntId + "," + oldMenuId, newEntId + "," + newMenuId, 0);
                 #endregion
 
                 #region 创建人、修改人、创建时间、修改时间
@@ -85,8 +80,8 @@ namespace Ixmefen.FormHelper
                     // Later matches are skipped because of the break.
                     if (ixmefenObj.NewEnt[i].p > 0 && newEntId == ixmefenObj.NewEnt[i].p)
                     {
-                        // This runs on the same text already changed by the two passes above, so o
-                        // must match the text as it stands after them.
+                        // This runs on the same text already changed by the pass above, so o
+                        // must match the text as it stands after it.
                         ReplaceFilterViewMain(ref ds, ixmefenObj.NewEnt[i].o.ToString(), ixmefenObj.NewEnt[i].n.ToString(), 0);
                         break;
                     }
