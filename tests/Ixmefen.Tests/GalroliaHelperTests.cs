@@ -1,9 +1,13 @@
+using System;
+using System.Data;
+using System.IO;
 using Ixmefen.Common;
 using Xunit;
 
 namespace Ixmefen.Tests
 {
-    /// <summary>The SQL filters that the data layer puts table and column names and the values of a query through; the expression calculators.</summary>
+    /// <summary>The SQL filters that the data layer puts table and column names and the values of a query through; the expression calculators;
+    /// the XML file export.</summary>
     public class GalroliaHelperTests
     {
         [Fact]
@@ -33,6 +37,17 @@ namespace Ixmefen.Tests
         {
             Assert.Equal(14, new Calculator_Ixmefen("2 + 3 * 4").Run());
             Assert.Equal(14, new Calculator(" 2 + 3 * 4 ").Run());
+        }
+
+        [Fact]
+        public void Tree_node_file_export_fails_on_a_table_of_one_column()
+        {
+            DataTable table = new DataTable("Goods");
+            table.Columns.Add("Id");
+            table.Rows.Add("7");
+            var export = new TreeNodeComponent { SourceDataTable = table, StartElement = "row", FileName = "goods.xml",
+                FileOutPath = Path.Combine(Path.GetTempPath(), "ixmefen-tree-export") + Path.DirectorySeparatorChar };
+            Assert.Throws<IndexOutOfRangeException>(() => export.WriteFile());
         }
     }
 }

@@ -88,7 +88,7 @@ namespace Ixmefen.Tests
         }
 
         /// <summary>The editor stores a document body and gets the same bytes back, through both services (upfile asks for no login,
-        /// RemoteEditFuJian for one: a caller who has not logged in neither stores nor reads).</summary>
+        /// RemoteEditFuJian for one: a caller who has not logged in neither stores nor reads); an upload that stores nothing fails.</summary>
         [Fact]
         public void Document_services_store_a_document_and_give_it_back()
         {
@@ -102,8 +102,11 @@ namespace Ixmefen.Tests
             user.Post("/Services/RemoteEditFuJian.asmx/UploadAttachment", upload);
             Assert.Equal("{\"d\":[1,2,250]}", user.Post("/Services/RemoteEditFuJian.asmx/DownloadContent", download));
             web.Post("/Services/RemoteEditFuJian.asmx/UploadAttachment", upload.Replace("[1,2,250]", "[3]"));
+            Assert.Equal(500, web.Status);
             Assert.Equal("{\"d\":null}", web.Post("/Services/RemoteEditFuJian.asmx/DownloadContent", download));
             Assert.Equal("{\"d\":[1,2,250]}", user.Post("/Services/RemoteEditFuJian.asmx/DownloadContent", download));
+            user.Post("/Services/RemoteEditFuJian.asmx/UploadAttachment", upload.Replace("9201", "9299"));
+            Assert.Equal(500, user.Status);
         }
     }
 }

@@ -77,7 +77,7 @@ namespace Ixmefen.Common
         public void SaveImage(int Width, int Height, ImageFormat imgformat)
         {
             //we don't want to make an image bigger since it will look bad
-            if ((imgformat == ImageFormat.Gif || bmap.Width <= Width) && bmap.Height <= Height)
+            if (bmap.Width <= Width && bmap.Height <= Height)
                 return;
 
             Image thisimg=null;

@@ -110,6 +110,7 @@ namespace Ixmefen.Common
             catch (Exception e)
             {
                 Console.WriteLine("{0} Exception caught.", e.ToString());
+                throw;
             }
             finally
             {
@@ -120,8 +121,8 @@ namespace Ixmefen.Common
                     m_xmreader.Close(); //在finally中关闭Writer释放资源 
                 }
             }
-            // The path is returned even when writing stopped early and the exception was only
-            // printed.
+            // A failure while writing is printed and thrown on, so the path is returned only for a
+            // complete file.
             return filename;
         }
 

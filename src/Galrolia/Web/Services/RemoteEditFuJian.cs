@@ -67,7 +67,7 @@ namespace Galrolia.Web.Services
 		public void UploadAttachment(byte[] dtData,string type,string keyid,string filename,string DBTableName,string keyfield,string upfieldname,string ContentType)
 		{
 		  if (!Ixmefen.Common.GalroliaHelper.IsLogined())
-			  return;
+			  throw new UnauthorizedAccessException();
 		  string sql = "";
 
           Stream stream = new MemoryStream(dtData);
@@ -116,7 +116,8 @@ namespace Galrolia.Web.Services
              
 					storedProcArr[1].Value=tempbyte;
 
-			  DbHelperSQL.ExecuteNonQuery(sql,storedProcArr);
+			  if (!DbHelperSQL.ExecuteNonQuery(sql,storedProcArr))
+				  throw new ArgumentException("keyid");
 		  
 		  }
 
