@@ -164,8 +164,7 @@ namespace Ixmefen
         /// </summary>
         public string SearchArea = "";
         /// <summary>
-        /// Filled from the URL by GetUrlParamValue, then cleared in Main before the modules are
-        /// built.
+        /// Filled from the URL by GetUrlParamValue and passed to the list builders in ModuleFill.
         /// </summary>
         public string ViewOptionIds = "";        //视图方案Id(VIEW_OPTION_ID)
         /// <summary>
@@ -278,14 +277,6 @@ namespace Ixmefen
                     return false;
                 }
             }
-
-            // The four condition strings are set to null after GetUrlParamValue has filled them.
-            // The list builders in ModuleFill therefore always receive null for these, whatever
-            // the URL carried.
-            ConditionFromLeftTree = null;
-            OtherCondition = null;
-            SearchArea = null;
-            ViewOptionIds = null;
 
             areaList = Get_MenuAppArea_List();
             if (areaList == null)

@@ -48,6 +48,10 @@ namespace Ixmefen.Tests
             Assert.Contains("<title>职位</title>", page);
             Assert.Contains("<tr keyvalue=\"POS-03\"><td>POS-03</td><td>职位三</td></tr>", page);
             Assert.Contains("value=\"POS-03\" pindex=\"0\" ds=\"1\"><span>职位三</span></li>", page);
+            // A left-tree condition in the URL keeps only the rows whose tree-bound field holds it: here none.
+            string filtered = Web.LoggedIn().Get("/Tp_Form_List_Tree_Tag3.aspx?MenuId=9400&EntId=9401&CondLT=POS-99");
+            Assert.Contains("<title>职位</title>", filtered);
+            Assert.DoesNotContain("<tr keyvalue=", filtered);
         }
 
         [Fact]

@@ -1017,6 +1017,13 @@ namespace Ixmefen.FormHelper
 
                         Ixmefen.BLL.Ixmefen_SystemOperateLog.AddOperateLog(userId, userName, lastMsgId, optMethod, sqlByTrigger, formHead.TableName, true, "KeyField:" + formHead.KeyField + ",KeyValue:" + textValue + flowDescr, MyConnectionString);
                         //重新以事务连接:
+                        if (DbConnectId > 0 || MEnt_Run.DBConnectId > 0)
+                        {
+                            //重新以实体的联接字符串连接:
+                            sqlConnection.Close();
+                            sqlConnection.ConnectionString = MyConnectionString;
+                            sqlConnection.Open();
+                        }
                         sqlTransaction = sqlConnection.BeginTransaction();
                         if (appUpdateCmd != null)
                         {
